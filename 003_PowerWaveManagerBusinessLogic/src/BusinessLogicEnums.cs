@@ -1,0 +1,84 @@
+using System;
+
+namespace PowerWaveManager.BusinessLogic
+{
+    /// <summary>
+    /// Steps of the wire feed speed calibration; the numbers follow the order the steps run in,
+    /// from going active through to going inactive.
+    /// </summary>
+    public enum AutoDriveSACalibrationState
+    {
+        Inactive = 0,
+        Inactive_GoingActive = 1,
+        ActiveAwaitingWFSCommand = 2,
+        ActiveHaveWFSCommand = 3,
+        ActiveWFSCommandSetasColdInchWFS = 4,
+        ActiveFastForwardOff_TurnFastForwardOn = 5,
+        ActiveFastForwardOn_EnableWFSFeedback = 6,
+        ActiveFastForwardOn_TurnFastForwardOff = 7,
+        ActiveFastForwardOff_AwaitingWFSMeasured = 8,
+        ActiveFastForwardOff_HaveWFSMeasured_CalculateRatio = 9,
+        ActiveFastForwardOff_AllowRatioActions = 10,
+        ActiveFastForwardOff_SetFastForwardWFS_TurnFastForwardOn = 11,
+        ActiveFastForwardOn_TurnFastForwardOffandAbort = 12,
+        Active_GoingInactive = 13
+    }
+
+    public enum LimitAction
+    {
+        NoAction = 0,
+        LogEvent = 1,
+        FaultSystem = 2,
+        AlarmLatch = 3
+    }
+
+    public enum ProfileSelectionSource
+    {
+        Workpoint = 0,
+        AnalogIO = 1,
+        UIMemory = 2,
+        ExternalController = 3
+    }
+
+    /// <summary>
+    /// Bit flags, so several limits combine with bitwise OR, for example CurrentLow | VoltageHigh =
+    /// 9.
+    /// </summary>
+    [Flags]
+    public enum RequiredLimits
+    {
+        None = 0,
+        CurrentLow = 1,
+        CurrentHigh = 2,
+        VoltageLow = 4,
+        VoltageHigh = 8,
+        WFSLow = 16,
+        WFSHigh = 32,
+        DurationLow = 64,
+        DurationHigh = 128,
+        WeldScoreLow = 256,
+        /// <summary>
+        /// High bit kept apart from the limit bits so that the enable state can sit in the same
+        /// value.
+        /// </summary>
+        RequiredEnabled = 32768
+    }
+
+    public enum STTTestStatus
+    {
+        Passed = 0,
+        Failed = 1,
+        Undetermined = 2
+    }
+
+    /// <summary>
+    /// Where user weld set sector data comes from; Erase clears the sector instead of loading it.
+    /// </summary>
+    public enum UserWeldSetSectorDataSource
+    {
+        None = 0,
+        File = 1,
+        Machine = 2,
+        Erase = 3
+    }
+}

@@ -1,0 +1,6 @@
+namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
+{
+    public class ReadDualWirePackageSettings
+    {
+    }
+}

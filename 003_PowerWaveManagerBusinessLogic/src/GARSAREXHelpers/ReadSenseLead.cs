@@ -1,0 +1,19 @@
+using GARSAREX;
+using GARSAREX.ArcLink;
+
+namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
+{
+    public static class ReadSenseLead
+    {
+        public static bool GetVoltageSenseConnection(int objectId)
+        {
+            return GARSAREXHelper.BLConnection.ReadBooleanAttribute(objectId, Attributes.SenseLead.VoltageSenseConnection);
+        }
+
+        public static bool GetVoltageSenseLocation(int objectId)
+        {
+            // Reads the same VoltageSenseConnection attribute as GetVoltageSenseConnection above.
+            return GARSAREXHelper.BLConnection.ReadBooleanAttribute(objectId, Attributes.SenseLead.VoltageSenseConnection);
+        }
+    }
+}

@@ -1,0 +1,27 @@
+#region Using Directives
+
+using PowerWaveManager.BusinessLogic.Extensions;
+
+using PowerWaveManager.BusinessLogic.GARSAREXMessages;
+
+using PowerWaveManager.Utilities;
+
+
+
+
+#endregion Using Directives
+namespace PowerWaveManager.BusinessLogic.WeldScoreClasses
+{
+	#region TrainingWeldDataSource
+
+	/// <summary>
+	/// FromMachine is implicitly 1; the values follow an outside definition, so they must not be
+	/// renumbered.
+	/// </summary>
+	public enum TrainingWeldDataSource	// from a TBI Define
+	{
+		FromFile = 0,
+		FromMachine
+	}
+	#endregion TrainingWeldDataSource
+}
