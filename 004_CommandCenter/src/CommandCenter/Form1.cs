@@ -16,6 +16,7 @@ using System.Security;
 using System.Security.Principal;
 using Microsoft.Win32;
 using CommandCenter.Resources;
+using Attributes = GARSAREX.ArcLink.Attributes;
 
 namespace CommandCenter
 {
@@ -834,7 +835,7 @@ namespace CommandCenter
         /// <summary>
         /// destroyEverything picks the severe or the nonsevere path, with the matching guard flag.
         /// </summary>
-        public void HandleError(Exception ex, bool destroyEverything, bool logToFile = false, Icon display_icon = null)
+        public void HandleError(Exception ex, bool destroyEverything = false, bool logToFile = false, Icon display_icon = null)
         {
             if (destroyEverything)
             {

@@ -8,6 +8,7 @@ using GARSAREX.ArcLink;
 using System.IO;
 using Microsoft.Win32;
 using MivaVio;
+using Attributes = GARSAREX.ArcLink.Attributes;
 
 namespace CommandCenter
 {

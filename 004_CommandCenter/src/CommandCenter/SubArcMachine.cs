@@ -7,6 +7,8 @@ using System.Runtime.InteropServices; //DLL
 using GARSAREX;
 using GARSAREX.ArcLink;
 using GarroRix;
+using Attributes = GARSAREX.ArcLink.Attributes;
+using ArcLink = GARSAREX.ArcLink;
 
 namespace CommandCenter
 {

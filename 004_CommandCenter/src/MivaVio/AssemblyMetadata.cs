@@ -73,7 +73,7 @@ namespace MivaVio
         /// obj parameter is reserved for future use.
         /// </remarks>
         /// </summary>
-        public static AssemblyMetadata GetRequiredAssemblyInfo(string assemblyName, string defaultRequiredVersion, object obj)
+        public static AssemblyMetadata GetRequiredAssemblyInfo(string assemblyName, string defaultRequiredVersion, object obj = null)
         {
             // obj is accepted but is not used by the constructor.
             return new AssemblyMetadata(GetRequiredAssembly(assemblyName, defaultRequiredVersion), obj);

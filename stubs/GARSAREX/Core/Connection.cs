@@ -64,6 +64,7 @@ namespace GARSAREX
         {
             SimulatedObject obj = Obj(objectId);
             lock (obj) obj.Values[key] = value;
+            machine.AfterWrite(obj, key);
         }
 
         private static T As<T>(object value)

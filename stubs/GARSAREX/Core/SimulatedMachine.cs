@@ -23,7 +23,7 @@ namespace GARSAREX
         public static string Key(int attribute) { return "#" + attribute; }
     }
 
-    public class SimulatedMachine
+    public partial class SimulatedMachine
     {
         private static Dictionary<string, SimulatedMachine> machines;
         private static readonly object gate = new object();
@@ -63,6 +63,11 @@ namespace GARSAREX
             SimulatedMachine m;
             return address != null && All.TryGetValue(address.Trim(), out m) ? m : null;
         }
+
+        /// <summary>Called after every attribute write, so a machine can act on what was written.</summary>
+        internal void AfterWrite(SimulatedObject obj, string key) { Written(obj, key); }
+
+        partial void Written(SimulatedObject obj, string key);
 
         public SimulatedObject Object(int id)
         {
@@ -111,6 +116,8 @@ namespace GARSAREX
             {
                 var cls = (ArcLink.ObjectClass)Enum.Parse(typeof(ArcLink.ObjectClass), name);
                 var obj = new SimulatedObject { Id = Objects.Count + 1, Class = cls, Instance = Objects.Count(o => o.Class == cls) };
+                obj.Values["General.OBJECT_CLASS"] = obj.Values["General.Type"] = (ushort)cls;
+                obj.Values["General.INSTANCE"] = obj.Values["General.Inst"] = (byte)obj.Instance;
                 Objects.Add(obj);
             }
         }

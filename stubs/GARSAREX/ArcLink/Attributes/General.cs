@@ -87,5 +87,16 @@ namespace GARSAREX.ArcLink.Attributes
         SubSystemNumber,
         VendorID,
         VendorName,
+        Bootstrap,
+        DeviceID,
+        Inst,
+        LastError,
+        ObjectName,
+        ObjectTag,
+        PowerStatus,
+        ProcessID,
+        ReadyStatus,
+        Type,
+        Version_String,
     }
 }

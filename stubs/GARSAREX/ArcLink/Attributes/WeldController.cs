@@ -151,5 +151,7 @@ namespace GARSAREX.ArcLink.Attributes
         WeldingMethodSubCommandNumber,
         WorkingWeldMode,
         WorkpointInAmps,
+        WC_Value0,
+        WeldLatchFault,
     }
 }

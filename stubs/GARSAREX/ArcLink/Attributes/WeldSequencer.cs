@@ -34,5 +34,9 @@ namespace GARSAREX.ArcLink.Attributes
         WS_USER_WORKPOINT_2_RW,
         WS_WELD_MODE_RW,
         WeldSequencerVersion,
+        BootParam,
+        ExitID,
+        LastWSState,
+        WSState,
     }
 }
