@@ -329,6 +329,20 @@ namespace MivaVio
 
             }
 
+            // An assembly the application references but has not used yet is not loaded, so it
+            // is loaded by name here to read its version.
+            if (_assembly == null)
+            {
+                try
+                {
+                    _assembly = System.Reflection.Assembly.Load(_name);
+                    _assemblyFileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo(_assembly.Location);
+                }
+                catch
+                {
+                    
+                }
+            }
         }
 
         private static System.Reflection.Assembly GetApplicationContext()

@@ -4,8 +4,8 @@ namespace GARSAREX.ArcLink.Attributes
 {
     public enum TravelCarriage
     {
-        TRAVEL_SPEED,
         Travel_Speed,
         Desired_Travel_Speed,
+        TRAVEL_SPEED = Desired_Travel_Speed,
     }
 }
