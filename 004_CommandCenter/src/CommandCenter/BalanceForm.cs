@@ -1565,7 +1565,8 @@ namespace CommandCenter
 			int subItemIndex = 0;
 
 			anItem.MoveNext();
-			while ((anItem.Current != null) && (subItemIndex < subItemCount))
+			// The count is tested first: past the last sub-item, Current may throw.
+			while ((subItemIndex < subItemCount) && (anItem.Current != null))
 			{
 				subItems.Add(System.Convert.ToString(anItem.Current));
 				anItem.MoveNext();
