@@ -2,7 +2,8 @@
 // stop. Switching the sequencer's REMOTE_OUTPUT (or an arc object's OUTPUT_ENABLE) on puts the
 // sequencer in the Weld state and its weld controllers' arc status to 1, and copies each object's
 // "Arcing.<attribute>" entries (the values an arc shows) onto the attribute; switching it off goes
-// back to Idle, arc status 0 and the "Idle.<attribute>" entries.
+// back to Idle, arc status 0 and the "Idle.<attribute>" entries, and clears a sequencer fault
+// (ready again: state names index and ready status 255), as a stop resets the sequencer.
 using System.Linq;
 using GARSAREX.ArcLink;
 
@@ -28,6 +29,8 @@ namespace GARSAREX
                     {
                         o.Values["WeldSequencer.WELD_STATE"] = (byte)state;
                         o.Values["WeldSequencer.WSState"] = (byte)state;
+                        if (!on)
+                            o.Values["WeldSequencer.WELD_STATE_NAMES_INDEX"] = o.Values["General.ReadyStatus"] = (byte)255;
                     }
                     if (o.Class == ObjectClass.WeldController)
                         o.Values["WeldController.ARC_STATUS"] = (ushort)(on ? 1 : 0);
