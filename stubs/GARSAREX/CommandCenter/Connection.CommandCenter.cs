@@ -39,11 +39,17 @@ namespace GARSAREX
         public void WriteBooleanAttribute(int objectId, object attribute, bool value) { Write(objectId, attribute, value); }
         public void WriteAttribute(int objectId, object attribute, string value) { Write(objectId, attribute, value); }
 
-        /// <summary>The attribute's name: its enumeration name as words, or "#number" for an unnamed one.</summary>
+        /// <summary>
+        /// The attribute's name: the object's "Name.<attribute>" entry, else its enumeration name
+        /// as words, or "#number" for an unnamed one.
+        /// </summary>
         public string ReadAttributeName(int objectId, object attribute, bool localized)
         {
             string key;
-            Slot(objectId, attribute, out key);
+            SimulatedObject obj = Slot(objectId, attribute, out key);
+            object name = SlotValue(obj, "Name." + AttributeName(key));
+            if (name != null)
+                return name.ToString();
             string group = key.Substring(0, key.IndexOf('.'));
             Type type = typeof(GARSAREX_Connection).Assembly.GetType("GARSAREX.ArcLink.Attributes." + group);
             return type == null ? key : Localizer.GetLocalizedEnumString((Enum)Enum.Parse(type, AttributeName(key)));

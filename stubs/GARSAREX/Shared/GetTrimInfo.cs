@@ -1,6 +1,6 @@
 // Stand-in for the GARSAREX library: what a weld mode allows for a trim or workpoint attribute of
 // the weld controller. The simulated machine gives every mode the attribute's own limits, decimal
-// places, units and "Name.<attribute>" entry; an attribute without limits has no trim info. Trims
+// places, units and "TrimName.<attribute>" entry; an attribute without limits has no trim info. Trims
 // are not rescaled against the workpoint, and an unscaled value outside the limits is refused.
 using System;
 using GARSAREX.ArcLink;
@@ -21,7 +21,7 @@ namespace GARSAREX
             max = (short)Number(limit.Item2);
             decimalPlaces = ReadAttributeDecimal(objectId, attribute, false);
             units = ReadAttributeUnits(objectId, attribute, false);
-            name = Convert.ToString(SlotValue(obj, "Name." + AttributeName(key))) ?? "";
+            name = Convert.ToString(SlotValue(obj, "TrimName." + AttributeName(key))) ?? "";
         }
 
         public short GetTrimScaled(int objectId, ushort weldMode, ushort setpoint, object attribute, short value)

@@ -1,0 +1,248 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Runtime.Serialization;
+using System.Xml.Serialization;
+using CommandCenter;
+using GARSAREX;
+using GARSAREX.ArcLink;
+using MivaVio;
+using Xunit;
+
+namespace CommandCenter.Tests
+{
+    /// <summary>
+    /// One test a job of Command Center, through its own classes as Form1 joins them, against the
+    /// simulated machines of the cell (arcs at 127.0.4.1 and 127.0.4.2, carriage at 127.0.4.11).
+    /// </summary>
+    public class CommandCenterJobTests : IDisposable
+    {
+        private readonly Form1 form;
+
+        public CommandCenterJobTests()
+        {
+            SimulatedMachine.Reset();
+            // Form1's own constructor shows dialogs; the jobs below need only its fields.
+            form = (Form1)FormatterServices.GetUninitializedObject(typeof(Form1));
+            form.prefs = new CommandCenterPrefs { passiveMode = false };
+            form.masters = new List<SubArcMachine>();
+        }
+
+        public void Dispose()
+        {
+            foreach (SubArcMachine mach in form.masters)
+                mach.cnx.Disconnect(false);
+            SimulatedMachine.Reset();
+        }
+
+        /// <summary>Connects one arc the way btnConnect_Click does.</summary>
+        private SubArcMachine Connect(string address)
+        {
+            SubArcMachine mach = new SubArcMachine(form) { IPAddress = address };
+            mach.cnx = new GARSAREX_UdpConnection(mach.IPAddress, false, false);
+            mach.cnx.Connect();
+            form.masters.Add(mach);
+            mach.RealizeObjects();
+            mach.UpdateModeInfo();
+            return mach;
+        }
+
+        [Fact]
+        public void Start_VersionCheckPassesAndPreferencesComeBackSaved()
+        {
+            Assert.False(AssemblyMetadata.GetRequiredAssemblyInfo("GARSAREX", "2.1").IsProductVersionMismatch);
+
+            CommandCenterPrefs saved = new CommandCenterPrefs();
+            saved.RestoreFromRegistry();
+            try
+            {
+                CommandCenterPrefs prefs = new CommandCenterPrefs { passiveMode = false, coldInchSpeed = 42, pipeID = "P-7", logStyle = CommandCenterPrefs.LogStyle.FixedWelds };
+                prefs.SaveToRegistry();
+                CommandCenterPrefs restored = new CommandCenterPrefs();
+                restored.RestoreFromRegistry();
+                Assert.False(restored.passiveMode);
+                Assert.Equal(42, restored.coldInchSpeed);
+                Assert.Equal("P-7", restored.pipeID);
+                Assert.Equal(CommandCenterPrefs.LogStyle.FixedWelds, restored.logStyle);
+            }
+            finally
+            {
+                saved.SaveToRegistry();
+            }
+        }
+
+        [Fact]
+        public void Connect_FindsTheArcObjectsAndRefusesAMachineWithoutThem()
+        {
+            SubArcMachine mach = Connect("127.0.4.1");
+            Assert.False(mach.oldSystem);
+            Assert.NotEqual(-1, mach.objWS);
+            Assert.NotEqual(-1, mach.objWC);
+            Assert.NotEqual(-1, mach.objWD);
+            Assert.Equal(3, mach.weldModeInfo.Count);
+            Assert.Equal(50, mach.currentWeldMode.modeNumber);
+            mach.UpdateData();
+            Assert.Equal(33.0, mach.Workpoint.value[(int)WeldSeqState.Weld], 3);
+
+            // The travel carriage has no weld sequencer: connecting to it as an arc is refused.
+            SubArcMachine carriage = new SubArcMachine(form) { IPAddress = "127.0.4.11" };
+            carriage.cnx = new GARSAREX_UdpConnection(carriage.IPAddress, false, false);
+            carriage.cnx.Connect();
+            ApplicationException error = Assert.Throws<ApplicationException>(() => carriage.RealizeObjects());
+            Assert.Contains("object not found", error.Message);
+
+            // No machine answers at an unused address.
+            Assert.Throws<ServerException>(() => new GARSAREX_UdpConnection("127.0.4.20", false, false).Connect());
+        }
+
+        [Fact]
+        public void StartAndStop_ArcsWeldAndStopAllOutputsStopsThem()
+        {
+            SubArcMachine mach = Connect("127.0.4.1");
+            mach.SetOutput(true);
+            mach.UpdateData();
+            Assert.Equal(1, mach.arcStatus);
+            Assert.Equal(675.0, mach.amps, 3);
+            Assert.Equal(33.2, mach.volts, 3);
+
+            form.StopAllOutputs();
+            mach.UpdateData();
+            Assert.Equal(0, mach.arcStatus);
+            Assert.Equal(0.0, mach.amps, 3);
+
+            // In passive mode the program never switches outputs.
+            mach.SetOutput(true);
+            form.prefs.passiveMode = true;
+            form.StopAllOutputs();
+            mach.UpdateData();
+            Assert.Equal(1, mach.arcStatus);
+        }
+
+        [Fact]
+        public void Setpoints_WorkpointIsWrittenPerStateAndLimitsAreEnforced()
+        {
+            SubArcMachine mach = Connect("127.0.4.1");
+            mach.Workpoint.WriteValue("35.5", WeldSeqState.Weld);
+            mach.Workpoint.UpdateValues();
+            // Writing the weld state also writes the state paired with it.
+            Assert.Equal(35.5, mach.Workpoint.value[(int)WeldSeqState.Weld], 3);
+            Assert.Equal(35.5, mach.Workpoint.value[(int)WeldSeqState.Weld - 1], 3);
+            Assert.Equal(33.0, mach.Workpoint.value[(int)WeldSeqState.Weld + 1], 3);
+
+            ArcLinkError error = Assert.Throws<ArcLinkError>(() => mach.Workpoint.WriteValue("50", WeldSeqState.Weld));
+            Assert.Contains("between 15 and 45", error.customMessage);
+        }
+
+        [Fact]
+        public void Status_AFaultedArcIsReportedAndAStopResetsIt()
+        {
+            SubArcMachine arc1 = Connect("127.0.4.1");
+            SubArcMachine arc2 = Connect("127.0.4.2");
+            arc1.UpdateData();
+            arc2.UpdateData();
+            Assert.False(arc1.faulted);
+            Assert.True(arc2.faulted);
+            Assert.Equal(0x21, arc2.cnx.ReadEventLog(arc2.objWS)[0].Code);
+
+            arc2.SetOutput(false);
+            arc2.UpdateData();
+            Assert.False(arc2.faulted);
+        }
+
+        [Fact]
+        public void SaveAndRestore_AnArcFileBringsTheSettingsBack()
+        {
+            SubArcMachine mach = Connect("127.0.4.1");
+            SubArcSettings settings = new SubArcSettings();
+            settings.arcs.Add(mach.SaveXmlSettings());
+            StringWriter saved = new StringWriter();
+            new XmlSerializer(typeof(SubArcSettings)).Serialize(saved, settings);
+
+            mach.Workpoint.WriteValue("40", WeldSeqState.Weld);
+            mach.SetWeldMode(52);
+
+            SubArcSettings restored = (SubArcSettings)new XmlSerializer(typeof(SubArcSettings)).Deserialize(new StringReader(saved.ToString()));
+            foreach (SubArcSettings.SingleArcSettingsSeqAttr seqAttr in restored.arcs[0].seqAttributes)
+                seqAttr.values = seqAttr.attrValue.Split(',');
+            mach.RestoreXmlSettings(restored.arcs[0]);
+            mach.Workpoint.UpdateValues();
+            Assert.Equal(50, mach.ReadWeldMode());
+            Assert.Equal(33.0, mach.Workpoint.value[(int)WeldSeqState.Weld], 3);
+        }
+
+        [Fact]
+        public void ConvertOldSettingsFile_ReadsTheLegacyArcFile()
+        {
+            SubArcMachine mach = Connect("127.0.4.1");
+            form.phaseGen = new SubArcPhaseGenerator { IPAddress = mach.IPAddress, cnx = mach.cnx };
+            form.phaseGen.RealizeObjects();
+            string file = Path.Combine(Path.GetTempPath(), "cc-test-" + Guid.NewGuid().ToString("N") + ".arc1");
+            File.WriteAllLines(file, new[] { "Weld Mode,51", "Strike Workpoint,300" });
+            try
+            {
+                SubArcSettings settings = form.ConvertOldSettingsFile(file);
+                Assert.Equal("51", settings.arcs[0].attributes.Find(a => a.attrName == "Weld Mode").attrValue);
+                SubArcSettings.SingleArcSettingsSeqAttr workpoint = settings.arcs[0].seqAttributes.Find(a => a.attrName == "Workpoint");
+                Assert.Equal("300", workpoint.values[3]);
+                Assert.Equal("300", workpoint.values[4]);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ArcData_TextRoundTripKeepsThePointsAndLogNamesCarryThePipeId()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "cc-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            try
+            {
+                List<SubArcDataPoint> points = new List<SubArcDataPoint>();
+                for (int i = 0; i < 3; i++)
+                {
+                    SubArcDataPoint p = new SubArcDataPoint(1);
+                    p.arc[0].a = 600 + i;
+                    p.arc[0].v = 32.5;
+                    p.arc[0].wfs = 80;
+                    points.Add(p);
+                }
+                string arcdata = Path.Combine(dir, "trace.arcdata");
+                using (StreamWriter w = new StreamWriter(arcdata))
+                    new XmlSerializer(typeof(List<SubArcDataPoint>)).Serialize(w, points);
+
+                COldArcData toText = new COldArcData();
+                toText.LoadFromFile(arcdata);
+                string txt = Path.Combine(dir, "trace.txt");
+                Assert.True(toText.WriteToFreakinFile(txt, toText.getFileModeCreate()));
+
+                COldArcData fromText = new COldArcData();
+                int headerType;
+                Assert.True(fromText.testForHeaderType(txt, out headerType));
+                // As mnuTxtToArcData reads it: by the header the text file carries.
+                Assert.True(headerType == fromText.getCPlusPlusHeaderType() ? fromText.ReadTheFreakinTxtFile(txt) : fromText.readChartsFormTxtFile(txt));
+                List<SubArcDataPoint> back = fromText.getXMLpoints();
+                Assert.Equal(602.0, back[back.Count - 1].arc[0].a, 3);
+            }
+            finally
+            {
+                Directory.Delete(dir, true);
+            }
+
+            CommandCenterPrefs prefs = new CommandCenterPrefs { logFilePrefix = "Cell", pipeID = "PIPE-42", logFileDate = false, logFileTime = false };
+            Assert.Equal("Cell_PIPE-42.arcdata", prefs.GetLogFileName());
+        }
+
+        [Fact]
+        public void Preferences_MetricDisplayConvertsBothWays()
+        {
+            CommandCenterPrefs prefs = new CommandCenterPrefs { metric = true, stateTimerSeconds = true };
+            Assert.Equal(0.254, prefs.FromSystemToMaybeMetric(10, Units.Inches), 6);
+            Assert.Equal(10, prefs.FromMaybeMetricToSystem(0.254, Units.Inches), 4);
+            Assert.Equal(1.5, prefs.FromSystemToMaybeMetric(1500, Units.Milliseconds), 6);
+            Assert.Equal(Units.Meters, prefs.FromSystemToMaybeMetric(Units.Inches));
+            Assert.Equal(35.0, prefs.FromSystemToMaybeMetric(35, Units.Volts), 6);
+        }
+    }
+}
