@@ -1568,7 +1568,10 @@ namespace CommandCenter
 			// The count is tested first: past the last sub-item, Current may throw.
 			while ((subItemIndex < subItemCount) && (anItem.Current != null))
 			{
-				subItems.Add(System.Convert.ToString(anItem.Current));
+				// The text .NET gives a sub-item, "ListViewSubItem: {text}"; Mono's ToString leaves
+				// the text out.
+				ListViewItem.ListViewSubItem subItem = anItem.Current as ListViewItem.ListViewSubItem;
+				subItems.Add(subItem != null ? "ListViewSubItem: {" + subItem.Text + "}" : System.Convert.ToString(anItem.Current));
 				anItem.MoveNext();
 				subItemIndex++;
 			}
