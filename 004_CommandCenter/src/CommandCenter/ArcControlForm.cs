@@ -514,6 +514,12 @@ namespace CommandCenter
 
 						myMachine.UpdateData();
 
+						// An auto-restore connects from Form1's constructor, before any window
+						// exists; BeginInvoke would throw and end this thread, so the display
+						// waits for the next pass.
+						if (!IsHandleCreated)
+							continue;
+
 						// The UI update is queued with BeginInvoke and not waited on, so the
 						// worker never blocks on the UI thread. Because of this, updateModeUI is
 						// cleared inside the callback, not here.
