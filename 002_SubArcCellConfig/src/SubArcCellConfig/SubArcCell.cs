@@ -1,6 +1,5 @@
 using GARSAREX;
 using GARSAREX.ArcLink;
-using GARSAREX.ArcLink.Events;
 using GARSAREX.ArcLink.Attributes;
 using GARSAREX.ArcLink.Actions;
 using GARSAREX.ArcLink.DataTypes;

@@ -1,6 +1,5 @@
 using GARSAREX;
 using GARSAREX.ArcLink;
-using GARSAREX.ArcLink.Events;
 using GARSAREX.ArcLink.Attributes;
 using GARSAREX.ArcLink.Actions;
 using GARSAREX.ArcLink.DataTypes;
@@ -10,6 +9,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Net;
 using System.Threading;
+using General = GARSAREX.ArcLink.Attributes.General;
+using Ethernet = GARSAREX.ArcLink.Attributes.Ethernet;
+using WeldController = GARSAREX.ArcLink.Attributes.WeldController;
 
 namespace SubArcCellConfig
 {
@@ -468,7 +470,7 @@ namespace SubArcCellConfig
 
         }
 
-        public void DoSyncTest(Boolean positive)
+        public void DoSyncTest(Boolean positive = true)
         {
             // 20 IO reads while toggling sync signal, expect more than 15 == toggle state.
 

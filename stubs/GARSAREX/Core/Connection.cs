@@ -49,7 +49,7 @@ namespace GARSAREX
                 throw new ServerException("Not connected to " + Address + ".");
             SimulatedObject obj = machine.Object(objectId);
             if (obj == null)
-                throw new ArcLinkError(string.Format("Object {0} does not exist on {1}.", objectId, Address));
+                throw new ArcLinkError(ArcLink.ErrorCode.InvalidObject, string.Format("Object {0} does not exist on {1}.", objectId, Address));
             return obj;
         }
 
@@ -57,7 +57,15 @@ namespace GARSAREX
         {
             SimulatedObject obj = Obj(objectId);
             object value;
-            lock (obj) return obj.Values.TryGetValue(key, out value) ? value : null;
+            lock (obj)
+            {
+                if (obj.Values.TryGetValue(key, out value))
+                    return value;
+                // Every object knows its own class and its instance among the objects of that class.
+                if (key == "General.OBJECT_CLASS")
+                    return (ushort)obj.Class;
+                return key == "General.ObjectInstance" ? (object)obj.Instance : null;
+            }
         }
 
         protected void Set(int objectId, string key, object value)
@@ -179,7 +187,12 @@ namespace GARSAREX
             {
                 obj.ActionLog.Add(Tuple.Create(SimulatedObject.Key(action), data ?? new byte[0]));
                 object reply;
-                return obj.Values.TryGetValue("Reply." + SimulatedObject.Key(action), out reply) && reply is byte[] bytes ? bytes : new byte[0];
+                if (!obj.Values.TryGetValue("Reply." + SimulatedObject.Key(action), out reply))
+                    obj.Values.TryGetValue(SimulatedObject.Key(action), out reply);
+                // A reply from the settings file ("Class.Group.Action = 00 01") is hex bytes.
+                if (reply is string hex)
+                    return hex.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray();
+                return reply as byte[] ?? new byte[0];
             }
         }
     }

@@ -4,7 +4,7 @@ using System;
 namespace GARSAREX
 {
     /// <summary>An error the machine answered with (an ArcLink error response).</summary>
-    public class ArcLinkError : Exception
+    public partial class ArcLinkError : Exception
     {
         public string customMessage;
 
@@ -15,7 +15,7 @@ namespace GARSAREX
     }
 
     /// <summary>The connection to the machine failed or was lost.</summary>
-    public class ServerException : Exception
+    public partial class ServerException : Exception
     {
         public string customMessage;
 

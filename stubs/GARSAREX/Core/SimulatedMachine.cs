@@ -30,6 +30,8 @@ namespace GARSAREX
 
         public string Address;
         public string Name;
+        /// <summary>The id of the first object: 1, or what "FirstObjectId =" says.</summary>
+        public int FirstObjectId = 1;
         public readonly List<SimulatedObject> Objects = new List<SimulatedObject>();
 
         /// <summary>The settings file beside this assembly.</summary>
@@ -71,7 +73,7 @@ namespace GARSAREX
 
         /// <summary>
         /// Sections name the machines by address. "Name =" and "Objects =" (object classes, in
-        /// order; ids count from 1) describe each; "Class[#n].Group.Attribute = value" sets a
+        /// order; ids count from 1, or from "FirstObjectId =") describe each; "Class[#n].Group.Attribute = value" sets a
         /// starting value on the n-th object of that class, "... = value ; low ; high" its limits too.
         /// </summary>
         public static Dictionary<string, SimulatedMachine> Load(IEnumerable<string> lines)
@@ -97,6 +99,8 @@ namespace GARSAREX
                 string value = line.Substring(eq + 1).Trim();
                 if (key == "Name")
                     current.Name = value;
+                else if (key == "FirstObjectId")
+                    current.FirstObjectId = int.Parse(value);
                 else if (key == "Objects")
                     current.AddObjects(value.Split(',').Select(s => s.Trim()).Where(s => s.Length > 0));
                 else
@@ -110,7 +114,7 @@ namespace GARSAREX
             foreach (string name in classes)
             {
                 var cls = (ArcLink.ObjectClass)Enum.Parse(typeof(ArcLink.ObjectClass), name);
-                var obj = new SimulatedObject { Id = Objects.Count + 1, Class = cls, Instance = Objects.Count(o => o.Class == cls) };
+                var obj = new SimulatedObject { Id = FirstObjectId + Objects.Count, Class = cls, Instance = Objects.Count(o => o.Class == cls) };
                 Objects.Add(obj);
             }
         }

@@ -19,6 +19,7 @@ namespace GARSAREX.ArcLink.Attributes
         FPGARevision,
         FPGA_Firmware_Revision,
         LostEvents,
+        MODULE_TABLE,
         MainCodeChecksum,
         MainCodeRevision,
         Main_Module_Firmware_Checksum,
@@ -35,6 +36,8 @@ namespace GARSAREX.ArcLink.Attributes
         Serial_Number,
         SonicsChecksum,
         SonicsRevision,
+        UPDATE_MODULE_RTD,
+        UPDATE_MODULE_RTT,
         UserName,
         uTime_Lo,
     }

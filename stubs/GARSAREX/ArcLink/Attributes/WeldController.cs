@@ -49,6 +49,8 @@ namespace GARSAREX.ArcLink.Attributes
         GTAW_OFFSET,
         GeneralController1,
         IHBHeatMode,
+        IO_INPUT,
+        IO_OUT,
         MachineFaultOnSmartWCError,
         NoSmartFault,
         ObjectID,

@@ -1,0 +1,10 @@
+// Stand-in for the GARSAREX library: the TravelCarriage attributes of a machine object. The names are those the
+// suite calls; the numbers are the stand-in's own.
+namespace GARSAREX.ArcLink.Attributes
+{
+    public enum TravelCarriage
+    {
+        DATA_RANGE,
+        ORIGIN,
+    }
+}

@@ -1,0 +1,47 @@
+// Stand-in for the GARSAREX library: the error codes of an ArcLink error response. The names are
+// those the suite calls; the numbers are the stand-in's own.
+namespace GARSAREX.ArcLink
+{
+    public enum ErrorCode
+    {
+        ARGUMENT_ERROR = 1,
+        ATTRIBUTE_WRITE_INVALID,
+        AttributeHighLimit,
+        AttributeLimitError,
+        AttributeLowLimit,
+        AttributeNotFound,
+        AttributeNotSupported,
+        AttributeReadOnly,
+        AttributeTypeInvalid,
+        ERROR_MEMORYSETUP_LOADMEMORY,
+        ERROR_MEMORYSETUP_REMOTETYPE,
+        ERROR_MEMORYSETUP_TRIGGERMODE,
+        ERROR_MEMORYSETUP_WELDMODE,
+        ErrorUnsupported,
+        INVALID_OBJECT,
+        InvalidActionType,
+        InvalidObject,
+        InvalidOperationRejected,
+        MemInvalid_ConflictingOverridesWithTriggerMode,
+        MemInvalid_TrigModeNotSupported,
+        ProxyAborted,
+        ProxyBusy,
+        ProxyComm,
+        ProxyFailed,
+        ProxyNoBus,
+        ProxyNoMapping,
+        ProxyNotFloat,
+        ProxyNotMapped,
+        ProxyTargetBusy,
+        ProxyTimeout,
+        ReadError,
+        UnknownAttribute,
+        Unsupported,
+        WriteAttemptOnReadOnly,
+        WriteIDNotFound,
+        WriteValueOutOfHighLimit,
+        WriteValueOutOfLimit,
+        WriteValueOutOfLowLimit,
+        WrongValue,
+    }
+}
