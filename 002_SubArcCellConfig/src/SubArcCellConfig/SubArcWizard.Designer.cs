@@ -569,7 +569,9 @@ namespace SubArcCellConfig
             this.tableLayoutPanelFinish.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanelFinish.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanelFinish.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-            this.tableLayoutPanelFinish.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
+            // The actions column takes the free width, so a layout that sizes no column for its
+            // column-spanning check boxes (Mono's) still shows them.
+            this.tableLayoutPanelFinish.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelFinish.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanelFinish.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanelFinish.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
