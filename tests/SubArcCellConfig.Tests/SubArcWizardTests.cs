@@ -38,11 +38,11 @@ namespace SubArcCellConfig.Tests
             {
                 w.Click("btnNext_Click");
                 Assert.Equal(new[] { LeadArc, TrailArc, OldSystemArc }, WizardDriver.Addresses(w.Available.Nodes.Cast<TreeNode>().Select(n => n.Tag)));
-                Assert.True(((SubArcItem)w.Available.Nodes[0].Tag).isLeadArc);
+                Assert.True(((SubArcItem)w.AvailableNode(LeadArc).Tag).isLeadArc);
                 ListView systemInterfaces = w.Get<ListView>("lstSysInt");
                 Assert.Equal(new[] { SystemInterface }, WizardDriver.Addresses(systemInterfaces.Items.Cast<ListViewItem>().Select(i => i.Tag)));
 
-                w.Available.SelectedNode = w.Available.Nodes[1];
+                w.Available.SelectedNode = w.AvailableNode(TrailArc);
                 w.Available.Focus();
                 object blinking = null;
                 w.WhileMessageShown = () => blinking = Value(TrailArc, ObjectClass.ETHERNET, "General.BlinkStatusLED");

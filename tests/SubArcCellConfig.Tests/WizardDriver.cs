@@ -57,11 +57,13 @@ namespace SubArcCellConfig.Tests
             return tags.Cast<SubArcItem>().Select(i => i.ip).Where(ip => ip.StartsWith("127.0.2.")).ToArray();
         }
 
+        public TreeNode AvailableNode(string ip) { return Available.Nodes.Cast<TreeNode>().First(n => ((SubArcItem)n.Tag).ip == ip); }
+
         public void MoveIntoCell(params string[] addresses)
         {
             foreach (string ip in addresses)
             {
-                Available.SelectedNode = Available.Nodes.Cast<TreeNode>().First(n => ((SubArcItem)n.Tag).ip == ip);
+                Available.SelectedNode = AvailableNode(ip);
                 Click("btnMoveRight_Click");
             }
         }
