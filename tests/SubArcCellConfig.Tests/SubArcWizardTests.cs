@@ -79,14 +79,14 @@ namespace SubArcCellConfig.Tests
             {
                 w.Click("btnNext_Click");
                 w.MoveIntoCell(LeadArc, TrailArc);
-                Assert.Equal(new[] { "Lead Arc: 127.0.2.1 (Power Wave AC/DC 1000 SD)", "2nd Trail Arc: 127.0.2.2 (Power Wave AC/DC 1000 SD)" }, w.CellNames);
+                Assert.Equal(new[] { "Lead Arc: 127.0.2.1 (Simulated Sub-arc 1000)", "2nd Trail Arc: 127.0.2.2 (Simulated Sub-arc 1000)" }, w.CellNames);
                 w.Cell.SelectedNode = w.Cell.Nodes[0];
                 w.Click("btnMoveDown_Click");
-                Assert.Equal(new[] { "1st Trail Arc: 127.0.2.2 (Power Wave AC/DC 1000 SD)", "2nd Trail Arc: 127.0.2.1 (Power Wave AC/DC 1000 SD)" }, w.CellNames);
+                Assert.Equal(new[] { "1st Trail Arc: 127.0.2.2 (Simulated Sub-arc 1000)", "2nd Trail Arc: 127.0.2.1 (Simulated Sub-arc 1000)" }, w.CellNames);
                 w.Click("btnMoveUp_Click");
                 w.Cell.SelectedNode = w.Cell.Nodes[1];
                 w.Click("btnMoveLeft_Click");
-                Assert.Equal(new[] { "Lead Arc: 127.0.2.1 (Power Wave AC/DC 1000 SD)" }, w.CellNames);
+                Assert.Equal(new[] { "Lead Arc: 127.0.2.1 (Simulated Sub-arc 1000)" }, w.CellNames);
 
                 w.Click("btnNext_Click");
                 ListView systemInterfaces = w.Get<ListView>("lstSysInt");
