@@ -2,7 +2,6 @@ using GARSAREX;
 using GARSAREX.WeldControllerResource;
 using NLog;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using PowerWaveManager.UI;
 using System;
 
 namespace PowerWaveManager.BusinessLogic

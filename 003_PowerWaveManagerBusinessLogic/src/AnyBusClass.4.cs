@@ -3,9 +3,6 @@ using System;
 using System.IO.Ports;
 using System.Linq.Expressions;
 using System.Resources;
-using Obritra.PowerWave;
-using Obritra.PowerWave.Manager.Common;
-using Obritra.PowerWave.Manager.UI;
 using NLog;
 using Microsoft.Win32;
 

@@ -1,4 +1,3 @@
-using PowerWaveManager.DataAccess;
 using System;
 using System.Threading.Tasks;
 using GARSAREX;

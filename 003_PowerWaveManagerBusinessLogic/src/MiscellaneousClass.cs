@@ -8,11 +8,9 @@ using GARSAREX;
 using GARSAREX.ArcLink;
 using NLog;
 using PowerWaveManager.BusinessLogic.BackupClasses;
-using PowerWaveManager.BusinessLogic.FWUpdaterClasses;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.BusinessLogic.ProdMonClasses;
 using PowerWaveManager.BusinessLogic.UserMemoryClasses;
-using PowerWaveManager.BusinessLogic.WeldModes;
 using ArcLinkError = GARSAREX.ArcLinkError;
 using ServerException = GARSAREX.ServerException;
 

@@ -1,7 +1,7 @@
 using GARSAREX;
 using GARSAREX.ArcLink;
 using GARSAREX.ArcLink.Attributes;
-using GARSAREX.GARSAREX_Connection;
+using static GARSAREX.GARSAREX_Connection;
 using NLog;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.BusinessLogic.ProdMonClasses;

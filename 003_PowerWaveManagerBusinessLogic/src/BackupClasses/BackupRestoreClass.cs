@@ -1,16 +1,12 @@
 using GARSAREX;
 using GARSAREX.ArcLink;
 using GARSAREX.FileOps;
-using GARSAREX.GARSAREX_Connection;
+using static GARSAREX.GARSAREX_Connection;
 using NLog;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.Anybus;
-using PowerWaveManager.BusinessLogic.AutomationInterface;
-using PowerWaveManager.BusinessLogic.Ethernet;
 using PowerWaveManager.BusinessLogic.Feedhead;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using PowerWaveManager.BusinessLogic.Ludus;
-using PowerWaveManager.BusinessLogic.Network;
 using PowerWaveManager.BusinessLogic.ProdMonClasses;
 using PowerWaveManager.BusinessLogic.USBClasses;
 using PowerWaveManager.BusinessLogic.WeldScoreClasses;
@@ -23,7 +19,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using static GARSAREX.Functions;
-using static PowerWaveManager.BusinessLogic.WeldProfileSelection;
 
 namespace PowerWaveManager.BusinessLogic.BackupClasses
 {

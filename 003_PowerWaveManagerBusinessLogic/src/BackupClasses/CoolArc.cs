@@ -4,8 +4,6 @@ using System.Linq;
 using System.IO;
 using GARSAREX.ArcLink;
 using GARSAREX.ArcLink.StructureInfo;
-using PowerWaveManager.BusinessLogic.FrontPanel;
-using PowerWaveManager.BusinessLogic.JobClasses;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.BusinessLogic.CoolerClasses;
 using NLog;

@@ -1,6 +1,6 @@
 using GARSAREX;
 using GARSAREX.ArcLink;
-using GARSAREX.GARSAREX_Connection;
+using static GARSAREX.GARSAREX_Connection;
 using NLog;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.BusinessLogic.ProdMonClasses;

@@ -1,11 +1,6 @@
 #region Using Directives
 
-using GARSAREX.Const;
-using GARSAREXController;
-using GARSAREXLib.BusinessLogic;
 using NLog;
-using PowerWaveManager.BusinessLogic.Extensions;
-using PowerWaveManager.BusinessLogic.GARSAREXMessages;
 
 #endregion Using Directives
 

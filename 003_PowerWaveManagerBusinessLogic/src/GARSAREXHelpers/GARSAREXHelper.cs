@@ -7,7 +7,6 @@ using GARSAREX;
 using GARSAREX.ArcLink;
 using GARSAREX.FileOps;
 using NLog;
-using PowerWaveManager.Common.Logger;
 
 namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
 {

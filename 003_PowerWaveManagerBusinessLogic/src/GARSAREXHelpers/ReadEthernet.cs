@@ -5,7 +5,6 @@ using System.Net.NetworkInformation;
 using System.Text;
 using GARSAREX;
 using GARSAREX.ArcLink;
-using PowerWaveManager.BusinessLogic.DataConversion;
 using static PowerWaveManager.BusinessLogic.GARSAREXHelpers.GARSAREXHelper;
 
 namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers

@@ -2,7 +2,6 @@ using System;
 using System.Net.NetworkInformation;
 using GARSAREX;
 using GARSAREX.ArcLink;
-using PowerWaveManager.BusinessLogic.DataConversion;
 using static PowerWaveManager.BusinessLogic.GARSAREXHelpers.GARSAREXHelper;
 
 namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers

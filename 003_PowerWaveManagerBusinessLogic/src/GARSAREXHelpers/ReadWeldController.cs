@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using NLog;
-using PowerWaveManager.BusinessLogic.ArcLinkHelpers;
 using Att = GARSAREX.ArcLink.Attributes;
 using GARSAREX;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using PowerWaveManager.BusinessLogic.ModelObjects;
-using PowerWaveManager.BusinessLogic.Managers;
 
 namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
 {

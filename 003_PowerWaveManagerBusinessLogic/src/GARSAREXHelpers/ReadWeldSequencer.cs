@@ -1,6 +1,5 @@
 using System;
 using NLog;
-using PowerWaveManager.BusinessLogic.ArcLinkHelpers;
 
 using Att = GARSAREX.ArcLink.Attributes;
 

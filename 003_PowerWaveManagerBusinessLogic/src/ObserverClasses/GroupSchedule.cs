@@ -1,6 +1,4 @@
-using GARSAREX.Const;
 
-using PowerWaveManager.BusinessLogic.GARSAREXMessages;
 
 namespace PowerWaveManager.BusinessLogic.ObserverClasses
 {

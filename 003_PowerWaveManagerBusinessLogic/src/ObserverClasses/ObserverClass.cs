@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using NLog;
 
-using PowerWaveManager.BusinessLogic.Properties;
 using PowerWaveManager;
 
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;

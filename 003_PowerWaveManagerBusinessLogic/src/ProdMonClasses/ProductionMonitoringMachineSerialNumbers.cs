@@ -6,7 +6,6 @@ using GARSAREX.ArcLink;
 
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using PowerWaveManager.BusinessLogic.ExceptionManagement;
 
 namespace PowerWaveManager.BusinessLogic.ProdMonClasses
 {

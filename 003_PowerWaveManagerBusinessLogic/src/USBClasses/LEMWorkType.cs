@@ -1,12 +1,10 @@
 #region Using Directives
 
 
-using PowerWaveManager.BLUtilities;
 using PowerWaveManager.BusinessLogic.BackupClasses;
 using PowerWaveManager.BusinessLogic.ObserverClasses;
 using PowerWaveManager.BusinessLogic.ProdMonClasses;
 using PowerWaveManager.BusinessLogic.WeldScoreClasses;
-using GARSAREX.Const;
 
 #endregion Using Directives
 

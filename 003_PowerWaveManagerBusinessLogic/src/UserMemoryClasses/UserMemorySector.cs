@@ -6,7 +6,7 @@ using System.IO;
 using GARSAREX;
 using GARSAREX.ArcLink;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using GARSAREX.GARSAREX_Connection;
+using static GARSAREX.GARSAREX_Connection;
 using NLog;
 
 namespace PowerWaveManager.BusinessLogic.UserMemoryClasses

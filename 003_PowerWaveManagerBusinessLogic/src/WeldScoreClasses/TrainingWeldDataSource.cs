@@ -1,10 +1,7 @@
 #region Using Directives
 
-using PowerWaveManager.BusinessLogic.Extensions;
 
-using PowerWaveManager.BusinessLogic.GARSAREXMessages;
 
-using PowerWaveManager.Utilities;
 
 
 

@@ -4,7 +4,7 @@ using System.IO;
 using System.Xml;
 using GARSAREX;
 using GARSAREX.ArcLink;
-using GARSAREX.GARSAREX_Connection;
+using static GARSAREX.GARSAREX_Connection;
 using NLog;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
