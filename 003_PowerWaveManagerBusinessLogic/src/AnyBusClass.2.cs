@@ -1,5 +1,4 @@
 using GARSAREX;
-using GARSAREX.WeldControllerResource;
 using NLog;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using System;

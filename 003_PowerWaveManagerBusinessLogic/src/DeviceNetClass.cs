@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 
-using Attributes = GARSAREX.ArcLink.Attributes;
 
 
 namespace PowerWaveManager.BusinessLogic

@@ -2,7 +2,6 @@ using System;
 using GARSAREX;
 using GARSAREX.ArcLink;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using GARSAREX.ArcLink.Errors;
 using static PowerWaveManager.BusinessLogic.GARSAREXHelpers.WriteUserInterface;
 using static PowerWaveManager.BusinessLogic.GARSAREXHelpers.WriteGeneral;
 using static PowerWaveManager.BusinessLogic.DualWirePackageSettings;

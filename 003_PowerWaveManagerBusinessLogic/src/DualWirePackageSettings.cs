@@ -1,5 +1,4 @@
 using GARSAREX.ArcLink;
-using GARSAREX.ArcLink.Errors;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using System;
 using System.Linq;

@@ -1,9 +1,6 @@
 using System;
 using GARSAREX.UserInterface;
-using GARSAREX.Memories;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using GARSAREX.Memories.Data;
-using GARSAREX.Procedures;
 
 namespace PowerWaveManager.BusinessLogic.BackupClasses
 {

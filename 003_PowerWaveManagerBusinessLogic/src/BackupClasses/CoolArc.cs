@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using GARSAREX.ArcLink;
-using GARSAREX.ArcLink.StructureInfo;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.BusinessLogic.CoolerClasses;
 using NLog;

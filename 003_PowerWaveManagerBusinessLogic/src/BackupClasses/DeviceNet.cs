@@ -1,6 +1,5 @@
 using GARSAREX;
 using GARSAREX.ArcLink;
-using GARSAREX.Types;
 using System;
 using System.IO;
 using System.Text;

@@ -1,5 +1,4 @@
 using GARSAREX.ArcLink;
-using GARSAREX.EDS;
 using NLog;
 using NLog.Fluent;
 using Action = GARSAREX.ArcLink.Actions.General;

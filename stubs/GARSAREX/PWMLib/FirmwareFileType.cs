@@ -1,0 +1,24 @@
+// Stand-in for the GARSAREX library: the files a module's firmware keeps in its flash. The names are those the suite calls;
+// the numbers are the stand-in's own.
+namespace GARSAREX.ArcLink
+{
+    public enum FirmwareFileType
+    {
+        JobMemory,
+        ActiveJobMemory,
+        EMemory,
+        DatabaseMemory,
+        DatabaseMemory1,
+        ProcessProperties,
+        ProfileLimits,
+        WeldScore,
+        weld_score = 7,
+        UserWeldSet,
+        user_preset = 8,
+        WUSR = 8,
+        EncoreDisplayFile,
+        EncoreProcedureFile,
+        EncoreSamplesFile,
+        Weld_Memory__30,
+    }
+}

@@ -1,0 +1,46 @@
+// Stand-in for the GARSAREX library: the units an attribute's value is given in. The names are those the suite calls;
+// the numbers are the stand-in's own.
+namespace GARSAREX.ArcLink
+{
+    public enum Units
+    {
+        None = 0,
+        NONE = 0,
+        none = 0,
+        unitless = 0,
+        Unknown = 0,
+        Volts,
+        VOLTS = 1,
+        Amps,
+        AMPS = 2,
+        InchesPerMin,
+        IPM = 3,
+        InchPerMinute = 3,
+        Inches_Per_Min = 3,
+        ipm = 3,
+        WireFeed = 3,
+        WireSpeed = 3,
+        MetersPerMin,
+        METER_PER_MINUTE = 4,
+        M_PM = 4,
+        mpm = 4,
+        cm_Per_Min,
+        Seconds,
+        SECONDS = 6,
+        seconds = 6,
+        Milliseconds,
+        CyclesOf50Hz,
+        CyclesOf60Hz,
+        Inches,
+        ThousandthsInch,
+        Meters,
+        Metric,
+        Pounds,
+        KJ,
+        POINTS,
+        SecondsPerInch,
+        SecondsPerMeter,
+        ENUM,
+        TrimUnit,
+    }
+}
