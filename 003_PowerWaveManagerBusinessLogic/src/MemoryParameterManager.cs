@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using GARSAREX;
 using GARSAREX.ArcLink;
-using GARSAREX.Serial;
 using GARSAREX.UserInterface;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using Convert = System.Convert;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using GARSAREX.Serial;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using GARSAREX.ArcLink;
 using GARSAREX;

@@ -5,9 +5,12 @@ namespace GARSAREX.ArcLink.Actions
     public enum UserInterface
     {
         GetPreferenceList,
+        ReadMemory,
+        ReadMemoryParameter,
         Get_Setup_Parameter_List,
         Set_Up_ECO_Memory,
         SetupAndSecurityList,
         SetupMemory,
+        WriteMemory,
     }
 }

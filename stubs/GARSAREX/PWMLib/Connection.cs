@@ -1,0 +1,172 @@
+// Stand-in for the GARSAREX library's connection: the reads and writes PowerWaveManager makes by
+// attribute id (an attribute enum value or its number), per weld sequence state and property,
+// and the attribute descriptions (type, decimals, units, enumerations) the simulated module
+// holds. A description is given in SimulatedMachines.ini under the attribute's key with "#Type",
+// "#Decimal", "#Units", "#Class" or "#Enum" (value=text|value=text...) added to its name.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using GARSAREX.ArcLink;
+
+namespace GARSAREX
+{
+    public partial class GARSAREX_Connection
+    {
+        /// <summary>
+        /// The store key of an attribute: an enum value names itself; a number is looked up in the
+        /// attribute group of the object's class, then in General and Module.
+        /// </summary>
+        protected string KeyOf(int objectId, object alid)
+        {
+            Enum e = alid as Enum;
+            if (e != null)
+                return SimulatedObject.Key(e);
+            int id = Convert.ToInt32(alid, CultureInfo.InvariantCulture);
+            SimulatedObject obj = Obj(objectId);
+            foreach (string group in new[] { obj.Class.ToString(), "General", "Module" })
+            {
+                Type t = typeof(GARSAREX_Connection).Assembly.GetType("GARSAREX.ArcLink.Attributes." + group);
+                if (t != null && t.IsEnum && Enum.IsDefined(t, id))
+                    return SimulatedObject.Key((Enum)Enum.ToObject(t, id));
+            }
+            return SimulatedObject.Key(id);
+        }
+
+        private object Raw(int objectId, object alid) { return Get(objectId, KeyOf(objectId, alid)); }
+
+        private object RawProperty(int objectId, object alid, Property property)
+        {
+            switch (property)
+            {
+                case Property.Lo: return ReadAttributeLowLimit(objectId, alid);
+                case Property.Hi: return ReadAttributeHighLimit(objectId, alid);
+                default: return Raw(objectId, alid);
+            }
+        }
+
+        private void Store(int objectId, object alid, object value) { Set(objectId, KeyOf(objectId, alid), value); }
+
+        public byte ReadByteAttribute(int objectId, object alid) { return As<byte>(Raw(objectId, alid)); }
+        public ushort ReadShortAttribute(int objectId, object alid) { return As<ushort>(Raw(objectId, alid)); }
+        public uint ReadLongAttribute(int objectId, object alid) { return As<uint>(Raw(objectId, alid)); }
+        public bool ReadBooleanAttribute(int objectId, object alid) { return As<bool>(Raw(objectId, alid)); }
+        public float ReadFloatAttribute(int objectId, object alid) { return As<float>(Raw(objectId, alid)); }
+        public string ReadStringAttribute(int objectId, object alid) { return As<string>(Raw(objectId, alid)); }
+
+        public string ReadAttribute(int objectId, object alid)
+        {
+            object value = Raw(objectId, alid);
+            return value == null ? "0" : Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
+        public byte ReadByteAttribute(int objectId, object alid, WeldSeqState state, Property property, bool cached) { return As<byte>(RawProperty(objectId, alid, property)); }
+        public ushort ReadShortAttribute(int objectId, object alid, WeldSeqState state, Property property, bool cached) { return As<ushort>(RawProperty(objectId, alid, property)); }
+        public uint ReadLongAttribute(int objectId, object alid, WeldSeqState state, Property property, bool cached) { return As<uint>(RawProperty(objectId, alid, property)); }
+        public bool ReadBooleanAttribute(int objectId, object alid, WeldSeqState state, Property property, bool cached) { return As<bool>(RawProperty(objectId, alid, property)); }
+        public float ReadFloatAttribute(int objectId, object alid, WeldSeqState state, Property property, bool cached) { return As<float>(RawProperty(objectId, alid, property)); }
+
+        public string ReadAttribute(int objectId, object alid, WeldSeqState state, Property property, bool cached)
+        {
+            object value = RawProperty(objectId, alid, property);
+            return value == null ? "0" : Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
+        public void WriteByteAttribute(int objectId, object alid, byte value) { Store(objectId, alid, value); }
+        public void WriteShortAttribute(int objectId, object alid, ushort value) { Store(objectId, alid, value); }
+        public void WriteShortAttribute(int objectId, object alid, short value) { Store(objectId, alid, unchecked((ushort)value)); }
+        public void WriteLongAttribute(int objectId, object alid, uint value) { Store(objectId, alid, value); }
+        public void WriteLongAttribute(int objectId, object alid, int value) { Store(objectId, alid, unchecked((uint)value)); }
+        public void WriteBooleanAttribute(int objectId, object alid, bool value) { Store(objectId, alid, value); }
+        public void WriteFloatAttribute(int objectId, object alid, float value) { Store(objectId, alid, value); }
+        public void WriteStringAttribute(int objectId, object alid, string value) { Store(objectId, alid, value); }
+        public void WriteAttribute(int objectId, object alid, string value) { Store(objectId, alid, value); }
+
+        public bool AttributeExists(int objectId, object alid)
+        {
+            SimulatedObject obj = Obj(objectId);
+            string key = KeyOf(objectId, alid);
+            lock (obj) return obj.Values.ContainsKey(key);
+        }
+
+        private Tuple<string, string> Limit(int objectId, object alid)
+        {
+            SimulatedObject obj = Obj(objectId);
+            Tuple<string, string> limit;
+            lock (obj) return obj.Limits.TryGetValue(KeyOf(objectId, alid), out limit) ? limit : Tuple.Create("0", "65535");
+        }
+
+        public string ReadAttributeLowLimit(int objectId, object alid) { return Limit(objectId, alid).Item1; }
+        public string ReadAttributeHighLimit(int objectId, object alid) { return Limit(objectId, alid).Item2; }
+
+        private object Description(int objectId, object alid, string what)
+        {
+            return Get(objectId, KeyOf(objectId, alid) + "#" + what);
+        }
+
+        /// <summary>The type of the attribute's value: as described, else from the value held.</summary>
+        public PropertyType ReadAttributeType(int objectId, object alid, bool cached)
+        {
+            object type = Description(objectId, alid, "Type");
+            if (type != null)
+                return (PropertyType)Enum.Parse(typeof(PropertyType), Convert.ToString(type));
+            object value = Raw(objectId, alid);
+            if (value is bool) return PropertyType.Boolean;
+            if (value is byte) return PropertyType.Byte;
+            if (value is ushort) return PropertyType.UnsignedShort;
+            if (value is uint) return PropertyType.Long;
+            if (value is float) return PropertyType.FloatingPoint;
+            if (value is string s && !decimal.TryParse(s, NumberStyles.Any, CultureInfo.InvariantCulture, out _)) return PropertyType.String;
+            return PropertyType.UnsignedShort;
+        }
+
+        /// <summary>The number of decimal places the attribute's value is given with.</summary>
+        public int ReadAttributeDecimal(int objectId, object alid, bool cached)
+        {
+            return As<int>(Description(objectId, alid, "Decimal"));
+        }
+
+        public Units ReadAttributeUnits(int objectId, object alid, bool cached)
+        {
+            object units = Description(objectId, alid, "Units");
+            return units == null ? Units.None : (Units)Enum.Parse(typeof(Units), Convert.ToString(units));
+        }
+
+        public AttributeClass ReadAttributeClass(int objectId, object alid, bool cached)
+        {
+            object cls = Description(objectId, alid, "Class");
+            return cls == null ? AttributeClass.None : (AttributeClass)Enum.Parse(typeof(AttributeClass), Convert.ToString(cls));
+        }
+
+        /// <summary>The values the enumerated attribute can take, with their texts.</summary>
+        public List<AttributeEnumeration> ReadAttributeEnumerationValues(int objectId, object alid)
+        {
+            var result = new List<AttributeEnumeration>();
+            object list = Description(objectId, alid, "Enum");
+            if (list == null)
+                return result;
+            foreach (string item in Convert.ToString(list).Split('|'))
+            {
+                int eq = item.IndexOf('=');
+                if (eq > 0)
+                    result.Add(new AttributeEnumeration(int.Parse(item.Substring(0, eq).Trim(), CultureInfo.InvariantCulture), item.Substring(eq + 1).Trim()));
+            }
+            return result;
+        }
+
+        /// <summary>The text of the attribute's present value.</summary>
+        public string ReadAttributeEnumeration(int objectId, object alid)
+        {
+            return ReadAttributeEnumeration(objectId, alid, ReadAttributeDecimalValue(objectId, alid));
+        }
+
+        /// <summary>The text of the given value of the attribute; the number itself when it has none.</summary>
+        public string ReadAttributeEnumeration(int objectId, object alid, int value)
+        {
+            AttributeEnumeration found = ReadAttributeEnumerationValues(objectId, alid).FirstOrDefault(a => a.EnumValue == value);
+            return found != null ? found.EnumString : value.ToString(CultureInfo.InvariantCulture);
+        }
+
+        private int ReadAttributeDecimalValue(int objectId, object alid) { return As<int>(Raw(objectId, alid)); }
+    }
+}

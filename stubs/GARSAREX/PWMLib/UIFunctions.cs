@@ -1,0 +1,52 @@
+// Stand-in for the GARSAREX library's user interface functions: the parameter lists and memory
+// names a user interface module holds, kept in the simulated module's store.
+namespace GARSAREX.UserInterface
+{
+    public static class UIFunctions
+    {
+        /// <summary>How a memory parameter's enumeration gives its value.</summary>
+        public enum ParamEnumType
+        {
+            Normal,
+            Binary,
+            ParamIndex,
+            ParamValue,
+            DecimalValue,
+        }
+
+        /// <summary>Reads the module's parameter list, so that the connection knows it.</summary>
+        public static string ReadParameterList(GARSAREX_Connection connection, int objectId)
+        {
+            return connection.ReadStoredText(objectId, "UI.ParameterList");
+        }
+
+        /// <summary>Reads the module's parameter list with limits, so that the connection knows it.</summary>
+        public static string ReadParameterWithLimitList(GARSAREX_Connection connection, int objectId)
+        {
+            return connection.ReadStoredText(objectId, "UI.ParameterWithLimitList");
+        }
+
+        /// <summary>Names a memory of a feed head of the user interface.</summary>
+        public static void WriteMemoryName(GARSAREX_Connection connection, int objectId, int head, int memory, string name)
+        {
+            connection.WriteStoredText(objectId, string.Format("UI.MemoryName.{0}.{1}", head, memory), name);
+        }
+    }
+}
+
+namespace GARSAREX
+{
+    public partial class GARSAREX_Connection
+    {
+        /// <summary>A text the simulated module keeps under the key, empty when it has none.</summary>
+        public string ReadStoredText(int objectId, string key)
+        {
+            return Get(objectId, key) as string ?? string.Empty;
+        }
+
+        public void WriteStoredText(int objectId, string key, string text)
+        {
+            Set(objectId, key, text);
+        }
+    }
+}
