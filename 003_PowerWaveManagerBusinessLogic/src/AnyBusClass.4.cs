@@ -102,7 +102,7 @@ namespace PowerWaveManager.BusinessLogic
 
             jobSetupInfoIndex[display_index] = (byte)EIdSetupJobsIndex.Start_Mode;
             jobSettingsItems[display_index].SubItems[0] = jobSetupInfoList[(int)EIdSetupJobsIndex.Start_Mode].dsply_Name + "  (" + modeWorkpointName + ")";
-            if (convertWireFeedSpeedToMetric && modeWorkpointName == Obritra.PowerWave.Manager.Common.Parameters.JOB_NAME_FAMILY_WFS)
+            if (convertWireFeedSpeedToMetric && modeWorkpointName == Parameters.JOB_NAME_FAMILY_WFS)
             {                             
                 double value = ConvertWFSEnglishToMetric(Convert.ToDouble(jobSetupInfoList[(int)EIdSetupJobsIndex.Start_Mode].display_value), (int)modeWorkpointDecimalPlaces);
                 jobSettingsItems[display_index].SubItems[1] = value.ToString() + "  " + GetUnitString((int)modeWorkpointUnits, true);
@@ -273,7 +273,7 @@ namespace PowerWaveManager.BusinessLogic
 
             jobSetupInfoIndex[display_index] = (byte)EIdSetupJobsIndex.Peak_Mode;
             jobSettingsItems[display_index].SubItems[0] = jobSetupInfoList[(int)EIdSetupJobsIndex.Peak_Mode].dsply_Name + "  (" + modeWorkpointName + ")";
-            if (convertWireFeedSpeedToMetric && modeWorkpointName == Obritra.PowerWave.Manager.Common.Parameters.JOB_NAME_FAMILY_WFS)
+            if (convertWireFeedSpeedToMetric && modeWorkpointName == Parameters.JOB_NAME_FAMILY_WFS)
             {                
                 double value = ConvertWFSEnglishToMetric(Convert.ToDouble(jobSetupInfoList[(int)EIdSetupJobsIndex.Peak_Mode].display_value), (int)modeWorkpointDecimalPlaces);
                 jobSettingsItems[display_index].SubItems[1] = value.ToString() + "  " + GetUnitString((int)modeWorkpointUnits, true);
@@ -437,7 +437,7 @@ namespace PowerWaveManager.BusinessLogic
 
             jobSetupInfoIndex[display_index] = 19;
             jobSettingsItems[display_index].SubItems[0] = jobSetupInfoList[19].dsply_Name + "  (" + modeWorkpointName + ")";
-            if (convertWireFeedSpeedToMetric && modeWorkpointName == Obritra.PowerWave.Manager.Common.Parameters.JOB_NAME_FAMILY_WFS)
+            if (convertWireFeedSpeedToMetric && modeWorkpointName == Parameters.JOB_NAME_FAMILY_WFS)
             {
                 double value = ConvertWFSEnglishToMetric(Convert.ToDouble(jobSetupInfoList[19].display_value), (int)modeWorkpointDecimalPlaces);
                 jobSettingsItems[display_index].SubItems[1] = value.ToString() + "  " + GetUnitString((int)modeWorkpointUnits, true);
@@ -586,7 +586,7 @@ namespace PowerWaveManager.BusinessLogic
 
             jobSetupInfoIndex[display_index] = 26;
             jobSettingsItems[display_index].SubItems[0] = jobSetupInfoList[26].dsply_Name + "  (" + modeWorkpointName + ")";
-            if (convertWireFeedSpeedToMetric && modeWorkpointName == Obritra.PowerWave.Manager.Common.Parameters.JOB_NAME_FAMILY_WFS)
+            if (convertWireFeedSpeedToMetric && modeWorkpointName == Parameters.JOB_NAME_FAMILY_WFS)
             {
                 double value = ConvertWFSEnglishToMetric(Convert.ToDouble(jobSetupInfoList[26].display_value), (int)modeWorkpointDecimalPlaces);
                 jobSettingsItems[display_index].SubItems[1] = value.ToString() + "  " + GetUnitString((int)modeWorkpointUnits, true);
@@ -749,7 +749,7 @@ namespace PowerWaveManager.BusinessLogic
 
             jobSetupInfoIndex[display_index] = 34;
             jobSettingsItems[display_index].SubItems[0] = jobSetupInfoList[34].dsply_Name + "  (" + modeWorkpointName + ")";
-            if (convertWireFeedSpeedToMetric && modeWorkpointName == Obritra.PowerWave.Manager.Common.Parameters.JOB_NAME_FAMILY_WFS)
+            if (convertWireFeedSpeedToMetric && modeWorkpointName == Parameters.JOB_NAME_FAMILY_WFS)
             {
                 double value = ConvertWFSEnglishToMetric(Convert.ToDouble(jobSetupInfoList[34].display_value), (int)modeWorkpointDecimalPlaces);
                 jobSettingsItems[display_index].SubItems[1] = value.ToString() + "  " + GetUnitString((int)modeWorkpointUnits, true);
@@ -876,7 +876,7 @@ namespace PowerWaveManager.BusinessLogic
             // The downslope wire feed row is also converted when its display name equals this
             // exact text. That covers the case where the workpoint is not WFS. Any change to the
             // item's display name turns this path off.
-            if (convertWireFeedSpeedToMetric && modeWorkpointName == Obritra.PowerWave.Manager.Common.Parameters.JOB_NAME_FAMILY_WFS)
+            if (convertWireFeedSpeedToMetric && modeWorkpointName == Parameters.JOB_NAME_FAMILY_WFS)
             {
                 // This row uses the workpoint's decimal places for the conversion, not the 0 used
                 // for the other motor speed rows.
@@ -919,7 +919,7 @@ namespace PowerWaveManager.BusinessLogic
 
             jobSetupInfoIndex[display_index] = 42;
             jobSettingsItems[display_index].SubItems[0] = jobSetupInfoList[42].dsply_Name + "  (" + modeWorkpointName + ")";
-            if (convertWireFeedSpeedToMetric && modeWorkpointName == Obritra.PowerWave.Manager.Common.Parameters.JOB_NAME_FAMILY_WFS)
+            if (convertWireFeedSpeedToMetric && modeWorkpointName == Parameters.JOB_NAME_FAMILY_WFS)
             {
                 double value = ConvertWFSEnglishToMetric(Convert.ToDouble(jobSetupInfoList[42].display_value), (int)modeWorkpointDecimalPlaces);
                 jobSettingsItems[display_index].SubItems[1] = value.ToString() + "  " + GetUnitString((int)modeWorkpointUnits, true);
@@ -1082,7 +1082,7 @@ namespace PowerWaveManager.BusinessLogic
 
             jobSetupInfoIndex[display_index] = 50;
             jobSettingsItems[display_index].SubItems[0] = jobSetupInfoList[50].dsply_Name + "  (" + modeWorkpointName + ")";
-            if (convertWireFeedSpeedToMetric && modeWorkpointName == Obritra.PowerWave.Manager.Common.Parameters.JOB_NAME_FAMILY_WFS)
+            if (convertWireFeedSpeedToMetric && modeWorkpointName == Parameters.JOB_NAME_FAMILY_WFS)
             {
                 double value = ConvertWFSEnglishToMetric(Convert.ToDouble(jobSetupInfoList[50].display_value), (int)modeWorkpointDecimalPlaces);
                 jobSettingsItems[display_index].SubItems[1] = value.ToString() + "  " + GetUnitString((int)modeWorkpointUnits, true);
@@ -1239,7 +1239,7 @@ namespace PowerWaveManager.BusinessLogic
             // slot keeps whatever the running display_index row held, which is 255 after the reset
             // above.
             jobSettingsItems[display_index].SubItems[0] = jobSetupInfoList[58].dsply_Name + "  (" + modeWorkpointName + ")";
-            if (convertWireFeedSpeedToMetric && modeWorkpointName == Obritra.PowerWave.Manager.Common.Parameters.JOB_NAME_FAMILY_WFS)
+            if (convertWireFeedSpeedToMetric && modeWorkpointName == Parameters.JOB_NAME_FAMILY_WFS)
             {
                 double value = ConvertWFSEnglishToMetric(Convert.ToDouble(jobSetupInfoList[58].display_value), (int)modeWorkpointDecimalPlaces);
                 jobSettingsItems[display_index].SubItems[1] = value.ToString() + "  " + GetUnitString((int)modeWorkpointUnits, true);

@@ -4,7 +4,6 @@ using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using System;
 using System.Net;
 using System.Threading.Tasks;
-using ArcLink = GARSAREX.ArcLink;
 
 namespace PowerWaveManager.BusinessLogic
 {

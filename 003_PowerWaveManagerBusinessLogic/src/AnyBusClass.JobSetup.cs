@@ -1,0 +1,55 @@
+namespace PowerWaveManager.BusinessLogic
+{
+    public partial class AnyBusClass
+    {
+        /// <summary>
+        /// Rows of jobSetupInfoList that SetupDisplayInformation names. The rows follow the list
+        /// that CreateJobSetupInfoList builds: the ramp and slope times and the start and peak
+        /// phases are rows 1 to 17 in order, and the job description is row 65.
+        /// </summary>
+        public enum EIdSetupJobsIndex
+        {
+            CurrentRamp = 1,
+            SlopeTime,
+            Start_Mode,
+            Start_Trim,
+            Start_WC1,
+            Start_WC2,
+            Start_WC3,
+            Start_WC4,
+            Start_Motor_Speed,
+            DeltaTimeTSMRamp,
+            Peak_Mode,
+            Peak_Trim,
+            Peak_WC1,
+            Peak_WC2,
+            Peak_WC3,
+            Peak_WC4,
+            Peak_Motor_Speed,
+            JobDescription = 65,
+        }
+
+        /// <summary>Unit codes of GetUnitString.</summary>
+        public enum EUnits
+        {
+            UnitsTime1 = 17,
+            WireUnitsEnglish = 34,
+        }
+
+        /// <summary>
+        /// Bit 0 of modeDescriptor hides the motor speed rows; bits 1 and 4 to 7 of modeRelevantMask
+        /// (as GetWeldModeInfo reads it) show the trim and the four wave controller rows. And the
+        /// workpoint name of a wire feed speed mode.
+        /// </summary>
+        public static class Parameters
+        {
+            public const uint BIT0_HIDE_MOTORSPEED_MODE = 0x0001;
+            public const uint BIT1_TRIM_PARAMETER = 0x0002;
+            public const uint BIT4_WAVECONTROLLER1_PARAMETER = 0x0010;
+            public const uint BIT5_WAVECONTROLLER2_PARAMETER = 0x0020;
+            public const uint BIT6_WAVECONTROLLER3_PARAMETER = 0x0040;
+            public const uint BIT7_WAVECONTROLLER4_PARAMETER = 0x0080;
+            public const string JOB_NAME_FAMILY_WFS = "WFS";
+        }
+    }
+}
