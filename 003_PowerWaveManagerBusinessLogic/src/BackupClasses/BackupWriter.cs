@@ -67,7 +67,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 
                     // The segment code goes out before WriteSegment, which writes the length and
                     // payload right after it.
-                    writer.Write(Functions.conv_endian((uint)BackupSegmentCode.UserInterface));
+                    writer.Write(Functions.conv_endian((uint)BackupSegment.UIMemory));
                     writerDelegate = new WriteToStream(userInterface.WriteToStream);
                     WriteSegment(outputStream, writer, writerDelegate);
                     break;
@@ -75,7 +75,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 case ObjectClass.SYSTEMINTERFACE:
                     EthernetSettings ethernetSettings = new EthernetSettings();
                     ethernetSettings.ReadFromMachine(obj);
-                    writer.Write(Functions.conv_endian((uint)BackupSegmentCode.EthernetSettings));
+                    writer.Write(Functions.conv_endian((uint)BackupSegment.EthernetSettings));
                     writerDelegate = new WriteToStream(ethernetSettings.WriteToStream);
                     WriteSegment(outputStream, writer, writerDelegate);
                     // The SaaS probe runs only when the model name differs from the string "System
@@ -103,7 +103,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                             {
                                 SaaS saasData = new SaaS(obj);
                                 saasData.ReadFromMachine();
-                                writer.Write(Functions.conv_endian((uint)BackupSegmentCode.SaaSSettings));
+                                writer.Write(Functions.conv_endian((uint)BackupSegment.SaaS));
                                 writerDelegate = new WriteToStream(saasData.WriteToStream);
                                 WriteSegment(outputStream, writer, writerDelegate);
                             }
@@ -139,24 +139,24 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                     }
                     weldProfileSel.ReadFromMachine(obj, wireFeederObject, userInterfaceObject);
 
-                    writer.Write(Functions.conv_endian((uint)BackupSegmentCode.WeldProcessIndices));
+                    writer.Write(Functions.conv_endian((uint)BackupSegment.PM_Profile_Selection));
                     writerDelegate = new WriteToStream(weldProfileSel.WriteToStream);
                     WriteSegment(outputStream, writer, writerDelegate);
 
                     OutOfLimitActions outOfLimitActions = new OutOfLimitActions();
                     outOfLimitActions.ReadFromMachine();
-                    writer.Write(Functions.conv_endian((uint)BackupSegmentCode.OutOfLimitAction));
+                    writer.Write(Functions.conv_endian((uint)BackupSegment.PM_OOL_Actions));
                     writerDelegate = new WriteToStream(outOfLimitActions.WriteToStream);
                     WriteSegment(outputStream, writer, writerDelegate);
 
                     wirePackageTab.ReadFromMachine();
-                    writer.Write(Functions.conv_endian((uint)BackupSegmentCode.WirePackageTab));
+                    writer.Write(Functions.conv_endian((uint)BackupSegment.PM_Wire_Package));
                     writerDelegate = new WriteToStream(wirePackageTab.WriteToStream);
                     WriteSegment(outputStream, writer, writerDelegate);
 
                     ProfileLimitsTab profileLimitsTab = new ProfileLimitsTab(obj);
                     profileLimitsTab.ReadFromMachine();
-                    writer.Write(Functions.conv_endian((uint)BackupSegmentCode.ProfileLimitsTab));
+                    writer.Write(Functions.conv_endian((uint)BackupSegment.PM_Profile));
                     writerDelegate = new WriteToStream(profileLimitsTab.WriteToStream);
                     WriteSegment(outputStream, writer, writerDelegate);
 
@@ -167,7 +167,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                         PowerWaveManager.BusinessLogic.WeldScoreClasses.WeldScoreTrainingSector wsTrainSector =
                             new PowerWaveManager.BusinessLogic.WeldScoreClasses.WeldScoreTrainingSector(CommonHelpers.MachineNumberOfProfilesCurrently(obj));                        
                         wsTrainSector.Read(obj);
-                        writer.Write(Functions.conv_endian((uint)BackupSegmentCode.WeldScoreTrainingSector));
+                        writer.Write(Functions.conv_endian((uint)BackupSegment.WeldScoreSector));
                         // startPos marks the length field. The segment code has already been
                         // written before it.
                         int startPos = (int)outputStream.Position;
@@ -189,13 +189,13 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 case ObjectClass.WELDPOWERSUPPLY_15K:
                     CableSettings cableSettings = new CableSettings();
                     cableSettings.ReadFromMachine();
-                    writer.Write(Functions.conv_endian((uint)BackupSegmentCode.CableSettings));
+                    writer.Write(Functions.conv_endian((uint)BackupSegment.CableSettings));
                     writerDelegate = new WriteToStream(cableSettings.WriteToStream);
                     WriteSegment(outputStream, writer, writerDelegate);
 
                     Miscellaneous miscellaneous = new Miscellaneous();
                     miscellaneous.ReadFromMachine();
-                    writer.Write(Functions.conv_endian((uint)BackupSegmentCode.Miscellaneous));
+                    writer.Write(Functions.conv_endian((uint)BackupSegment.Miscellaneous));
                     writerDelegate = new WriteToStream(miscellaneous.WriteToStream);
                     WriteSegment(outputStream, writer, writerDelegate);
 
@@ -203,7 +203,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                     // the values that are written.
                     AdvancedWeldController advancedWeldController = new AdvancedWeldController(0, 0, 0, 0, false, false, false, false);
                     advancedWeldController.ReadFromMachine();
-                    writer.Write(Functions.conv_endian((uint)BackupSegmentCode.AdvancedWeldControls));
+                    writer.Write(Functions.conv_endian((uint)BackupSegment.AdvancedWeldControllerSettings));
                     writerDelegate = new WriteToStream(advancedWeldController.WriteToStream);
                     WriteSegment(outputStream, writer, writerDelegate);
 
@@ -211,7 +211,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                     {
                         SupervisoryOutputTimers socti = new SupervisoryOutputTimers();
                         socti.ReadFromMachine();
-                        writer.Write(Functions.conv_endian((uint)BackupSegmentCode.Superv_OCTimers));
+                        writer.Write(Functions.conv_endian((uint)BackupSegment.SupervisoryOutputTimers));
                         writerDelegate = new WriteToStream(socti.WriteToStream);
                         WriteSegment(outputStream, writer, writerDelegate);
                     }
@@ -220,7 +220,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                     {
                         WeldModeFavorites weldModeFavorites = new WeldModeFavorites();
                         weldModeFavorites.ReadFromMachine();
-                        writer.Write(Functions.conv_endian((uint)BackupSegmentCode.WeldModeFavorites));
+                        writer.Write(Functions.conv_endian((uint)BackupSegment.WeldModeFavorites));
                         writerDelegate = new WriteToStream(weldModeFavorites.WriteToStream);
                         WriteSegment(outputStream, writer, writerDelegate);
                     }
@@ -233,7 +233,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                     {
                         SleepHibernate sleepHibernate = new SleepHibernate();
                         sleepHibernate.ReadFromMachine();
-                        writer.Write(Functions.conv_endian((uint)BackupSegmentCode.SleepHibernate));
+                        writer.Write(Functions.conv_endian((uint)BackupSegment.SleepHibernate));
                         writerDelegate = new WriteToStream(sleepHibernate.WriteToStream);
                         WriteSegment(outputStream, writer, writerDelegate);
                     }
@@ -244,7 +244,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                     {
                         Anybus anybus = new Anybus(false, false, false, false, false, 0, 0, 0);
                         anybus.ReadFromMachine();
-                        writer.Write(Functions.conv_endian((uint)BackupSegmentCode.AnybusSettings));
+                        writer.Write(Functions.conv_endian((uint)BackupSegment.AnyBus));
                         writerDelegate = new WriteToStream(anybus.WriteToStream);
                         WriteSegment(outputStream, writer, writerDelegate);
                     }
@@ -256,7 +256,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                     {
                         WiFi wifi = new WiFi();
                         wifi.ReadFromMachine();
-                        writer.Write(Functions.conv_endian((uint)BackupSegmentCode.WifiSettings));
+                        writer.Write(Functions.conv_endian((uint)BackupSegment.WiFi));
                         writerDelegate = new WriteToStream(wifi.WriteToStream);
                         WriteSegment(outputStream, writer, writerDelegate);
 
@@ -264,7 +264,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                         {
                             MQTTBackupSettings mqtt = new MQTTBackupSettings();
                             mqtt.ReadFromMachine();
-                            writer.Write(Functions.conv_endian((uint)BackupSegmentCode.MQTTBackup));
+                            writer.Write(Functions.conv_endian((uint)BackupSegment.MQTT));
                             writerDelegate = new WriteToStream(mqtt.WriteToStream);
                             WriteSegment(outputStream, writer, writerDelegate);
                         }
@@ -276,7 +276,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                     {
                         CoolArc coolArc = new CoolArc();
                         coolArc.ReadFromMachine();
-                        writer.Write(Functions.conv_endian((uint)BackupSegmentCode.CoolArcSettings));
+                        writer.Write(Functions.conv_endian((uint)BackupSegment.SmartWaterCooler));
                         writerDelegate = new WriteToStream(coolArc.WriteToStream);
                         WriteSegment(outputStream, writer, writerDelegate);
                     }
@@ -288,7 +288,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 case ObjectClass.DEVICENET:
                     DeviceNet deviceNet = new DeviceNet();
                     deviceNet.ReadFromMachine();
-                    writer.Write(Functions.conv_endian((uint)BackupSegmentCode.DeviceNetSettings));
+                    writer.Write(Functions.conv_endian((uint)BackupSegment.DeviceNet));
                     writerDelegate = new WriteToStream(deviceNet.WriteToStream);
                     WriteSegment(outputStream, writer, writerDelegate);
 
@@ -299,7 +299,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 case ObjectClass.WIREDRIVE_4R100:
                     WireFeeder wireFeeder = new WireFeeder(obj);
                     wireFeeder.ReadFromMachine();
-                    writer.Write(Functions.conv_endian((uint)BackupSegmentCode.WireFeeder));
+                    writer.Write(Functions.conv_endian((uint)BackupSegment.WireFeeder));
                     writerDelegate = new WriteToStream(wireFeeder.WriteToStream);
                     WriteSegment(outputStream, writer, writerDelegate);
 
@@ -320,7 +320,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                     {
                         wirePackageTab = new WirePackageTab(objectClass, obj);
                         wirePackageTab.ReadFromMachine();
-                        writer.Write(Functions.conv_endian((uint)BackupSegmentCode.WirePackageTabWire));
+                        writer.Write(Functions.conv_endian((uint)BackupSegment.WD_Wire_Package));
                         writerDelegate = new WriteToStream(wirePackageTab.WriteToStream);
                         WriteSegment(outputStream, writer, writerDelegate);
                     }
@@ -357,7 +357,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                         // ObjAddress and ModuleInfo must be set before ReadFromMachine.
                         SetupParameters setupParameters = (SetupParameters)setupInterface;
                         setupParameters.ReadFromMachine();
-                        writer.Write(Functions.conv_endian((uint)BackupSegmentCode.SetupParameters));
+                        writer.Write(Functions.conv_endian((uint)BackupSegment.SetupSettings));
                         writerDelegate = new WriteToStream(setupParameters.WriteToStream);
                         WriteSegment(outputStream, writer, writerDelegate);
                     }
@@ -368,7 +368,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                
                     JobModeController jobMode = new JobModeController(0);
                     jobMode.ReadFromMachine(obj, false);
-                    writer.Write(Functions.conv_endian((uint)BackupSegmentCode.JobModeSettings));
+                    writer.Write(Functions.conv_endian((uint)BackupSegment.JobMemories));
                     writerDelegate = new WriteToStream(jobMode.WriteToStream);
                     WriteSegment(outputStream, writer, writerDelegate);
 
@@ -382,7 +382,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 SystemInfo systemInfo = new SystemInfo();
                 systemInfo.ReadFromMachine(obj);
 
-                writer.Write(Functions.conv_endian((uint)BackupSegmentCode.SystemInfo));
+                writer.Write(Functions.conv_endian((uint)BackupSegment.SystemInfo));
                 writerDelegate = new WriteToStream(systemInfo.WriteToStream);
                 WriteSegment(outputStream, writer, writerDelegate);
             }
