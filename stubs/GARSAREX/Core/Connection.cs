@@ -95,7 +95,7 @@ namespace GARSAREX
         public bool ReadBooleanAttribute(int objectId, Enum attribute) { return As<bool>(ReadRaw(objectId, attribute)); }
         public float ReadFloatAttribute(int objectId, Enum attribute) { return As<float>(ReadRaw(objectId, attribute)); }
         public string ReadStringAttribute(int objectId, Enum attribute) { return As<string>(ReadRaw(objectId, attribute)); }
-        public decimal ReadAttributeDecimal(int objectId, Enum attribute) { return As<decimal>(ReadRaw(objectId, attribute)); }
+        public int ReadAttributeDecimal(int objectId, Enum attribute) { return ReadAttributeDecimal(objectId, (object)attribute, false); }
 
         /// <summary>The value as text, the way the library formats it for display.</summary>
         public string ReadAttribute(int objectId, Enum attribute)

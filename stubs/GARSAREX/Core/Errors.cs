@@ -4,7 +4,7 @@ using System;
 namespace GARSAREX
 {
     /// <summary>An error the machine answered with (an ArcLink error response).</summary>
-    public class ArcLinkError : Exception
+    public partial class ArcLinkError : Exception
     {
         public string customMessage;
 

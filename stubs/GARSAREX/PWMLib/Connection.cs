@@ -35,14 +35,26 @@ namespace GARSAREX
 
         private object Raw(int objectId, object alid) { return Get(objectId, KeyOf(objectId, alid)); }
 
-        private object RawProperty(int objectId, object alid, Property property)
+        /// <summary>A property of the attribute in a weld sequence state: its limits, else its value there.</summary>
+        private object RawProperty(int objectId, object alid, WeldSeqState state, Property property)
         {
             switch (property)
             {
                 case Property.Lo: return ReadAttributeLowLimit(objectId, alid);
                 case Property.Hi: return ReadAttributeHighLimit(objectId, alid);
-                default: return Raw(objectId, alid);
+                default: return StateValue(objectId, alid, state);
             }
+        }
+
+        /// <summary>The value in the state when one was written there, else the attribute's value.</summary>
+        protected object StateValue(int objectId, object alid, WeldSeqState state)
+        {
+            return Get(objectId, KeyOf(objectId, alid) + "@" + (int)state) ?? Raw(objectId, alid);
+        }
+
+        protected void SetStateValue(int objectId, object alid, WeldSeqState state, object value)
+        {
+            Set(objectId, KeyOf(objectId, alid) + "@" + (int)state, value);
         }
 
         private void Store(int objectId, object alid, object value) { Set(objectId, KeyOf(objectId, alid), value); }
@@ -60,16 +72,43 @@ namespace GARSAREX
             return value == null ? "0" : Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
-        public byte ReadByteAttribute(int objectId, object alid, WeldSeqState state, Property property, bool cached) { return As<byte>(RawProperty(objectId, alid, property)); }
-        public ushort ReadShortAttribute(int objectId, object alid, WeldSeqState state, Property property, bool cached) { return As<ushort>(RawProperty(objectId, alid, property)); }
-        public uint ReadLongAttribute(int objectId, object alid, WeldSeqState state, Property property, bool cached) { return As<uint>(RawProperty(objectId, alid, property)); }
-        public bool ReadBooleanAttribute(int objectId, object alid, WeldSeqState state, Property property, bool cached) { return As<bool>(RawProperty(objectId, alid, property)); }
-        public float ReadFloatAttribute(int objectId, object alid, WeldSeqState state, Property property, bool cached) { return As<float>(RawProperty(objectId, alid, property)); }
+        public byte ReadByteAttribute(int objectId, object alid, WeldSeqState state, Property property = Property.Value, bool cached = false) { return As<byte>(RawProperty(objectId, alid, state, property)); }
+        public ushort ReadShortAttribute(int objectId, object alid, WeldSeqState state, Property property = Property.Value, bool cached = false) { return As<ushort>(RawProperty(objectId, alid, state, property)); }
+        public uint ReadLongAttribute(int objectId, object alid, WeldSeqState state, Property property = Property.Value, bool cached = false) { return As<uint>(RawProperty(objectId, alid, state, property)); }
+        public bool ReadBooleanAttribute(int objectId, object alid, WeldSeqState state, Property property = Property.Value, bool cached = false) { return As<bool>(RawProperty(objectId, alid, state, property)); }
+        public float ReadFloatAttribute(int objectId, object alid, WeldSeqState state, Property property = Property.Value, bool cached = false) { return As<float>(RawProperty(objectId, alid, state, property)); }
 
-        public string ReadAttribute(int objectId, object alid, WeldSeqState state, Property property, bool cached)
+        public string ReadAttribute(int objectId, object alid, WeldSeqState state, Property property = Property.Value, bool cached = false)
         {
-            object value = RawProperty(objectId, alid, property);
+            object value = RawProperty(objectId, alid, state, property);
             return value == null ? "0" : Convert.ToString(value, CultureInfo.InvariantCulture);
+        }
+
+        public string ReadStringAttribute(int objectId, object alid, WeldSeqState state, Property property, System.Text.Encoding encoding, bool cached)
+        {
+            return As<string>(RawProperty(objectId, alid, state, property));
+        }
+
+        /// <summary>Writes a value given as text in one weld sequence state.</summary>
+        public void WriteAttribute(int objectId, object alid, string value, WeldSeqState state)
+        {
+            SetStateValue(objectId, alid, state, value);
+        }
+
+        /// <summary>Runs an action given by its enum value or number.</summary>
+        public byte[] Action(int objectId, object action, params byte[] data)
+        {
+            Enum e = action as Enum;
+            if (e != null)
+                return Action(objectId, e, data);
+            SimulatedObject obj = Obj(objectId);
+            string key = SimulatedObject.Key(Convert.ToInt32(action, CultureInfo.InvariantCulture));
+            lock (obj)
+            {
+                obj.ActionLog.Add(Tuple.Create(key, data ?? new byte[0]));
+                object reply;
+                return obj.Values.TryGetValue("Reply." + key, out reply) && reply is byte[] bytes ? bytes : new byte[0];
+            }
         }
 
         public void WriteByteAttribute(int objectId, object alid, byte value) { Store(objectId, alid, value); }
@@ -105,7 +144,7 @@ namespace GARSAREX
         }
 
         /// <summary>The type of the attribute's value: as described, else from the value held.</summary>
-        public PropertyType ReadAttributeType(int objectId, object alid, bool cached)
+        public PropertyType ReadAttributeType(int objectId, object alid, bool cached = false)
         {
             object type = Description(objectId, alid, "Type");
             if (type != null)
@@ -120,19 +159,7 @@ namespace GARSAREX
             return PropertyType.UnsignedShort;
         }
 
-        /// <summary>The number of decimal places the attribute's value is given with.</summary>
-        public int ReadAttributeDecimal(int objectId, object alid, bool cached)
-        {
-            return As<int>(Description(objectId, alid, "Decimal"));
-        }
-
-        public Units ReadAttributeUnits(int objectId, object alid, bool cached)
-        {
-            object units = Description(objectId, alid, "Units");
-            return units == null ? Units.None : (Units)Enum.Parse(typeof(Units), Convert.ToString(units));
-        }
-
-        public AttributeClass ReadAttributeClass(int objectId, object alid, bool cached)
+        public AttributeClass ReadAttributeClass(int objectId, object alid, bool cached = false)
         {
             object cls = Description(objectId, alid, "Class");
             return cls == null ? AttributeClass.None : (AttributeClass)Enum.Parse(typeof(AttributeClass), Convert.ToString(cls));

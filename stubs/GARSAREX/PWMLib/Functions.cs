@@ -31,6 +31,13 @@ namespace GARSAREX
         public static void MakeSureWithin(ref float value, float low, float high) { value = Math.Max(low, Math.Min(high, value)); }
         public static void MakeSureWithin(ref int value, int low, int high) { value = Math.Max(low, Math.Min(high, value)); }
 
+        public static float conv_endian(float value)
+        {
+            byte[] bytes = BitConverter.GetBytes(value);
+            Array.Reverse(bytes);
+            return BitConverter.ToSingle(bytes, 0);
+        }
+
         /// <summary>Adds the bytes to the running byte sum.</summary>
         public static void ComputeChecksum(ref uint checksum, byte[] bytes)
         {

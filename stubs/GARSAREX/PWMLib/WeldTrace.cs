@@ -46,4 +46,35 @@ namespace GARSAREX
             };
         }
     }
+
+    /// <summary>
+    /// The weld data acquisition of a weld sequencer or an ethernet module. The simulated machine
+    /// samples nothing: it offers no channels and its buffer is empty.
+    /// </summary>
+    public static class WeldDaq
+    {
+        public static bool GeneralWeldDaqIsSupported(GARSAREX_Connection connection, int objectId)
+        {
+            return connection.ReadStoredText(objectId, "WeldDaq") != string.Empty;
+        }
+
+        public static bool EthernetWeldDaqIsSupported(GARSAREX_Connection connection, int objectId)
+        {
+            return GeneralWeldDaqIsSupported(connection, objectId);
+        }
+
+        public static List<WeldDaqChannel> GetWeldDaqChannels(GARSAREX_Connection connection, int objectId)
+        {
+            var channels = new List<WeldDaqChannel>();
+            foreach (string name in connection.ReadStoredText(objectId, "WeldDaq").Split(','))
+                if (name.Trim().Length > 0)
+                    channels.Add(new WeldDaqChannel { name = name.Trim() });
+            return channels;
+        }
+
+        public static double[,] ReadInternalDaqBuffer(GARSAREX_Connection connection, int objectId, List<WeldDaqChannel> channels)
+        {
+            return new double[channels == null ? 0 : channels.Count, 0];
+        }
+    }
 }

@@ -4,6 +4,7 @@ namespace GARSAREX.ArcLink.Attributes
 {
     public enum Module
     {
+        AverageCPULoad,
         BoardSerialNumber,
         BootCodeChecksum,
         BootCodeRevision,
@@ -36,6 +37,7 @@ namespace GARSAREX.ArcLink.Attributes
         SonicsChecksum,
         SonicsRevision,
         UserName,
+        logDate,
         uTime_Lo,
     }
 }

@@ -5,6 +5,7 @@ namespace GARSAREX.ArcLink.Attributes
     public enum SaaS
     {
         LicensedProductCodes,
+        MessagesErrors,
         SAAS_DEFAULT_SERVER_IP_RW,
         SAAS_ENABLED_RW,
         SAAS_PROXY_ADDRESS_RW,
@@ -17,5 +18,11 @@ namespace GARSAREX.ArcLink.Attributes
         SaaSProxyURL,
         SaasDataBackup,
         SaasDataPrimary,
+        SaasEnabled,
+        SocketErrors,
+        TestResponse,
+        TestSaaS,
+        TestStatus,
+        TransmittedPackets,
     }
 }

@@ -102,5 +102,6 @@ namespace GARSAREX.ArcLink.Attributes
         WireFeedSpeedCmmd,
         WireSpeedPresent,
         WireVelocity,
+        wvtLatchStatus,
     }
 }

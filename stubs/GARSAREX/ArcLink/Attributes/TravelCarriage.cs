@@ -1,0 +1,31 @@
+// Stand-in for the GARSAREX library: the TravelCarriage attributes of a machine object. The names are those the
+// suite calls; the numbers are the stand-in's own.
+namespace GARSAREX.ArcLink.Attributes
+{
+    public enum TravelCarriage
+    {
+        BaudRate,
+        CompareMask,
+        CompareMaskTx,
+        DNBaudRate,
+        DNMACID,
+        DNRttt1,
+        DNState,
+        DNTraceControl,
+        DNTttt1,
+        FirmwareRev,
+        HardwareRev,
+        MACState,
+        MacID,
+        MatchData,
+        MatchDataTx,
+        PolledIOData,
+        ProductCode,
+        ProtocolDefFuncsNVDev,
+        ScansSendHnd,
+        TraceBufAddr,
+        TraceBufSize,
+        TraceBufStart,
+        WeldDev11Supported,
+    }
+}

@@ -1,0 +1,16 @@
+// Stand-in for the GARSAREX library: an attribute's name ("<attribute>#Name" in
+// SimulatedMachines.ini, else the attribute's own name).
+namespace GARSAREX
+{
+    public partial class GARSAREX_Connection
+    {
+        public string ReadAttributeName(int objectId, object alid, bool localized = false)
+        {
+            string name = Description(objectId, alid, "Name") as string;
+            if (name != null)
+                return name;
+            string key = KeyOf(objectId, alid);
+            return key.Substring(key.IndexOf('.') + 1);
+        }
+    }
+}

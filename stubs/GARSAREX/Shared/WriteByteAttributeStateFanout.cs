@@ -1,0 +1,23 @@
+// Stand-in for the GARSAREX library: writes an attribute's byte value in each weld sequence
+// state of the mask, one value for all of them or one a state.
+using GARSAREX.ArcLink;
+
+namespace GARSAREX
+{
+    public partial class GARSAREX_Connection
+    {
+        public void WriteByteAttributeStateFanout(int objectId, object attribute, byte value, WeldSeqStateMask mask)
+        {
+            for (int state = 0; state < 16; state++)
+                if (((int)mask & (1 << state)) != 0)
+                    SetStateValue(objectId, attribute, (WeldSeqState)state, value);
+        }
+
+        public void WriteByteAttributeStateFanout(int objectId, object attribute, byte[] values, WeldSeqStateMask mask)
+        {
+            for (int state = 0; state < 16 && state < values.Length; state++)
+                if (((int)mask & (1 << state)) != 0)
+                    SetStateValue(objectId, attribute, (WeldSeqState)state, values[state]);
+        }
+    }
+}

@@ -1,0 +1,28 @@
+// Stand-in for the GARSAREX library: writes an attribute's value in each weld sequence state of
+// the mask, one value for all of them or one a state.
+using GARSAREX.ArcLink;
+
+namespace GARSAREX
+{
+    public partial class GARSAREX_Connection
+    {
+        public void WriteShortAttributeStateFanout(int objectId, object attribute, ushort value, WeldSeqStateMask mask)
+        {
+            for (int state = 0; state < 16; state++)
+                if (((int)mask & (1 << state)) != 0)
+                    SetStateValue(objectId, attribute, (WeldSeqState)state, value);
+        }
+
+        public void WriteShortAttributeStateFanout(int objectId, object attribute, short value, WeldSeqStateMask mask)
+        {
+            WriteShortAttributeStateFanout(objectId, attribute, unchecked((ushort)value), mask);
+        }
+
+        public void WriteShortAttributeStateFanout(int objectId, object attribute, ushort[] values, WeldSeqStateMask mask)
+        {
+            for (int state = 0; state < 16 && state < values.Length; state++)
+                if (((int)mask & (1 << state)) != 0)
+                    SetStateValue(objectId, attribute, (WeldSeqState)state, values[state]);
+        }
+    }
+}
