@@ -29,3 +29,18 @@ namespace PowerWaveManager.BusinessLogic
         Postflow = 0x20,
     }
 }
+
+namespace PowerWaveManager.BusinessLogic
+{
+    /// <summary>
+    /// The auto setting a stage parameter shows: automatic while its manual bit is clear, manual
+    /// once set, NA when the stage has no auto data. The values are the positions of the choices
+    /// in the list built for the manual-enable parameter.
+    /// </summary>
+    public enum AutoSettingsMapping
+    {
+        Auto = 0,
+        Manual = 1,
+        NA = 2,
+    }
+}

@@ -16,7 +16,7 @@ namespace PowerWaveManager.BusinessLogic
         /// Returns a new metric copy only when the parameter is in inches per minute; otherwise the
         /// same instance comes back unchanged, so callers must not assume a copy.
         /// </summary>
-        public static MemoryParameter ConvertInchesPerMinToMetersPerMin(MemoryParameter param)
+        public static MemoryParameter ConvertInchesPerMinToMetersPerMin(this MemoryParameter param)
         {
             if (param.units == Units.InchesPerMin)
             {
@@ -42,7 +42,7 @@ namespace PowerWaveManager.BusinessLogic
         /// Writes the metric values back into the inch parameter in place; does nothing unless the
         /// units are inch and metric respectively.
         /// </summary>
-        public static void ConvertMetersPerMinToInchesPerMin(MemoryParameter param, MemoryParameter metricParam)
+        public static void ConvertMetersPerMinToInchesPerMin(this MemoryParameter param, MemoryParameter metricParam)
         {
             if (param.units == Units.InchesPerMin && metricParam.units == Units.MetersPerMin)
             {

@@ -11,6 +11,9 @@ using NLog;
 using PowerWaveManager.BusinessLogic.BackupClasses;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using UIModules = PowerWaveManager.BusinessLogic.BackupClasses.GUIDisplay;
+using UserInterfaceAttributes = GARSAREX.ArcLink.Attributes.UserInterface;
+using UserInterface3Attributes = GARSAREX.ArcLink.Attributes.UserInterface;
+using WireDriveAttributes = GARSAREX.ArcLink.Attributes.WireDrive;
 
 namespace PowerWaveManager.BusinessLogic
 {

@@ -69,7 +69,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         /// <summary>
         /// Open User Interface connection
         /// </summary>
-        void ReadFromMachine(int uiObj, int wdObj, bool setupParametersOnly, bool snapshot = false);
+        void ReadFromMachine(int uiObj, int wdObj, bool setupParametersOnly = false, bool snapshot = false);
 
         /// <summary>
         /// Open User Interface connection

@@ -25,7 +25,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 
     public void ReadFromMachine()
     {
-      this.CurrentModule = new ModuleInfo((object) null);
+      this.CurrentModule = new ModuleInfo((ModuleInfo) null);
       this.CurrentModule.ReadFromMachine(this.ObjId);
       // The favourites block is fetched with the Read_Weld_Speed_Trim_Range action and restored
       // with the matching write action.
@@ -51,7 +51,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 
     public void ReadFromStream(BinaryReader binaryReader)
     {
-      this.CurrentModule = new ModuleInfo((object) null);
+      this.CurrentModule = new ModuleInfo((ModuleInfo) null);
       this.CurrentModule.ReadFromStream(binaryReader);
       // Always reads 128 bytes, so the favourites block must be exactly 128 bytes when written; a
       // shorter or longer array shifts the enable flag and everything after it.

@@ -16,7 +16,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
     public byte ComPortUsing;
     private NLog.Logger logger = LogManager.GetCurrentClassLogger();
 
-    public WeldProfileSelection() => this.ModuleInfo = new ModuleInfo((object) null);
+    public WeldProfileSelection() => this.ModuleInfo = new ModuleInfo((ModuleInfo) null);
 
     public void ReadFromMachine(int prodMonObjectId, int userInterfaceObjectId, int analogInterfaceObjectId)
     {

@@ -12,7 +12,19 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
     {
         private static Logger logger = LogManager.GetCurrentClassLogger();
 
-        public static string GetModelNumber(int objectId)
+        /// <summary>
+        /// The bits of an object's group assignment, one a group, and the numbers of the groups.
+        /// </summary>
+        public const int Group1Mask = 0x01;
+        public const int Group2Mask = 0x02;
+        public const int Group3Mask = 0x04;
+        public const int Group4Mask = 0x08;
+        public const int Group1 = 1;
+        public const int Group2 = 2;
+        public const int Group3 = 3;
+        public const int Group4 = 4;
+
+        public static string GetModelNumber(int objectId = 0)
         {
             return GARSAREXHelper.BLConnection.ReadStringAttribute(objectId, Attributes.General.ObjectModelNumber);
         }
@@ -104,7 +116,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
             return GARSAREXHelper.BLConnection.ReadLongAttribute(objectId, alid);
         }
 
-        public static string GetSoftwareVersion(int objectId)
+        public static string GetSoftwareVersion(int objectId = 0)
         {
             return GARSAREXHelper.BLConnection.ReadStringAttribute(objectId, Attributes.General.SoftwareRevisionLevel);
         }

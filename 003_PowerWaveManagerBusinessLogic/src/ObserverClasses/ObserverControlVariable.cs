@@ -1,4 +1,5 @@
 using System;
+using GARSAREX;
 using GARSAREX.ArcLink;
 using NLog;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;

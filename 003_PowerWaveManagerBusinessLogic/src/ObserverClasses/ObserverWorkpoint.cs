@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using GARSAREX;
 using GARSAREX.ArcLink;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using NLog;

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
+using GARSAREX.ArcLink.Attributes;
 using GARSAREXHelpers = PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
 namespace PowerWaveManager.MQTT
