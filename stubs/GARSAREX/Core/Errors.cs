@@ -15,7 +15,7 @@ namespace GARSAREX
     }
 
     /// <summary>The connection to the machine failed or was lost.</summary>
-    public class ServerException : Exception
+    public partial class ServerException : Exception
     {
         public string customMessage;
 

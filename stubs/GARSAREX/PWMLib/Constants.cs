@@ -79,6 +79,59 @@ namespace GARSAREX.ArcLink
     }
 }
 
+namespace GARSAREX.ArcLink
+{
+    /// <summary>Extended wire feeder attribute ids that travel over the network.</summary>
+    public enum ExtendedWF
+    {
+        WireFeedSpeed = 0xF100,
+        TachLoopCommand = 0xF101,
+        FeedbackRate = 0xF102,
+    }
+
+    /// <summary>Extended attribute ids any module takes over the network.</summary>
+    public enum ExtendedGeneric
+    {
+        NetMgmtCommand = 0xF200,
+        ArcEventMask = 0xF201,
+    }
+
+    /// <summary>DeviceNet group 1 message ids.</summary>
+    public enum Group1MessageType
+    {
+        SlaveChangeOfStateCyclicMessage = 0xD,
+        SlaveBitStrobeResponse = 0xE,
+        SlavePollCOSCyclicAck = 0xF,
+    }
+
+    /// <summary>The applications a user interface module runs.</summary>
+    public enum TargetApplication
+    {
+        Standard = 0,
+        BasicTig = 1,
+        BasicTigAdvanced = 2,
+    }
+
+    /// <summary>The latched faults of a weld controller, one bit a fault.</summary>
+    [System.Flags]
+    public enum WeldContLatchFault
+    {
+        wvtOverCurrent = 0x1,
+        wvtOverVoltage = 0x2,
+        wvtThermal = 0x4,
+        wvtErrorLatchMask = 0x7,
+    }
+
+    /// <summary>The latched faults of a wire drive, one bit a fault.</summary>
+    [System.Flags]
+    public enum WireDriveLatchFault
+    {
+        wvtMotorOverload = 0x1,
+        wvtTachLoss = 0x2,
+        wvtOverSpeed = 0x4,
+    }
+}
+
 namespace GARSAREX.ArcLink.Types
 {
     /// <summary>Object classes under their older names; the numbers are the object classes'.</summary>
@@ -90,31 +143,5 @@ namespace GARSAREX.ArcLink.Types
         SenseLead = (int)ArcLink.ObjectClass.SenseLead,
         UserInterface = (int)ArcLink.ObjectClass.UserInterface,
         WirePackage = (int)ArcLink.ObjectClass.WirePackage,
-    }
-}
-
-namespace GARSAREX.UserInterface
-{
-    /// <summary>The values of a memory parameter's manual enable enumeration.</summary>
-    public enum ManualEnableMapping
-    {
-        NA = 0,
-        Preflow,
-        Start,
-        Runin,
-        Crater,
-        Burnback,
-        Postflow,
-    }
-
-    /// <summary>The bits of the manual enable parameter, one a weld sequence stage.</summary>
-    public enum ManualEnableBits : short
-    {
-        Preflow = 0x01,
-        Start = 0x02,
-        Runin = 0x04,
-        Crater = 0x08,
-        Burnback = 0x10,
-        Postflow = 0x20,
     }
 }

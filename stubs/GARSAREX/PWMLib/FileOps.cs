@@ -13,6 +13,7 @@ namespace GARSAREX.FileOps
         Settings = 110,
         Backup = 120,
         TRAINING = 130,
+        TRAINING_FILE = 131,
         UserWeldBin = 2001,
         DefaultWeldBin = 3001,
         OriginalWeldBin = 4001,
@@ -20,8 +21,8 @@ namespace GARSAREX.FileOps
     }
 
     /// <summary>
-    /// The file header: "LE", the file type, a version text, the size and the byte sum of the data
-    /// that follows it. Numbers are stored little-endian.
+    /// The file header: "LE", the file type, the size and the byte sum of the data that follows
+    /// it (numbers little-endian), then the version, date, time and name as text.
     /// </summary>
     public class FileHeader : HeaderLayout { }
 
@@ -29,13 +30,17 @@ namespace GARSAREX.FileOps
     public abstract class HeaderLayout
     {
         public const int Size = 64;
-        private const int VersionLength = 32;
+
+        /// <summary>The bytes the header takes at the start of a file.</summary>
+        public uint FileHeaderSize { get { return Size; } }
 
         public string magic = "LE";
         public FileType type;
         public string version = string.Empty;
         public uint size;
         public uint checksum;
+        public string date = string.Empty;
+        public string time = string.Empty;
         public string name = string.Empty;
 
         public byte[] GetBytes()
@@ -45,10 +50,10 @@ namespace GARSAREX.FileOps
             Buffer.BlockCopy(BitConverter.GetBytes((uint)type), 0, bytes, 4, 4);
             Buffer.BlockCopy(BitConverter.GetBytes(size), 0, bytes, 8, 4);
             Buffer.BlockCopy(BitConverter.GetBytes(checksum), 0, bytes, 12, 4);
-            byte[] text = Encoding.ASCII.GetBytes(version ?? string.Empty);
-            Buffer.BlockCopy(text, 0, bytes, 16, Math.Min(text.Length, VersionLength - 1));
-            text = Encoding.ASCII.GetBytes(name ?? string.Empty);
-            Buffer.BlockCopy(text, 0, bytes, 16 + VersionLength, Math.Min(text.Length, Size - 16 - VersionLength - 1));
+            PutText(bytes, version, 16, 16);
+            PutText(bytes, date, 32, 12);
+            PutText(bytes, time, 44, 8);
+            PutText(bytes, name, 52, 12);
             return bytes;
         }
 
@@ -62,8 +67,10 @@ namespace GARSAREX.FileOps
             type = (FileType)BitConverter.ToUInt32(bytes, 4);
             size = BitConverter.ToUInt32(bytes, 8);
             checksum = BitConverter.ToUInt32(bytes, 12);
-            version = Text(bytes, 16, VersionLength);
-            name = Text(bytes, 16 + VersionLength, Size - 16 - VersionLength);
+            version = Text(bytes, 16, 16);
+            date = Text(bytes, 32, 12);
+            time = Text(bytes, 44, 8);
+            name = Text(bytes, 52, 12);
         }
 
         public void ReadFromFile(string fileName)
@@ -82,12 +89,37 @@ namespace GARSAREX.FileOps
             SetBytes(bytes);
         }
 
+        /// <summary>The text, cut to leave a closing zero in its field.</summary>
+        private static void PutText(byte[] bytes, string text, int start, int length)
+        {
+            byte[] ascii = Encoding.ASCII.GetBytes(text ?? string.Empty);
+            Buffer.BlockCopy(ascii, 0, bytes, start, Math.Min(ascii.Length, length - 1));
+        }
+
         private static string Text(byte[] bytes, int start, int length)
         {
             int end = start;
             while (end < start + length && bytes[end] != 0)
                 end++;
             return Encoding.ASCII.GetString(bytes, start, end - start);
+        }
+    }
+
+    /// <summary>Looks at a file's header.</summary>
+    public static class FileFunctions
+    {
+        /// <summary>True when the file starts with the "LE" header.</summary>
+        public static bool IsZalberixFile(string fileName)
+        {
+            using (FileStream stream = File.OpenRead(fileName))
+                return stream.Length >= FileHeader.Size && stream.ReadByte() == 'L' && stream.ReadByte() == 'E';
+        }
+
+        public static FileType GetFileType(string fileName)
+        {
+            var header = new FileHeader();
+            header.ReadFromFile(fileName);
+            return header.type;
         }
     }
 

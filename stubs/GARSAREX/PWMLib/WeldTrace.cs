@@ -51,7 +51,7 @@ namespace GARSAREX
     /// The weld data acquisition of a weld sequencer or an ethernet module. The simulated machine
     /// samples nothing: it offers no channels and its buffer is empty.
     /// </summary>
-    public static class WeldDaq
+    public class WeldDaq
     {
         public static bool GeneralWeldDaqIsSupported(GARSAREX_Connection connection, int objectId)
         {
@@ -70,6 +70,12 @@ namespace GARSAREX
                 if (name.Trim().Length > 0)
                     channels.Add(new WeldDaqChannel { name = name.Trim() });
             return channels;
+        }
+
+        /// <summary>Starts sampling on the module.</summary>
+        public void StartWeldDaq(GARSAREX_Connection connection, int objectId, bool singleShot)
+        {
+            connection.WriteStoredText(objectId, "WeldDaq.Running", "true");
         }
 
         public static double[,] ReadInternalDaqBuffer(GARSAREX_Connection connection, int objectId, List<WeldDaqChannel> channels)

@@ -48,6 +48,7 @@ namespace GARSAREX.ArcLink.Attributes
         Location,
         MODEL_NUM_GARSAREX,
         MajorObjectClass,
+        ManfIdentifyMode,
         MappedSuccess,
         Model,
         ModelName,

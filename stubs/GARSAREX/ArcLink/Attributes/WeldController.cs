@@ -153,6 +153,7 @@ namespace GARSAREX.ArcLink.Attributes
         TraceBufferWriteIndex,
         Trigger,
         Trim,
+        TrimDeviceType,
         TrimGroupSchedule,
         TrimInVolts,
         TrueEnergy,

@@ -5,6 +5,7 @@ namespace GARSAREX.ArcLink.Attributes
     public enum WireDrive
     {
         ACTUAL_WIRE_FEED_SPEED,
+        ApplicationId,
         ArcForceMin,
         AttrSerialNumberText,
         AutodriveSACalibrationFeedSpeed,
@@ -47,6 +48,7 @@ namespace GARSAREX.ArcLink.Attributes
         MotorCurrentActual_Pusher,
         MotorCurrentCommand,
         PartSerialNumber,
+        PmControlMap,
         PushActualWFS,
         SET_WIRE_FEED_SPEED,
         STALL_FACTOR,
@@ -60,7 +62,9 @@ namespace GARSAREX.ArcLink.Attributes
         SetWireFeedSpeed,
         StallFactor,
         StallFactorSetting,
+        SynergicMigId,
         TotalWorkTimeForWFMotor_1Sec,
+        TransformerMigId,
         UserDefConsDens,
         UserDefConsDensFH1,
         UserDefConsDensFH2,

@@ -1,0 +1,112 @@
+// Stand-in for the GARSAREX library: the weld modes a simulated weld controller holds, given in
+// SimulatedMachines.ini as "WeldController.WeldMode.M<number> = process|wire type|wire size|
+// gas|descriptor bits|description|category, ..." (names as in the stand-in's enums), and its
+// category names as "WeldController.WeldMode.Categories = name, name, ...".
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using GARSAREX.ArcLink;
+
+namespace GARSAREX
+{
+    public partial class GARSAREX_Connection
+    {
+        public WeldProcedureDataExtended GetWeldProcedureDataExtended(int objectId, int mode)
+        {
+            string text = Get(objectId, "WeldMode.M" + mode) as string;
+            if (text == null)
+                throw new ArcLinkError(ErrorCode.WrongValue, string.Format("Weld mode {0} does not exist on object {1}.", mode, objectId));
+            string[] f = text.Split('|').Select(s => s.Trim()).Concat(Enumerable.Repeat(string.Empty, 7)).ToArray();
+            var data = new WeldProcedureDataExtended
+            {
+                modeNumber = (ushort)mode,
+                processType = (byte)Parse(f[0], WeldProcessType.NONE),
+                wireType = Parse(f[1], default(WireType)),
+                wireSize = Parse(f[2], WireSize.None),
+                gasType = Parse(f[3], default(GasType)),
+                modeDescriptor = f[4].Length > 0 ? ushort.Parse(f[4], CultureInfo.InvariantCulture) : (ushort)0,
+                workpointLowLim = 0,
+                workpointHighLim = 100,
+            };
+            data.processDescr = Localizer.GetLocalizedEnumString((WeldProcessType)data.processType);
+            data.wireTypeDescr = f[1];
+            data.gasDescr = f[3];
+            data.categories.AddRange(f[6].Split(',').Where(s => s.Trim().Length > 0).Select(s => ushort.Parse(s.Trim(), CultureInfo.InvariantCulture)));
+            return data;
+        }
+
+        public WeldProcedureDataExtended GetWeldProcedureData(int objectId, int mode)
+        {
+            return GetWeldProcedureDataExtended(objectId, mode);
+        }
+
+        /// <summary>The numbers of the weld modes the controller holds, lowest first.</summary>
+        public List<ushort> SearchWeldModes(int objectId)
+        {
+            SimulatedObject obj = Obj(objectId);
+            lock (obj)
+                return obj.Values.Keys.Where(k => k.StartsWith("WeldMode.M")).Select(k => ushort.Parse(k.Substring(10), CultureInfo.InvariantCulture)).OrderBy(m => m).ToList();
+        }
+
+        /// <summary>The numbers of the controller's weld modes of the process.</summary>
+        public List<ushort> SearchWeldModes(int objectId, WeldProcessType processType)
+        {
+            return SearchWeldModes(objectId).Where(m => GetWeldProcedureDataExtended(objectId, m).processType == (byte)processType).ToList();
+        }
+
+        public List<string> GetWeldModeCategories(int objectId, int numberOfCategories, char[] languageID, bool returnDefault)
+        {
+            string names = Get(objectId, "WeldMode.Categories") as string ?? string.Empty;
+            return names.Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).Take(numberOfCategories).ToList();
+        }
+
+        /// <summary>
+        /// Which weld sequence stages the mode sets automatically ("WeldMode.M<number>.Auto" =
+        /// the stages' names); false when it sets none.
+        /// </summary>
+        public bool GetAutoDataEnabledStates(int objectId, int weldMode, out bool preflow, out bool runIn, out bool start, out bool crater, out bool burnback, out bool postflow)
+        {
+            string auto = (Get(objectId, "WeldMode.M" + weldMode + ".Auto") as string ?? string.Empty).ToLowerInvariant();
+            preflow = auto.Contains("preflow");
+            runIn = auto.Contains("runin");
+            start = auto.Contains("start");
+            crater = auto.Contains("crater");
+            burnback = auto.Contains("burnback");
+            postflow = auto.Contains("postflow");
+            return auto.Length > 0;
+        }
+
+        /// <summary>Makes the weld set selection's limits and start value fit the options offered.</summary>
+        public void WeldSetSelectionAdjust(ref List<AttributeEnumeration> options, ref int initValue, ref int loLimit, ref int hiLimit)
+        {
+            if (options == null || options.Count == 0)
+                return;
+            loLimit = Math.Max(loLimit, options.Min(o => o.EnumValue));
+            hiLimit = Math.Min(hiLimit < 0 ? int.MaxValue : hiLimit, options.Max(o => o.EnumValue));
+            if (initValue < loLimit || initValue > hiLimit)
+                initValue = loLimit;
+        }
+
+        private static T Parse<T>(string name, T otherwise) where T : struct
+        {
+            T value;
+            return Enum.TryParse(name, out value) ? value : otherwise;
+        }
+    }
+
+    /// <summary>The gas mixes the weld table names, as the program object lists them.</summary>
+    public static class FlexibleWeldTableSearchRequest
+    {
+        public static List<string> GetAllGasMixes(GARSAREX_Connection connection, int programObject)
+        {
+            return connection.ReadStoredText(programObject, "GasMixes").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
+        }
+
+        /// <summary>The gas mix of each weld mode of the controller.</summary>
+        public static Dictionary<int, string> GetModeGasMixMap(GARSAREX_Connection connection, int objectId)
+        {
+            return connection.SearchWeldModes(objectId).ToDictionary(m => (int)m, m => connection.GetWeldProcedureDataExtended(objectId, m).gasDescr);
+        }
+    }
+}
