@@ -104,6 +104,32 @@ namespace GARSAREX.ArcLink
         SlavePollCOSCyclicAck = 0xF,
     }
 
+    /// <summary>Extended sense lead attribute ids that travel over the network.</summary>
+    public enum ExtendedSenseLead
+    {
+        ControlSenseLeadMask = 0xF300,
+    }
+
+    /// <summary>ArcLink general attribute ids that travel over the network.</summary>
+    public enum ALGen
+    {
+        PersistentInterval = 0xF400,
+    }
+
+    /// <summary>Limits of the machine family.</summary>
+    public static class GeneralConstants
+    {
+        /// <summary>The feed heads a dual user interface serves.</summary>
+        public const int MaxFeedheadCountDuallInterface = 2;
+    }
+
+    /// <summary>The commands of a module's trace.</summary>
+    public enum TraceControl
+    {
+        StartTrace = 1,
+        StopTrace = 2,
+    }
+
     /// <summary>The applications a user interface module runs.</summary>
     public enum TargetApplication
     {

@@ -5,6 +5,7 @@ namespace GARSAREX.ArcLink.Attributes
     public enum TravelCarriage
     {
         BaudRate,
+        BusSpeed,
         CompareMask,
         CompareMaskTx,
         DNBaudRate,
@@ -19,9 +20,11 @@ namespace GARSAREX.ArcLink.Attributes
         MacID,
         MatchData,
         MatchDataTx,
+        ObjectType,
         PolledIOData,
         ProductCode,
         ProtocolDefFuncsNVDev,
+        ScansPerSecond,
         ScansSendHnd,
         TraceBufAddr,
         TraceBufSize,

@@ -47,6 +47,7 @@ namespace GARSAREX.ArcLink.Attributes
         WS_USER_WORKPOINT_1_RW,
         WS_USER_WORKPOINT_2_RW,
         WS_WELD_MODE_RW,
+        WS_WM_NUM,
         WeldSequencerVersion,
     }
 }
