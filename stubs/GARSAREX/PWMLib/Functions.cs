@@ -119,3 +119,15 @@ namespace GARSAREX
         }
     }
 }
+
+namespace GARSAREX
+{
+    /// <summary>The byte order swaps as extension methods, for calls such as "0.conv_endian()".</summary>
+    public static class FunctionsExtensions
+    {
+        public static ushort conv_endian(this ushort value) { return Functions.conv_endian(value); }
+        public static short conv_endian(this short value) { return Functions.conv_endian(value); }
+        public static uint conv_endian(this uint value) { return Functions.conv_endian(value); }
+        public static int conv_endian(this int value) { return Functions.conv_endian(value); }
+    }
+}
