@@ -62,7 +62,7 @@ namespace PowerWaveManager.BusinessLogic
         /// places. For example, with one decimal place, 200.0 becomes the integer 2000 before
         /// conversion and the result is divided by 10^3.
         /// </summary>
-        public static double ConvertWFSEnglishToMetric(double value, int decimalPlaces)
+        public static double ConvertWFSEnglishToMetric(this double value, int decimalPlaces)
         {
             // Rounding to an integer uses AwayFromZero so a value sitting exactly on a half step
             // does not drift toward even.

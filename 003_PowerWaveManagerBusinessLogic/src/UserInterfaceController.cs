@@ -1511,11 +1511,11 @@ namespace PowerWaveManager.BusinessLogic
                 case WeldProcessType.FCAW_Synergic:
                     // The left bank is chosen when the feeder is feedhead identifier 1; any other
                     // feeder selects the right bank.
-                    SelectedMemoryBankID = FeederID == SelectedUIModule.feedHeadIdentifier1 ? MemoryBankID.FCAWLeft : MemoryBankID.FCAWRight;
+                    SelectedMemoryBankID = FeederID == SelectedUIModule.feedHeadIdentifier1 ? MemoryBankID.FCAW1Memories : MemoryBankID.FCAW2Memories;
                     break;
 
                 case WeldProcessType.GMAW_Synergic:
-                    SelectedMemoryBankID = FeederID == SelectedUIModule.feedHeadIdentifier1 ? MemoryBankID.GMAWLeft : MemoryBankID.GMAWRight;
+                    SelectedMemoryBankID = FeederID == SelectedUIModule.feedHeadIdentifier1 ? MemoryBankID.GMAW1Memories : MemoryBankID.GMAW2Memories;
                     break;
 
                 case WeldProcessType.GTAW_P_NonSynergic:

@@ -157,7 +157,7 @@ namespace PowerWaveManager.BusinessLogic
                     WeldProcedureDataExtended weldMode = enumerator.Current;
                     WeldModeData modeData = new WeldModeData
                     {
-                        Number = weldMode.modeNumber.ToString(),
+                        ModeNumber = weldMode.modeNumber.ToString(),
                         WireType = weldMode.wireTypeDescr,
                         GasType = weldMode.gasDescr,
                         ProcessType = weldMode.processDescr,

@@ -21,6 +21,18 @@ namespace PowerWaveManager.BusinessLogic
         public string TrimLimits { get; set; }
         public List<string> WaveControls { get; set; }
         public ModeDescriptor ModeDescriptor { get; set; }
+        public string VariAPulse { get; set; }
+        public bool IsFavorite { get; set; }
+        public bool Metric { get; set; }
+        public bool TestMode { get; set; }
+        public string ProcessAndSpecialModeType { get; set; }
+        public string ModeCategory { get; set; }
+
+        /// <summary>
+        /// Attribute texts of the mode by attribute number; CurrentAttribute counts the ones added.
+        /// </summary>
+        public Dictionary<string, string> Attributes { get; } = new Dictionary<string, string>();
+        public int CurrentAttribute { get; set; }
     }
 
     /// <summary>

@@ -798,7 +798,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             parameter.enumerations = new List<AttributeEnumeration>();
 
             parameter.enumerations.Add(new AttributeEnumeration((int)RemoteAccessory.None, "None"));
-            parameter.enumerations.Add(new AttributeEnumeration((int)RemoteAccessory.RemotePot, "Remote Pot"));
+            parameter.enumerations.Add(new AttributeEnumeration((int)RemoteAccessory.RemotePotentiometer, "Remote Pot"));
             parameter.enumerations.Add(new AttributeEnumeration((int)RemoteAccessory.ArcStart, "Arc Start"));
             parameter.enumerations.Add(new AttributeEnumeration((int)RemoteAccessory.Amptrol, "Amptrol"));
             parameter.enumerations.Add(new AttributeEnumeration((int)RemoteAccessory.Weldline, "Weldline"));
@@ -1800,8 +1800,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                     // must have a value or .Value throws.
                     Array.Copy(BitConverter.GetBytes(Functions.conv_endian((UInt16)mode.Value)), 0, actiondata, 0, 2);
                     Array.Copy(BitConverter.GetBytes(Functions.conv_endian((Int32)(byte)remote)), 0, actiondata, 2, 4);
-                    actiondata[6] = (byte)TriState.DontCare;
-                    actiondata[7] = (byte)TriState.DontCare;
+                    actiondata[6] = (byte)TriState.UseDefault;
+                    actiondata[7] = (byte)TriState.UseDefault;
                     Array.Copy(BitConverter.GetBytes(Functions.conv_endian((Int32)(byte)testTrigMode)), 0, actiondata, 8, 4);
                     GARSAREXHelpers.GARSAREXHelper.BLConnection.Action(ObjAddress, GARSAREX.ArcLink.Actions.UserInterface.SetupMemory, actiondata);
                     return;

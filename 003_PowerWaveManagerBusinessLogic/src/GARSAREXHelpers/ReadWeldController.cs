@@ -459,6 +459,15 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
             return GARSAREXHelper.BLConnection.GetWeldProcedureDataExtended(objectId, mode);       
         }
 
+        /// <summary>
+        /// The extended data of every weld mode of the weld controller, read before the first is
+        /// returned, so a failing read throws here.
+        /// </summary>
+        public static IEnumerator<WeldProcedureDataExtended> GetExtendedWeldProcedureData(int objectId)
+        {
+            return GetWeldModeNumbers(objectId).Select(mode => GetExtendedWeldProcedureData(objectId, mode)).ToList().GetEnumerator();
+        }
+
         public static WeldProcedureDataExtended GetWeldProcedureData(int objectId, int mode)
         {   
             return GARSAREXHelper.BLConnection.GetWeldProcedureData(objectId, mode);

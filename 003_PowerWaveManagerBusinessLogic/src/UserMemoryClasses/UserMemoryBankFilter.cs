@@ -51,7 +51,7 @@ namespace PowerWaveManager.BusinessLogic.UserMemoryClasses
             bytes.Add(Rule);
             int valueSize = (int)EntrySize - bytes.Count;
 
-            bytes.AddRange(Value.ToBytes(valueSize));
+            bytes.AddRange(Value.ToBytes(valueSize, 0));
 
             return bytes.ToArray();
         }

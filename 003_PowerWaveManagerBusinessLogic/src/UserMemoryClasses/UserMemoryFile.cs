@@ -403,15 +403,15 @@ namespace PowerWaveManager.BusinessLogic.UserMemoryClasses
                         {
                             //  Workpoint
                             case HMIMemoryParameters.Workpoint:
-                                GARSAREXHelper.GetWeldControllerAttributeLimits(whichModule: 1, processID: processID, attributeID: WeldController.WorkpointParameterization,
-                                    out min, out max, metricUnitsOnly: JobMemoriesClass.DisplayMetricUnits, channel: channel);
+                                GARSAREXHelper.GetWeldControllerAttributeLimits(channel ?? 1, processID, WeldController.WorkpointParameterization,
+                                    out min, out max, JobMemoriesClass.DisplayMetricUnits);
                                 param.MachineHighLimit = max;
                                 param.MachineLowLimit = min;
                                 break;
                             //  WeldWFS parameter for jobs is in Weld Volts for volts processes and WFS for inch and mm processes.
                             case HMIMemoryParameters.WeldTask_WFS:
-                                GARSAREXHelper.GetWeldControllerAttributeLimits(whichModule: 1, processID: processID, attributeID: WeldController.WFSRequestRaw,
-                                    out min, out max, metricUnitsOnly: JobMemoriesClass.DisplayMetricUnits, channel: channel);
+                                GARSAREXHelper.GetWeldControllerAttributeLimits(channel ?? 1, processID, WeldController.WFSRequestRaw,
+                                    out min, out max, JobMemoriesClass.DisplayMetricUnits);
                                 param.MachineHighLimit = max;
                                 param.MachineLowLimit = min;
                                 break;

@@ -50,7 +50,7 @@ namespace PowerWaveManager.BusinessLogic.UserMemoryClasses
         public void AddFile(byte[] fileBytes, int? memNumber = null)
         {
             bool isProcessPropertiesFile = this.FirmwareFileType == FirmwareFileType.ProcessProperties;
-            UserMemoryFile memoryFile = new UserMemoryFile(isProcessPropertiesFile, isDatabaseFile: true);
+            UserMemoryFile memoryFile = new UserMemoryFile(isProcessPropertiesFile, isJobsMemory: true);
             memoryFile.Load(fileBytes);
             MemoryFiles.Add(memoryFile);
         }
