@@ -1039,7 +1039,7 @@ namespace PowerWaveManager.BusinessLogic
 		}
 
 		public static bool InitializeSaveDirectory(string currentSaveDirectory, string newSaveDirectory,
-			bool overrideCurrentDirectory, bool forceCopyFromApplicationDirectory)
+			bool overrideCurrentDirectory = false, bool forceCopyFromApplicationDirectory = false)
 		{
 			var result = false;
 			if ((string.Compare(currentSaveDirectory, newSaveDirectory, StringComparison.OrdinalIgnoreCase) != 0) |

@@ -14,6 +14,8 @@ using UIModules = PowerWaveManager.BusinessLogic.BackupClasses.GUIDisplay;
 using UserInterfaceAttributes = GARSAREX.ArcLink.Attributes.UserInterface;
 using UserInterface3Attributes = GARSAREX.ArcLink.Attributes.UserInterface;
 using WireDriveAttributes = GARSAREX.ArcLink.Attributes.WireDrive;
+using GeneralAttributes = GARSAREX.ArcLink.Attributes.General;
+using WeldController2Attributes = GARSAREX.ArcLink.Attributes.WeldController;
 
 namespace PowerWaveManager.BusinessLogic
 {

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using GARSAREX;
 using GARSAREX.ArcLink;
+using WeldSequencer = GARSAREX.ArcLink.Attributes.WeldSequencer;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
 namespace PowerWaveManager.BusinessLogic

@@ -822,7 +822,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             int matchIndex = matchingModules.IndexOf(matchingModule);
             // Job memories are written to the machine object itself, not to the object stored in
             // the backup.
-            int numJobMemories = ListJobModeControllers[matchIndex].NumJobMemories;
+            int numJobMemories = (int)ListJobModeControllers[matchIndex].NumJobMemories;
 
             ListJobModeControllers[matchIndex].WriteToMachine(obj);
         }

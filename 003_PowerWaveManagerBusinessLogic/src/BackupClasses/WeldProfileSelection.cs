@@ -158,3 +158,18 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
     }
   }
 }
+
+namespace PowerWaveManager.BusinessLogic.BackupClasses
+{
+  /// <summary>
+  /// The values of WeldProfileSelection.WP_Select_Type: how the production monitoring profile is
+  /// chosen, as ReadFromMachine decides it.
+  /// </summary>
+  public enum SelectVariable
+  {
+    WORKPOINT = 0,
+    WELD_BASED_WORKPOINT = 1,
+    USER_INTERFACE_MEMORY = 2,
+    DEVICENET_BYTE = 3,
+  }
+}

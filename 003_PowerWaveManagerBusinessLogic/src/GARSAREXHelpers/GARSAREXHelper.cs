@@ -120,7 +120,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
             bool hasWeldScore = false;
             UInt32 startAddress = 0;
             UInt32 size = 0;
-            ReadHelpers.GetFirmwareAddress(prodMonObjId, FirmwareFileType.weld_score, out startAddress, out size);
+            ReadHelpers.GetFirmwareAddress(prodMonObjId, FirmwareFileType.weld_score, ref startAddress, ref size);
             if (size>0 && startAddress>0)
             {
                 // The value read and converted here is discarded; only whether the read throws
@@ -184,7 +184,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
             bool hasUserWeldSetCapability = false;
             UInt32 startAddress = 0;
             UInt32 size = 0;
-            ReadHelpers.GetFirmwareAddress(0, FirmwareFileType.user_preset, out startAddress, out size);
+            ReadHelpers.GetFirmwareAddress(0, FirmwareFileType.user_preset, ref startAddress, ref size);
             if (size > 0 && startAddress > 0)
             {
                 Functions.conv_endian(BitConverter.ToUInt32(ReadHelpers.ReadMemory(0, startAddress, 8), 0));

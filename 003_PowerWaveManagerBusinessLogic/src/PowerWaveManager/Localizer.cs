@@ -189,6 +189,14 @@ namespace PowerWaveManager
         }
 
         /// <summary>
+        /// The text of an enumeration value, as the device library names it.
+        /// </summary>
+        public static string GetLocalizedEnumString(Enum value)
+        {
+            return GARSAREX.Localizer.GetLocalizedEnumString(value);
+        }
+
+        /// <summary>
         /// Looks up in the named culture, falling back to en-US. Unlike the other overload it can
         /// return null, when en-US was never loaded.
         /// </summary>
