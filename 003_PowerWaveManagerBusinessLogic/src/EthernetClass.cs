@@ -374,17 +374,17 @@ namespace PowerWaveManager.BusinessLogic
 			var index = ReadEthernet.GetTraceIndex(EnetAddress);
 
 			//Read the top half of the buffer (22 machine records per trace record)
-			uint byteCnt = 22 * (recordsCount - index);
+			uint byteCnt = (uint)(22 * (recordsCount - index));
 			// byteCnt is unsigned, so this test only skips the read when index equals
 			// recordsCount.
 			if (byteCnt > 0)
 			{
-				var bytes = GARSAREXHelper.BLConnection.ReadMemory(EnetAddress, (uint)traceBufferAddress + (22 * index), byteCnt);
+				var bytes = GARSAREXHelper.BLConnection.ReadMemory(EnetAddress, (uint)traceBufferAddress + (uint)(22 * index), byteCnt);
 				AddTraceRecords(bytes, filters, traceRecords);
 			}
 
 			//Read the bottom half of the buffer (22 machine records per trace record)
-			byteCnt = 22 * index;
+			byteCnt = (uint)(22 * index);
 			// When index is 0 the whole buffer was read in the first pass.
 			if (byteCnt <= 0)
 			{

@@ -1602,7 +1602,7 @@ namespace PowerWaveManager.BusinessLogic
         public string ReadColdInchWFS(int feederId = 0)
         {
             // figure out if we have arclink device, or wiredrive, flanging PL Feeder initial cold inch wfs setting
-            short sysOC = GARSAREXHelper.BLConnection.ReadShortAttribute(ActiveWireDrive.WireDriveObject, GARSAREX.ArcLink.Attributes.General.ObjectClass);
+            short sysOC = (short)GARSAREXHelper.BLConnection.ReadShortAttribute(ActiveWireDrive.WireDriveObject, GARSAREX.ArcLink.Attributes.General.ObjectClass);
 
             // On dual modules, feederId picks the pusher speed when it is 1 and the puller speed
             // otherwise. Other classes always use the calibration feed speed attribute. Each call
@@ -1620,7 +1620,7 @@ namespace PowerWaveManager.BusinessLogic
         public void WriteColdInchWFS(string val, int feederId = 0)
         {
             // figure out if we have arclink device, or wiredrive, flanging PL Feeder initial cold inch wfs setting
-            short sysOC = GARSAREXHelper.BLConnection.ReadShortAttribute(ActiveWireDrive.WireDriveObject, GARSAREX.ArcLink.Attributes.General.ObjectClass);
+            short sysOC = (short)GARSAREXHelper.BLConnection.ReadShortAttribute(ActiveWireDrive.WireDriveObject, GARSAREX.ArcLink.Attributes.General.ObjectClass);
 
             if (sysOC == (short)ObjectClass.Dual_Module)
             {

@@ -359,7 +359,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             try
             {
                 //check attribute 0x7808 first and only wipe/read fields if we don't have any object in connection:
-                short attrResult = GARSAREXHelper.BLConnection.ReadShortAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.SecAccessInfoFlag);
+                short attrResult = (short)GARSAREXHelper.BLConnection.ReadShortAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.SecAccessInfoFlag);
 
                 // Bit 0 of the flag clear means no stored connection. The return then keeps the
                 // current SSID, key and credential fields unchanged.
