@@ -3,13 +3,15 @@ namespace PowerWaveManager.BusinessLogic
     public partial class AnyBusClass
     {
         /// <summary>
-        /// Rows of jobSetupInfoList that SetupDisplayInformation names. The rows follow the list
-        /// that CreateJobSetupInfoList builds: the ramp and slope times and the start and peak
-        /// phases are rows 1 to 17 in order, and the job description is row 65.
+        /// Rows of jobSetupInfoList that SetupDisplayInformation names, rows 0 to 17 of the list
+        /// that CreateJobSetupInfoList builds: the first row holds the job's weld mode, which the
+        /// limit checks take; then the two times and the start and peak phases in order. Rows 18
+        /// on SetupDisplayInformation reaches by number.
         /// </summary>
         public enum EIdSetupJobsIndex
         {
-            CurrentRamp = 1,
+            JobDescription = 0,
+            CurrentRamp,
             SlopeTime,
             Start_Mode,
             Start_Trim,
@@ -26,7 +28,6 @@ namespace PowerWaveManager.BusinessLogic
             Peak_WC3,
             Peak_WC4,
             Peak_Motor_Speed,
-            JobDescription = 65,
         }
 
         /// <summary>Unit codes of GetUnitString.</summary>

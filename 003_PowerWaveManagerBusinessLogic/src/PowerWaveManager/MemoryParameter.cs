@@ -16,7 +16,7 @@ namespace PowerWaveManager
     public class MemoryParameter
     {
         /// <summary>Bytes of the name field in a parameter record.</summary>
-        public const int NameLength = 24;
+        public const int NameLength = 32;
 
         public byte paramID;
         public string name = string.Empty;
