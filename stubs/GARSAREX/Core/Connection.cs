@@ -179,9 +179,14 @@ namespace GARSAREX
             {
                 obj.ActionLog.Add(Tuple.Create(SimulatedObject.Key(action), data ?? new byte[0]));
                 object reply;
-                return obj.Values.TryGetValue("Reply." + SimulatedObject.Key(action), out reply) && reply is byte[] bytes ? bytes : new byte[0];
+                byte[] answer = obj.Values.TryGetValue("Reply." + SimulatedObject.Key(action), out reply) && reply is byte[] bytes ? bytes : new byte[0];
+                OnAction(obj, action, data ?? new byte[0], ref answer);
+                return answer;
             }
         }
+
+        /// <summary>Where a part gives an action the effect its name says (see the parts' folders).</summary>
+        partial void OnAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
     }
 
     public class GARSAREX_TcpConnection : GARSAREX_Connection

@@ -30,6 +30,8 @@ namespace GARSAREX
 
         public string Address;
         public string Name;
+        /// <summary>The id of the first object ("FirstId =", 1 unless a section says otherwise).</summary>
+        public int FirstId = 1;
         public readonly List<SimulatedObject> Objects = new List<SimulatedObject>();
 
         /// <summary>The settings file beside this assembly.</summary>
@@ -71,7 +73,7 @@ namespace GARSAREX
 
         /// <summary>
         /// Sections name the machines by address. "Name =" and "Objects =" (object classes, in
-        /// order; ids count from 1) describe each; "Class[#n].Group.Attribute = value" sets a
+        /// order; ids count from 1, or from "FirstId =" given before) describe each; "Class[#n].Group.Attribute = value" sets a
         /// starting value on the n-th object of that class, "... = value ; low ; high" its limits too.
         /// </summary>
         public static Dictionary<string, SimulatedMachine> Load(IEnumerable<string> lines)
@@ -97,6 +99,8 @@ namespace GARSAREX
                 string value = line.Substring(eq + 1).Trim();
                 if (key == "Name")
                     current.Name = value;
+                else if (key == "FirstId")
+                    current.FirstId = int.Parse(value);
                 else if (key == "Objects")
                     current.AddObjects(value.Split(',').Select(s => s.Trim()).Where(s => s.Length > 0));
                 else
@@ -110,7 +114,12 @@ namespace GARSAREX
             foreach (string name in classes)
             {
                 var cls = (ArcLink.ObjectClass)Enum.Parse(typeof(ArcLink.ObjectClass), name);
-                var obj = new SimulatedObject { Id = Objects.Count + 1, Class = cls, Instance = Objects.Count(o => o.Class == cls) };
+                var obj = new SimulatedObject { Id = FirstId + Objects.Count, Class = cls, Instance = Objects.Count(o => o.Class == cls) };
+                // Every module answers its class and instance, under the names the suite reads them by.
+                foreach (string attribute in new[] { "ClassID", "ObjectClass", "OBJECT_CLASS", "ClassCode", "ClassIndex" })
+                    obj.Values["General." + attribute] = (ushort)cls;
+                foreach (string attribute in new[] { "Instance", "INSTANCE", "InstanceIdentifier", "Inst" })
+                    obj.Values["General." + attribute] = (byte)obj.Instance;
                 Objects.Add(obj);
             }
         }

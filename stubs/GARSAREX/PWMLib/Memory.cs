@@ -25,7 +25,8 @@ namespace GARSAREX
         /// <summary>The room each flash file instance has.</summary>
         public const uint FlashFileSize = 0x10000;
 
-        public delegate void SendFileProgressHandler(double percent);
+        /// <summary>Told the percentage done; answers false to stop.</summary>
+        public delegate bool SendFileProgressHandler(double percent);
 
         public event SendFileProgressHandler OnSendFileProgress;
         public event SendFileProgressHandler OnReadMemoryProgress;

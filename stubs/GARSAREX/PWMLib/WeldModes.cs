@@ -100,7 +100,7 @@ namespace GARSAREX
     {
         public static List<string> GetAllGasMixes(GARSAREX_Connection connection, int programObject)
         {
-            return connection.ReadStoredText(programObject, "GasMixes").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
+            return connection.ReadStoredText(programObject, "Program.GasMixes").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
         }
 
         /// <summary>The gas mix of each weld mode of the controller.</summary>

@@ -55,7 +55,7 @@ namespace GARSAREX
     {
         public static bool GeneralWeldDaqIsSupported(GARSAREX_Connection connection, int objectId)
         {
-            return connection.ReadStoredText(objectId, "WeldDaq") != string.Empty;
+            return connection.ReadStoredText(objectId, "WeldDaq.Channels") != string.Empty;
         }
 
         public static bool EthernetWeldDaqIsSupported(GARSAREX_Connection connection, int objectId)
@@ -66,7 +66,7 @@ namespace GARSAREX
         public static List<WeldDaqChannel> GetWeldDaqChannels(GARSAREX_Connection connection, int objectId)
         {
             var channels = new List<WeldDaqChannel>();
-            foreach (string name in connection.ReadStoredText(objectId, "WeldDaq").Split(','))
+            foreach (string name in connection.ReadStoredText(objectId, "WeldDaq.Channels").Split(','))
                 if (name.Trim().Length > 0)
                     channels.Add(new WeldDaqChannel { name = name.Trim() });
             return channels;
