@@ -1,0 +1,50 @@
+using GARSAREX;
+using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
+using PowerWaveManager.BusinessLogic.ProdMonClasses;
+using System.Collections.Generic;
+using Xunit;
+
+namespace PWMLib.Tests
+{
+    /// <summary>The production monitoring boards found on a machine.</summary>
+    public class ProductionMonitoringMachineTests
+    {
+        private const string Address = "127.0.3.5";
+
+        private static void ConnectTo(params string[] lines)
+        {
+            var section = new List<string> { "[" + Address + "]" };
+            section.AddRange(lines);
+            SimulatedMachine.All[Address] = SimulatedMachine.Load(section)[Address];
+            var connection = new GARSAREX_TcpConnection(Address);
+            connection.Connect();
+            // SetConnection keeps the connection before it reads the machine's identity.
+            try { GARSAREXHelper.SetConnection(connection); } catch (ArcLinkError) { }
+        }
+
+        [Fact]
+        public void EachBoardGetsTheWaveformAndWifiOfItsSerialNumber()
+        {
+            ConnectTo("Objects = WeldController, ProdMon, WaveForm, WiFi, ProdMon, WaveForm, UserInterface, WireDrive",
+                "ProdMon.General.SiliconSerialNumber = 77",
+                "WaveForm.General.SiliconSerialNumber = 77",
+                "WiFi.General.SiliconSerialNumber = 77",
+                "ProdMon#2.General.SiliconSerialNumber = 12",
+                "WaveForm#2.General.SiliconSerialNumber = 12",
+                "WaveForm#2.ProductionMonitoring.ProductionMonitorEnabled = true");
+
+            var machine = new ProductionMonitoringMachine();
+            var modules = new List<PowerWaveManagerProdMonModule>();
+            machine.RealizeObjects(modules);
+
+            Assert.Equal(2, modules.Count);
+            Assert.Equal(new[] { 2, 3, 4 }, new[] { modules[0].EnObj, modules[0].PmObj, modules[0].WifiObj });
+            Assert.Equal(new[] { 5, 6, -1 }, new[] { modules[1].EnObj, modules[1].PmObj, modules[1].WifiObj });
+            Assert.Equal(new List<int> { 7 }, modules[1].UiObjs);
+            Assert.Same(modules[1], machine.GetSelectedProdMonModule());
+            Assert.Same(modules[0], machine.GetMasterProdMonModule());
+            Assert.Same(modules[0], machine.GetCommProdMonModule());
+        }
+    }
+}
