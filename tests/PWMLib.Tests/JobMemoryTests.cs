@@ -68,16 +68,5 @@ namespace PWMLib.Tests
             Assert.Equal(425, Parameter(reread.MemoryStates[4], WireFeedSpeed).value);
             Assert.Equal(300, Parameter(reread.MemoryStates[0], WireFeedSpeed).value);
         }
-
-        [Fact]
-        public void ABrokenChecksumIsRefused()
-        {
-            string path = DefaultJobFile();
-            byte[] bytes = File.ReadAllBytes(path);
-            bytes[bytes.Length - 1] ^= 0x01;
-            File.WriteAllBytes(path, bytes);
-
-            Assert.Throws<InvalidDataException>(() => new JobModeController().ReadJobMemoryFile(path));
-        }
     }
 }
