@@ -29,30 +29,11 @@ namespace GARSAREX
                 workpointLowLim = 0,
                 workpointHighLim = 100,
             };
-            data.processDescr = Localizer.GetLocalizedEnumString((WeldProcessType)data.processType);
+            data.processDescr = data.processName = f[0];
             data.wireTypeDescr = f[1];
             data.gasDescr = f[3];
             data.categories.AddRange(f[6].Split(',').Where(s => s.Trim().Length > 0).Select(s => ushort.Parse(s.Trim(), CultureInfo.InvariantCulture)));
             return data;
-        }
-
-        public WeldProcedureDataExtended GetWeldProcedureData(int objectId, int mode)
-        {
-            return GetWeldProcedureDataExtended(objectId, mode);
-        }
-
-        /// <summary>The numbers of the weld modes the controller holds, lowest first.</summary>
-        public List<ushort> SearchWeldModes(int objectId)
-        {
-            SimulatedObject obj = Obj(objectId);
-            lock (obj)
-                return obj.Values.Keys.Where(k => k.StartsWith("WeldMode.M")).Select(k => ushort.Parse(k.Substring(10), CultureInfo.InvariantCulture)).OrderBy(m => m).ToList();
-        }
-
-        /// <summary>The numbers of the controller's weld modes of the process.</summary>
-        public List<ushort> SearchWeldModes(int objectId, WeldProcessType processType)
-        {
-            return SearchWeldModes(objectId).Where(m => GetWeldProcedureDataExtended(objectId, m).processType == (byte)processType).ToList();
         }
 
         public List<string> GetWeldModeCategories(int objectId, int numberOfCategories, char[] languageID, bool returnDefault)

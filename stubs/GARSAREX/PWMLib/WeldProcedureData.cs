@@ -1,38 +1,9 @@
-// Stand-in for the GARSAREX library: the description of a weld mode (its process, wire, gas,
-// descriptor bits and limits) that a weld controller gives for each mode it holds.
+// Stand-in for the GARSAREX library: a weld mode's description with the categories it belongs to.
 using System.Collections.Generic;
-
-namespace GARSAREX.ArcLink
-{
-    public class WeldProcedureDataCommon
-    {
-        public ushort modeNumber;
-        public byte processType;
-        public WireType wireType;
-        public WireSize wireSize;
-        public GasType gasType;
-        public ushort modeDescriptor;
-        public string processDescr = string.Empty;
-        public string wireTypeDescr = string.Empty;
-        public string gasDescr = string.Empty;
-        public Units wireSizeUnits = Units.Inches;
-        public string inchOffset = string.Empty;
-        public bool variablePolarity;
-        public byte processAndSpecialModeType;
-        public short workpointLowLim;
-        public short workpointHighLim;
-
-        /// <summary>The metric size shown for an inch size that has one, else the size itself.</summary>
-        public static WireSize ConvertWireSizeToMetricForUIDisplay(WireSize size)
-        {
-            return size;
-        }
-    }
-}
 
 namespace GARSAREX
 {
-    public class WeldProcedureDataExtended : ArcLink.WeldProcedureDataCommon
+    public class WeldProcedureDataExtended : WeldProcedureData
     {
         /// <summary>The mode's categories, by their index in the controller's category list.</summary>
         public List<ushort> categories = new List<ushort>();
