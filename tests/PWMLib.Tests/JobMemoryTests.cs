@@ -68,5 +68,24 @@ namespace PWMLib.Tests
             Assert.Equal(425, Parameter(reread.MemoryStates[4], WireFeedSpeed).value);
             Assert.Equal(300, Parameter(reread.MemoryStates[0], WireFeedSpeed).value);
         }
+
+
+        [Fact]
+        public void WithoutAnActiveJobOnTheMachineNewJobsCopyTheBuiltInDefault()
+        {
+            var edited = new JobModeController();
+            edited.ReadJobMemoryFile(DefaultJobFile());
+            Parameter(edited.MemoryStates[0], WireFeedSpeed).value = 400;
+            string saved = TempFile();
+            edited.WriteMemoryFile(saved);
+
+            var jobs = new JobModeController();
+            jobs.ReadJobMemoryFile(saved);
+            jobs.SetDefaultMemory();
+            jobs.AddJobMemory(2);
+
+            Assert.Equal(300, Parameter(jobs.MemoryStates[2], WireFeedSpeed).value);
+            Assert.Equal(400, Parameter(jobs.MemoryStates[0], WireFeedSpeed).value);
+        }
     }
 }

@@ -137,9 +137,9 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         /// </summary>
         public void SetDefaultMemory()
         {
-            var activeMemory = ReadActiveJobMemory();
             try
             {
+                var activeMemory = ReadActiveJobMemory();
                 if (activeMemory.Parameters.Exists(p => p.ID == (uint)HMIMemoryParameters.ProcessType && (p.Value == (double)WeldProcessType.GMAW || p.Value == (double)WeldProcessType.GMAW_Pulse || p.Value == (double)WeldProcessType.GMAW_STT)))
                 {
                     defaultJobMemory = activeMemory;
