@@ -192,12 +192,14 @@ namespace PowerWaveManager.BusinessLogic
                     }
 
                     var wpLimits1 = this.GetWorkpointLimits(obj, (ushort)weldMode.modeNumber);
+                    modeData.WorkpointLimits = wpLimits1;
                     // Joining an all-empty list gives ", " and not "", so this check passes
                     // whenever the list has two or more entries.
                     if (wpLimits1.Count > 0 && string.Join(", ", wpLimits1) != "")
                         modeData.Attributes.Add(names[modeData.CurrentAttribute++], string.Join(", ", wpLimits1));
 
                     var waveControl = this.GetWaveControls(obj, (ushort)weldMode.modeNumber);
+                    modeData.WaveControls = waveControl;
                     if (waveControl.Count > 0 && string.Join(", ", waveControl) != "")
                         modeData.Attributes.Add(names[modeData.CurrentAttribute++], string.Join(", ", waveControl));
 
