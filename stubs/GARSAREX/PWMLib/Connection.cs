@@ -84,7 +84,7 @@ namespace GARSAREX
             return value == null ? "0" : Convert.ToString(value, CultureInfo.InvariantCulture);
         }
 
-        public string ReadStringAttribute(int objectId, object alid, WeldSeqState state, Property property, System.Text.Encoding encoding, bool cached)
+        public string ReadStringAttribute(int objectId, object alid, WeldSeqState state, Property property, System.Text.Encoding encoding, bool cached = false)
         {
             return As<string>(RawProperty(objectId, alid, state, property));
         }

@@ -126,6 +126,12 @@ namespace GARSAREX.FileOps
     /// <summary>The header of a user weld set file: the same 64 bytes, read as a weld set.</summary>
     public class WeldSetHeader : HeaderLayout
     {
+        /// <summary>The layout version of the weld set, from the header's version text (0 when it has none).</summary>
+        public int headerVersion
+        {
+            get { int v; return int.TryParse(version, out v) ? v : 0; }
+        }
+
         /// <summary>The bytes of an empty weld set: a header with no data.</summary>
         public byte[] Erase()
         {

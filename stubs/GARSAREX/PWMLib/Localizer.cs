@@ -12,4 +12,13 @@ namespace GARSAREX
             return e != null ? GetLocalizedEnumString(e) : Convert.ToString(value);
         }
     }
+
+    /// <summary>The enumeration value's name as words, as an extension: "units.GetLocalizedEnumString()".</summary>
+    public static class LocalizerExtensions
+    {
+        public static string GetLocalizedEnumString(this Enum value)
+        {
+            return Localizer.GetLocalizedEnumString(value);
+        }
+    }
 }

@@ -84,6 +84,35 @@ namespace GARSAREX
             return connection.ReadStoredText(programObject, "Program.GasMixes").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
         }
 
+        /// <summary>
+        /// The modes of the process that match the gas mix (by its id, the gas type's number), wire
+        /// type, wire size, category and legacy gas type given; a null leaves that out of the match.
+        /// </summary>
+        public static List<ushort> WeldModeSearch(GARSAREX_Connection connection, int objectId, WeldProcessType processType, int? gasMix,
+            WireType? wireType, WireSize? wireSize, int? category, object reserved1 = null, object reserved2 = null, GasType? gasType = null)
+        {
+            return Modes(connection, objectId, processType, category, wireType, wireSize)
+                .Where(m => (gasMix == null || (int)m.gasType == gasMix) && (gasType == null || m.gasType == gasType))
+                .Select(m => m.modeNumber).ToList();
+        }
+
+        /// <summary>The gas mixes (id and name) of the modes of the process that match.</summary>
+        public static Dictionary<int, string> GetGasMixMap(GARSAREX_Connection connection, int objectId, WeldProcessType processType, int? category, WireType? wireType, WireSize? wireSize)
+        {
+            var map = new Dictionary<int, string>();
+            foreach (var m in Modes(connection, objectId, processType, category, wireType, wireSize))
+                if (!map.ContainsKey((int)m.gasType))
+                    map.Add((int)m.gasType, m.gasDescr);
+            return map;
+        }
+
+        private static IEnumerable<WeldProcedureDataExtended> Modes(GARSAREX_Connection connection, int objectId, WeldProcessType processType, int? category, WireType? wireType, WireSize? wireSize)
+        {
+            return connection.SearchWeldModes(objectId).Select(n => connection.GetWeldProcedureDataExtended(objectId, n))
+                .Where(m => m.processType == (byte)processType && (wireType == null || m.wireType == wireType) && (wireSize == null || m.wireSize == wireSize)
+                    && (category == null || category < 0 || m.categories.Count == 0 || m.categories.Contains((ushort)category)));
+        }
+
         /// <summary>The gas mix of each weld mode of the controller.</summary>
         public static Dictionary<int, string> GetModeGasMixMap(GARSAREX_Connection connection, int objectId)
         {

@@ -6,15 +6,30 @@ namespace GARSAREX
 {
     public class WeldDaqChannel
     {
+        public uint channelId;
         public string name = string.Empty;
         public string Name { get { return name; } set { name = value; } }
+        public string ShortName { get { return name; } }
+        /// <summary>Samples a second the channel is read at.</summary>
+        public uint frequency;
+        public bool weldTraceWorthy = true;
+        public bool extraChannelWorthy;
+        public bool optionalDefault;
+    }
+
+    /// <summary>A condition on a channel that starts the weld data acquisition.</summary>
+    public class WeldDaqTrigger
+    {
+        public uint channel;
+        public int condition;
+        public double value;
     }
 
     public class WeldTrace
     {
         private readonly GARSAREX_Connection connection;
         private readonly int objectId;
-        private List<int> extraChannels = new List<int>();
+        private int extraChannel1, extraChannel2;
 
         public WeldTrace(GARSAREX_Connection connection, int objectId)
         {
@@ -26,8 +41,8 @@ namespace GARSAREX
         public int SingleShotCount { get; set; }
         public bool StateChangeOnly { get; set; }
 
-        public List<int> GetExtraChannels() { return new List<int>(extraChannels); }
-        public void SetExtraChannels(List<int> channels) { extraChannels = new List<int>(channels); }
+        public void GetExtraChannels(ref int channel1, ref int channel2) { channel1 = extraChannel1; channel2 = extraChannel2; }
+        public void SetExtraChannels(int channel1, int channel2) { extraChannel1 = channel1; extraChannel2 = channel2; }
 
         /// <summary>The samples of the channels, one row a channel.</summary>
         public double[,] ReadWeldTrace(List<WeldDaqChannel> channels)
@@ -38,11 +53,17 @@ namespace GARSAREX
         /// <summary>The extra channels a trace can add to its fixed ones.</summary>
         public static class WeldTraceExtraChannels
         {
-            public static readonly List<WeldDaqChannel> Channels = new List<WeldDaqChannel>
+            public class ExtraChannel
             {
-                new WeldDaqChannel { name = "None" },
-                new WeldDaqChannel { name = "Wire Feed Speed" },
-                new WeldDaqChannel { name = "Weld State" },
+                public string Name;
+                public string ShortName;
+            }
+
+            public static readonly List<ExtraChannel> Channels = new List<ExtraChannel>
+            {
+                new ExtraChannel { Name = "None", ShortName = "-" },
+                new ExtraChannel { Name = "Wire Feed Speed", ShortName = "WFS" },
+                new ExtraChannel { Name = "Weld State", ShortName = "State" },
             };
         }
     }
@@ -68,8 +89,19 @@ namespace GARSAREX
             var channels = new List<WeldDaqChannel>();
             foreach (string name in connection.ReadStoredText(objectId, "WeldDaq.Channels").Split(','))
                 if (name.Trim().Length > 0)
-                    channels.Add(new WeldDaqChannel { name = name.Trim() });
+                    channels.Add(new WeldDaqChannel { channelId = (uint)channels.Count, name = name.Trim() });
             return channels;
+        }
+
+        /// <summary>Sets the channels the module samples, and how.</summary>
+        public void SetWeldDaqChannels(GARSAREX_Connection connection, int objectId, List<WeldDaqChannel> channels, uint frequency, bool continuous, bool wrapAround)
+        {
+            connection.WriteStoredText(objectId, "WeldDaq.Selected", string.Join(",", channels.ConvertAll(c => c.name)));
+        }
+
+        public void SetWeldDaqTriggers(GARSAREX_Connection connection, int objectId, List<WeldDaqTrigger> triggers)
+        {
+            connection.WriteStoredText(objectId, "WeldDaq.Triggers", triggers.Count.ToString());
         }
 
         /// <summary>Starts sampling on the module.</summary>

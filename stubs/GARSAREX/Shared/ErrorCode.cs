@@ -1,5 +1,5 @@
 // Stand-in for the GARSAREX library: the error codes a machine answers a request with.
-namespace GARSAREX
+namespace GARSAREX.ArcLink
 {
     public enum ErrorCode
     {
@@ -13,6 +13,7 @@ namespace GARSAREX
         InvalidOperationRejected,
         ReadError,
         WrongValue,
+        STATUS_STOPPED,
         WriteIDNotFound,
         WriteAttemptOnReadOnly,
         WriteValueOutOfLimit,

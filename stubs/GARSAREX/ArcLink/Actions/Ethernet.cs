@@ -6,6 +6,8 @@ namespace GARSAREX.ArcLink.Actions
     {
         ConfigNTP,
         CustomDns1,
+        DAC_CHANNEL_ANALOG0,
+        DAC_CHANNEL_ANALOG3,
         DNSServers,
         ENET_ACTION_WRITE_DEVICE_TEXT_1,
         ETHERNET_INTERFACE_DHCP_HOSTNAME_RW,
@@ -13,5 +15,7 @@ namespace GARSAREX.ArcLink.Actions
         EthernetWeldDaqEnumChannels,
         SetEmailString,
         SetNodename,
+        TRACE_INFO,
+        TRACE_TRIG_CAP,
     }
 }

@@ -7,6 +7,7 @@ namespace GARSAREX.ArcLink.Actions
         GetPCTProductType,
         MemoryWriteBlock,
         PairedMapInfo,
+        TRACE_INFO,
         WeldDaqEnumChannels,
     }
 }

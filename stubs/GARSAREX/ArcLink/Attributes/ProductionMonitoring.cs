@@ -51,6 +51,7 @@ namespace GARSAREX.ArcLink.Attributes
         PrimaryCommunicationPort,
         ProcessLimitWarningLevelPercent,
         ProdMonRev,
+        ProdMon_NumWeldsInWeldRecordRam_BR,
         ProdMon_WriteCredentials,
         ProductionMonitorEnabled,
         ProductionMonitorRevision,
