@@ -7,7 +7,7 @@ namespace GARSAREX.ArcLink
     {
         None = 0,
         Synergic = 0x1,
-        TESTMODE = 0x2,
         WeldMode_GTAW_HighFrequencyWithNoPot = 0x4,
+        TESTMODE = 0x80,
     }
 }

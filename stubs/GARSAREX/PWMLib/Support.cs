@@ -40,6 +40,16 @@ namespace GARSAREX.ArcLink
         IOConnectionTimeout = 0x8,
     }
 
+    /// <summary>The object classes of the standard ArcLink objects, by the user component names.</summary>
+    public static class UserComponentClass
+    {
+        public enum ArcLinkStandardObject
+        {
+            WeldController = (int)ObjectClass.WeldController,
+            WeldSequencer = (int)ObjectClass.WeldSequencer,
+        }
+    }
+
     /// <summary>Why the weld sequencer left its last weld sequence.</summary>
     public enum WeldSeqExitCondition
     {
@@ -48,5 +58,17 @@ namespace GARSAREX.ArcLink
         Fault,
         Timeout,
         Stopped,
+    }
+}
+
+namespace GARSAREX
+{
+    public static class EnumExtensions
+    {
+        /// <summary>An enumeration value's text; any other value as its number.</summary>
+        public static string GetString(object value)
+        {
+            return Localizer.GetLocalizedEnumString(value);
+        }
     }
 }

@@ -25,7 +25,7 @@ namespace GARSAREX
                 wireType = Parse(f[1], default(WireType)),
                 wireSize = Parse(f[2], WireSize.None),
                 gasType = Parse(f[3], default(GasType)),
-                modeDescriptor = f[4].Length > 0 ? ushort.Parse(f[4], CultureInfo.InvariantCulture) : (ushort)0,
+                modeDescriptor = f[4].Length > 0 ? (WeldModeDescriptor)uint.Parse(f[4], CultureInfo.InvariantCulture) : WeldModeDescriptor.None,
                 workpointLowLim = 0,
                 workpointHighLim = 100,
             };
