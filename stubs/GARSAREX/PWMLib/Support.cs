@@ -40,14 +40,10 @@ namespace GARSAREX.ArcLink
         IOConnectionTimeout = 0x8,
     }
 
-    /// <summary>The object classes of the standard ArcLink objects, by the user component names.</summary>
-    public static class UserComponentClass
+    /// <summary>The weld data acquisition's MIDI port errors.</summary>
+    public enum MidiErr
     {
-        public enum ArcLinkStandardObject
-        {
-            WeldController = (int)ObjectClass.WeldController,
-            WeldSequencer = (int)ObjectClass.WeldSequencer,
-        }
+        UNASSIGNED_MIDI_PORT = (int)ErrorCode.UNASSIGNED_MIDI_PORT,
     }
 
     /// <summary>Why the weld sequencer left its last weld sequence.</summary>
@@ -58,17 +54,5 @@ namespace GARSAREX.ArcLink
         Fault,
         Timeout,
         Stopped,
-    }
-}
-
-namespace GARSAREX
-{
-    public static class EnumExtensions
-    {
-        /// <summary>An enumeration value's text; any other value as its number.</summary>
-        public static string GetString(object value)
-        {
-            return Localizer.GetLocalizedEnumString(value);
-        }
     }
 }

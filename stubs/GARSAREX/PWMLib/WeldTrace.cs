@@ -20,7 +20,7 @@ namespace GARSAREX
     /// <summary>A condition on a channel that starts the weld data acquisition.</summary>
     public class WeldDaqTrigger
     {
-        public uint channel;
+        public WeldDaqChannel channel;
         public int condition;
         public double value;
     }
