@@ -60,9 +60,7 @@ namespace GARSAREX
         private void Store(int objectId, object alid, object value) { Set(objectId, KeyOf(objectId, alid), value); }
 
         public byte ReadByteAttribute(int objectId, object alid) { return As<byte>(Raw(objectId, alid)); }
-        public ushort ReadShortAttribute(int objectId, object alid) { return As<ushort>(Raw(objectId, alid)); }
         public uint ReadLongAttribute(int objectId, object alid) { return As<uint>(Raw(objectId, alid)); }
-        public bool ReadBooleanAttribute(int objectId, object alid) { return As<bool>(Raw(objectId, alid)); }
         public float ReadFloatAttribute(int objectId, object alid) { return As<float>(Raw(objectId, alid)); }
         public string ReadStringAttribute(int objectId, object alid) { return As<string>(Raw(objectId, alid)); }
 
@@ -73,9 +71,7 @@ namespace GARSAREX
         }
 
         public byte ReadByteAttribute(int objectId, object alid, WeldSeqState state, Property property = Property.Value, bool cached = false) { return As<byte>(RawProperty(objectId, alid, state, property)); }
-        public ushort ReadShortAttribute(int objectId, object alid, WeldSeqState state, Property property = Property.Value, bool cached = false) { return As<ushort>(RawProperty(objectId, alid, state, property)); }
         public uint ReadLongAttribute(int objectId, object alid, WeldSeqState state, Property property = Property.Value, bool cached = false) { return As<uint>(RawProperty(objectId, alid, state, property)); }
-        public bool ReadBooleanAttribute(int objectId, object alid, WeldSeqState state, Property property = Property.Value, bool cached = false) { return As<bool>(RawProperty(objectId, alid, state, property)); }
         public float ReadFloatAttribute(int objectId, object alid, WeldSeqState state, Property property = Property.Value, bool cached = false) { return As<float>(RawProperty(objectId, alid, state, property)); }
 
         public string ReadAttribute(int objectId, object alid, WeldSeqState state, Property property = Property.Value, bool cached = false)
@@ -112,8 +108,6 @@ namespace GARSAREX
         }
 
         public void WriteByteAttribute(int objectId, object alid, byte value) { Store(objectId, alid, value); }
-        public void WriteShortAttribute(int objectId, object alid, ushort value) { Store(objectId, alid, value); }
-        public void WriteShortAttribute(int objectId, object alid, short value) { Store(objectId, alid, unchecked((ushort)value)); }
         public void WriteLongAttribute(int objectId, object alid, uint value) { Store(objectId, alid, value); }
         public void WriteLongAttribute(int objectId, object alid, int value) { Store(objectId, alid, unchecked((uint)value)); }
         public void WriteBooleanAttribute(int objectId, object alid, bool value) { Store(objectId, alid, value); }

@@ -11,14 +11,10 @@ namespace GARSAREX
 {
     public partial class GARSAREX_Connection
     {
-        public ushort ReadShortAttribute(int objectId, object alid, bool overrideCache) { return ReadShortAttribute(objectId, alid); }
         public byte ReadByteAttribute(int objectId, object alid, bool overrideCache) { return ReadByteAttribute(objectId, alid); }
         public uint ReadLongAttribute(int objectId, object alid, bool overrideCache) { return ReadLongAttribute(objectId, alid); }
-        public bool ReadBooleanAttribute(int objectId, object alid, bool overrideCache) { return ReadBooleanAttribute(objectId, alid); }
         public string ReadStringAttribute(int objectId, object alid, bool overrideCache) { return ReadStringAttribute(objectId, alid); }
 
-        public void WriteShortAttribute(int objectId, object alid, ushort value, WeldSeqState state) { SetStateValue(objectId, alid, state, value); }
-        public void WriteShortAttribute(int objectId, object alid, short value, WeldSeqState state) { SetStateValue(objectId, alid, state, unchecked((ushort)value)); }
 
         /// <summary>True while the module runs its boot code ("Module.Bootstrapped" set).</summary>
         public bool IsModuleBootstrapped(int objectId)
