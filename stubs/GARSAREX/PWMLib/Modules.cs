@@ -79,12 +79,6 @@ namespace GARSAREX
         }
     }
 
-    /// <summary>A failed connection's codes by their older names.</summary>
-    public static class ServerError
-    {
-        public const ArcLinkErrors.eLastErrorConstants ConnectionDropped = ArcLinkErrors.eLastErrorConstants.kErrConnectionLost;
-        public const ArcLinkErrors.eLastErrorConstants Cancel = ArcLinkErrors.eLastErrorConstants.kErrCancel;
-    }
 
     /// <summary>A board's identity block, with the calibration records it holds.</summary>
     public class BoardID

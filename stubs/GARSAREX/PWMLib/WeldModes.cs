@@ -25,7 +25,7 @@ namespace GARSAREX
                 wireType = Parse(f[1], default(WireType)),
                 wireSize = Parse(f[2], WireSize.None),
                 gasType = Parse(f[3], default(GasType)),
-                modeDescriptor = f[4].Length > 0 ? (WeldModeDescriptor)uint.Parse(f[4], CultureInfo.InvariantCulture) : WeldModeDescriptor.None,
+                modeDescriptor = f[4].Length > 0 ? ushort.Parse(f[4], CultureInfo.InvariantCulture) : (ushort)0,
                 workpointLowLim = 0,
                 workpointHighLim = 100,
             };
@@ -77,40 +77,11 @@ namespace GARSAREX
     }
 
     /// <summary>The gas mixes the weld table names, as the program object lists them.</summary>
-    public static class FlexibleWeldTableSearchRequest
+    public static partial class FlexibleWeldTableSearchRequest
     {
         public static List<string> GetAllGasMixes(GARSAREX_Connection connection, int programObject)
         {
             return connection.ReadStoredText(programObject, "Program.GasMixes").Split(',').Select(s => s.Trim()).Where(s => s.Length > 0).ToList();
-        }
-
-        /// <summary>
-        /// The modes of the process that match the gas mix (by its id, the gas type's number), wire
-        /// type, wire size, category and legacy gas type given; a null leaves that out of the match.
-        /// </summary>
-        public static List<ushort> WeldModeSearch(GARSAREX_Connection connection, int objectId, WeldProcessType processType, int? gasMix,
-            WireType? wireType, WireSize? wireSize, int? category, object reserved1 = null, object reserved2 = null, GasType? gasType = null)
-        {
-            return Modes(connection, objectId, processType, category, wireType, wireSize)
-                .Where(m => (gasMix == null || (int)m.gasType == gasMix) && (gasType == null || m.gasType == gasType))
-                .Select(m => m.modeNumber).ToList();
-        }
-
-        /// <summary>The gas mixes (id and name) of the modes of the process that match.</summary>
-        public static Dictionary<int, string> GetGasMixMap(GARSAREX_Connection connection, int objectId, WeldProcessType processType, int? category, WireType? wireType, WireSize? wireSize)
-        {
-            var map = new Dictionary<int, string>();
-            foreach (var m in Modes(connection, objectId, processType, category, wireType, wireSize))
-                if (!map.ContainsKey((int)m.gasType))
-                    map.Add((int)m.gasType, m.gasDescr);
-            return map;
-        }
-
-        private static IEnumerable<WeldProcedureDataExtended> Modes(GARSAREX_Connection connection, int objectId, WeldProcessType processType, int? category, WireType? wireType, WireSize? wireSize)
-        {
-            return connection.SearchWeldModes(objectId).Select(n => connection.GetWeldProcedureDataExtended(objectId, n))
-                .Where(m => m.processType == (byte)processType && (wireType == null || m.wireType == wireType) && (wireSize == null || m.wireSize == wireSize)
-                    && (category == null || category < 0 || m.categories.Count == 0 || m.categories.Contains((ushort)category)));
         }
 
         /// <summary>The gas mix of each weld mode of the controller.</summary>

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace GARSAREX
 {
-    public class WeldProcedureDataExtended : WeldProcedureData
+    public partial class WeldProcedureDataExtended : WeldProcedureData
     {
         /// <summary>The mode's categories, by their index in the controller's category list.</summary>
         public List<ushort> categories = new List<ushort>();

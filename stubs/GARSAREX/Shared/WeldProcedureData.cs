@@ -9,7 +9,7 @@ namespace GARSAREX.ArcLink
         public WireType wireType;
         public WireSize wireSize;
         public GasType gasType;
-        public WeldModeDescriptor modeDescriptor;
+        public ushort modeDescriptor;
         public string processDescr = string.Empty;
         public string wireTypeDescr = string.Empty;
         public string gasDescr = string.Empty;
