@@ -11,6 +11,11 @@ using NLog;
 using PowerWaveManager.BusinessLogic.BackupClasses;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using UIModules = PowerWaveManager.BusinessLogic.BackupClasses.GUIDisplay;
+using UserInterfaceAttributes = GARSAREX.ArcLink.Attributes.UserInterface;
+using UserInterface3Attributes = GARSAREX.ArcLink.Attributes.UserInterface;
+using WireDriveAttributes = GARSAREX.ArcLink.Attributes.WireDrive;
+using GeneralAttributes = GARSAREX.ArcLink.Attributes.General;
+using WeldController2Attributes = GARSAREX.ArcLink.Attributes.WeldController;
 
 namespace PowerWaveManager.BusinessLogic
 {
@@ -1508,11 +1513,11 @@ namespace PowerWaveManager.BusinessLogic
                 case WeldProcessType.FCAW_Synergic:
                     // The left bank is chosen when the feeder is feedhead identifier 1; any other
                     // feeder selects the right bank.
-                    SelectedMemoryBankID = FeederID == SelectedUIModule.feedHeadIdentifier1 ? MemoryBankID.FCAWLeft : MemoryBankID.FCAWRight;
+                    SelectedMemoryBankID = FeederID == SelectedUIModule.feedHeadIdentifier1 ? MemoryBankID.FCAW1Memories : MemoryBankID.FCAW2Memories;
                     break;
 
                 case WeldProcessType.GMAW_Synergic:
-                    SelectedMemoryBankID = FeederID == SelectedUIModule.feedHeadIdentifier1 ? MemoryBankID.GMAWLeft : MemoryBankID.GMAWRight;
+                    SelectedMemoryBankID = FeederID == SelectedUIModule.feedHeadIdentifier1 ? MemoryBankID.GMAW1Memories : MemoryBankID.GMAW2Memories;
                     break;
 
                 case WeldProcessType.GTAW_P_NonSynergic:

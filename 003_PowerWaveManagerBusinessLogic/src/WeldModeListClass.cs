@@ -157,7 +157,7 @@ namespace PowerWaveManager.BusinessLogic
                     WeldProcedureDataExtended weldMode = enumerator.Current;
                     WeldModeData modeData = new WeldModeData
                     {
-                        Number = weldMode.modeNumber.ToString(),
+                        ModeNumber = weldMode.modeNumber.ToString(),
                         WireType = weldMode.wireTypeDescr,
                         GasType = weldMode.gasDescr,
                         ProcessType = weldMode.processDescr,
@@ -192,12 +192,14 @@ namespace PowerWaveManager.BusinessLogic
                     }
 
                     var wpLimits1 = this.GetWorkpointLimits(obj, (ushort)weldMode.modeNumber);
+                    modeData.WorkpointLimits = wpLimits1;
                     // Joining an all-empty list gives ", " and not "", so this check passes
                     // whenever the list has two or more entries.
                     if (wpLimits1.Count > 0 && string.Join(", ", wpLimits1) != "")
                         modeData.Attributes.Add(names[modeData.CurrentAttribute++], string.Join(", ", wpLimits1));
 
                     var waveControl = this.GetWaveControls(obj, (ushort)weldMode.modeNumber);
+                    modeData.WaveControls = waveControl;
                     if (waveControl.Count > 0 && string.Join(", ", waveControl) != "")
                         modeData.Attributes.Add(names[modeData.CurrentAttribute++], string.Join(", ", waveControl));
 

@@ -160,7 +160,7 @@ namespace SubArcCellConfig.Tests
                 GARSAREX.SimulatedMachine.All.Remove(TrailArc);
                 w.Click("btnApplyAndSave_Click");
                 Assert.Contains(Text("log_ConnectionError").Replace("{0}", ""), w.Log);
-                Assert.Contains(TrailArc, w.Messages[1]);
+                Assert.Contains(ErrorCode.NoResponse.ToString(), w.Messages[1]);
                 Assert.Null(Value(LeadArc, ObjectClass.STRIKE_IGNITION_GENERATOR, "PhaseGenerator.NumberOfPhases"));
             }
         }

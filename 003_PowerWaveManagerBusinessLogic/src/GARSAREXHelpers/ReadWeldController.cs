@@ -3,12 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using NLog;
-using PowerWaveManager.BusinessLogic.ArcLinkHelpers;
 using Att = GARSAREX.ArcLink.Attributes;
 using GARSAREX;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using PowerWaveManager.BusinessLogic.ModelObjects;
-using PowerWaveManager.BusinessLogic.Managers;
 
 namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
 {
@@ -460,6 +457,15 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
         public static WeldProcedureDataExtended GetExtendedWeldProcedureData(int objectId, int mode)
         {
             return GARSAREXHelper.BLConnection.GetWeldProcedureDataExtended(objectId, mode);       
+        }
+
+        /// <summary>
+        /// The extended data of every weld mode of the weld controller, read before the first is
+        /// returned, so a failing read throws here.
+        /// </summary>
+        public static IEnumerator<WeldProcedureDataExtended> GetExtendedWeldProcedureData(int objectId)
+        {
+            return GetWeldModeNumbers(objectId).Select(mode => GetExtendedWeldProcedureData(objectId, mode)).ToList().GetEnumerator();
         }
 
         public static WeldProcedureDataExtended GetWeldProcedureData(int objectId, int mode)

@@ -28,7 +28,7 @@ namespace GARSAREX
         {
             SimulatedMachine found = SimulatedMachine.Find(Address);
             if (found == null)
-                throw new ServerException("No machine answered at " + Address + ".");
+                throw new ServerException("No machine answered at " + Address + ".") { error = ArcLink.ErrorCode.NoResponse };
             machine = found;
             Connected = true;
         }
@@ -46,7 +46,7 @@ namespace GARSAREX
         protected SimulatedObject Obj(int objectId)
         {
             if (!Connected || machine == null)
-                throw new ServerException("Not connected to " + Address + ".");
+                throw new ServerException("Not connected to " + Address + ".") { error = ArcLink.ErrorCode.NoResponse };
             SimulatedObject obj = machine.Object(objectId);
             if (obj == null)
                 throw new ArcLinkError(ArcLink.ErrorCode.InvalidObject, string.Format("Object {0} does not exist on {1}.", objectId, Address));
@@ -57,15 +57,7 @@ namespace GARSAREX
         {
             SimulatedObject obj = Obj(objectId);
             object value;
-            lock (obj)
-            {
-                if (obj.Values.TryGetValue(key, out value))
-                    return value;
-                // Every object knows its own class and its instance among the objects of that class.
-                if (key == "General.OBJECT_CLASS")
-                    return (ushort)obj.Class;
-                return key == "General.ObjectInstance" ? (object)obj.Instance : null;
-            }
+            lock (obj) return obj.Values.TryGetValue(key, out value) ? value : null;
         }
 
         protected void Set(int objectId, string key, object value)
@@ -103,7 +95,7 @@ namespace GARSAREX
         public bool ReadBooleanAttribute(int objectId, Enum attribute) { return As<bool>(ReadRaw(objectId, attribute)); }
         public float ReadFloatAttribute(int objectId, Enum attribute) { return As<float>(ReadRaw(objectId, attribute)); }
         public string ReadStringAttribute(int objectId, Enum attribute) { return As<string>(ReadRaw(objectId, attribute)); }
-        public decimal ReadAttributeDecimal(int objectId, Enum attribute) { return As<decimal>(ReadRaw(objectId, attribute)); }
+        public int ReadAttributeDecimal(int objectId, Enum attribute) { return ReadAttributeDecimal(objectId, (object)attribute, false); }
 
         /// <summary>The value as text, the way the library formats it for display.</summary>
         public string ReadAttribute(int objectId, Enum attribute)
@@ -157,7 +149,7 @@ namespace GARSAREX
         /// <summary>All object ids of the machine.</summary>
         public int[] SearchObjects()
         {
-            Obj(1);
+            Obj(0);
             return machine.Objects.Select(o => o.Id).ToArray();
         }
 
@@ -190,11 +182,16 @@ namespace GARSAREX
                 if (!obj.Values.TryGetValue("Reply." + SimulatedObject.Key(action), out reply))
                     obj.Values.TryGetValue(SimulatedObject.Key(action), out reply);
                 // A reply from the settings file ("Class.Group.Action = 00 01") is hex bytes.
-                if (reply is string hex)
-                    return hex.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray();
-                return reply as byte[] ?? new byte[0];
+                byte[] answer = reply is string hex
+                    ? hex.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray()
+                    : reply as byte[] ?? new byte[0];
+                OnAction(obj, action, data ?? new byte[0], ref answer);
+                return answer;
             }
         }
+
+        /// <summary>Where a part gives an action the effect its name says (see the parts' folders).</summary>
+        partial void OnAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
     }
 
     public class GARSAREX_TcpConnection : GARSAREX_Connection

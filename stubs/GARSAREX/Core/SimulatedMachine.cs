@@ -30,8 +30,6 @@ namespace GARSAREX
 
         public string Address;
         public string Name;
-        /// <summary>The id of the first object: 1, or what "FirstObjectId =" says.</summary>
-        public int FirstObjectId = 1;
         public readonly List<SimulatedObject> Objects = new List<SimulatedObject>();
 
         /// <summary>The settings file beside this assembly.</summary>
@@ -73,7 +71,7 @@ namespace GARSAREX
 
         /// <summary>
         /// Sections name the machines by address. "Name =" and "Objects =" (object classes, in
-        /// order; ids count from 1, or from "FirstObjectId =") describe each; "Class[#n].Group.Attribute = value" sets a
+        /// order; ids count from 0: object 0 is the machine's main board) describe each; "Class[#n].Group.Attribute = value" sets a
         /// starting value on the n-th object of that class, "... = value ; low ; high" its limits too.
         /// </summary>
         public static Dictionary<string, SimulatedMachine> Load(IEnumerable<string> lines)
@@ -99,8 +97,6 @@ namespace GARSAREX
                 string value = line.Substring(eq + 1).Trim();
                 if (key == "Name")
                     current.Name = value;
-                else if (key == "FirstObjectId")
-                    current.FirstObjectId = int.Parse(value);
                 else if (key == "Objects")
                     current.AddObjects(value.Split(',').Select(s => s.Trim()).Where(s => s.Length > 0));
                 else
@@ -114,7 +110,12 @@ namespace GARSAREX
             foreach (string name in classes)
             {
                 var cls = (ArcLink.ObjectClass)Enum.Parse(typeof(ArcLink.ObjectClass), name);
-                var obj = new SimulatedObject { Id = FirstObjectId + Objects.Count, Class = cls, Instance = Objects.Count(o => o.Class == cls) };
+                var obj = new SimulatedObject { Id = Objects.Count, Class = cls, Instance = Objects.Count(o => o.Class == cls) };
+                // Every module answers its class and instance, under the names the suite reads them by.
+                foreach (string attribute in new[] { "ClassID", "ObjectClass", "OBJECT_CLASS", "ClassCode", "ClassIndex" })
+                    obj.Values["General." + attribute] = (ushort)cls;
+                foreach (string attribute in new[] { "Instance", "INSTANCE", "InstanceIdentifier", "Inst", "ObjectInstance" })
+                    obj.Values["General." + attribute] = (byte)obj.Instance;
                 Objects.Add(obj);
             }
         }

@@ -1,11 +1,16 @@
-// Stand-in for the GARSAREX library's ArcLink error: the error code the machine answered with.
+// Stand-in for the GARSAREX library: the error code an ArcLinkError carries.
+using GARSAREX.ArcLink;
+
 namespace GARSAREX
 {
     public partial class ArcLinkError
     {
-        public ArcLink.ErrorCode error;
+        /// <summary>The code a weld data acquisition answers once it has stopped.</summary>
+        public const ErrorCode STATUS_STOPPED = ErrorCode.STATUS_STOPPED;
 
-        public ArcLinkError(ArcLink.ErrorCode error, string message) : this(message)
+        public ErrorCode error;
+
+        public ArcLinkError(ErrorCode error, string message) : this(message)
         {
             this.error = error;
         }

@@ -1,8 +1,5 @@
 // Stand-in for the GARSAREX library's connection: the members only the sub-arc cell set-up calls.
-// An attribute given by its number is stored under that number; a weld controller's modes of a
-// process type are the list "WeldModes.<type> = 12, 13" in SimulatedMachines.ini.
-using System.Collections.Generic;
-using System.Linq;
+// An attribute given by its number is stored under that number.
 
 namespace GARSAREX
 {
@@ -17,10 +14,5 @@ namespace GARSAREX
             return SearchObjects(startId, objectClass);
         }
 
-        public List<ushort> SearchWeldModes(int objectId, ArcLink.WeldProcessType processType)
-        {
-            string modes = Get(objectId, "WeldModes." + processType) as string ?? "";
-            return modes.Split(',').Where(s => s.Trim().Length > 0).Select(s => ushort.Parse(s.Trim())).ToList();
-        }
     }
 }

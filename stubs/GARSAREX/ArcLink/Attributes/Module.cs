@@ -4,6 +4,7 @@ namespace GARSAREX.ArcLink.Attributes
 {
     public enum Module
     {
+        AverageCPULoad,
         BoardSerialNumber,
         BootCodeChecksum,
         BootCodeRevision,
@@ -39,6 +40,7 @@ namespace GARSAREX.ArcLink.Attributes
         UPDATE_MODULE_RTD,
         UPDATE_MODULE_RTT,
         UserName,
+        logDate,
         uTime_Lo,
     }
 }
