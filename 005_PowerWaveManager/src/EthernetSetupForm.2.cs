@@ -1,17 +1,13 @@
 using GARSAREX;
 using GARSAREX.ArcLink;
 using PowerWaveManager.BusinessLogic;
-using PowerWaveManager.BusinessLogic.Settings;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using PowerWaveManager.BusinessLogic.Communications.Ethernet;
 using PowerWaveManager.BusinessLogic.SerialApplications.T5000;
-using PowerWaveManager.BusinessLogic.SerialApplications;
-using Settings.Properties;
 
 namespace PowerWaveManager
 {

@@ -16,7 +16,6 @@ using NLog;
 using PowerWaveManager.CustomControls;
 
 using PWMLib;
-using PWMLib.Devices.UPS;
 
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
 

@@ -1,9 +1,6 @@
-using Brarilor.DotNetCore;
 using GARSAREX.ArcLink;
-using GARSAREX.Data;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using PowerWaveManager.UserControls.Lure;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

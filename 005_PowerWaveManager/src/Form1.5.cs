@@ -9,14 +9,10 @@ using System.Security.Cryptography;
 using System.Threading;
 using System.Windows.Forms;
 using PowerWaveManager.BusinessLogic;
-using PowerWaveManager.Controls;
 using PowerWaveManager.Feedhead;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using TrueEnergy.Library.Generic;
-using TrueEnergy.Library.Generic.Utility;
 
 using ConfigurationOptions = PowerWaveManager.BusinessLogic.Configuration.ConfigurationOptions;
-using PowerWaveManager.Calibration;
 using ApplicationData = PowerWaveManager.BusinessLogic.ApplicationData;
 using PowerWaveManager.CustomControls;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using GARSAREXTools.ThemeForms;
 using PowerWaveManager;
 using PowerWaveManager.Properties;
 

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using GARSAREX;
 using GARSAREX.ArcLink;
 using GARSAREX.ArcLink.Actions;
-using GARSAREX.ArcLink.Responses;
 using GarroRix;
 using NLog;
 using PowerWaveManager.BusinessLogic;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using PowerWaveManager.BusinessLogic;
-using PowerWaveManager.BusinessLogic.WeldControl;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
 using GARSAREX;

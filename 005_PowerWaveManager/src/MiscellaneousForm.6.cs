@@ -6,11 +6,8 @@ using PowerWaveManager.BusinessLogic.ProdMonClasses;
 using GARSAREXControlsNF10;
 using System.Drawing;
 using PowerWaveManager.BusinessLogic;
-using PowerWaveManager.BusinessLogic.StringsAndMessages;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
-using PowerWaveManager.BusinessLogic.Misc;
-using PowerWaveManager.BusinessLogic.ConfigFiles;
 using System.Diagnostics;
 using GARSAREX;
 using GARSAREX.ArcLink;

@@ -1,10 +1,7 @@
-using GARSAREX.PDLComm.Field;
-using GARSAREX.PDLComm.Messages;
 using GarroRix;
 using NLog;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.BackupClasses;
-using PowerWaveManager.BusinessLogic.GARSAREXDialogs;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using System;
 using System.Collections.Generic;

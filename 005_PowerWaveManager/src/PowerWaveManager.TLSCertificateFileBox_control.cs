@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Security.Cryptography;
-using BusinessLogic.GeneratedClasses;
 using GARSAREX;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;

@@ -1,12 +1,9 @@
 using GARSAREX.ArcLink;
 using GarroRix;
-using GarroRix.TreeView;
 using NLog;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.BackupClasses;
-using PowerWaveManager.BusinessLogic.Extensions;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using PowerWaveManager.Protocols;
 using PWMLib;
 using System;
 using System.Collections.Generic;

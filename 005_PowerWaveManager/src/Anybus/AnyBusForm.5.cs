@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.Anybus;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using PowerWaveManager.Settings;
 using GARSAREX;
 using GARSAREX.ArcLink;
 using Action = PowerWaveManager.BusinessLogic.GARSAREXHelpers.Action;

@@ -1,6 +1,5 @@
 using GarroRix;
 using GARSAREXSerial;
-using PowerWaveManager.Devices;
 using System;
 using System.Windows.Forms;
 

@@ -4,8 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 
 using GARSAREX;
-using GARSAREX.COMM_Lib;
-using GARSAREX.Transfer_Stuff;
 using GarroRix;
 using GARSAREXSerial;
 using PowerWaveManager.BusinessLogic;

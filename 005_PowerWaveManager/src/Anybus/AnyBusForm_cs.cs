@@ -6,7 +6,6 @@ using System.Text;
 
 using GARSAREX;
 using GARSAREX.ArcLink;
-using GARSAREX.VRD;
 using GarroRix;
 
 using PowerWaveManager.BusinessLogic;

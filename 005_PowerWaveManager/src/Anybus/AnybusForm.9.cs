@@ -1,8 +1,6 @@
 using System.Windows.Forms;
-using GARSAREX.GarroRix;
 using GARSAREX.Serial;
 using PowerWaveManager.BusinessLogic;
-using PowerWaveManager.BusinessLogic.Serial;
 
 namespace PowerWaveManager.Anybus
 {

@@ -9,7 +9,6 @@ using GARSAREX;
 using GARSAREX.ArcLink;
 using GARSAREX.ArcLink.Attributes;
 
-using PWMLib.Classes;
 using PowerWaveManager;
 
 namespace PowerWaveManager.BusinessLogic

@@ -7,7 +7,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using GARSAREX;
-using GARSAREX.InductanceTest;
 using NLog;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.BackupClasses;

@@ -4,15 +4,11 @@ using System.Windows.Forms;
 
 using GARSAREX;
 using GARSAREX.ArcLink;
-using GARSAREX.ArcLink.Ports;
-using GARSAREX.ArcLink.Connections;
-using GARSAREX.ArcLink.Utilities;
 using GARSAREXSerial;
 
 using GarroRix;
 
 using PowerWaveManager.BusinessLogic;
-using PowerWaveManager.BusinessLogic.CustomEventArgs;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.BusinessLogic.UtilityClasses;
 

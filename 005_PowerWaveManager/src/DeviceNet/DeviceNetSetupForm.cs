@@ -3,16 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using PowerWaveManager.BusinessLogic;
 using GARSAREX;
-using GARSAREX.PWHelpers;
-using GARSAREX.Interfaces;
 using GarroRix;
 using System.Threading;
-using GarroRix.Classes;
-using GARSAREX.ArcLink.MemoryMap;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using PowerWaveManager.BusinessLogic.Helpers;
 using PowerWaveManager.BusinessLogic.BackupClasses;
-using PowerWaveManager.ConfigFiles;
 
 namespace PowerWaveManager.DeviceNet
 {

@@ -1,11 +1,7 @@
 using GARSAREX;
-using GARSAREX.LoggingExtensions;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.BackupClasses;
-using PowerWaveManager.BusinessLogic.Models.Device;
-using PowerWaveManager.BusinessLogic.Models.Preferences;
 using PowerWaveManager.BusinessLogic.USBClasses;
-using PowerWaveManager.Feedhead.Settings;
 using PowerWaveManager.ProdMon;
 using System;
 using System.Drawing;

@@ -1,14 +1,6 @@
-using GARSAREX.LoggingNS;
 using NLog;
-using GARSAREX.BackupNS;
 using GARSAREX;
-using PowerWaveManager.GeneralClasses;
-using GARSAREX.SettingsNS;
-using PWMLib.SettingsNS;
-using PowerWaveManager.Networking;
-using PowerWaveManager.WeldController;
 using GarroRix;
-using GARSAREX.LicensingNS;
 
 namespace PowerWaveManager.Feedhead
 {

@@ -4,9 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GarroRix;
-using GarroRix.Helpers;
 using GARSAREX.ArcLink;
-using GARSAREX.AddressMgmt;
 using PowerWaveManager.BusinessLogic.BackupClasses;
 
 namespace PowerWaveManager.Feedhead

@@ -1,15 +1,10 @@
-using Arclight;
 using GARSAREX;
-using GARSAREX.ALNet;
 using GARSAREX.ArcLink;
 using NLog;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using PowerWaveManager.Controllers;
 using PowerWaveManager.CustomControls;
 using PowerWaveManager.Feedhead;
-using PowerWaveManager.Networking;
 using PowerWaveManager.Properties;
-using PowerWaveManager.Systems;
 using System;
 using System.ComponentModel;
 using System.Drawing;

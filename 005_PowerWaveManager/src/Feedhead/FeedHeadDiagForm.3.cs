@@ -7,8 +7,6 @@ namespace PowerWaveManager.Feedhead
 	using System.Windows.Forms;
 	using NLog;
 	using PowerWaveManager.BusinessLogic;
-	using PowerWaveManager.BusinessLogic.CustomAttributes;
-	using PowerWaveManager.BusinessLogic.Enumerations;
 	using PowerWaveManager.BusinessLogic.UtilityClasses;
 	using GARSAREX;
 

@@ -1,6 +1,4 @@
 using PWMLib;
-using GARSAREX.BaseClasses;
-using GARSAREX.Helpers;
 
 namespace PowerWaveManager.Feedhead {
     partial class FeedHeadDiagForm {        

@@ -6,7 +6,6 @@ using System.IO;
 using System.Linq;
 using Microsoft.CSharp;
 using System.Windows.Forms;
-using PWMLib.Utilities;
 using GarroRix;
 using GARSAREX.ArcLink;
 using GARSAREX.UserInterface;

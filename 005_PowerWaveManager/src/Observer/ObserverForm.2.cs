@@ -10,7 +10,6 @@ namespace PowerWaveManager.Observer
     using PowerWaveManager.BusinessLogic;
     using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
     using GARSAREX;
-    using GARSAREX.Forms;
     using PowerWaveManager.BusinessLogic.ObserverClasses;
     using Timer = System.Windows.Forms.Timer;
 

@@ -4,7 +4,6 @@ using GARSAREXSerial;
 using Microsoft.Win32;
 using NLog;
 using PowerWaveManager.BusinessLogic;
-using PowerWaveManager.BusinessLogic.FeedheadClasses;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.BusinessLogic.ObserverClasses;
 using PowerWaveManager.CustomControls;

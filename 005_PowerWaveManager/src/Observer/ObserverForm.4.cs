@@ -3,15 +3,9 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 
 using GarroRix;
-using GARSAREXServices;
-using GARSAREXObjects;
-using GARSAREXDialogs;
 
-using PwmLib;
-using PowerWaveManager.BusinessLogic.Configuration;
 using PowerWaveManager.BusinessLogic.ObserverClasses;
 using PowerWaveManager.BusinessLogic;
-using PowerWaveManager.BusinessLogic.DataAccess;
 
 
 

@@ -13,11 +13,8 @@ using NLog;
 using NLog.Fluent;
 using NLog.Targets;
 using PowerWaveManager.BusinessLogic;
-using PowerWaveManager.BusinessLogic.ArcLinkFrameworkClasses;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.BusinessLogic.ProdMonClasses;
-using PowerWaveManager.BusinessLogic.Resources;
-using PowerWaveManager.View.Resources;
 
 namespace PowerWaveManager.ProdMon
 {

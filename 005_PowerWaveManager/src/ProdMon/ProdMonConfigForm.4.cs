@@ -1,11 +1,9 @@
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.BusinessLogic.ProdMonClasses;
-using PowerWaveManager.Modules;
 using PowerWaveManager.Properties;
 using GARSAREX;
 using GARSAREX.GARSAREX_Connection;
-using GarroRix.BaseControls.CustomPanels;
 using NLog;
 using System;
 using System.Collections.Generic;

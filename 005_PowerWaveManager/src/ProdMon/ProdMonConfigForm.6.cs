@@ -9,7 +9,6 @@ using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PWMProdMon = PowerWaveManager.BusinessLogic.ProdMonClasses.ProductionMonitoringMachine;
 using PowerWaveManager.BusinessLogic.ProdMonClasses;
-using PowerWaveManager.ProdMon.Events;
 using NLog;
 
 namespace PowerWaveManager.ProdMon

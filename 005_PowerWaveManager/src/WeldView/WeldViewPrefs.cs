@@ -1,7 +1,6 @@
 namespace PowerWaveManager.WeldView
 {
     using BusinessLogic;
-    using GARSAREX.WeldTrace;
     using GarroRix;
     using System;
     using System.Windows.Forms;
