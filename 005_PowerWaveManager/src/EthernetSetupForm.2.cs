@@ -7,7 +7,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using PowerWaveManager.BusinessLogic.SerialApplications.T5000;
 
 namespace PowerWaveManager
 {

@@ -12,8 +12,6 @@ using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.Feedhead;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
-using ConfigurationOptions = PowerWaveManager.BusinessLogic.Configuration.ConfigurationOptions;
-using ApplicationData = PowerWaveManager.BusinessLogic.ApplicationData;
 using PowerWaveManager.CustomControls;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.TrackBar;
 using PowerWaveManager.Wifi;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using PowerWaveManager.BusinessLogic.ProdMonClasses;
 
-using GARSAREXControlsNF10;
 using System.Drawing;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;

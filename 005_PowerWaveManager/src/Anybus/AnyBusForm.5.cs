@@ -22,7 +22,9 @@ namespace PowerWaveManager.Anybus
 	/// </summary>
 	public partial class AnyBusForm : PowerWaveManagerForm
 	{
+#if false // AnybusForm.9.cs holds it, with its starting value
 		private static Input_Form_Data inputFormData;
+#endif
 
 		private void btn_IJinFile_Click(object sender, EventArgs e)
 		{

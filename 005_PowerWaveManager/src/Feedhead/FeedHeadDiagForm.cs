@@ -10,10 +10,8 @@ namespace PowerWaveManager.Feedhead
     using System.Drawing.Text;
     using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
     using PowerWaveManager.BusinessLogic;
-    using HWSettings = PowerWaveManager.BusinessLogic.HWSettings;
     using PowerWaveManager.BusinessLogic.BackupClasses;
     using System.Management.Instrumentation;
-    using ComboboxItem = SynchComboboxItem<ushort, GroupModuleDriveType>;
 
     public partial class FeedHeadDiagForm : PowerWaveManagerForm
     {

@@ -2,6 +2,7 @@ namespace PowerWaveManager.Observer
 {
 	partial class ObserverForm
 	{
+#if false // ObserverForm.cs holds these two, with the fuller Dispose
 		/// <summary>
 		/// Designer variable used to keep track of non-visual components.
 		/// </summary>
@@ -22,6 +23,7 @@ namespace PowerWaveManager.Observer
 			base.Dispose(disposing);
 		}
 
+#endif
 		#region Windows Form Designer generated code
 		/// <summary>
 		/// This method is required for Windows Forms designer support.

@@ -3,7 +3,7 @@ using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.BusinessLogic.ProdMonClasses;
 using PowerWaveManager.Properties;
 using GARSAREX;
-using GARSAREX.GARSAREX_Connection;
+using static GARSAREX.GARSAREX_Connection;
 using NLog;
 using System;
 using System.Collections.Generic;

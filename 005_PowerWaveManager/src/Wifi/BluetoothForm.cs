@@ -15,6 +15,7 @@ using GARSAREXSerial;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.BackupClasses;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
+using WiFi = PowerWaveManager.BusinessLogic.BackupClasses.WiFi;
 
 namespace PowerWaveManager.Wifi
 {
