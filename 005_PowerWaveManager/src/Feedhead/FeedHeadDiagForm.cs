@@ -11,6 +11,7 @@ namespace PowerWaveManager.Feedhead
     using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
     using PowerWaveManager.BusinessLogic;
     using PowerWaveManager.BusinessLogic.BackupClasses;
+    using BackupClasses = PowerWaveManager.BusinessLogic.BackupClasses;
     using System.Management.Instrumentation;
 
     public partial class FeedHeadDiagForm : PowerWaveManagerForm
