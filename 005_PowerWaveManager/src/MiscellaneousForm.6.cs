@@ -115,7 +115,7 @@ namespace PowerWaveManager
                     {
                         try
                         {
-                            OnEnableErrorHandling();
+                            OnEnableHandlingError();
 
                             try
                             {
@@ -217,7 +217,7 @@ namespace PowerWaveManager
                         }
                         finally
                         {
-                            OnDisableErrorHandling();
+                            OnDisableHandlingError();
                         }
                     }
                 }

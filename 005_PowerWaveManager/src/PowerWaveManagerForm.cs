@@ -71,6 +71,8 @@ namespace PowerWaveManager
         protected virtual void OnApplicationException(ApplicationException e) { ApplicationException?.Invoke(this, e); }
         protected virtual void OnThreadException(Exception e) { ThreadException?.Invoke(this, e); }
 
+        protected virtual void OnDisplayError(string message) { OnDisplayError(message, string.Empty, SystemIcons.Exclamation); }
+
         protected virtual void OnDisplayError(string message, Icon icon) { OnDisplayError(message, string.Empty, icon); }
 
         protected virtual void OnDisplayError(string message, string details, Icon icon)

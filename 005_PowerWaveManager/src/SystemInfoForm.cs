@@ -17,6 +17,7 @@ using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.BackupClasses;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.CustomControls;
+using ArcLink = GARSAREX.ArcLink;
 
 namespace PowerWaveManager
 {

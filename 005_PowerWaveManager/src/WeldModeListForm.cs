@@ -15,6 +15,7 @@ using NLog;
 using PowerWaveManager;
 using PowerWaveManager.BusinessLogic;
 using System.Diagnostics;
+using GARSAREXHelpers = PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
 namespace PowerWaveManager
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using GARSAREX.Serial;
 using PowerWaveManager.BusinessLogic;
 
 namespace PowerWaveManager.Anybus

@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Net;
 using System.Threading;
 using System.Windows.Forms;
+using ArcLink = GARSAREX.ArcLink;
 
 namespace PowerWaveManager.CustomControls
 {

@@ -482,12 +482,12 @@ namespace PowerWaveManager.Feedhead
 
 		private void ResetCnxForm_DisableHandlingError(object sender, EventArgs e)
 		{
-			OnDisableErrorHandling();
+			OnDisableHandlingError();
 		}
 
 		private void ResetCnxForm_EnableHandlingError(object sender, EventArgs e)
 		{
-			OnEnableErrorHandling();
+			OnEnableHandlingError();
 		}
 
 		private void ResetCnxForm_ResumeKeepAlive(object sender, EventArgs e)

@@ -10,6 +10,7 @@ namespace PowerWaveManager.Observer
     using PowerWaveManager.BusinessLogic;
     using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
     using GARSAREX;
+    using GARSAREX.ArcLink;
     using PowerWaveManager.BusinessLogic.ObserverClasses;
     using Timer = System.Windows.Forms.Timer;
 

@@ -18,6 +18,7 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Actions = GARSAREX.ArcLink.Actions;
 
 namespace PowerWaveManager.WeldScore
 {
@@ -662,7 +663,7 @@ namespace PowerWaveManager.WeldScore
                         {
                             try
                             {                                
-                                OnEnableErrorHandling();
+                                OnEnableHandlingError();
                                 try
                                 {
                                     InitProgress(Localizer.GetLocalizedUIString("msg_writePercentComplete"));
@@ -686,7 +687,7 @@ namespace PowerWaveManager.WeldScore
                             }
                             finally
                             {                                
-                                OnDisableErrorHandling();
+                                OnDisableHandlingError();
                             }
                         }
                     }

@@ -25,7 +25,7 @@ namespace GARSAREX
         /// <summary>The room each flash file instance has.</summary>
         public const uint FlashFileSize = 0x10000;
 
-        public delegate void SendFileProgressHandler(double percent);
+        public delegate bool SendFileProgressHandler(double percent);
 
         public event SendFileProgressHandler OnSendFileProgress;
         public event SendFileProgressHandler OnReadMemoryProgress;
