@@ -96,6 +96,17 @@ namespace PowerWaveManager
         protected virtual void OnResetConnection() { DisconnectAndChangeForm?.Invoke(this, EventArgs.Empty); }
 
         /// <summary>
+        /// Tells the user that the machine's number of weld profiles changed, has Form1 reset the
+        /// machine and wait for it, then goes to the named screen.
+        /// </summary>
+        protected void DisplayNumberOfWeldProfilesChangedAndWaitForReset(string nodeName)
+        {
+            MessageBox.Show(this, Localizer.GetLocalizedUIString("msg_weldProfilesChanged"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            OnResetSystem();
+            OnChangeSelectedForm(nodeName);
+        }
+
+        /// <summary>
         /// Call this before a long operation and always pair it with the Resume method. Otherwise
         /// keep-alive stays paused and the wait cursor stays on.
         /// </summary>

@@ -2,7 +2,7 @@
 // it reaches the simulated machine named by the port, as the network connections do by address.
 namespace GARSAREXSerial
 {
-    public class GARSAREX_SerialConnection : GARSAREX.GARSAREX_Connection
+    public partial class GARSAREX_SerialConnection : GARSAREX.GARSAREX_Connection
     {
         public GARSAREX_SerialConnection(string comPortName) : base(comPortName)
         {

@@ -1,0 +1,40 @@
+// Stand-in for the members of the GARSAREX library's connection that only PowerWaveManager
+// calls: how the status bar names the link, the keep-alive pause, the read cache and a reset
+// of the link. The simulated machine answers at once, so there is nothing to keep alive or cache.
+namespace GARSAREX
+{
+    public partial class GARSAREX_Connection
+    {
+        /// <summary>While true, the caller's keep-alive polling leaves the link alone.</summary>
+        public bool PauseKeepAlive { get; set; }
+
+        /// <summary>The machine's IP address for a network link; empty for a serial one.</summary>
+        public string TrueIP
+        {
+            get { return this is GARSAREXSerial.GARSAREX_SerialConnection ? string.Empty : Address; }
+        }
+
+        /// <summary>The port the link runs over: the COM port of a serial link, else its protocol.</summary>
+        public string ComPortName
+        {
+            get
+            {
+                if (this is GARSAREXSerial.GARSAREX_SerialConnection)
+                    return Address;
+                return this is GARSAREX_UdpConnection ? "UDP" : "TCP";
+            }
+        }
+
+        /// <summary>Turns the library's read cache on or off; reads go to the machine either way.</summary>
+        public void TurnOnGARSAREXCache(bool on)
+        {
+        }
+
+        /// <summary>Drops the link and opens it again.</summary>
+        public void ResetConnection()
+        {
+            Disconnect(false);
+            Connect();
+        }
+    }
+}
