@@ -95,7 +95,7 @@ namespace GARSAREX
         public bool ReadBooleanAttribute(int objectId, Enum attribute) { return As<bool>(ReadRaw(objectId, attribute)); }
         public float ReadFloatAttribute(int objectId, Enum attribute) { return As<float>(ReadRaw(objectId, attribute)); }
         public string ReadStringAttribute(int objectId, Enum attribute) { return As<string>(ReadRaw(objectId, attribute)); }
-        public decimal ReadAttributeDecimal(int objectId, Enum attribute) { return As<decimal>(ReadRaw(objectId, attribute)); }
+        public int ReadAttributeDecimal(int objectId, Enum attribute) { return ReadAttributeDecimal(objectId, (object)attribute, false); }
 
         /// <summary>The value as text, the way the library formats it for display.</summary>
         public string ReadAttribute(int objectId, Enum attribute)
@@ -179,9 +179,14 @@ namespace GARSAREX
             {
                 obj.ActionLog.Add(Tuple.Create(SimulatedObject.Key(action), data ?? new byte[0]));
                 object reply;
-                return obj.Values.TryGetValue("Reply." + SimulatedObject.Key(action), out reply) && reply is byte[] bytes ? bytes : new byte[0];
+                byte[] answer = obj.Values.TryGetValue("Reply." + SimulatedObject.Key(action), out reply) && reply is byte[] bytes ? bytes : new byte[0];
+                OnAction(obj, action, data ?? new byte[0], ref answer);
+                return answer;
             }
         }
+
+        /// <summary>Where a part gives an action the effect its name says (see the parts' folders).</summary>
+        partial void OnAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
     }
 
     public class GARSAREX_TcpConnection : GARSAREX_Connection

@@ -31,6 +31,13 @@ namespace GARSAREX
         public static void MakeSureWithin(ref float value, float low, float high) { value = Math.Max(low, Math.Min(high, value)); }
         public static void MakeSureWithin(ref int value, int low, int high) { value = Math.Max(low, Math.Min(high, value)); }
 
+        public static float conv_endian(float value)
+        {
+            byte[] bytes = BitConverter.GetBytes(value);
+            Array.Reverse(bytes);
+            return BitConverter.ToSingle(bytes, 0);
+        }
+
         /// <summary>Adds the bytes to the running byte sum.</summary>
         public static void ComputeChecksum(ref uint checksum, byte[] bytes)
         {
@@ -110,5 +117,17 @@ namespace GARSAREX
             }
             return (b << 16) | a;
         }
+    }
+}
+
+namespace GARSAREX
+{
+    /// <summary>The byte order swaps as extension methods, for calls such as "0.conv_endian()".</summary>
+    public static class FunctionsExtensions
+    {
+        public static ushort conv_endian(this ushort value) { return Functions.conv_endian(value); }
+        public static short conv_endian(this short value) { return Functions.conv_endian(value); }
+        public static uint conv_endian(this uint value) { return Functions.conv_endian(value); }
+        public static int conv_endian(this int value) { return Functions.conv_endian(value); }
     }
 }

@@ -25,6 +25,7 @@ namespace GARSAREX
         /// <summary>The room each flash file instance has.</summary>
         public const uint FlashFileSize = 0x10000;
 
+        /// <summary>Told the percentage done; answers false to stop.</summary>
         public delegate bool SendFileProgressHandler(double percent);
 
         public event SendFileProgressHandler OnSendFileProgress;
