@@ -7,6 +7,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using Attributes = GARSAREX.ArcLink.Attributes;
 
 namespace PowerWaveManager
 {

@@ -28,6 +28,10 @@ namespace PowerWaveManager.BusinessLogic.USBClasses
         Updates,		// 5
         Users,			// 6
         WeldDAQ,		// 7
-        Operator		// 8
+        Operator,		// 8
+        // Other names the screens use for the backup, robot key and operator key folders.
+        Save = Backups,
+        FactoryRobot = Keys,
+        lemOperKey = Operator
     }
 }

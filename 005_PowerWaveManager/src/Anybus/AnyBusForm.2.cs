@@ -13,6 +13,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Attributes = GARSAREX.ArcLink.Attributes;
 
 namespace PowerWaveManager.Anybus
 {

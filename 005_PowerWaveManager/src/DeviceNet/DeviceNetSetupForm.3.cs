@@ -13,6 +13,7 @@ using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.BusinessLogic.UtilityClasses;
 
 using System.Globalization;
+using Attributes = GARSAREX.ArcLink.Attributes;
 
 namespace PowerWaveManager.DeviceNet
 {

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Attributes = GARSAREX.ArcLink.Attributes;
 
 namespace PowerWaveManager.ProdMon
 {

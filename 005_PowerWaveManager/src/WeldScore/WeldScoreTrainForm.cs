@@ -19,6 +19,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Actions = GARSAREX.ArcLink.Actions;
+using Attributes = GARSAREX.ArcLink.Attributes;
 
 namespace PowerWaveManager.WeldScore
 {
