@@ -21,7 +21,16 @@ namespace PowerWaveManager.BusinessLogic
         ActiveFastForwardOff_AllowRatioActions = 10,
         ActiveFastForwardOff_SetFastForwardWFS_TurnFastForwardOn = 11,
         ActiveFastForwardOn_TurnFastForwardOffandAbort = 12,
-        Active_GoingInactive = 13
+        Active_GoingInactive = 13,
+        // Names the PowerWaveManager screens use.
+        IdleNoEditDone = 14,
+        NewFSMEnteredGetRatio = 15,
+        WFSCommandEnteredGetMeasured = 16,
+        MeasuredEnteredGetRatio = 17,
+        AcceptMeasuredGetValidInput = 18,
+        RestoreUserSettingOrGetValidInput = 19,
+        CalibrationCompleteDataValid = 20,
+        CalibrationResetKeepCurrentData = 21,
     }
 
     public enum LimitAction
@@ -29,7 +38,10 @@ namespace PowerWaveManager.BusinessLogic
         NoAction = 0,
         LogEvent = 1,
         FaultSystem = 2,
-        AlarmLatch = 3
+        AlarmLatch = 3,
+        // Names the PowerWaveManager screens use.
+        None = NoAction,
+        Warn = LogEvent,
     }
 
     public enum ProfileSelectionSource
@@ -37,7 +49,12 @@ namespace PowerWaveManager.BusinessLogic
         Workpoint = 0,
         AnalogIO = 1,
         UIMemory = 2,
-        ExternalController = 3
+        ExternalController = 3,
+        // Names the PowerWaveManager screens use.
+        Front = Workpoint,
+        Analog = AnalogIO,
+        Memory = UIMemory,
+        Discrete = ExternalController,
     }
 
     /// <summary>
@@ -61,14 +78,34 @@ namespace PowerWaveManager.BusinessLogic
         /// High bit kept apart from the limit bits so that the enable state can sit in the same
         /// value.
         /// </summary>
-        RequiredEnabled = 32768
+        RequiredEnabled = 32768,
+        // Names the PowerWaveManager screens use.
+        CurrentOver = CurrentHigh,
+        CurrentUnder = CurrentLow,
+        VoltageOver = VoltageHigh,
+        VoltageUnder = VoltageLow,
+        WfsOver = WFSHigh,
+        WfsUnder = WFSLow,
+        DurationOver = DurationHigh,
+        DurationUnder = DurationLow,
+        WeldScoreUnder = WeldScoreLow,
+        WeldScoreOver = 512,
+        AmpHigh = CurrentHigh,
+        AmpLow = CurrentLow,
+        VoltHigh = VoltageHigh,
+        VoltLow = VoltageLow,
+        WeldScore = WeldScoreLow,
+        RequiredLimitsDetected = RequiredEnabled,
     }
 
     public enum STTTestStatus
     {
         Passed = 0,
         Failed = 1,
-        Undetermined = 2
+        Undetermined = 2,
+        // Names the PowerWaveManager screens use.
+        Pass = Passed,
+        Skip = 3,
     }
 
     /// <summary>

@@ -15,7 +15,20 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         GMAW2Memories,
         SMAWMemories,
         GTAWMemories,
-        JobMemories
+        JobMemories,
+        // Names the PowerWaveManager screens use.
+        GmawMemoryBank = GMAW1Memories,
+        Gmaw2Memory_Bank = GMAW2Memories,
+        FcawMemoryBank = FCAW1Memories,
+        Fcaw2MemoryBank = FCAW2Memories,
+        SmawMemoryBank = SMAWMemories,
+        GtawMemoryBank = GTAWMemories,
+        GMAW = GMAW1Memories,
+        GMAW_Head2 = GMAW2Memories,
+        FCAW = FCAW1Memories,
+        FCAW_Head2 = FCAW2Memories,
+        SMAW = SMAWMemories,
+        GTAW = GTAWMemories,
     }
 
     /// <summary>
@@ -51,7 +64,10 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
     {
         None = 0,
         CableSettings = 1,
-        SenseLeadSettings = 2
+        SenseLeadSettings = 2,
+        // Names the PowerWaveManager screens use.
+        Cable = CableSettings,
+        SenseLead = SenseLeadSettings,
     }
 
     /// <summary>
@@ -66,7 +82,13 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         BusSpecificSettings = 4,
         GroupAndJobSetup = 8,
         GroupSetup = 16,
-        JobSetup = 32
+        JobSetup = 32,
+        // Names the PowerWaveManager screens use.
+        Settings = AnybusSettings,
+        General = GeneralSettings,
+        BusSpecific = BusSpecificSettings,
+        Groups = GroupSetup,
+        Jobs = JobSetup,
     }
 
     [Flags]
@@ -74,6 +96,9 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
     {
         None = 0,
         CheckpointSettings = 1,
-        MachineName = 2
+        MachineName = 2,
+        // Names the PowerWaveManager screens use.
+        Saas = CheckpointSettings,
+        MnPoints = MachineName,
     }
 }

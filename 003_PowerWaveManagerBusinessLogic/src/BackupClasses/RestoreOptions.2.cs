@@ -44,6 +44,10 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         /// while the MAC ID is kept.
         /// </summary>
         MACId = 1 << 2,
+        // Names the PowerWaveManager screens use.
+        Config = DeviceNetSettings,
+        Configuration = DeviceNetSetup,
+        MACID = MACId,
     }
 
     [Flags]
@@ -51,6 +55,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
     {
         None = 0,
         JobModeSettings = 1 << 0,
+        // Names the PowerWaveManager screens use.
+        Memories = JobModeSettings,
     }
 
     [Flags]
@@ -66,6 +72,12 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         /// indistinguishable.
         /// </summary>
         SupervisoryOutputTimers = 1 << 4,
+        // Names the PowerWaveManager screens use.
+        Preferences = WeldControllerOptions,
+        Device = WeldControllerCommandOptions,
+        AdvancedDevice = WeldControllerAdvancedOptions,
+        SleepHibernate = SleepAndHibernate,
+        SupervisoryOutputs = SupervisoryOutputTimers,
     }
 
     [Flags]
@@ -76,6 +88,10 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         TCPIP = 1 << 1,
         Security = 1 << 2,
         CommSetup = 1 << 3,
+        // Names the PowerWaveManager screens use.
+        Adapter = NetworkSettings,
+        TCP = TCPIP,
+        Communications = CommSetup,
     }
 
     [Flags]
@@ -92,6 +108,13 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         /// Bits 0 to 6 are used, so this set fits well inside the int backing type.
         /// </summary>
         MachineName = 1 << 6,
+        // Names the PowerWaveManager screens use.
+        Config = ProdMonConfiguration,
+        PSM = WeldProfileSelectionMethod,
+        OOLA = OutOfLimitActionSettings,
+        PLs = WeldProfileLimits,
+        PSMnPoints = WirePackageSettings,
+        CheckPoint = MachineName,
     }
 
     [Flags]
@@ -101,6 +124,10 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         UserInterfaceSettings = 1 << 0,
         SetupSecuritySettings = 1 << 1,
         MemoriesAndLimits = 1 << 2,
+        // Names the PowerWaveManager screens use.
+        Settings = UserInterfaceSettings,
+        Security = SetupSecuritySettings,
+        Memories = MemoriesAndLimits,
     }
 
     [Flags]
@@ -108,6 +135,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
     {
         None = 0,
         WaterCoolerSettings = 1 << 0,
+        // Names the PowerWaveManager screens use.
+        Settings = WaterCoolerSettings,
     }
 
     [Flags]
@@ -115,6 +144,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
     {
         None = 0,
         WeldModeFavorites = 1 << 0,
+        // Names the PowerWaveManager screens use.
+        Favorites = WeldModeFavorites,
     }
 
     [Flags]
@@ -122,6 +153,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
     {
         None = 0,
         WeldScoreParameters = 1 << 0,
+        // Names the PowerWaveManager screens use.
+        VST = WeldScoreParameters,
     }
 
     /// <summary>
@@ -136,6 +169,12 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         StaticSettings = 1 << 2,
         DirectConnectionSettings = 1 << 3,
         MQTTSettings = 1 << 4,
+        // Names the PowerWaveManager screens use.
+        Settings = WifiSettings,
+        Config = ConfigurationSettings,
+        StaticIP = StaticSettings,
+        MainConnect = DirectConnectionSettings,
+        MQTT = MQTTSettings,
     }
 
     [Flags]
@@ -145,6 +184,12 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         WireFeederSettings = 1 << 0,
         SetupSettings = 1 << 1,
         PushPullOptions = 1 << 2,
+        // Names the PowerWaveManager screens use.
+        Settings = WireFeederSettings,
+        Setup = SetupSettings,
+        PushPull = PushPullOptions,
+        Diag = WireFeederSettings,
+        WireSetup = SetupSettings,
     }
 
     #endregion Restore Flags

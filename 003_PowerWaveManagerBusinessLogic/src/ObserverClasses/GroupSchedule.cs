@@ -15,5 +15,7 @@ namespace PowerWaveManager.BusinessLogic.ObserverClasses
         Schedule3B,
         Schedule4A,
         Schedule4B,
+        // Names the PowerWaveManager screens use.
+        A = Schedule1A,
     }
 }

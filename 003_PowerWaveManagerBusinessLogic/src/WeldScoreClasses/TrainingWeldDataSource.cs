@@ -18,7 +18,10 @@ namespace PowerWaveManager.BusinessLogic.WeldScoreClasses
 	public enum TrainingWeldDataSource	// from a TBI Define
 	{
 		FromFile = 0,
-		FromMachine
+		FromMachine,
+		// Names the PowerWaveManager screens use.
+		File = FromFile,
+		Machine = FromMachine,
 	}
 	#endregion TrainingWeldDataSource
 }

@@ -23,7 +23,11 @@ namespace PowerWaveManager.WeldScore
 		NotTraining = 0,
 		WaitForWeldStart = 1,
 		WaitForWeldComplete = 2,
-		UploadingWeldData = 3
+		UploadingWeldData = 3,
+		// Names the PowerWaveManager screens use.
+		WaitingForWeldStart = WaitForWeldStart,
+		WaitingForWeldEnd = WaitForWeldComplete,
+		Acquiring = UploadingWeldData,
 	}
 	#endregion Enumerators for managing Learn mode with TBI
 }

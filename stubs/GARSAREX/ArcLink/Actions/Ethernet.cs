@@ -13,5 +13,9 @@ namespace GARSAREX.ArcLink.Actions
         EthernetWeldDaqEnumChannels,
         SetEmailString,
         SetNodename,
+        TRACE_INFO,
+        DAC_CHANNEL_ANALOG0,
+        DAC_CHANNEL_ANALOG3,
+        TRACE_TRIG_CAP,
     }
 }

@@ -8,5 +8,6 @@ namespace GARSAREX.ArcLink.Actions
         MemoryWriteBlock,
         PairedMapInfo,
         WeldDaqEnumChannels,
+        TRACE_INFO,
     }
 }

@@ -121,5 +121,6 @@ namespace GARSAREX.ArcLink.Attributes
         WfsLimitAction,
         WfsLimitSamples,
         WireSize,
+        ProdMon_NumWeldsInWeldRecordRam_BR,
     }
 }

@@ -30,5 +30,7 @@ namespace GARSAREX.ArcLink.Attributes
         TraceBufSize,
         TraceBufStart,
         WeldDev11Supported,
+        MACID,
+        ScansBetweenUpdates,
     }
 }
