@@ -21,6 +21,13 @@ namespace PowerWaveManager {
         }
 
         /// <summary>
+        /// Writes the exception to the program's log at the given level.
+        /// </summary>
+        public static void Log(this System.Exception ex, System.Diagnostics.TraceEventType eventType) {
+            Program.Log(ex, eventType);
+        }
+
+        /// <summary>
         /// Adds the item to the list only when it is not null.
         /// </summary>
         public static void AddIfNotNull(this List<ListViewItem> list, ListViewItem item) {

@@ -1,3 +1,4 @@
+using GARSAREX;
 using GARSAREX.ArcLink;
 using GarroRix;
 using NLog;

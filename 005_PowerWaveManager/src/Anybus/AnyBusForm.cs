@@ -36,6 +36,8 @@ namespace PowerWaveManager.Anybus
         /// </summary>
         private bool updateTraceItems;
         private bool modified;
+        private System.Threading.Thread updateThread;
+        private bool ThreadTerminate;
 
         /// <summary>
         /// Initialised where it is declared, so it starts as an empty list rather than null; code
