@@ -430,7 +430,7 @@ namespace PowerWaveManager
             foreach (var pairMaster in this.arclinkController.PairMasters)
             {
                 this.AddMasterNode(pairMaster, out TreeNode node);
-                this.AddPairedNodesToMasterNode(pairMaster, node);
+                AddPairedNodesToMasterNode(pairMaster, node);
             }
 
             this.treePairing.EndUpdate();

@@ -508,7 +508,7 @@ namespace PowerWaveManager.BusinessLogic
 
             // The keys drive the loop, so only modes present in this map are listed, even though
             // modeNumbers is still loaded for InitializeProperties.
-            Dictionary<int, string> modeGasMixMap = GARSAREXHelpers.ReadWeldController.GetModeGasMixMap(obj);
+            Dictionary<int, string> modeGasMixMap = FlexibleWeldTableSearchRequest.GetModeGasMixMap(GARSAREXHelpers.GARSAREXHelper.BLConnection, obj);
             List<int> wdObjIds = GARSAREXHelpers.GARSAREXHelper.GetObjectIdList(new List<ObjectClass>() { ObjectClass.WireDrive, ObjectClass.WireDrive3 });
 
             foreach (KeyValuePair<int, string> item in modeGasMixMap)

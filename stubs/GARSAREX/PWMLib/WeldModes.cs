@@ -96,7 +96,7 @@ namespace GARSAREX
     }
 
     /// <summary>The gas mixes the weld table names, as the program object lists them.</summary>
-    public static class FlexibleWeldTableSearchRequest
+    public static partial class FlexibleWeldTableSearchRequest
     {
         public static List<string> GetAllGasMixes(GARSAREX_Connection connection, int programObject)
         {

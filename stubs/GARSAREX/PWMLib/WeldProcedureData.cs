@@ -32,7 +32,7 @@ namespace GARSAREX.ArcLink
 
 namespace GARSAREX
 {
-    public class WeldProcedureDataExtended : ArcLink.WeldProcedureDataCommon
+    public partial class WeldProcedureDataExtended : ArcLink.WeldProcedureDataCommon
     {
         /// <summary>The mode's categories, by their index in the controller's category list.</summary>
         public List<ushort> categories = new List<ushort>();
