@@ -249,7 +249,7 @@ namespace PowerWaveManager
 
             // The on-time string is parsed by Convert.ToDecimal using the current culture, while
             // Apply writes it with the invariant culture.
-            numCoolerOnTime.Value = Convert.ToDecimal(ReadWeldController.GetWaterCoolerOnTimeString(_OBJ:wcObject));
+            numCoolerOnTime.Value = Convert.ToDecimal(ReadWeldController.GetWaterCoolerOnTimeString(wcObject));
         }
 
         private void DisplayModuleSelection()

@@ -1746,7 +1746,7 @@ namespace PowerWaveManager
             else
             {
                 form = new SelectDropdownForm(
-                       (userLimitsEnabled ? SelectDropdownForm.SelectEntryType.TextUserLimits : SelectDropdownForm.SelectEntryType.TextMachineLimits),
+                       (userLimitsEnabled ? SelectDropdownForm.SelectEntryType.TextAllLimits : SelectDropdownForm.SelectEntryType.TextMachineLimits),
                        selectedParameter.value.ToString(CultureInfo.InvariantCulture),
                        formController.GetParameterOperatingStatusOptions(selectedParameter),
                        null,

@@ -51,7 +51,7 @@ namespace PowerWaveManager.Feedhead
 					usbDrive = usbDrivers[0];
 					if (usbDrivers.Count > 1)
 					{
-						using (var dialog = new SelectDropdownForm(Localizer.GetLocalizedUIString(Localizer.Key.MsgBackupSelectADrive), usbDrivers, usbDrive) { Text = "USB Drive Selection" })
+						using (var dialog = new SelectDropdownForm(Localizer.GetLocalizedUIString("msg_backup_select_a_drive"), usbDrivers, usbDrive) { Text = "USB Drive Selection" })
 						{
 							if (dialog.ShowDialog(this) != DialogResult.OK) return;
 						}

@@ -15,7 +15,7 @@ namespace PowerWaveManager.Feedhead
 	{
 		private void toolTip_Popup(object sender, PopupEventArgs e, ToolTip toolTip)
 		{
-			if (!Localizer.CultureRequiresHelpWithFlyOverSizing) return;
+			if (!PowerWaveManager.Localizer.CultureRequiresHelpWithFlyOverSizing) return;
 
 			Font font = e.AssociatedControl.Font;
 

@@ -2460,7 +2460,7 @@ namespace PowerWaveManager.Feedhead
             {
                 // Without enumerations, the entry form shows user limits only when the memory has
                 // user limits enabled.
-                SelectDropdownForm.SelectEntryType selectEntryType = userLimitsEnabled ? SelectDropdownForm.SelectEntryType.TextUserMachineLimits : SelectDropdownForm.SelectEntryType.TextMachineLimits;
+                SelectDropdownForm.SelectEntryType selectEntryType = userLimitsEnabled ? SelectDropdownForm.SelectEntryType.TextAllLimits : SelectDropdownForm.SelectEntryType.TextMachineLimits;
 
                 // get the parameter values and limits.
                 if (HasWeldProcessMemories)
