@@ -1293,7 +1293,7 @@ namespace PowerWaveManager
                 // ArcLink error code 129, wrapped inside an ApplicationException, gets an extra
                 // message naming the parameter as a failed weld mode change. The outer message,
                 // when present, is shown first.
-                if (appEx.InnerException is ArcLinkError arcError && arcError.error == 129)
+                if (appEx.InnerException is ArcLinkError arcError && (int)arcError.error == 129)
                 {
                     MessageBox.Show(
                                 String.Format(Localizer.GetLocalizedUIString("msg_uiMemoryWeldModeFailed"), param.name),

@@ -157,3 +157,16 @@ namespace PowerWaveManager
         }
     }
 }
+
+namespace PowerWaveManager
+{
+    /// <summary>
+    /// The Tag a screen gets while Form1 changes screens: shown (also a normal close) or hidden
+    /// for a forced close, as DestroyChildForm marks it.
+    /// </summary>
+    public enum displayToolTransitionButtonState
+    {
+        show = 0,
+        hide = 2
+    }
+}

@@ -946,9 +946,9 @@ namespace PowerWaveManager.ProdMon
 
                 // These error codes point to firmware that lacks the wire package attributes.
                 // Other errors are only logged.
-                if (arcErr.error == GARSAREX.ArcLink.ErrorCode.ARGUMENT_ERROR ||
-                    arcErr.error == GARSAREX.ArcLink.ErrorCode.ATTRIBUTE_WRITE_INVALID ||
-                    arcErr.error == GARSAREX.ArcLink.ErrorCode.INVALID_OBJECT)
+                if (arcErr.error == GARSAREX.ErrorCode.ARGUMENT_ERROR ||
+                    arcErr.error == GARSAREX.ErrorCode.ATTRIBUTE_WRITE_INVALID ||
+                    arcErr.error == GARSAREX.ErrorCode.INVALID_OBJECT)
                 {
                     MessageBox.Show(this, "Error updating Wiredrive package information!" + Environment.NewLine +
                         "This may indicate that the Power Source firmware needs to be updated!",

@@ -34,5 +34,13 @@ namespace GARSAREX
         ERROR_MEMORYSETUP_REMOTETYPE,
         ERROR_MEMORYSETUP_TRIGGERMODE,
         ERROR_MEMORYSETUP_WELDMODE,
+        // Names PowerWaveManager uses: the link errors, and the names of its wire package screen.
+        ConnectionLost,
+        ConnectFailed,
+        ConnectionDropped,
+        Cancel,
+        ARGUMENT_ERROR = WrongValue,
+        ATTRIBUTE_WRITE_INVALID = WriteAttemptOnReadOnly,
+        INVALID_OBJECT = InvalidObject,
     }
 }
