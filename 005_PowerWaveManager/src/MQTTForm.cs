@@ -17,6 +17,8 @@ using PWMLib;
 
 namespace PowerWaveManager
 {
+    using ProdMon = GARSAREX.ArcLink.Actions.ProdMon;
+
     public partial class MQTTForm : PowerWaveManagerForm
     {
         private MQTTController controller;

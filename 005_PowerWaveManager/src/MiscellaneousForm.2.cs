@@ -7,6 +7,7 @@ using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
 using GARSAREX;
 using GARSAREX.ArcLink;
+using ProdMonClasses = PowerWaveManager.BusinessLogic.ProdMonClasses;
 
 namespace PowerWaveManager
 {

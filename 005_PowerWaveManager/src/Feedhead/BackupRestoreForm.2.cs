@@ -65,7 +65,7 @@ namespace PowerWaveManager.Feedhead
 
 			try
 			{
-				string directory = formController.GetBackupFileDirectory(usbDrive, ref backupFilter, out lemFolder);
+				string directory = formController.GetBackupFileDirectory(usbDrive, ref backupFilter, ref lemFolder);
 
 				if (CommonHelpers.IsValidSaveDirectory(directory))
 				{

@@ -2135,7 +2135,7 @@ namespace PowerWaveManager.Feedhead
                             // Reached whenever the trigger query did not return true. The value is
                             // then left unchanged and modified stays false.
                             UserMessage.Display(string.Format(
-                                Localizer.GetLocalizedUIString("msg_uiMemoryP58TriggerModeChangesNotAllowedonAutomaticFeeders")));
+                                Localizer.GetLocalizedUIString("msg_uiMemoryP58TriggerModeChangesNotAllowedonAutomaticFeeders")), string.Empty, FormStartPosition.CenterParent);
                         }
                     }
                 }
@@ -2311,10 +2311,10 @@ namespace PowerWaveManager.Feedhead
                                                       && this.uiController.IsWFSParameter(selectedParameter.paramID)
                                                       && this.uiController.IsModeSynergicForSelectedMemory();
 
-                    form.SetEditErrorInformation(selectedParameter: selectedParameter,
-                                                 userChkLimitsIsChecked: this.chkEnableLimits.Checked,
-                                                 modeIsManual: manualOperatingStatus,
-                                                 occupyingFeeder: showOccupyingFeederInfo);
+                    form.SetEditErrorInformation(selectedParameter,
+                                                 this.chkEnableLimits.Checked,
+                                                 manualOperatingStatus,
+                                                 showOccupyingFeederInfo);
 
                     if (form.ShowDialog(this) != DialogResult.OK)
                     {

@@ -14,5 +14,9 @@ namespace GARSAREX.ArcLink.Actions
         SetProfileLimits,
         SetProfileLimitsOldRevision,
         Write_SerialNo_With_Type,
+        MQTT_CA_SetFilePart,
+        MQTT_Client_SetFilePart,
+        MQTT_PK_SetFilePart,
+        MQTT_DeleteFiles,
     }
 }
