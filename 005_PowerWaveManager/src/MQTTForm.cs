@@ -14,11 +14,10 @@ using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.MQTT;
 using PowerWaveManager.Properties;
 using PWMLib;
+using Actions = GARSAREX.ArcLink.Actions;
 
 namespace PowerWaveManager
 {
-    using ProdMon = GARSAREX.ArcLink.Actions.ProdMon;
-
     public partial class MQTTForm : PowerWaveManagerForm
     {
         private MQTTController controller;
@@ -93,7 +92,7 @@ namespace PowerWaveManager
             this.tlsCertificateFileBox1.UpdateTranslations();
             // Each certificate file type gets its own upload action, and a fourth action handles
             // delete.
-            this.tlsCertificateFileBox1.InitializeActions(ProdMon.MQTT_CA_SetFilePart, ProdMon.MQTT_Client_SetFilePart, ProdMon.MQTT_PK_SetFilePart, ProdMon.MQTT_DeleteFiles);
+            this.tlsCertificateFileBox1.InitializeActions(Actions.ProdMon.MQTT_CA_SetFilePart, Actions.ProdMon.MQTT_Client_SetFilePart, Actions.ProdMon.MQTT_PK_SetFilePart, Actions.ProdMon.MQTT_DeleteFiles);
         }
         #endregion
 

@@ -460,6 +460,18 @@ namespace PowerWaveManager
             return false;
         }
 
+        /// <summary>Sends the user weld set sector to the weld sequencer's flash.</summary>
+        private async Task DownloadUserWeldSet()
+        {
+            int wsObj = this.GetCurrentWeldSequencerObject();
+            await Task.Run(() =>
+            {
+                var buffer = new GARSAREX_Connection.FlashFileSendBuffer(GARSAREXHelper.BLConnection, wsObj);
+                this.weldSetUserSector.BufferWrites(buffer);
+                buffer.SaveAttributesAndSendFiles(true);
+            });
+        }
+
         public string GetWeldSetFileNameandPath(UserWeldSetSector userWeldSet)
         {
             try
@@ -700,7 +712,7 @@ namespace PowerWaveManager
             {
                 MessageBox.Show(Localizer.GetLocalizedUIString("msg_WeldSet_BadHeader") + " - " + Localizer.GetLocalizedUIString("msg_Version"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }
-            else if (this.weldSetUserSector.Header.type != 0x3f3)
+            else if ((int)this.weldSetUserSector.Header.type != 0x3f3)
             {
                 MessageBox.Show(Localizer.GetLocalizedUIString("msg_WeldSet_BadHeader") + " - " + Localizer.GetLocalizedUIString("msg_Type"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
             }

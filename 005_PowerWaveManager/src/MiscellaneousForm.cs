@@ -234,7 +234,7 @@ namespace PowerWaveManager
             if (wcmod == null) return;
 
             UInt32 elapsed = 0;
-            if (controller.ArcTimeValid(wcmod, ref sysTime, ref elapsed, ref using1904time))
+            if (controller.ArcTimeValid(wcmod, out sysTime, out elapsed, ref using1904time))
             {
                 // Arc time arrives as seconds and is split into fields. For example, 93784 s shows
                 // as "26:03:04", or "1 days, 02:03:04" when days are shown.

@@ -170,3 +170,13 @@ namespace PowerWaveManager
         hide = 2
     }
 }
+
+namespace PowerWaveManager
+{
+    /// <summary>The answer a screen leaves in its Tag for the one that opened it.</summary>
+    public enum DialogReturn
+    {
+        Cancel = 0,
+        OK = 1
+    }
+}

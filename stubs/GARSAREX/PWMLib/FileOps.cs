@@ -14,7 +14,7 @@ namespace GARSAREX.FileOps
         Backup = 120,
         TRAINING = 130,
         TRAINING_FILE = 131,
-        UserWeldBin = 2001,
+        UserWeldBin = 1011,
         DefaultWeldBin = 3001,
         OriginalWeldBin = 4001,
         UserWeldTable = 5001,
@@ -124,7 +124,7 @@ namespace GARSAREX.FileOps
     }
 
     /// <summary>The header of a user weld set file: the same 64 bytes, read as a weld set.</summary>
-    public class WeldSetHeader : HeaderLayout
+    public partial class WeldSetHeader : HeaderLayout
     {
         /// <summary>The bytes of an empty weld set: a header with no data.</summary>
         public byte[] Erase()
