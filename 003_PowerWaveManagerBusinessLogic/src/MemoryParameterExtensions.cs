@@ -81,7 +81,7 @@ namespace PowerWaveManager.BusinessLogic
         /// Mirror of ConvertWFSEnglishToMetric: the metric value is scaled by decimalPlaces plus
         /// two, and the result is returned at decimalPlaces.
         /// </summary>
-        public static double ConvertWFSMetricToEnglish(double value, int decimalPlaces)
+        public static double ConvertWFSMetricToEnglish(this double value, int decimalPlaces)
         {
             return Math.Round(
                 Convert.ToDouble(CommonHelpers.ConvertWFSMetricToEnglish(

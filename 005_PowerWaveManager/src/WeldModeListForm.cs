@@ -6,6 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using GarroRix;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -299,7 +300,7 @@ namespace PowerWaveManager
 
             try
             {
-                List<WeldModeData> dataList = formController.GetWeldProcedureData(myObject, supportsFavorites, hideMyTestModes, PreferencesForm.UserPreferenceIsConvertToMetric, modes);
+                List<WeldModeData> dataList = formController.GetWeldProcedureData(myObject, supportsFavorites, hideMyTestModes, PreferencesForm.UserPreferenceIsConvertToMetric, modes).ToList();
                 foreach (WeldModeData data in dataList)
                 {
                     ListViewItem lvItem = new ListViewItem { UseItemStyleForSubItems = false, Text = data.ModeNumber.ToString() };
@@ -650,7 +651,7 @@ namespace PowerWaveManager
                 listModeDetails.Items.Clear();
                 OnSetCursor(Cursors.WaitCursor);
 
-                List<WeldModeDetails> attributes = formController.GetModeDetails(myObject, mode);
+                List<WeldModeDetails> attributes = formController.GetModeDetails(myObject, mode).ToList();
 
                 // Add details
                 foreach (WeldModeDetails attribute in attributes)

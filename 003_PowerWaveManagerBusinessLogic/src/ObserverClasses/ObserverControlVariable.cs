@@ -112,7 +112,7 @@ namespace PowerWaveManager.BusinessLogic.ObserverClasses
         /// Reads the state's raw value and scales it for display; EDS types are converted through
         /// the trim using the current workpoint.
         /// </summary>
-        public void UpdateValue(ushort weldMode, ObserverWorkpoint workpoint)
+        public void UpdateValue(ushort weldMode = 0, ObserverWorkpoint workpoint = null)
         {
             if (!this.relevant)
                 return;

@@ -13,6 +13,7 @@ namespace PowerWaveManager.Observer
     using GARSAREX.ArcLink;
     using PowerWaveManager.BusinessLogic.ObserverClasses;
     using Timer = System.Windows.Forms.Timer;
+    using Localizer = PowerWaveManager.Localizer;
 
     public partial class ObserverForm : PowerWaveManagerForm
     {
@@ -691,7 +692,7 @@ namespace PowerWaveManager.Observer
             {
                 if (this.tabControl1.SelectedTab == this.tabSettings)
                 {
-                    this.cb_ChartSpan.Text = Convert.ToInt32(this.startScroll).ToString();
+                    this.cb_ChartSpan.Text = Convert.ToInt32(startScroll).ToString();
                     this.cb_ChartSpan.Visible = this.cb_ChartSpan.Enabled =
                         this.lb_ChartSpan.Visible = this.lb_ChartSpan.Enabled = true;
                 }
@@ -701,7 +702,7 @@ namespace PowerWaveManager.Observer
         private void cb_ChartSpan_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The combo box hides itself again once a span has been chosen.
-            this.startScroll = (float)Convert.ToDecimal(this.cb_ChartSpan.SelectedItem);
+            startScroll = (float)Convert.ToDecimal(this.cb_ChartSpan.SelectedItem);
             this.cb_ChartSpan.Visible = this.cb_ChartSpan.Enabled = 
                 this.lb_ChartSpan.Visible = this.lb_ChartSpan.Enabled = false;
         }

@@ -538,7 +538,7 @@ namespace PowerWaveManager.Observer
                 // The token is created last, after all setup has succeeded. If Load returned early
                 // or threw, tokenSource stays null and the closing and dispose code skips it.
                 tokenSource = new CancellationTokenSource();
-                UpdateDisplayAsync(tokenSource.Token);
+                UpdateThread(tokenSource.Token);
             }
             catch (GARSAREX.ServerException se)
             {

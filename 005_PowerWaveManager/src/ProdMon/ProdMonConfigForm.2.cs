@@ -70,7 +70,7 @@ namespace PowerWaveManager.ProdMon
                     e.Cancel = true;
                     // The close is cancelled before the await because FormClosing reads e.Cancel
                     // as soon as the handler yields; setting it after the await would be too late.
-                    await ApplySettings();
+                    await Apply_Click(this, EventArgs.Empty);
                 }
             }
         }

@@ -299,7 +299,7 @@ namespace PowerWaveManager.ProdMon
 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            ApplySettings();
+            _ = Apply_Click(sender, e);
         }
 
         //--------------------------------------------------------------------------------
@@ -637,7 +637,7 @@ namespace PowerWaveManager.ProdMon
         {
             char chMachineName = e.KeyChar;
             Boolean bCancel = false;
-            CommonHelpers.FilterMachineNameKeyPress(((TextBoxBase)sender).Text, ref chMachineName, ref bCancel);
+            CommonHelpers.FilterMachineNameKeyPress(((TextBoxBase)sender).Text, ref chMachineName, out bCancel);
             e.KeyChar = chMachineName;
             e.Handled = bCancel;
         }
@@ -646,7 +646,7 @@ namespace PowerWaveManager.ProdMon
         {
             char ch = e.KeyChar;
             Boolean bCancel = false;
-            CommonHelpers.FilterCompanyNameKeyPress(((TextBoxBase)sender).Text, ref ch, ref bCancel);
+            CommonHelpers.FilterCompanyNameKeyPress(((TextBoxBase)sender).Text, ref ch, out bCancel);
             e.KeyChar = ch;
             e.Handled = bCancel;
         }

@@ -382,7 +382,7 @@ namespace PowerWaveManager.ProdMon
                 return;
             }
             DisableAllLimits();
-            ApplySettings();
+            _ = Apply_Click(this, EventArgs.Empty);
         }
 
         /// <summary>

@@ -232,7 +232,7 @@ namespace PowerWaveManager.ProdMon
                                 this.pmModuleList[GetModuleSelectedIndex()].PmObj,
                                 profileLimits,
                                 ref profileLimitsModified,
-                                ref msg))
+                                out msg))
                         {
                             this.logger.Debug(
                                 string.Format(

@@ -30,6 +30,12 @@ namespace GARSAREX
         {
         }
 
+        /// <summary>Reads a text attribute of a weld sequence state, not from the cache.</summary>
+        public string ReadStringAttribute(int objectId, object alid, ArcLink.WeldSeqState state, ArcLink.Property property, System.Text.Encoding encoding)
+        {
+            return ReadStringAttribute(objectId, alid, state, property, encoding, false);
+        }
+
         /// <summary>Drops the link and opens it again.</summary>
         public void ResetConnection()
         {
