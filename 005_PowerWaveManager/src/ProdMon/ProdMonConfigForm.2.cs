@@ -368,10 +368,10 @@ namespace PowerWaveManager.ProdMon
                 }
                 // NumericUpDown.Value throws ArgumentOutOfRangeException if a stored sample count
                 // or percent is outside the control's Minimum and Maximum.
-                udWeldScoreLimitTol.Value = listLimitActions.WeldScoreLimitSamples;
-                udAmperageLimitTol.Value = listLimitActions.AmpLimitSamples;
-                udVoltageLimitTol.Value = listLimitActions.VoltLimitSamples;
-                udWFSLimitTol.Value = listLimitActions.WfsLimitSamples;
+                udWeldScoreLimitTol.Value = (decimal)listLimitActions.WeldScoreLimitSamples;
+                udAmperageLimitTol.Value = (decimal)listLimitActions.AmpLimitSamples;
+                udVoltageLimitTol.Value = (decimal)listLimitActions.VoltLimitSamples;
+                udWFSLimitTol.Value = (decimal)listLimitActions.WfsLimitSamples;
                 var req = (RequiredLimits)listLimitActions.RequiredLimits;
                 // Each required checkbox is set when either the over flag or the under flag is
                 // present.
