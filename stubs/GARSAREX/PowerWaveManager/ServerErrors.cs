@@ -1,5 +1,7 @@
 // Stand-in for the GARSAREX library's names of the errors a connection reports (ServerException.error),
 // as PowerWaveManager tells them apart.
+using GARSAREX.ArcLink;
+
 namespace GARSAREX
 {
     public static class ServerError

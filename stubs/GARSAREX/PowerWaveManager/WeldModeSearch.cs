@@ -7,12 +7,6 @@ using GARSAREX.ArcLink;
 
 namespace GARSAREX
 {
-    public partial class WeldProcedureDataExtended
-    {
-        /// <summary>The process name the controller gives the mode; the simulated modes give none.</summary>
-        public string processName = string.Empty;
-    }
-
     public static partial class FlexibleWeldTableSearchRequest
     {
         private static List<string> GasMixes(GARSAREX_Connection connection, int objectId)

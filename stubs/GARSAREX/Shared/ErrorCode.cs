@@ -1,5 +1,5 @@
 // Stand-in for the GARSAREX library: the error codes a machine answers a request with.
-namespace GARSAREX
+namespace GARSAREX.ArcLink
 {
     public enum ErrorCode
     {
@@ -13,6 +13,7 @@ namespace GARSAREX
         InvalidOperationRejected,
         ReadError,
         WrongValue,
+        STATUS_STOPPED,
         WriteIDNotFound,
         WriteAttemptOnReadOnly,
         WriteValueOutOfLimit,
@@ -34,13 +35,14 @@ namespace GARSAREX
         ERROR_MEMORYSETUP_REMOTETYPE,
         ERROR_MEMORYSETUP_TRIGGERMODE,
         ERROR_MEMORYSETUP_WELDMODE,
-        // Names PowerWaveManager uses: the link errors, and the names of its wire package screen.
+        ARGUMENT_ERROR,
+        ATTRIBUTE_WRITE_INVALID,
+        INVALID_OBJECT,
+        UNASSIGNED_MIDI_PORT,
+        // The link errors PowerWaveManager tells apart.
         ConnectionLost,
         ConnectFailed,
         ConnectionDropped,
         Cancel,
-        ARGUMENT_ERROR = WrongValue,
-        ATTRIBUTE_WRITE_INVALID = WriteAttemptOnReadOnly,
-        INVALID_OBJECT = InvalidObject,
     }
 }

@@ -6,6 +6,8 @@ namespace GARSAREX.ArcLink.Actions
     {
         ConfigNTP,
         CustomDns1,
+        DAC_CHANNEL_ANALOG0,
+        DAC_CHANNEL_ANALOG3,
         DNSServers,
         ENET_ACTION_WRITE_DEVICE_TEXT_1,
         ETHERNET_INTERFACE_DHCP_HOSTNAME_RW,
@@ -14,8 +16,6 @@ namespace GARSAREX.ArcLink.Actions
         SetEmailString,
         SetNodename,
         TRACE_INFO,
-        DAC_CHANNEL_ANALOG0,
-        DAC_CHANNEL_ANALOG3,
         TRACE_TRIG_CAP,
     }
 }
