@@ -9,6 +9,5 @@ namespace GARSAREX.ArcLink.Actions
         PairedMapInfo,
         TRACE_INFO,
         WeldDaqEnumChannels,
-        TRACE_INFO,
     }
 }

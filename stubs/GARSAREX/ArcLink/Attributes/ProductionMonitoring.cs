@@ -122,6 +122,5 @@ namespace GARSAREX.ArcLink.Attributes
         WfsLimitAction,
         WfsLimitSamples,
         WireSize,
-        ProdMon_NumWeldsInWeldRecordRam_BR,
     }
 }

@@ -32,7 +32,5 @@ namespace GARSAREX.ArcLink.Attributes
         TraceBufSize,
         TraceBufStart,
         WeldDev11Supported,
-        MACID,
-        ScansBetweenUpdates,
     }
 }

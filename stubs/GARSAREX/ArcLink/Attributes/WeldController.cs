@@ -227,13 +227,5 @@ namespace GARSAREX.ArcLink.Attributes
         WorkpointParameterization,
         weldSetChksum,
         wvtLatchStatus,
-        WFS,
-        Trim1,
-        Trim2,
-        Trim3,
-        Trim4,
-        StepTime,
-        TraceCtlTxDBuf,
-        Welding,
     }
 }
