@@ -1,5 +1,6 @@
 using GARSAREX;
 using GARSAREX.ArcLink;
+using GarroRix;
 using NLog;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
@@ -377,7 +378,7 @@ namespace PowerWaveManager.WeldView
                 if (GARSAREXHelper.BLConnection != null)
                 {
 
-                    if (!controller.Initialize(ref WeldSequencerObject, ref WeldControllerObject))
+                    if (!controller.Initialize(out WeldSequencerObject, out WeldControllerObject))
                     {
                         OnDisplayError(Localizer.GetLocalizedUIString("error_noWeldController"), string.Empty, SystemIcons.Warning);
                         return;

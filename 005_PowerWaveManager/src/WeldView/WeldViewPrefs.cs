@@ -4,6 +4,7 @@ namespace PowerWaveManager.WeldView
     using GarroRix;
     using System;
     using System.Windows.Forms;
+    using WeldTraceExtraChannels = GARSAREX.WeldTrace.WeldTraceExtraChannels;
 
     /// <summary>
     /// Edits the trace settings held by controller.OldWeldTrace. Server and link errors are passed

@@ -445,7 +445,7 @@ namespace PowerWaveManager.WeldView
             {
                 // Only BAD_REQUEST counts as unsupported. Any other ArcLinkError still reports
                 // triggers as supported, and other exceptions reach the caller.
-                if (exc.error != (ErrorCode)Error.BAD_REQUEST)
+                if (exc.error != ErrorCode.BAD_REQUEST)
                 {
                     isTriggerSupported = true;
                 }

@@ -37,7 +37,7 @@ namespace GARSAREX
             this.objectId = objectId;
         }
 
-        public bool BreakpointState { get; set; }
+        public int BreakpointState { get; set; }
         public int SingleShotCount { get; set; }
         public bool StateChangeOnly { get; set; }
 

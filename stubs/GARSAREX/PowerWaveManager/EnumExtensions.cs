@@ -1,4 +1,4 @@
-// Stand-in for the GARSAREX library's helpers that name an enumeration value for display.
+// Stand-in for the GARSAREX library's helper that names an enumeration value for display.
 using System;
 
 namespace GARSAREX
@@ -9,12 +9,6 @@ namespace GARSAREX
         public static string GetString(object value)
         {
             return value is Enum e ? Localizer.GetLocalizedEnumString(e) : Convert.ToString(value);
-        }
-
-        /// <summary>The value's name as words, as Localizer gives it.</summary>
-        public static string GetLocalizedEnumString(this Enum value)
-        {
-            return Localizer.GetLocalizedEnumString(value);
         }
     }
 }

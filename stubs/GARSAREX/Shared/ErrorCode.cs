@@ -44,5 +44,7 @@ namespace GARSAREX.ArcLink
         ConnectFailed,
         ConnectionDropped,
         Cancel,
+        // The answer to a request the module does not take (WeldView triggers).
+        BAD_REQUEST,
     }
 }
