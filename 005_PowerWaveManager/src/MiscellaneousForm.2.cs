@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using PowerWaveManager.BusinessLogic;
-using PowerWaveManager.BusinessLogic.WeldControl;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
 using GARSAREX;
 using GARSAREX.ArcLink;
+using ProdMonClasses = PowerWaveManager.BusinessLogic.ProdMonClasses;
 
 namespace PowerWaveManager
 {

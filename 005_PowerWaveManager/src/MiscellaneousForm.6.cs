@@ -3,14 +3,10 @@ using System.Windows.Forms;
 
 using PowerWaveManager.BusinessLogic.ProdMonClasses;
 
-using GARSAREXControlsNF10;
 using System.Drawing;
 using PowerWaveManager.BusinessLogic;
-using PowerWaveManager.BusinessLogic.StringsAndMessages;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
-using PowerWaveManager.BusinessLogic.Misc;
-using PowerWaveManager.BusinessLogic.ConfigFiles;
 using System.Diagnostics;
 using GARSAREX;
 using GARSAREX.ArcLink;
@@ -119,7 +115,7 @@ namespace PowerWaveManager
                     {
                         try
                         {
-                            OnEnableErrorHandling();
+                            OnEnableHandlingError();
 
                             try
                             {
@@ -221,7 +217,7 @@ namespace PowerWaveManager
                         }
                         finally
                         {
-                            OnDisableErrorHandling();
+                            OnDisableHandlingError();
                         }
                     }
                 }

@@ -70,7 +70,7 @@ namespace PowerWaveManager.ProdMon
                     e.Cancel = true;
                     // The close is cancelled before the await because FormClosing reads e.Cancel
                     // as soon as the handler yields; setting it after the await would be too late.
-                    await ApplySettings();
+                    await Apply_Click(this, EventArgs.Empty);
                 }
             }
         }
@@ -368,10 +368,10 @@ namespace PowerWaveManager.ProdMon
                 }
                 // NumericUpDown.Value throws ArgumentOutOfRangeException if a stored sample count
                 // or percent is outside the control's Minimum and Maximum.
-                udWeldScoreLimitTol.Value = listLimitActions.WeldScoreLimitSamples;
-                udAmperageLimitTol.Value = listLimitActions.AmpLimitSamples;
-                udVoltageLimitTol.Value = listLimitActions.VoltLimitSamples;
-                udWFSLimitTol.Value = listLimitActions.WfsLimitSamples;
+                udWeldScoreLimitTol.Value = (decimal)listLimitActions.WeldScoreLimitSamples;
+                udAmperageLimitTol.Value = (decimal)listLimitActions.AmpLimitSamples;
+                udVoltageLimitTol.Value = (decimal)listLimitActions.VoltLimitSamples;
+                udWFSLimitTol.Value = (decimal)listLimitActions.WfsLimitSamples;
                 var req = (RequiredLimits)listLimitActions.RequiredLimits;
                 // Each required checkbox is set when either the over flag or the under flag is
                 // present.

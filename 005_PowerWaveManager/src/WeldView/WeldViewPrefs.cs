@@ -1,10 +1,10 @@
 namespace PowerWaveManager.WeldView
 {
     using BusinessLogic;
-    using GARSAREX.WeldTrace;
     using GarroRix;
     using System;
     using System.Windows.Forms;
+    using WeldTraceExtraChannels = GARSAREX.WeldTrace.WeldTraceExtraChannels;
 
     /// <summary>
     /// Edits the trace settings held by controller.OldWeldTrace. Server and link errors are passed

@@ -28,7 +28,7 @@ namespace GARSAREX
         {
             SimulatedMachine found = SimulatedMachine.Find(Address);
             if (found == null)
-                throw new ServerException("No machine answered at " + Address + ".") { error = ArcLink.ErrorCode.NoResponse };
+                throw new ServerException("No machine answered at " + Address + ".") { error = ArcLink.ErrorCode.ConnectFailed };
             machine = found;
             Connected = true;
         }
@@ -46,7 +46,7 @@ namespace GARSAREX
         protected SimulatedObject Obj(int objectId)
         {
             if (!Connected || machine == null)
-                throw new ServerException("Not connected to " + Address + ".") { error = ArcLink.ErrorCode.NoResponse };
+                throw new ServerException("Not connected to " + Address + ".") { error = ArcLink.ErrorCode.ConnectionLost };
             SimulatedObject obj = machine.Object(objectId);
             if (obj == null)
                 throw new ArcLinkError(ArcLink.ErrorCode.InvalidObject, string.Format("Object {0} does not exist on {1}.", objectId, Address));

@@ -4,8 +4,6 @@ namespace GARSAREX.ArcLink
     public enum ErrorCode
     {
         None = 0,
-        /// <summary>The stand-in's code for a machine that does not answer (ServerException).</summary>
-        NoResponse,
         UnknownAttribute,
         AttributeNotSupported,
         Unsupported,
@@ -47,5 +45,12 @@ namespace GARSAREX.ArcLink
         AttributeNotFound,
         AttributeReadOnly,
         AttributeTypeInvalid,
+        // The link errors PowerWaveManager tells apart.
+        ConnectionLost,
+        ConnectFailed,
+        ConnectionDropped,
+        Cancel,
+        // The answer to a request the module does not take (WeldView triggers).
+        BAD_REQUEST,
     }
 }
