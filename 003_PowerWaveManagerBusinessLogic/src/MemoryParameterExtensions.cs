@@ -16,7 +16,7 @@ namespace PowerWaveManager.BusinessLogic
         /// Returns a new metric copy only when the parameter is in inches per minute; otherwise the
         /// same instance comes back unchanged, so callers must not assume a copy.
         /// </summary>
-        public static MemoryParameter ConvertInchesPerMinToMetersPerMin(MemoryParameter param)
+        public static MemoryParameter ConvertInchesPerMinToMetersPerMin(this MemoryParameter param)
         {
             if (param.units == Units.InchesPerMin)
             {
@@ -42,7 +42,7 @@ namespace PowerWaveManager.BusinessLogic
         /// Writes the metric values back into the inch parameter in place; does nothing unless the
         /// units are inch and metric respectively.
         /// </summary>
-        public static void ConvertMetersPerMinToInchesPerMin(MemoryParameter param, MemoryParameter metricParam)
+        public static void ConvertMetersPerMinToInchesPerMin(this MemoryParameter param, MemoryParameter metricParam)
         {
             if (param.units == Units.InchesPerMin && metricParam.units == Units.MetersPerMin)
             {
@@ -62,7 +62,7 @@ namespace PowerWaveManager.BusinessLogic
         /// places. For example, with one decimal place, 200.0 becomes the integer 2000 before
         /// conversion and the result is divided by 10^3.
         /// </summary>
-        public static double ConvertWFSEnglishToMetric(double value, int decimalPlaces)
+        public static double ConvertWFSEnglishToMetric(this double value, int decimalPlaces)
         {
             // Rounding to an integer uses AwayFromZero so a value sitting exactly on a half step
             // does not drift toward even.
@@ -81,7 +81,7 @@ namespace PowerWaveManager.BusinessLogic
         /// Mirror of ConvertWFSEnglishToMetric: the metric value is scaled by decimalPlaces plus
         /// two, and the result is returned at decimalPlaces.
         /// </summary>
-        public static double ConvertWFSMetricToEnglish(double value, int decimalPlaces)
+        public static double ConvertWFSMetricToEnglish(this double value, int decimalPlaces)
         {
             return Math.Round(
                 Convert.ToDouble(CommonHelpers.ConvertWFSMetricToEnglish(

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using GARSAREX;
 using GARSAREX.ArcLink;
 using GARSAREX.ArcLink.Actions;
-using GARSAREX.ArcLink.Responses;
 using GarroRix;
 using NLog;
 using PowerWaveManager.BusinessLogic;
@@ -15,6 +14,7 @@ using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.MQTT;
 using PowerWaveManager.Properties;
 using PWMLib;
+using Actions = GARSAREX.ArcLink.Actions;
 
 namespace PowerWaveManager
 {
@@ -92,7 +92,7 @@ namespace PowerWaveManager
             this.tlsCertificateFileBox1.UpdateTranslations();
             // Each certificate file type gets its own upload action, and a fourth action handles
             // delete.
-            this.tlsCertificateFileBox1.InitializeActions(ProdMon.MQTT_CA_SetFilePart, ProdMon.MQTT_Client_SetFilePart, ProdMon.MQTT_PK_SetFilePart, ProdMon.MQTT_DeleteFiles);
+            this.tlsCertificateFileBox1.InitializeActions(Actions.ProdMon.MQTT_CA_SetFilePart, Actions.ProdMon.MQTT_Client_SetFilePart, Actions.ProdMon.MQTT_PK_SetFilePart, Actions.ProdMon.MQTT_DeleteFiles);
         }
         #endregion
 

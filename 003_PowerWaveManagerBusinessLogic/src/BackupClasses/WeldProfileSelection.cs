@@ -16,7 +16,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
     public byte ComPortUsing;
     private NLog.Logger logger = LogManager.GetCurrentClassLogger();
 
-    public WeldProfileSelection() => this.ModuleInfo = new ModuleInfo((object) null);
+    public WeldProfileSelection() => this.ModuleInfo = new ModuleInfo((ModuleInfo) null);
 
     public void ReadFromMachine(int prodMonObjectId, int userInterfaceObjectId, int analogInterfaceObjectId)
     {
@@ -156,5 +156,20 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         return;
       binaryWriter.Write(this.ComPortUsing);
     }
+  }
+}
+
+namespace PowerWaveManager.BusinessLogic.BackupClasses
+{
+  /// <summary>
+  /// The values of WeldProfileSelection.WP_Select_Type: how the production monitoring profile is
+  /// chosen, as ReadFromMachine decides it.
+  /// </summary>
+  public enum SelectVariable
+  {
+    WORKPOINT = 0,
+    WELD_BASED_WORKPOINT = 1,
+    USER_INTERFACE_MEMORY = 2,
+    DEVICENET_BYTE = 3,
   }
 }

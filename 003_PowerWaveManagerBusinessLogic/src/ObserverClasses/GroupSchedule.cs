@@ -1,6 +1,4 @@
-using GARSAREX.Const;
 
-using PowerWaveManager.BusinessLogic.GARSAREXMessages;
 
 namespace PowerWaveManager.BusinessLogic.ObserverClasses
 {
@@ -17,5 +15,7 @@ namespace PowerWaveManager.BusinessLogic.ObserverClasses
         Schedule3B,
         Schedule4A,
         Schedule4B,
+        // Names the PowerWaveManager screens use.
+        A = Schedule1A,
     }
 }

@@ -1,10 +1,7 @@
 #region Using Directives
 
-using PowerWaveManager.BusinessLogic.Extensions;
 
-using PowerWaveManager.BusinessLogic.GARSAREXMessages;
 
-using PowerWaveManager.Utilities;
 
 
 
@@ -21,7 +18,10 @@ namespace PowerWaveManager.BusinessLogic.WeldScoreClasses
 	public enum TrainingWeldDataSource	// from a TBI Define
 	{
 		FromFile = 0,
-		FromMachine
+		FromMachine,
+		// Names the PowerWaveManager screens use.
+		File = FromFile,
+		Machine = FromMachine,
 	}
 	#endregion TrainingWeldDataSource
 }

@@ -1,12 +1,10 @@
+using GARSAREX;
 using GARSAREX.ArcLink;
 using GarroRix;
-using GarroRix.TreeView;
 using NLog;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.BackupClasses;
-using PowerWaveManager.BusinessLogic.Extensions;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using PowerWaveManager.Protocols;
 using PWMLib;
 using System;
 using System.Collections.Generic;
@@ -16,6 +14,7 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Attributes = GARSAREX.ArcLink.Attributes;
 
 namespace PowerWaveManager.Anybus
 {

@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.Anybus;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using PowerWaveManager.Settings;
 using GARSAREX;
 using GARSAREX.ArcLink;
 using Action = PowerWaveManager.BusinessLogic.GARSAREXHelpers.Action;
@@ -23,7 +22,9 @@ namespace PowerWaveManager.Anybus
 	/// </summary>
 	public partial class AnyBusForm : PowerWaveManagerForm
 	{
+#if false // AnybusForm.9.cs holds it, with its starting value
 		private static Input_Form_Data inputFormData;
+#endif
 
 		private void btn_IJinFile_Click(object sender, EventArgs e)
 		{

@@ -1,11 +1,7 @@
 using GARSAREX;
-using GARSAREX.LoggingExtensions;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.BackupClasses;
-using PowerWaveManager.BusinessLogic.Models.Device;
-using PowerWaveManager.BusinessLogic.Models.Preferences;
 using PowerWaveManager.BusinessLogic.USBClasses;
-using PowerWaveManager.Feedhead.Settings;
 using PowerWaveManager.ProdMon;
 using System;
 using System.Drawing;
@@ -55,7 +51,7 @@ namespace PowerWaveManager.Feedhead
 					usbDrive = usbDrivers[0];
 					if (usbDrivers.Count > 1)
 					{
-						using (var dialog = new SelectDropdownForm(Localizer.GetLocalizedUIString(Localizer.Key.MsgBackupSelectADrive), usbDrivers, usbDrive) { Text = "USB Drive Selection" })
+						using (var dialog = new SelectDropdownForm(Localizer.GetLocalizedUIString("msg_backup_select_a_drive"), usbDrivers, usbDrive) { Text = "USB Drive Selection" })
 						{
 							if (dialog.ShowDialog(this) != DialogResult.OK) return;
 						}
@@ -69,7 +65,7 @@ namespace PowerWaveManager.Feedhead
 
 			try
 			{
-				string directory = formController.GetBackupFileDirectory(usbDrive, ref backupFilter, out lemFolder);
+				string directory = formController.GetBackupFileDirectory(usbDrive, ref backupFilter, ref lemFolder);
 
 				if (CommonHelpers.IsValidSaveDirectory(directory))
 				{
@@ -486,12 +482,12 @@ namespace PowerWaveManager.Feedhead
 
 		private void ResetCnxForm_DisableHandlingError(object sender, EventArgs e)
 		{
-			OnDisableErrorHandling();
+			OnDisableHandlingError();
 		}
 
 		private void ResetCnxForm_EnableHandlingError(object sender, EventArgs e)
 		{
-			OnEnableErrorHandling();
+			OnEnableHandlingError();
 		}
 
 		private void ResetCnxForm_ResumeKeepAlive(object sender, EventArgs e)

@@ -7,16 +7,15 @@ namespace PowerWaveManager.Feedhead
 	using System.Windows.Forms;
 	using NLog;
 	using PowerWaveManager.BusinessLogic;
-	using PowerWaveManager.BusinessLogic.CustomAttributes;
-	using PowerWaveManager.BusinessLogic.Enumerations;
 	using PowerWaveManager.BusinessLogic.UtilityClasses;
 	using GARSAREX;
+	using GARSAREXHelpers = PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
 	public partial class FeedHeadDiagForm : PowerWaveManagerForm
 	{
 		private void toolTip_Popup(object sender, PopupEventArgs e, ToolTip toolTip)
 		{
-			if (!Localizer.CultureRequiresHelpWithFlyOverSizing) return;
+			if (!PowerWaveManager.Localizer.CultureRequiresHelpWithFlyOverSizing) return;
 
 			Font font = e.AssociatedControl.Font;
 

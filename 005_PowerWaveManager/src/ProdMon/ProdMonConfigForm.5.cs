@@ -2,17 +2,14 @@ using GARSAREX;
 using GARSAREX.ArcLink;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
-using PowerWaveManager.BusinessLogic.PWMLibClasses;
 using PowerWaveManager.BusinessLogic.ProdMonClasses;
 using PowerWaveManager.CustomControls;
-using PowerWaveManager.ProdMon.Classes;
-using PowerWaveManager.Resources.Properties;
-using PowerWaveManager.SystemLogger;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Attributes = GARSAREX.ArcLink.Attributes;
 
 namespace PowerWaveManager.ProdMon
 {
@@ -385,7 +382,7 @@ namespace PowerWaveManager.ProdMon
                 return;
             }
             DisableAllLimits();
-            ApplySettings();
+            _ = Apply_Click(this, EventArgs.Empty);
         }
 
         /// <summary>

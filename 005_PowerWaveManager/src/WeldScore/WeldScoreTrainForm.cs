@@ -18,6 +18,8 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using Actions = GARSAREX.ArcLink.Actions;
+using Attributes = GARSAREX.ArcLink.Attributes;
 
 namespace PowerWaveManager.WeldScore
 {
@@ -662,7 +664,7 @@ namespace PowerWaveManager.WeldScore
                         {
                             try
                             {                                
-                                OnEnableErrorHandling();
+                                OnEnableHandlingError();
                                 try
                                 {
                                     InitProgress(Localizer.GetLocalizedUIString("msg_writePercentComplete"));
@@ -686,7 +688,7 @@ namespace PowerWaveManager.WeldScore
                             }
                             finally
                             {                                
-                                OnDisableErrorHandling();
+                                OnDisableHandlingError();
                             }
                         }
                     }

@@ -2,6 +2,7 @@
 // weld mode gives, from the object's "SystemInterface.<mode> = top | high | low | upper | scale |
 // half | flow" entry; a mode without one has none.
 using System.Linq;
+using GARSAREX.ArcLink;
 
 namespace GARSAREX
 {

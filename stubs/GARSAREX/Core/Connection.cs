@@ -28,7 +28,7 @@ namespace GARSAREX
         {
             SimulatedMachine found = SimulatedMachine.Find(Address);
             if (found == null)
-                throw new ServerException("No machine answered at " + Address + ".");
+                throw new ServerException("No machine answered at " + Address + ".") { error = ArcLink.ErrorCode.ConnectFailed };
             machine = found;
             Connected = true;
         }
@@ -46,10 +46,10 @@ namespace GARSAREX
         protected SimulatedObject Obj(int objectId)
         {
             if (!Connected || machine == null)
-                throw new ServerException("Not connected to " + Address + ".");
+                throw new ServerException("Not connected to " + Address + ".") { error = ArcLink.ErrorCode.ConnectionLost };
             SimulatedObject obj = machine.Object(objectId);
             if (obj == null)
-                throw new ArcLinkError(string.Format("Object {0} does not exist on {1}.", objectId, Address));
+                throw new ArcLinkError(ArcLink.ErrorCode.InvalidObject, string.Format("Object {0} does not exist on {1}.", objectId, Address));
             return obj;
         }
 
@@ -96,7 +96,7 @@ namespace GARSAREX
         public bool ReadBooleanAttribute(int objectId, Enum attribute) { return As<bool>(ReadRaw(objectId, attribute)); }
         public float ReadFloatAttribute(int objectId, Enum attribute) { return As<float>(ReadRaw(objectId, attribute)); }
         public string ReadStringAttribute(int objectId, Enum attribute) { return As<string>(ReadRaw(objectId, attribute)); }
-        public decimal ReadAttributeDecimal(int objectId, Enum attribute) { return As<decimal>(ReadRaw(objectId, attribute)); }
+        public int ReadAttributeDecimal(int objectId, Enum attribute) { return ReadAttributeDecimal(objectId, (object)attribute, false); }
 
         /// <summary>The value as text, the way the library formats it for display.</summary>
         public string ReadAttribute(int objectId, Enum attribute)
@@ -150,7 +150,7 @@ namespace GARSAREX
         /// <summary>All object ids of the machine.</summary>
         public int[] SearchObjects()
         {
-            Obj(1);
+            Obj(0);
             return machine.Objects.Select(o => o.Id).ToArray();
         }
 
@@ -180,9 +180,19 @@ namespace GARSAREX
             {
                 obj.ActionLog.Add(Tuple.Create(SimulatedObject.Key(action), data ?? new byte[0]));
                 object reply;
-                return obj.Values.TryGetValue("Reply." + SimulatedObject.Key(action), out reply) && reply is byte[] bytes ? bytes : new byte[0];
+                if (!obj.Values.TryGetValue("Reply." + SimulatedObject.Key(action), out reply))
+                    obj.Values.TryGetValue(SimulatedObject.Key(action), out reply);
+                // A reply from the settings file ("Class.Group.Action = 00 01") is hex bytes.
+                byte[] answer = reply is string hex
+                    ? hex.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray()
+                    : reply as byte[] ?? new byte[0];
+                OnAction(obj, action, data ?? new byte[0], ref answer);
+                return answer;
             }
         }
+
+        /// <summary>Where a part gives an action the effect its name says (see the parts' folders).</summary>
+        partial void OnAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
     }
 
     public class GARSAREX_TcpConnection : GARSAREX_Connection

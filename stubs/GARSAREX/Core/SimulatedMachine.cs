@@ -76,7 +76,7 @@ namespace GARSAREX
 
         /// <summary>
         /// Sections name the machines by address. "Name =" and "Objects =" (object classes, in
-        /// order; ids count from 1) describe each; "Class[#n].Group.Attribute = value" sets a
+        /// order; ids count from 0: object 0 is the machine's main board) describe each; "Class[#n].Group.Attribute = value" sets a
         /// starting value on the n-th object of that class, "... = value ; low ; high" its limits too.
         /// </summary>
         public static Dictionary<string, SimulatedMachine> Load(IEnumerable<string> lines)
@@ -115,9 +115,12 @@ namespace GARSAREX
             foreach (string name in classes)
             {
                 var cls = (ArcLink.ObjectClass)Enum.Parse(typeof(ArcLink.ObjectClass), name);
-                var obj = new SimulatedObject { Id = Objects.Count + 1, Class = cls, Instance = Objects.Count(o => o.Class == cls) };
-                obj.Values["General.OBJECT_CLASS"] = obj.Values["General.Type"] = (ushort)cls;
-                obj.Values["General.INSTANCE"] = obj.Values["General.Inst"] = (byte)obj.Instance;
+                var obj = new SimulatedObject { Id = Objects.Count, Class = cls, Instance = Objects.Count(o => o.Class == cls) };
+                // Every module answers its class and instance, under the names the suite reads them by.
+                foreach (string attribute in new[] { "ClassID", "ObjectClass", "OBJECT_CLASS", "ClassCode", "ClassIndex", "Type" })
+                    obj.Values["General." + attribute] = (ushort)cls;
+                foreach (string attribute in new[] { "Instance", "INSTANCE", "InstanceIdentifier", "Inst", "ObjectInstance" })
+                    obj.Values["General." + attribute] = (byte)obj.Instance;
                 Objects.Add(obj);
             }
         }

@@ -1,12 +1,11 @@
 // Stand-in for the GARSAREX library: how the simulated machine finds the value an attribute names
-// when the attribute is given as a number rather than an enumeration value. A number means the
-// attribute of that number in the group named after the object's class (Attributes.WeldController
-// for a weld controller); a sequencer cross-reference number (GetCrossRefAttribute) leads to the
-// attribute it refers to on the other object. Values kept per weld sequencer state are stored
+// when the attribute is given as a number rather than an enumeration value (see KeyOf); a sequencer
+// cross-reference number (GetCrossRefAttribute) leads to the attribute it refers to on the other object. Values kept per weld sequencer state are stored
 // under "<key>@<state>" and read the plain value while no state has its own.
 using System;
 using System.Globalization;
 using System.Linq;
+using GARSAREX.ArcLink;
 
 namespace GARSAREX
 {
@@ -15,22 +14,23 @@ namespace GARSAREX
         protected SimulatedObject Slot(int objectId, object attribute, out string key)
         {
             SimulatedObject obj = Obj(objectId);
-            if (attribute is Enum e)
-            {
-                key = SimulatedObject.Key(e);
-                return obj;
-            }
-            int id = Convert.ToInt32(attribute, CultureInfo.InvariantCulture);
-            object xref;
-            lock (obj) obj.Values.TryGetValue("XRef#" + id, out xref);
+            object xref = null;
+            if (!(attribute is Enum))
+                lock (obj) obj.Values.TryGetValue("XRef#" + Convert.ToInt32(attribute, CultureInfo.InvariantCulture), out xref);
             if (xref is Tuple<int, string> target)
             {
                 key = target.Item2;
                 return Obj(target.Item1);
             }
-            Type group = typeof(GARSAREX_Connection).Assembly.GetType("GARSAREX.ArcLink.Attributes." + obj.Class);
-            key = group != null && Enum.IsDefined(group, id) ? SimulatedObject.Key((Enum)Enum.ToObject(group, id)) : SimulatedObject.Key(id);
+            key = KeyOf(objectId, attribute);
             return obj;
+        }
+
+        /// <summary>Stores a value, and lets the machine act on it.</summary>
+        protected void Put(SimulatedObject obj, string key, object value)
+        {
+            lock (obj) obj.Values[key] = value;
+            machine.AfterWrite(obj, key);
         }
 
         /// <summary>The attribute's own name, without its group: "WC_Value0" for "WeldController.WC_Value0".</summary>
@@ -67,12 +67,6 @@ namespace GARSAREX
                 throw new ArcLinkError(ErrorCode.AttributeHighLimit, key + ": above the high limit " + limit.Item2 + ".");
             if (value < Number(limit.Item1))
                 throw new ArcLinkError(ErrorCode.AttributeLowLimit, key + ": below the low limit " + limit.Item1 + ".");
-        }
-
-        /// <summary>The states of a mask, lowest first.</summary>
-        protected static int[] States(ArcLink.WeldSeqStateMask mask)
-        {
-            return Enumerable.Range(0, 16).Where(s => ((int)mask & (1 << s)) != 0).ToArray();
         }
     }
 }

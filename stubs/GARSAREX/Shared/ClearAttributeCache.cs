@@ -1,5 +1,5 @@
-// Stand-in for the GARSAREX library: forgets cached attribute values. The stand-in keeps no cache,
-// every read asks the simulated machine, so there is nothing to forget.
+// Stand-in for the GARSAREX library: forgets the attribute values the connection keeps. The
+// stand-in reads the simulated module each time, so there is nothing to forget.
 namespace GARSAREX
 {
     public partial class GARSAREX_Connection

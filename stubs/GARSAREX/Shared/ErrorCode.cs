@@ -1,19 +1,56 @@
-// Stand-in for the GARSAREX library: the error codes a machine answers with (ArcLinkError.error).
-// The names are those the suite calls; the numbers are the stand-in's own.
-namespace GARSAREX
+// Stand-in for the GARSAREX library: the error codes a machine answers a request with.
+namespace GARSAREX.ArcLink
 {
     public enum ErrorCode
     {
         None = 0,
-        AttributeNotFound,
+        UnknownAttribute,
+        AttributeNotSupported,
+        Unsupported,
+        ErrorUnsupported,
+        InvalidObject,
+        InvalidActionType,
+        InvalidOperationRejected,
+        ReadError,
+        WrongValue,
+        STATUS_STOPPED,
+        WriteIDNotFound,
+        WriteAttemptOnReadOnly,
+        WriteValueOutOfLimit,
+        WriteValueOutOfLowLimit,
+        WriteValueOutOfHighLimit,
+        ProxyAborted,
+        ProxyBusy,
+        ProxyComm,
+        ProxyFailed,
+        ProxyNoBus,
+        ProxyNoMapping,
+        ProxyNotFloat,
+        ProxyNotMapped,
+        ProxyTargetBusy,
+        ProxyTimeout,
+        MemInvalid_ConflictingOverridesWithTriggerMode,
+        MemInvalid_TrigModeNotSupported,
+        ERROR_MEMORYSETUP_LOADMEMORY,
+        ERROR_MEMORYSETUP_REMOTETYPE,
+        ERROR_MEMORYSETUP_TRIGGERMODE,
+        ERROR_MEMORYSETUP_WELDMODE,
+        ARGUMENT_ERROR,
+        ATTRIBUTE_WRITE_INVALID,
+        INVALID_OBJECT,
+        UNASSIGNED_MIDI_PORT,
         AttributeHighLimit,
-        AttributeLowLimit,
         AttributeLimitError,
+        AttributeLowLimit,
+        AttributeNotFound,
         AttributeReadOnly,
         AttributeTypeInvalid,
-        AttributeNotSupported,
-        InvalidObject,
-        ErrorUnsupported,
-        Unsupported,
+        // The link errors PowerWaveManager tells apart.
+        ConnectionLost,
+        ConnectFailed,
+        ConnectionDropped,
+        Cancel,
+        // The answer to a request the module does not take (WeldView triggers).
+        BAD_REQUEST,
     }
 }

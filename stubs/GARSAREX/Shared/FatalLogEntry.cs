@@ -1,10 +1,10 @@
-// Stand-in for the GARSAREX library: one entry of a machine object's fatal log (ReadFatalLogFull).
+// Stand-in for the GARSAREX library: one entry of a module's fatal error log.
 namespace GARSAREX
 {
     public class FatalLogEntry
     {
         public ushort Code;
-        /// <summary>Seconds since the machine's epoch; uint.MaxValue when the entry has no time.</summary>
         public uint TimeStamp;
+        public string Text = string.Empty;
     }
 }

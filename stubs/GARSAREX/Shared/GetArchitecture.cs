@@ -1,5 +1,5 @@
-// Stand-in for the GARSAREX library: the architecture of a weld controller, from its
-// "Machine.Architecture" entry (NewSystem when there is none).
+// Stand-in for the GARSAREX library: the architecture of the power source a module belongs to
+// ("Class.Module.Architecture" in SimulatedMachines.ini, else the newest).
 using System;
 using GARSAREX.ArcLink;
 
@@ -9,8 +9,8 @@ namespace GARSAREX
     {
         public PowerWaveArchitecture GetArchitecture(int objectId)
         {
-            object value = Get(objectId, "Machine.Architecture");
-            return value == null ? PowerWaveArchitecture.NewSystem : (PowerWaveArchitecture)Enum.Parse(typeof(PowerWaveArchitecture), value.ToString());
+            string value = Get(objectId, "Module.Architecture") as string;
+            return value == null ? PowerWaveArchitecture.NewSystem : (PowerWaveArchitecture)Enum.Parse(typeof(PowerWaveArchitecture), value);
         }
     }
 }

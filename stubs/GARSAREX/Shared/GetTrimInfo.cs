@@ -1,40 +1,26 @@
-// Stand-in for the GARSAREX library: what a weld mode allows for a trim or workpoint attribute of
-// the weld controller. The simulated machine gives every mode the attribute's own limits, decimal
-// places, units and "TrimName.<attribute>" entry; an attribute without limits has no trim info. Trims
-// are not rescaled against the workpoint, and an unscaled value outside the limits is refused.
+// Stand-in for the GARSAREX library: the trim (limits, units, decimal places and name) of a weld
+// controller attribute in a weld mode. The simulated module gives the attribute's limits, units,
+// decimals and name as it holds them. Callers ask with "out" or with "ref" arguments.
 using System;
+using System.Globalization;
 using GARSAREX.ArcLink;
 
 namespace GARSAREX
 {
     public partial class GARSAREX_Connection
     {
-        public void GetTrimInfo(int objectId, ushort weldMode, object attribute, ref short max, ref short min, ref Units units, ref int decimalPlaces, ref string name)
+        public void GetTrimInfo(int objectId, int weldMode, object attribute, out short high, out short low, out Units units, out int decimalPlaces, out string name)
         {
-            string key;
-            SimulatedObject obj = Slot(objectId, attribute, out key);
-            Tuple<string, string> limit;
-            lock (obj)
-                if (!obj.Limits.TryGetValue(key, out limit))
-                    throw new ArcLinkError(ErrorCode.AttributeNotFound, "No trim info for " + key + " in mode " + weldMode + ".");
-            min = (short)Number(limit.Item1);
-            max = (short)Number(limit.Item2);
-            decimalPlaces = ReadAttributeDecimal(objectId, attribute, false);
+            high = (short)Math.Min(short.MaxValue, decimal.Parse(ReadAttributeHighLimit(objectId, attribute), CultureInfo.InvariantCulture));
+            low = (short)Math.Max(short.MinValue, decimal.Parse(ReadAttributeLowLimit(objectId, attribute), CultureInfo.InvariantCulture));
             units = ReadAttributeUnits(objectId, attribute, false);
-            name = Convert.ToString(SlotValue(obj, "TrimName." + AttributeName(key))) ?? "";
+            decimalPlaces = ReadAttributeDecimal(objectId, attribute, false);
+            name = ReadAttributeName(objectId, attribute);
         }
 
-        public short GetTrimScaled(int objectId, ushort weldMode, ushort setpoint, object attribute, short value)
+        public void GetTrimInfo(int objectId, long weldMode, object attribute, ref short high, ref short low, ref Units units, ref int decimalPlaces, ref string name)
         {
-            Obj(objectId);
-            return value;
-        }
-
-        public ushort GetTrimUnscaled(int objectId, ushort weldMode, ushort setpoint, object attribute, short value)
-        {
-            string key;
-            CheckLimits(Slot(objectId, attribute, out key), key, value);
-            return unchecked((ushort)value);
+            GetTrimInfo(objectId, (int)weldMode, attribute, out high, out low, out units, out decimalPlaces, out name);
         }
     }
 }

@@ -1,12 +1,12 @@
-// Stand-in for the GARSAREX library: the architecture a weld controller reports (GetArchitecture).
-// The names are those the suite calls; the numbers are the stand-in's own.
+// Stand-in for the GARSAREX library: the architectures of a power source. The names are those the suite calls;
+// the numbers are the stand-in's own.
 namespace GARSAREX.ArcLink
 {
     public enum PowerWaveArchitecture
     {
-        OldSystem,
-        NewSystem,
-        B500,
         Power4800,
+        B500,
+        NewSystem,
+        OldSystem,
     }
 }

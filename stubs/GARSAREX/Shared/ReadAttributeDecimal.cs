@@ -1,14 +1,17 @@
-// Stand-in for the GARSAREX library: the decimal places of an attribute's value, from the
-// "Decimals.<attribute>" entry of its object (0 when there is none).
+// Stand-in for the GARSAREX library: the number of decimal places an attribute's value is given
+// with ("<attribute>#Decimal" in SimulatedMachines.ini, else 0).
 namespace GARSAREX
 {
     public partial class GARSAREX_Connection
     {
-        public int ReadAttributeDecimal(int objectId, object attribute, bool useCache)
+        public int ReadAttributeDecimal(int objectId, object alid, bool cached)
         {
-            string key;
-            SimulatedObject obj = Slot(objectId, attribute, out key);
-            return (int)Number(SlotValue(obj, "Decimals." + AttributeName(key)));
+            return As<int>(Description(objectId, alid, "Decimal"));
+        }
+
+        public int ReadAttributeDecimal(int objectId, object alid)
+        {
+            return ReadAttributeDecimal(objectId, alid, false);
         }
     }
 }

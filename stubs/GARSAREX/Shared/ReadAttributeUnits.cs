@@ -1,5 +1,5 @@
-// Stand-in for the GARSAREX library: the units of an attribute's value, from the
-// "Units.<attribute>" entry of its object (Units.none when there is none).
+// Stand-in for the GARSAREX library: the units of an attribute's value ("<attribute>#Units" in
+// SimulatedMachines.ini, else none).
 using System;
 using GARSAREX.ArcLink;
 
@@ -7,12 +7,10 @@ namespace GARSAREX
 {
     public partial class GARSAREX_Connection
     {
-        public Units ReadAttributeUnits(int objectId, object attribute, bool useCache)
+        public Units ReadAttributeUnits(int objectId, object alid, bool cached = false)
         {
-            string key;
-            SimulatedObject obj = Slot(objectId, attribute, out key);
-            object units = SlotValue(obj, "Units." + AttributeName(key));
-            return units == null ? Units.none : (Units)Enum.Parse(typeof(Units), units.ToString());
+            object units = Description(objectId, alid, "Units");
+            return units == null ? Units.None : (Units)Enum.Parse(typeof(Units), Convert.ToString(units));
         }
     }
 }

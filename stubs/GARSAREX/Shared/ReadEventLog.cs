@@ -1,6 +1,9 @@
-// Stand-in for the GARSAREX library: an object's event log, from its "EventLog.<n> = code | time
-// stamp | data bytes" entries in n order (the machine lists the newest first).
+// Stand-in for the GARSAREX library: a module's event log, newest first. The simulated module
+// logs the events given in SimulatedMachines.ini ("Class.Log.Events = code:stamp:data bytes, ...")
+// and those written to it since.
+using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 
 namespace GARSAREX
@@ -9,21 +12,16 @@ namespace GARSAREX
     {
         public List<EventLogEntry> ReadEventLog(int objectId)
         {
-            return LogEntries(objectId, "EventLog.").Select(f => new EventLogEntry
-            {
-                Code = (ushort)Number(f[0]),
-                TimeStamp = f.Length > 1 ? (uint)Number(f[1]) : 0,
-                Data = f.Length > 2 ? f[2].Split(new[] { ' ' }, System.StringSplitOptions.RemoveEmptyEntries).Select(b => (byte)Number(b)).ToArray() : new byte[0],
-            }).ToList();
+            return Log(objectId, "Log.Events").Select(f => new EventLogEntry { Code = (ushort)f[0], TimeStamp = f[1], Data = f.Skip(2).Select(b => (byte)b).ToArray() }).ToList();
         }
 
-        /// <summary>The fields of the object's log entries under the prefix, by entry number.</summary>
-        protected List<string[]> LogEntries(int objectId, string prefix)
+        /// <summary>The entries of a log ("code:stamp:data bytes, ..."), newest first.</summary>
+        private List<uint[]> Log(int objectId, string key)
         {
-            SimulatedObject obj = Obj(objectId);
-            lock (obj)
-                return obj.Values.Where(kv => kv.Key.StartsWith(prefix)).OrderBy(kv => int.Parse(kv.Key.Substring(prefix.Length)))
-                    .Select(kv => kv.Value.ToString().Split('|').Select(s => s.Trim()).ToArray()).ToList();
+            string text = Get(objectId, key) as string ?? string.Empty;
+            return text.Split(',').Select(e => e.Trim()).Where(e => e.Length > 0)
+                .Select(e => e.Split(':', ' ').Where(n => n.Length > 0).Select(n => uint.Parse(n, CultureInfo.InvariantCulture)).ToArray())
+                .OrderByDescending(f => f[1]).ToList();
         }
     }
 }

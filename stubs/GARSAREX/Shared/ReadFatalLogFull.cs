@@ -1,5 +1,5 @@
-// Stand-in for the GARSAREX library: an object's fatal log, from its "FatalLog.<n> = code | time
-// stamp" entries in n order (oldest first; no time stamp gives uint.MaxValue).
+// Stand-in for the GARSAREX library: a module's whole fatal error log, oldest first
+// ("Class.Log.Fatals = code:stamp, ..." in SimulatedMachines.ini).
 using System.Collections.Generic;
 using System.Linq;
 
@@ -9,11 +9,7 @@ namespace GARSAREX
     {
         public List<FatalLogEntry> ReadFatalLogFull(int objectId)
         {
-            return LogEntries(objectId, "FatalLog.").Select(f => new FatalLogEntry
-            {
-                Code = (ushort)Number(f[0]),
-                TimeStamp = f.Length > 1 ? (uint)Number(f[1]) : uint.MaxValue,
-            }).ToList();
+            return Log(objectId, "Log.Fatals").Select(f => new FatalLogEntry { Code = (ushort)f[0], TimeStamp = f[1] }).Reverse().ToList();
         }
     }
 }

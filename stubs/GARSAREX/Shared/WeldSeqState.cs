@@ -7,7 +7,6 @@ namespace GARSAREX.ArcLink
         Idle = 0,
         None = 0,
         DEFAULT = 0,
-        Any = 0,
         Reserved = 0,
         sawReady = 0,
         NOT_FAULTED = 0,
@@ -33,5 +32,6 @@ namespace GARSAREX.ArcLink
         FAULT = 14,
         Faulted = 14,
         SqrSequenceTimeout = 15,
+        Any = 255,
     }
 }

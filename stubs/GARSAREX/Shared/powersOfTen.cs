@@ -1,8 +1,12 @@
-// Stand-in for the GARSAREX library: powers of ten by decimal places, to scale attribute values.
+// Stand-in for the GARSAREX library: the powers of ten by which a value with decimal places is
+// scaled (powersOfTen[n] is 10 to the n).
+using System;
+using System.Linq;
+
 namespace GARSAREX
 {
     public static partial class Functions
     {
-        public static readonly double[] powersOfTen = { 1, 10, 100, 1000, 10000, 100000, 1000000, 10000000, 100000000, 1000000000 };
+        public static readonly double[] powersOfTen = Enumerable.Range(0, 16).Select(n => Math.Pow(10, n)).ToArray();
     }
 }

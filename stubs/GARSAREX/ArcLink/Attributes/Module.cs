@@ -4,6 +4,7 @@ namespace GARSAREX.ArcLink.Attributes
 {
     public enum Module
     {
+        AverageCPULoad,
         BoardSerialNumber,
         BootCodeChecksum,
         BootCodeRevision,
@@ -19,6 +20,7 @@ namespace GARSAREX.ArcLink.Attributes
         FPGARevision,
         FPGA_Firmware_Revision,
         LostEvents,
+        MODULE_TABLE,
         MainCodeChecksum,
         MainCodeRevision,
         Main_Module_Firmware_Checksum,
@@ -35,7 +37,10 @@ namespace GARSAREX.ArcLink.Attributes
         Serial_Number,
         SonicsChecksum,
         SonicsRevision,
+        UPDATE_MODULE_RTD,
+        UPDATE_MODULE_RTT,
         UserName,
+        logDate,
         uTime_Lo,
     }
 }
