@@ -921,6 +921,20 @@ namespace PowerWaveManager.BusinessLogic
 			var result = false;
 			var flag = false;
 			logger.Trace(string.Format("check_directory_write_permission: WindowsIdentity path={0}", directoryPath));
+			// Mono has no Windows access control lists or account ids: there a file made (and
+			// removed) in the directory tells whether it can be written.
+			if (Environment.OSVersion.Platform == PlatformID.Unix)
+			{
+				try
+				{
+					using (File.Create(Path.Combine(directoryPath, Path.GetRandomFileName()), 1, FileOptions.DeleteOnClose)) { }
+					return true;
+				}
+				catch
+				{
+					return false;
+				}
+			}
 			if (logger.IsTraceEnabled)
 			{
 				var permission = new FileIOPermission(PermissionState.None)

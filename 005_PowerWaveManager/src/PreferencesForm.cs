@@ -355,7 +355,7 @@ namespace PowerWaveManager
                                                         folderBrowserDialog1.SelectedPath.EndsWith(@"\") ? string.Empty : @"\");
                     try
                     {
-                        hasWritePermission = PreferencesForm.CheckDirectoryWritePermission(newDirectory);
+                        hasWritePermission = CommonHelpers.CheckDirectoryWritePermission(newDirectory);
                     }
                     catch (Exception exc)
                     {
