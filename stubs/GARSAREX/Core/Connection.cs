@@ -82,7 +82,16 @@ namespace GARSAREX
             if (value is string str && typeof(T) != typeof(string))
             {
                 decimal d = str.StartsWith("0x") ? ulong.Parse(str.Substring(2), NumberStyles.HexNumber) : decimal.Parse(str, CultureInfo.InvariantCulture);
-                return (T)Convert.ChangeType(d, typeof(T), CultureInfo.InvariantCulture);
+                try
+                {
+                    return (T)Convert.ChangeType(d, typeof(T), CultureInfo.InvariantCulture);
+                }
+                catch (OverflowException)
+                {
+                    // A value wider than the attribute's type (such as the default high limit
+                    // read from a byte attribute) reads as the type's own end of its range.
+                    return (T)typeof(T).GetField(d < 0 ? "MinValue" : "MaxValue").GetValue(null);
+                }
             }
             return (T)Convert.ChangeType(value, typeof(T), CultureInfo.InvariantCulture);
         }
