@@ -1,0 +1,62 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using GARSAREX.ArcLink.Attributes;
+using PowerWaveManager.BusinessLogic;
+using Xunit;
+
+namespace PowerWaveManager.Screens7.Tests
+{
+    /// <summary>The system information screen (nodeSysInfo): modules, their report, the log.</summary>
+    public class SystemInfoTests
+    {
+        [Fact]
+        public void EachModuleOfTheMachineGetsATabAndObjectsOfOneModuleShareIt()
+        {
+            var machine = Screen.Connect();
+            Screen.Set(machine, 3, General.CurrentModelName, "Feeder A, rear");
+
+            var form = Screen.Open(new SystemInfoForm(null));
+
+            // The Ethernet object carries the main board's serial number: it is part of that module.
+            var tabs = Screen.Field<TabControl>(form, "tabControlModules").TabPages.Cast<TabPage>().Select(t => t.Text);
+            Assert.Equal(new[] { "Simulated 600", "Dual Schedule Interface", "Feeder A, rear", "Feeder B", "Robot Feeder" }, tabs);
+            form.Close();
+        }
+
+        [Fact]
+        public void TheModuleReportHoldsEachModulesVersionsAndSerialNumber()
+        {
+            Screen.Connect();
+            var info = new SystemInfoClass(false);
+
+            var report = string.Concat(info.GetInfoList(info).Select(m => m.AddModuleInfoToReport(m).ToString()));
+
+            Assert.Contains("Module Name: Feeder B", report);
+            Assert.Contains("Software Version: S31100-1.00", report);
+            Assert.Contains("Hardware Version: 1.10", report);
+            Assert.Contains("Serial Number: U3000000002", report);
+        }
+
+        [Fact]
+        public void TheHiddenLogPageShowsTheLogFileAndCopiesIt()
+        {
+            Screen.Connect();
+            Logging.ConfigureLogTargets();
+            File.AppendAllText(Logging.LogFile, "2026-12-13|ERROR|Form1| lost the link" + System.Environment.NewLine);
+            var form = Screen.Open(new SystemInfoForm(null));
+            var main = Screen.Field<TabControl>(form, "tabControlMain");
+
+            Screen.Call(form, "SystemInfoForm_KeyDown", form, new KeyEventArgs(Keys.F1 | Keys.Control | Keys.Alt | Keys.Shift));
+            main.SelectedTab = Screen.Field<TabPage>(form, "pageLog");
+            Screen.Pump(() => false, 200);
+            var log = Screen.Field<RichTextBox>(form, "richTextBoxSystemLog");
+            log.SelectAll();
+            Screen.Call(form, "copyLogToolStrip_Click", form, System.EventArgs.Empty);
+
+            Assert.Contains("lost the link", log.Text);
+            Assert.Contains("lost the link", Clipboard.GetText());
+            form.Close();
+        }
+    }
+}
