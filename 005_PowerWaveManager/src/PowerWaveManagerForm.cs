@@ -30,7 +30,7 @@ namespace PowerWaveManager
 
         protected DriveDetector driveDetector;
 
-        /// <summary>A screen sits in Form1's right-hand panel, so it is no top-level window; a screen shown on its own sets TopLevel back.</summary>
+        /// <summary>A screen lives inside Form1's panel, so it is no top-level window unless the caller makes it one.</summary>
         public PowerWaveManagerForm()
         {
             TopLevel = false;
