@@ -687,6 +687,9 @@ namespace PowerWaveManager
                 GARSAREXHelper.SetConnection(cf.resultConnection);
                 GARSAREXHelper.BLConnection.TurnOnGARSAREXCache(true);
             }
+            // Only the connection made from the command line is already in place; later ones come
+            // from the ConnectForm.
+            connectFromCmdLine = false;
 
             // Sets the shared connection to its own value, which re-runs SetConnection for a
             // connection that is already in place.
