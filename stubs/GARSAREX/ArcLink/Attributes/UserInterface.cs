@@ -70,5 +70,6 @@ namespace GARSAREX.ArcLink.Attributes
         User_Memory_Number,
         WIRE_FEED_SPEED_DISPLAY_UNITS,
         Wirefeeder1_left_trigger,
+        Memories = 30793,
     }
 }

@@ -1,0 +1,93 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Resources;
+using GARSAREX.UserInterface;
+using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.BackupClasses;
+using Xunit;
+
+namespace PowerWaveManager.Screens8.Tests
+{
+    /// <summary>The job memories screen's controller, JobMemoriesClass, against the simulated machine.</summary>
+    [Collection("Machine")]
+    public class JobMemoriesTests
+    {
+        private static string TempFile(string extension = ".mem")
+        {
+            return Path.Combine(Path.GetTempPath(), "screens8-" + Guid.NewGuid().ToString("N") + extension);
+        }
+
+        private static string DefaultJobFile()
+        {
+            var resources = new ResourceManager("PWMLib.Properties.Resources", typeof(JobModeController).Assembly);
+            string path = TempFile();
+            File.WriteAllBytes(path, (byte[])resources.GetObject("defaultjobfile"));
+            return path;
+        }
+
+        private static MemoryParameter WireFeedSpeed(MemoryState job)
+        {
+            return job.parameters.Single(p => p.paramID == (byte)HMIMemoryParameters.WeldWFS);
+        }
+
+        [Fact]
+        public void JobsOpenedFromAFileAndWrittenToTheMachineReadBackFromIt()
+        {
+            Machine.Connect();
+            var jobs = new JobMemoriesClass(0, 0, null);
+            jobs.Initialize();
+            Assert.Single(jobs.JobModeControllers);
+
+            jobs.ReadJobsFromDiskFile(DefaultJobFile());
+            jobs.SetSelectedJobMemory(0);
+            WireFeedSpeed(jobs.SelectedMemory).value = 410;
+            jobs.WriteMemories().Wait();
+
+            var reread = new JobMemoriesClass(0, 0, null);
+            reread.Initialize();
+            reread.ReadJobMemories();
+            reread.SetSelectedJobMemory(0);
+            Assert.Equal("Job 1", reread.SelectedMemory.name);
+            Assert.Equal(410, WireFeedSpeed(reread.SelectedMemory).value);
+        }
+
+        [Fact]
+        public void JobsSavedToAFileOpenAgainAndExportToCsv()
+        {
+            Machine.Connect();
+            var jobs = new JobMemoriesClass(0, 0, null);
+            jobs.Initialize();
+            jobs.ReadJobsFromDiskFile(DefaultJobFile());
+            jobs.AddJob(1);
+            jobs.SetSelectedJobMemory(1);
+            jobs.SetMemoryName("Root pass");
+            string saved = TempFile();
+            jobs.WriteJobsToDiskFile(saved);
+            string csv = TempFile(".csv");
+            jobs.ExportJobsToCSV(csv).Wait();
+
+            var reread = new JobMemoriesClass(0, 0, null);
+            reread.Initialize();
+            reread.ReadJobsFromDiskFile(saved);
+            reread.SetSelectedJobMemory(1);
+            Assert.Equal("Root pass", reread.SelectedMemory.name);
+            Assert.Contains("Root pass", File.ReadAllText(csv));
+        }
+
+        [Fact]
+        public void AFileThatIsNoJobFileIsRefusedAndTheJobsStay()
+        {
+            Machine.Connect();
+            var jobs = new JobMemoriesClass(0, 0, null);
+            jobs.Initialize();
+            jobs.ReadJobsFromDiskFile(DefaultJobFile());
+            string text = TempFile(".txt");
+            File.WriteAllText(text, "These are not welding jobs, just a note about them.");
+
+            Assert.ThrowsAny<Exception>(() => jobs.ReadJobsFromDiskFile(text));
+            jobs.SetSelectedJobMemory(0);
+            Assert.Equal("Job 1", jobs.SelectedMemory.name);
+        }
+    }
+}
