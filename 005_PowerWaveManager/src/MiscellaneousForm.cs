@@ -65,6 +65,8 @@ namespace PowerWaveManager
 
         public MiscellaneousForm(Miscellaneous miscSettingsBackup, AdvancedWeldController advancedWCSettingBackup)
         {
+            // Shown, as Form1 gives its screens; closing reads the Tag as an int.
+            Tag = (int)displayToolTransitionButtonState.show;
             InitializeForm(miscSettingsBackup, advancedWCSettingBackup);
         }
         public bool IsPerformingUpload { get; set; }

@@ -1,0 +1,101 @@
+using System;
+using System.Linq;
+using GARSAREX;
+using GARSAREX.ArcLink;
+using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
+using Xunit;
+using Attributes = GARSAREX.ArcLink.Attributes;
+
+namespace PowerWaveManager.Screens8.Tests
+{
+    /// <summary>The miscellaneous settings screen's controller, MiscellaneousClass, on the simulated machine.</summary>
+    [Collection("Machine")]
+    public class MiscellaneousTests
+    {
+        private static (GARSAREX_Connection, MiscellaneousClass, PowerWaveManagerWeldContModule) Open()
+        {
+            var connection = Machine.Connect();
+            var misc = new MiscellaneousClass();
+            var modules = misc.GetModuleList();
+            misc.InitializeOptions();
+            return (connection, misc, modules.Single());
+        }
+
+        [Fact]
+        public void TheModuleIsTheWeldSequencerWithItsControllerAndEthernetPort()
+        {
+            var (connection, misc, module) = Open();
+
+            Assert.Equal(connection.SearchForObject(ObjectClass.Power_WAVE_Weld_Sequencer), module.wsObj);
+            Assert.Equal(module.wsObj + 1, module.wcObj);
+            Assert.Equal(connection.SearchForObject(ObjectClass.Power_WAVE_Ethernet), module.eNetObj);
+            Assert.False(misc.IsBootstrapped(module.wsObj));
+        }
+
+        [Fact]
+        public void AppliedSleepAndHibernateSettingsReadBack()
+        {
+            var (_, misc, module) = Open();
+            Assert.True(misc.SleepTimeoutExists(module.wsObj));
+            Assert.Equal(15, misc.GetSleepHibernateSettings(module.wsObj).UISleepTimeout);
+
+            misc.SetSleepHibernateSettings(module.wsObj, new SleepHibernateSettings { UISleepTimeout = 45, HibernateTimeout = 90, HibernateEnable = true });
+
+            SleepHibernateSettings read = misc.GetSleepHibernateSettings(module.wsObj);
+            Assert.Equal(45, read.UISleepTimeout);
+            Assert.Equal(90, read.HibernateTimeout);
+            Assert.True(read.HibernateEnable);
+        }
+
+        [Fact]
+        public void ArcTimeAndClockReadAndTheSyncWritesTheDateAndTimePacked()
+        {
+            var (connection, misc, module) = Open();
+            bool utc = false;
+            Assert.True(misc.ArcTimeValid(module, out uint sysTime, out uint arcTime, ref utc));
+            Assert.Equal(93784u, arcTime);
+            Assert.Equal(800000000u, sysTime);
+
+            misc.SetDateTime(module.wcObj, true);
+            DateTime now = DateTime.UtcNow;
+
+            uint date = connection.ReadLongAttribute(module.eNetObj, Attributes.Module.REALTIME_DATE_RW);
+            uint time = connection.ReadLongAttribute(module.eNetObj, Attributes.Module.REALTIME_TIME_RW);
+            Assert.Equal((uint)(now.Month * 10000 + now.Day * 100 + now.Year % 100), date);
+            Assert.InRange(now.Hour * 10000 + now.Minute * 100 + now.Second - (int)time, 0, 100);
+        }
+
+        [Fact]
+        public void ResetArcTimeLockoutAndHibernateWriteTheirAttributes()
+        {
+            var (connection, misc, module) = Open();
+            Assert.True(connection.ReadBooleanAttribute(module.wcObj, 31764));
+
+            misc.ResetArcTime(module.wcObj);
+            misc.PutMachineIntoHibernation(module.wsObj);
+            connection.WriteBooleanAttribute(module.wcObj, 31764, false);
+
+            Assert.Equal("0", connection.ReadAttribute(module.wcObj, Attributes.WeldController.WC_WELD_TIMER_RESET_RW));
+            Assert.True(connection.ReadBooleanAttribute(module.wsObj, (int)Attributes.WeldSequencer.WS_SLEEP_MODE_RW));
+            Assert.False(connection.ReadBooleanAttribute(module.wcObj, 31764));
+        }
+
+        [Fact]
+        public void TheNtpServerIsOnTheWiFiModulesEthernetAndShortNamesAreRefused()
+        {
+            var (connection, misc, _) = Open();
+            Assert.True(misc.SupportsWiFiNTPServer);
+            Assert.Equal(ObjectClass.Ethernet, (ObjectClass)connection.ReadShortAttribute(misc.WifiEthernetObj.Value, Attributes.General.ObjectClass));
+
+            WriteWiFi.WriteNTPServerName(misc.WifiEthernetObj.Value, "time.example.org");
+
+            var action = connection.Machine.Object(misc.WifiEthernetObj.Value).ActionLog.Last();
+            Assert.Equal(SimulatedObject.Key(GARSAREX.ArcLink.Actions.Ethernet.ConfigNTP), action.Item1);
+            Assert.Equal("time.example.org", System.Text.Encoding.ASCII.GetString(action.Item2).TrimEnd('\0'));
+            Assert.True(MiscellaneousClass.NTPHostnameIsInvalidOrUnspecified("ab"));
+            Assert.True(MiscellaneousClass.NTPHostnameIsInvalidOrUnspecified(null));
+            Assert.False(MiscellaneousClass.NTPHostnameIsInvalidOrUnspecified("abc"));
+        }
+    }
+}
