@@ -128,14 +128,19 @@ namespace PowerWaveManager.BusinessLogic
         /// </summary>
         public IEnumerable<WeldModeData> GetWeldProcedureData(int obj, bool supportsFavorites = false, bool hideTestModes = false, bool userPrefMetric = false, List<int> modes = null)
         {
-            // Attribute keys are looked up by position, so a mode can add at most five attributes.
-            // Wire, gas, two process names and wire size already use all five.
+            // Attribute keys are looked up by position: wire, gas, two process names and wire size,
+            // then the workpoint limits (517) and the wave controls (519) that follow them.
             Dictionary<int, string> names = new Dictionary<int, string>();
             names.Add(0, "21640");
             names.Add(1, "210");
             names.Add(2, "320");
             names.Add(3, "215");
             names.Add(4, "330");
+            names.Add(5, "517");
+            names.Add(6, "519");
+
+            InitializeWeldProcedureProperties(obj);
+            favorites = supportsFavorites ? GARSAREXHelpers.Action.GetFavoritesID(obj) : null;
 
             // In order to write out and save the extended data, an ExecuteStart command seems to have to been done at least once to avoid a DENIED response.
             IEnumerator<WeldProcedureDataExtended> enumerator;
@@ -406,8 +411,7 @@ namespace PowerWaveManager.BusinessLogic
                 num -= 8;
                 byteNo++;
             }
-            // The favorites field is not assigned in this class, so calling this with it still
-            // null throws.
+            // The favorites are those GetWeldProcedureData read from the machine.
             return (favorites[(int)byteNo] & (byte)Math.Pow(2, (double)num)) > 0;
         }
     }

@@ -475,10 +475,11 @@ namespace PowerWaveManager
                     int index = this.headerProcName.Index;
                     if (index > -1)
                     {
-                        // Disposing the header also removes it from the list view. The index is
+                        // The header is removed from the list view and disposed. The index is
                         // read first because it becomes -1 once the column is gone. The subitem at
                         // that index is then removed from each row so later cells stay under their
                         // headers.
+                        listViewModes.Columns.Remove(this.headerProcName);
                         this.headerProcName.Dispose();
                         foreach (ListViewItem item in listViewModes.Items)
                         {
@@ -518,6 +519,7 @@ namespace PowerWaveManager
                         // SetProcessNameColumnVisibility, and the matching subitem is dropped from
                         // every row. Later PopulateModes calls no longer find this header in
                         // Columns, so they add no cell for it.
+                        this.listViewModes.Columns.Remove(this.headerProcWaveform);
                         this.headerProcWaveform.Dispose();
                         foreach (ListViewItem item in this.listViewModes.Items)
                         {
