@@ -5,9 +5,10 @@ namespace GARSAREX.UserInterface
     public enum HMIMemoryParameters
     {
         MemoryNumber = 1,
-        WeldMode,
-        Weld_mode = 2,
-        WeldModeSelect,
+        // The suite reads the weld mode as parameter 0 (MemoryParameterManager, UserInterfaceForm).
+        WeldMode = 0,
+        Weld_mode = WeldMode,
+        WeldModeSelect = 3,
         Workpoint,
         WeldWorkpoint,
         WeldWorkpoint_WFS,
