@@ -789,6 +789,8 @@ namespace PowerWaveManager
         /// </summary>
         private void InitializeTraceRecordList()
         {
+            // One layout pass for all the rows, not one a row.
+            lv_trc.BeginUpdate();
             for (int i = 0; i < MaxTraceRecords; i++)
             {
                 traceItems[i] = new ListViewItem(string.Empty, 0);
@@ -805,6 +807,7 @@ namespace PowerWaveManager
                 traceItems[i].SubItems[0].Text = rowNumber.ToString();
                 lv_trc.Items[i].UseItemStyleForSubItems = false;
             }
+            lv_trc.EndUpdate();
         }
 
         /// <summary>

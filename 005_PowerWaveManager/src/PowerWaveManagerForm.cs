@@ -30,6 +30,12 @@ namespace PowerWaveManager
 
         protected DriveDetector driveDetector;
 
+        /// <summary>A screen lives inside Form1's panel, so it is no top-level window unless the caller makes it one.</summary>
+        public PowerWaveManagerForm()
+        {
+            TopLevel = false;
+        }
+
         public event EventHandler<string> Error;
         public event EventHandler<ArclinkErrorEventArgs> ArclinkError;
         public event EventHandler<ServerException> ServerException;

@@ -15,7 +15,8 @@ namespace GARSAREX
     {
         /// <summary>
         /// The store key of an attribute: an enum value names itself; a number is looked up in the
-        /// attribute group of the object's class, then in General and Module.
+        /// attribute group of the object's class, then in the groups the object holds values of,
+        /// then in General and Module.
         /// </summary>
         protected string KeyOf(int objectId, object alid)
         {
@@ -24,7 +25,9 @@ namespace GARSAREX
                 return SimulatedObject.Key(e);
             int id = Convert.ToInt32(alid, CultureInfo.InvariantCulture);
             SimulatedObject obj = Obj(objectId);
-            foreach (string group in new[] { obj.Class.ToString(), "General", "Module" })
+            string[] held;
+            lock (obj) held = obj.Values.Keys.Select(k => k.Split('.')[0]).Where(g => g != "General" && g != "Module").Distinct().ToArray();
+            foreach (string group in new[] { obj.Class.ToString() }.Concat(held).Concat(new[] { "General", "Module" }))
             {
                 Type t = typeof(GARSAREX_Connection).Assembly.GetType("GARSAREX.ArcLink.Attributes." + group);
                 if (t != null && t.IsEnum && Enum.IsDefined(t, id))
