@@ -34,6 +34,8 @@ namespace PowerWaveManager
         public PowerWaveManagerForm()
         {
             TopLevel = false;
+            // The screens read Tag as an int state: 0 in use, 2 torn down by Form1.
+            Tag = 0;
         }
 
         public event EventHandler<string> Error;
