@@ -112,7 +112,7 @@ namespace GARSAREX
                 var cls = (ArcLink.ObjectClass)Enum.Parse(typeof(ArcLink.ObjectClass), name);
                 var obj = new SimulatedObject { Id = Objects.Count, Class = cls, Instance = Objects.Count(o => o.Class == cls) };
                 // Every module answers its class and instance, under the names the suite reads them by.
-                foreach (string attribute in new[] { "ClassID", "ObjectClass", "OBJECT_CLASS", "ClassCode", "ClassIndex" })
+                foreach (string attribute in new[] { "ClassID", "ObjectClass", "OBJECT_CLASS", "ClassCode", "ClassIndex", "DeviceType" })
                     obj.Values["General." + attribute] = (ushort)cls;
                 foreach (string attribute in new[] { "Instance", "INSTANCE", "InstanceIdentifier", "Inst", "ObjectInstance" })
                     obj.Values["General." + attribute] = (byte)obj.Instance;
