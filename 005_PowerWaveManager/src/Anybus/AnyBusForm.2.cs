@@ -628,6 +628,7 @@ namespace PowerWaveManager.Anybus
 
 		private void PopulateUserLimitsGrid()
 		{
+			lv_ULimits.BeginUpdate();
 			for( int ii = 0; ii < anyBusClass.userLimitItems.Length; ii++ )
 			{
 				var lvItem = new ListViewItem();
@@ -653,6 +654,7 @@ namespace PowerWaveManager.Anybus
 					lv_ULimits.Items[ii].SubItems[0].BackColor = lv_ULimits.Items[ii].SubItems[1].BackColor = SystemColors.Window;
 				}
 			}
+			lv_ULimits.EndUpdate();
 		}
 
 		private void CreateTraceListItems()
@@ -660,6 +662,8 @@ namespace PowerWaveManager.Anybus
 			anyBusClass.CreateTraceItemsList();
 
 			lv_Trace.Items.Clear();
+			// One layout pass for all the rows, not one a row.
+			lv_Trace.BeginUpdate();
 
 			// The trace view always gets 4000 rows, whatever the device reports, so
 			// traceRecordItems must hold at least that many.
@@ -687,6 +691,7 @@ namespace PowerWaveManager.Anybus
 					lv_Trace.Items[ii].SubItems[0].BackColor = lv_Trace.Items[ii].SubItems[1].BackColor = lv_Trace.Items[ii].SubItems[2].BackColor = lv_Trace.Items[ii].SubItems[3].BackColor = SystemColors.Window;
 				}
 			}
+			lv_Trace.EndUpdate();
 		}
 
 		private void CreateJobsList()
@@ -695,6 +700,7 @@ namespace PowerWaveManager.Anybus
 
 			// The jobs view gets 1000 fixed rows. This list is not cleared first, so each call
 			// appends another 1000.
+			lv_Jobs_List.BeginUpdate();
 			for( int ii = 0; ii < 1000; ii++ )
 			{
 				lv_Jobs_List.Items.Add( new ListViewItem() );
@@ -702,6 +708,7 @@ namespace PowerWaveManager.Anybus
 				lv_Jobs_List.Items[ii].ForeColor = anyBusClass.JobItems[ii].ForeColor[0] == null ? SystemColors.WindowText : Color.FromName( anyBusClass.JobItems[ii].ForeColor[0] ); // this allows us to change the items forecolor
 				lv_Jobs_List.Items[ii].BackColor = ( ii % 2 == 0 ) ? Color.WhiteSmoke : SystemColors.Window;
 			}
+			lv_Jobs_List.EndUpdate();
 		}
 
 		#region fields
