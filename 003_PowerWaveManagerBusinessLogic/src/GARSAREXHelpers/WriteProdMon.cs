@@ -28,7 +28,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
         public static void SetMQTTEnable(int objectId, bool value)
         {
             GARSAREXHelper.BLConnection.WriteBooleanAttribute(objectId,
-                Attributes.ProductionMonitoring.MQTT_ENABLE_RW, value);
+                Attributes.ProductionMonitoring.MQTTEnable, value);
         }
 
         /// <summary>

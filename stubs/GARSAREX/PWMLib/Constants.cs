@@ -123,11 +123,11 @@ namespace GARSAREX.ArcLink
         public const int MaxFeedheadCountDuallInterface = 2;
     }
 
-    /// <summary>The commands of a module's trace.</summary>
+    /// <summary>The commands of a module's trace (its control attribute reads 0 while no trace runs).</summary>
     public enum TraceControl
     {
         StartTrace = 1,
-        StopTrace = 2,
+        StopTrace = 0,
     }
 
     /// <summary>The applications a user interface module runs.</summary>

@@ -1,0 +1,163 @@
+using System.Linq;
+using System.Net;
+using System.Text;
+using GARSAREX;
+using GARSAREX.ArcLink;
+using GARSAREX.ArcLink.Attributes;
+using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
+using PowerWaveManager.MQTT;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PowerWaveManager.Screens10.Tests
+{
+    /// <summary>
+    /// The network and fieldbus screens' jobs against the simulated network power source
+    /// (127.0.10.1), through the controllers the screens and Form1 use.
+    /// </summary>
+    public class NetworkScreensTests
+    {
+        private const string Address = "127.0.10.1";
+
+        public NetworkScreensTests()
+        {
+            SimulatedMachine.Reset();
+            var connection = new GARSAREX_TcpConnection(Address);
+            connection.Connect();
+            GARSAREXHelper.SetConnection(connection);
+        }
+
+        private static SimulatedObject First(ObjectClass objectClass)
+        {
+            return SimulatedMachine.Find(Address).Objects.First(o => o.Class == objectClass);
+        }
+
+        [Fact]
+        public void EthernetSettingsAreReadAndAStaticAddressIsWrittenBack()
+        {
+            var form1Controller = new Form1Class();
+            form1Controller.ReadListofEthernetModules();
+            PowerWaveManagerEthernetModule module = form1Controller.EthernetModules.Single();
+            Assert.Equal("Ethernet Module", module.moduleName);
+            Assert.Equal(IPAddress.Parse("127.0.10.50"), module.StaticIP);
+
+            module.DHCP = false;
+            module.StaticIP = IPAddress.Parse("127.0.10.60");
+            module.WriteSettingsToMachineAsync().Wait();
+
+            var reread = new PowerWaveManagerEthernetModule();
+            reread.ReadFromMachine(module.MasterObject);
+            Assert.Equal(IPAddress.Parse("127.0.10.60"), reread.StaticIP);
+        }
+
+        [Theory]
+        [InlineData("127.0.10.60", "255.255.255.0", "127.0.10.254", null)]
+        [InlineData("127.0.10.0", "255.255.255.0", "127.0.10.254", "enet_firstIP")]
+        [InlineData("127.0.10.255", "255.255.255.0", "127.0.10.254", "enet_lastIP")]
+        [InlineData("127.0.10.60", "255.255.255.255", "127.0.10.254", "enet_invalidSubnet")]
+        [InlineData("127.0.10.60", "255.255.255.0", "0.0.0.0", "enet_invalidGateway")]
+        [InlineData("0.0.0.0", "255.255.255.0", "127.0.10.254", "enet_invalidIP")]
+        public void AStaticAddressIsRefusedWithItsReason(string ip, string subnet, string gateway, string reason)
+        {
+            uint Long(string address) => System.BitConverter.ToUInt32(IPAddress.Parse(address).GetAddressBytes(), 0);
+
+            bool valid = EthernetClass.StaticIPSettingsAreValid(Long(ip), Long(subnet), Long(gateway), out string err);
+
+            Assert.Equal(reason == null, valid);
+            Assert.Equal(reason, err);
+        }
+
+        [Fact]
+        public void TheExternalEthernetOfTheAutomationInterfaceKeepsWhatItWrites()
+        {
+            var module = new AutomationInterfaceModule();
+            Assert.True(module.AnybusCompactComObjectId.HasValue);
+            TCPSettings settings = module.ExternalEthernetSettings;
+            settings.ReadEthernetSettings();
+            Assert.Equal(IPAddress.Parse("127.0.10.100"), settings.StaticIP);
+
+            settings.StaticIP = IPAddress.Parse("127.0.10.120");
+            settings.WriteEthernetSettings();
+            settings.ReadEthernetSettings();
+
+            Assert.Equal(IPAddress.Parse("127.0.10.120"), settings.StaticIP);
+            Assert.False(settings.DHCP);
+        }
+
+        [Fact]
+        public void DeviceNetSettingsAreReadAndTheTraceStartsStopsAndReads()
+        {
+            var controller = new DeviceNetClass();
+            controller.Initialize();
+            Assert.Equal(1, controller.ModuleCount);
+            controller.ReadConfigData(controller.Modules[0]).Wait();
+            Assert.Equal(12, (int)controller.Config.MacID);
+
+            controller.TraceStart(0, 2);
+            Assert.Equal("2", GARSAREXHelper.BLConnection.ReadAttribute(controller.Modules[0].DeviceNetObject, GARSAREX.ArcLink.Attributes.DeviceNet.DNTraceControl));
+            controller.TraceStop(0);
+            Assert.Equal("0", GARSAREXHelper.BLConnection.ReadAttribute(controller.Modules[0].DeviceNetObject, GARSAREX.ArcLink.Attributes.DeviceNet.DNTraceControl));
+
+            Assert.True(controller.TraceRecordsExist(0));
+            controller.ReadTraceRecords(0).Wait();
+            Assert.Equal(2, controller.GetTraceRecordCount());
+        }
+
+        [Fact]
+        public void MqttSettingsAndTopicsAreReadAndTheCredentialsWrittenInTheirSlots()
+        {
+            var form1Controller = new Form1Class();
+            form1Controller.SetSupportsMQTT();
+            Assert.True(form1Controller.SupportsMQTT);
+            var controller = new MQTTController();
+            MQTTSettings settings = controller.ReadMQTTSettings();
+            Assert.Equal("127.0.0.1", settings.Hostname);
+            Assert.Equal(new[] { "Serial number", "Machine name" }, controller.Topics.Select(t => t.Name));
+
+            controller.EnableMQTT(true);
+            var changed = new MQTTSettings { Hostname = "127.0.10.9", Username = settings.Username, Password = settings.Password,
+                                             Port = settings.Port, TelemetryPeriod = "30", IPFallback = "0.0.0.0", TopicNameSelection = 1 };
+            controller.WriteMQTTSettings(changed, out bool resetRequired);
+
+            SimulatedObject broker = First(ObjectClass.WaveForm);
+            byte[] credentials = broker.ActionLog.Last().Item2;
+            Assert.Equal(198, credentials.Length);
+            Assert.Equal("127.0.10.9", Encoding.ASCII.GetString(credentials, 0, 10));
+            Assert.Equal("welder", Encoding.ASCII.GetString(credentials, 64, 6));
+            Assert.Equal(new byte[] { 0x07, 0x5B }, credentials.Skip(196).ToArray());
+            Assert.True(resetRequired);
+            MQTTSettings reread = controller.ReadMQTTSettings();
+            Assert.True(reread.EnableMQTT);
+            Assert.Equal("30", reread.TelemetryPeriod);
+            Assert.Equal(1, reread.TopicNameSelection);
+        }
+
+        [Fact]
+        public void TheWifiAndBluetoothNodesFollowTheEthernetModulesRadio()
+        {
+            var form1Controller = new Form1Class();
+            form1Controller.SetHasWifi();
+            form1Controller.SetHasBluetooth();
+            Assert.True(form1Controller.HasWifiDevice);
+            Assert.True(form1Controller.HasBluetooth);
+
+            First(ObjectClass.Ethernet).Values.Remove("Wifi.GetDevice");
+            form1Controller.SetHasWifi();
+            Assert.False(form1Controller.HasWifiDevice);
+        }
+
+        [Fact]
+        public void TheAnybusModuleReadsItsStatus()
+        {
+            int anybus = GARSAREXHelper.BLConnection.SearchForObject(ObjectClass.ANYBUS);
+            First(ObjectClass.ANYBUS).Values["Anybus.WeldState"] = (byte)2;
+            var module = new AnyBusModuleClass();
+            module.ReadFromMachine(anybus);
+            Assert.Equal("AnyBus Module", module.ModuleName);
+            Assert.Equal(2, (int)module.WeldState);
+            Assert.StartsWith("00 00", module.S2_IO);
+        }
+    }
+}
