@@ -106,7 +106,11 @@ namespace GARSAREX
             {
                 obj.ActionLog.Add(Tuple.Create(key, data ?? new byte[0]));
                 object reply;
-                return obj.Values.TryGetValue("Reply." + key, out reply) && reply is byte[] bytes ? bytes : new byte[0];
+                obj.Values.TryGetValue("Reply." + key, out reply);
+                // A reply from the settings file ("Class.Reply.#n = 00 01") is hex bytes.
+                return reply is string hex
+                    ? hex.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray()
+                    : reply as byte[] ?? new byte[0];
             }
         }
 
