@@ -87,7 +87,7 @@ namespace PowerWaveManager.Screens10.Tests
         }
 
         [Fact]
-        public void DeviceNetSettingsAreReadAndTheTraceStartsStopsAndReads()
+        public void DeviceNetSettingsAreReadAndTheTraceStartsStopsReadsAndSaves()
         {
             var controller = new DeviceNetClass();
             controller.Initialize();
@@ -103,6 +103,13 @@ namespace PowerWaveManager.Screens10.Tests
             Assert.True(controller.TraceRecordsExist(0));
             controller.ReadTraceRecords(0).Wait();
             Assert.Equal(2, controller.GetTraceRecordCount());
+
+            string file = System.IO.Path.GetTempFileName();
+            controller.WriteTraceFile(file, "Time\tType");
+            string[] lines = System.IO.File.ReadAllLines(file);
+            System.IO.File.Delete(file);
+            Assert.Equal(new[] { "Time\tType" }, lines.Take(1));
+            Assert.Equal(3, lines.Length);
         }
 
         [Fact]
