@@ -9,6 +9,7 @@ namespace PowerWaveManager.Feedhead
 	using PowerWaveManager.BusinessLogic;
 	using PowerWaveManager.BusinessLogic.UtilityClasses;
 	using GARSAREX;
+	using Localizer = PowerWaveManager.Localizer;
 	using GARSAREXHelpers = PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
 	public partial class FeedHeadDiagForm : PowerWaveManagerForm

@@ -3,6 +3,7 @@ namespace PowerWaveManager.Feedhead
     using System;
     using System.Windows.Forms;
     using GARSAREX;
+    using Localizer = PowerWaveManager.Localizer;
     using System.Drawing;
     using GarroRix;
     using NLog;
