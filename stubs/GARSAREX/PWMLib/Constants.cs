@@ -21,8 +21,9 @@ namespace GARSAREX.ArcLink
         SenseLead = (int)ObjectClass.SenseLead,
         WireFeeder = (int)ObjectClass.WireFeeder,
         DualWireFeeder = (int)ObjectClass.DualWireFeeder,
-        Basic_WC = (int)ObjectClass.Basic_WC,
-        Basic_XT_WC = (int)ObjectClass.Basic_XT_WC,
+        // The weld control boards answer class 0 and 0x8000, the numbers the calibration code reads.
+        Basic_WC = 0,
+        Basic_XT_WC = 0x8000,
         ACSwitchModule = (int)ObjectClass.ACSwitchModule,
         STTSwitchModule = (int)ObjectClass.STTSwitchModule,
     }
