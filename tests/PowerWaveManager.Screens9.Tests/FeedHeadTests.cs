@@ -1,0 +1,105 @@
+using System;
+using System.Windows.Forms;
+using GARSAREX;
+using GARSAREX.ArcLink;
+using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.Feedhead;
+using Xunit;
+using WireDrive = GARSAREX.ArcLink.Attributes.WireDrive;
+
+namespace PowerWaveManager.Screens9.Tests
+{
+    /// <summary>The feed head screen, as Form1 opens it for a feed head without a user interface.</summary>
+    public class FeedHeadTests : IDisposable
+    {
+        private readonly SimulatedMachine machine = Machine.Connect();
+        private readonly FeedHeadDiagForm form = new FeedHeadDiagForm(null, 1, 1, false, 0);
+        private readonly FeedHeadDiagController controller;
+
+        public FeedHeadTests()
+        {
+            form.Open();
+            controller = (FeedHeadDiagController)form.Field("controller");
+        }
+
+        public void Dispose()
+        {
+            form.Parent.Dispose();
+        }
+
+        [Fact]
+        public void OpeningReadsTheFeedHeadsSettings()
+        {
+            Assert.Equal(1, controller.FeederModuleCount);
+            Assert.Equal(5m, ((NumericUpDown)form.Field("udStallFactor")).Value);
+            Assert.Equal("Heavy duty feeder", controller.ReadFeederSelection(controller.ActiveWireDrive.WireDriveObject));
+        }
+
+        [Fact]
+        public void ApplyingASettingWritesItToTheWireDrive()
+        {
+            controller.WriteStallFactor(unchecked((byte)Convert.ToSByte(-2m)));
+
+            Assert.Equal((byte)254, machine.Value(ObjectClass.WireDrive, WireDrive.StallFactorSetting));
+            Assert.Equal(-2, (sbyte)controller.ReadStallFactor());
+        }
+
+        [Fact]
+        public void DecliningTheResetWritesTheFeederSelectionBack()
+        {
+            int wireDrive = controller.ActiveWireDrive.WireDriveObject;
+            controller.SetFeeder(wireDrive, 0);
+            controller.SetGear(wireDrive, 1);
+
+            Assert.Equal("Standard feeder", controller.ReadFeederSelection(wireDrive));
+            Assert.Equal("High speed", controller.ReadGearSelection(wireDrive));
+        }
+
+        [Fact]
+        public void SavingTheRatioWritesThePushAndPullScaleFactors()
+        {
+            var calData = (FeederCalData)form.Field("feederCalData");
+            calData.CalibrationState = AutoDriveSACalibrationState.RestoreUserSettingOrGetValidInput;
+            calData.TheWFSRatio = 1.2m;
+
+            form.Press("btnRatioSave_Click");
+
+            Assert.Equal("1.2", machine.Value(ObjectClass.WireDrive, WireDrive.ScaleFactorActualWireFeedSpeed_pusher));
+            Assert.Equal("1.2", machine.Value(ObjectClass.WireDrive, WireDrive.ScaleFactorPusherMotorShaftSpeed));
+            Assert.False(calData.ModifiedRatio);
+        }
+
+        [Fact]
+        public void TheRatioIsNotSavedOutsideTheRestoreState()
+        {
+            var calData = (FeederCalData)form.Field("feederCalData");
+            calData.CalibrationState = AutoDriveSACalibrationState.ActiveAwaitingWFSCommand;
+            calData.TheWFSRatio = 1.2m;
+
+            form.Press("btnRatioSave_Click");
+
+            Assert.Equal("1.05", machine.Value(ObjectClass.WireDrive, WireDrive.ScaleFactorActualWireFeedSpeed_pusher));
+        }
+
+        [Fact]
+        public void ResettingTheMotorTimerClearsTheRunTime()
+        {
+            form.Press("btnResetMotorRuntimeTimer_Click");
+
+            Assert.Equal(0u, machine.Value(ObjectClass.WireDrive, WireDrive.TotalWorkTimeForWFMotor_1Sec));
+        }
+
+        [Fact]
+        public void RestoringDefaultsWritesARatioOfOne()
+        {
+            var calData = (FeederCalData)form.Field("feederCalData");
+            calData.CalibrationState = AutoDriveSACalibrationState.CalibrationCompleteDataValid;
+            calData.TheWFSRatio = 1.3m;
+
+            form.Press("btnRestoreDefaults_Click");
+
+            Assert.Equal(1m, calData.TheWFSRatio);
+            Assert.Equal(1m, decimal.Parse((string)machine.Value(ObjectClass.WireDrive, WireDrive.ScaleFactorPusherMotorShaftSpeed), System.Globalization.CultureInfo.InvariantCulture));
+        }
+    }
+}
