@@ -1,16 +1,27 @@
-// Stand-in for the power source's weld output: turning the output control on or off is what the
-// weld controller then reports as its output command.
+// Stand-in for the power source's weld controller: a setting written under its write name is what
+// the controller then reports under its read name (the output, the sense lead settings).
 using System;
+using System.Collections.Generic;
+using WeldController = GARSAREX.ArcLink.Attributes.WeldController;
 
 namespace GARSAREX
 {
     public partial class GARSAREX_Connection
     {
-        public void WriteBooleanAttribute(int objectId, ArcLink.Attributes.WeldController attribute, bool value)
+        private static readonly Dictionary<WeldController, WeldController> weldControllerReadNames = new Dictionary<WeldController, WeldController>
+        {
+            { WeldController.WC_OUTPUT_CONTROL_RW, WeldController.GetOutputCommand },
+            { WeldController.WC_REMOTE_SENSE_LEAD_VOLT_COMP_RW, WeldController.GetEnableRemoteSenseLeads },
+            { WeldController.WC_FORCE_NEG_POLARITY_RW, WeldController.GetForceNegWeldPolarity },
+            { WeldController.WC_AUTO_HW_SENSE_LEAD_SEL_RW, WeldController.GetAutoHWSenseLeadSel },
+        };
+
+        public void WriteBooleanAttribute(int objectId, WeldController attribute, bool value)
         {
             WriteBooleanAttribute(objectId, (Enum)attribute, value);
-            if (attribute == ArcLink.Attributes.WeldController.WC_OUTPUT_CONTROL_RW)
-                WriteBooleanAttribute(objectId, (Enum)ArcLink.Attributes.WeldController.GetOutputCommand, value);
+            WeldController readName;
+            if (weldControllerReadNames.TryGetValue(attribute, out readName))
+                WriteBooleanAttribute(objectId, (Enum)readName, value);
         }
     }
 }

@@ -1,0 +1,35 @@
+using System.Windows.Forms;
+using GARSAREX;
+using GARSAREX.ArcLink;
+using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.CableSettings;
+using Xunit;
+using WeldController = GARSAREX.ArcLink.Attributes.WeldController;
+
+namespace PowerWaveManager.Screens9.Tests
+{
+    /// <summary>The cables screen, as Form1 opens it from its node.</summary>
+    public class CableSettingsTests
+    {
+        [Fact]
+        public void TheSenseLeadSettingsAreReadAndWrittenBack()
+        {
+            SimulatedMachine machine = Machine.Connect();
+            var form = new CableSettingsForm(null).Open();
+            var controller = (CableSettingsClass)form.Field("formController");
+
+            Assert.True(((CheckBox)form.Field("chkEnableRemoteSense")).Checked);
+            Assert.False(((CheckBox)form.Field("chkForceNegPol")).Checked);
+
+            controller.ApplySettings(false, true, true);
+            form.Parent.Dispose();
+
+            Assert.Equal(false, machine.Value(ObjectClass.WeldController, WeldController.WC_REMOTE_SENSE_LEAD_VOLT_COMP_RW));
+            Assert.Equal(true, machine.Value(ObjectClass.WeldController, WeldController.WC_FORCE_NEG_POLARITY_RW));
+            Assert.Equal(true, machine.Value(ObjectClass.WeldController, WeldController.WC_AUTO_HW_SENSE_LEAD_SEL_RW));
+            var reopened = new CableSettingsForm(null).Open();
+            Assert.True(((CheckBox)reopened.Field("chkForceNegPol")).Checked);
+            reopened.Parent.Dispose();
+        }
+    }
+}
