@@ -10,10 +10,10 @@ namespace PowerWaveManager.Screens9.Tests
     {
         public const string Address = "127.0.9.1";
 
-        public static SimulatedMachine Connect()
+        public static SimulatedMachine Connect(string address = Address)
         {
             SimulatedMachine.Reset();
-            var connection = new GARSAREX_TcpConnection(Address);
+            var connection = new GARSAREX_TcpConnection(address);
             connection.Connect();
             GARSAREXHelper.SetConnection(connection);
             return connection.Machine;
