@@ -1,0 +1,34 @@
+using System.Collections.Generic;
+using System.Windows.Forms;
+using GARSAREX;
+using GARSAREX.ArcLink;
+using PowerWaveManager.Accessories;
+using PowerWaveManager.BusinessLogic;
+using Xunit;
+using HFSwitch = GARSAREX.ArcLink.Attributes.HFSwitch;
+
+namespace PowerWaveManager.Screens9.Tests
+{
+    /// <summary>The advanced module screen, as Form1 opens it from its node on a display machine.</summary>
+    public class AdvancedModuleTests
+    {
+        [Fact]
+        public void TheModuleIsFoundAndItsHighFrequencyIsSwitchedOnAndOff()
+        {
+            SimulatedMachine machine = Machine.Connect("127.0.9.3");
+            var form = new AdvancedModuleForm(0, false).Open();
+            var modules = (List<AdvancedModule>)form.Field("advancedList");
+
+            Assert.Single(modules);
+            Assert.Single((List<PowerWaveManagerWeldContModule>)form.Field("wcModuleList"));
+
+            modules[0].SetHFSwitchHiFreqCommandInMachine(true);
+            Assert.Equal(true, machine.Value(ObjectClass.HFSwitch, HFSwitch.HF_Switch_State));
+            Assert.True(modules[0].GetHFSwitchHiFreqCommandFromMachine());
+
+            modules[0].SetHFSwitchHiFreqCommandInMachine(false);
+            form.Parent.Dispose();
+            Assert.Equal(false, machine.Value(ObjectClass.HFSwitch, HFSwitch.HF_Switch_State));
+        }
+    }
+}
