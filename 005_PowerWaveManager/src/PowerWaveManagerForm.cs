@@ -30,6 +30,12 @@ namespace PowerWaveManager
 
         protected DriveDetector driveDetector;
 
+        /// <summary>A screen sits in Form1's right-hand panel, so it is no top-level window; a screen shown on its own sets TopLevel back.</summary>
+        public PowerWaveManagerForm()
+        {
+            TopLevel = false;
+        }
+
         public event EventHandler<string> Error;
         public event EventHandler<ArclinkErrorEventArgs> ArclinkError;
         public event EventHandler<ServerException> ServerException;
