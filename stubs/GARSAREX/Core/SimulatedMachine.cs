@@ -72,7 +72,7 @@ namespace GARSAREX
         /// <summary>
         /// Sections name the machines by address. "Name =" and "Objects =" (object classes, in
         /// order; ids count from 0: object 0 is the machine's main board) describe each; "Class[#n].Group.Attribute = value" sets a
-        /// starting value on the n-th object of that class, "... = value ; low ; high" its limits too.
+        /// starting value (a value "ObjectClass.NAME" is that class's number) on the n-th object of that class, "... = value ; low ; high" its limits too.
         /// </summary>
         public static Dictionary<string, SimulatedMachine> Load(IEnumerable<string> lines)
         {
@@ -132,7 +132,9 @@ namespace GARSAREX
                 throw new FormatException("SimulatedMachines.ini: no object " + parts[0] + " at " + Address);
             string[] fields = value.Split(';').Select(s => s.Trim()).ToArray();
             string attrKey = parts[1] + "." + parts[2];
-            obj.Values[attrKey] = fields[0];
+            // "ObjectClass.NAME" stands for that class's number, which is the stand-in's own.
+            obj.Values[attrKey] = fields[0].StartsWith("ObjectClass.")
+                ? (object)(ushort)(ArcLink.ObjectClass)Enum.Parse(typeof(ArcLink.ObjectClass), fields[0].Substring(12)) : fields[0];
             if (fields.Length >= 3)
                 obj.Limits[attrKey] = Tuple.Create(fields[1], fields[2]);
         }
