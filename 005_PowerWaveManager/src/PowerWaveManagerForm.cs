@@ -30,10 +30,14 @@ namespace PowerWaveManager
 
         protected DriveDetector driveDetector;
 
-        /// <summary>A screen sits in Form1's right-hand panel, so it is no top-level window; a screen shown on its own sets TopLevel back.</summary>
+        /// <summary>
+        /// A screen lives inside Form1's panel, so it is no top-level window unless the caller makes
+        /// it one; its Tag starts as shown, which the screens' closing handlers read as an int.
+        /// </summary>
         public PowerWaveManagerForm()
         {
             TopLevel = false;
+            Tag = (int)displayToolTransitionButtonState.show;
         }
 
         public event EventHandler<string> Error;
