@@ -1,0 +1,55 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using GARSAREX.ArcLink.Attributes;
+using PowerWaveManager.BusinessLogic.BackupClasses;
+using PowerWaveManager.Feedhead;
+using Xunit;
+
+namespace PowerWaveManager.Screens11.Tests
+{
+    /// <summary>The backup and restore screen and the backup file behind it.</summary>
+    public class BackupRestoreTests
+    {
+        private static bool Enabled(Form form, string name) { return form.Controls.Find(name, true)[0].Enabled; }
+
+        [Fact]
+        public void ABackupFileRestoresTheNetworkSettingsItHolds()
+        {
+            var machine = Machine.Connect();
+            machine.Object(Machine.Ethernet).Values["Ethernet.StaticIP"] = 0x7F000B01u;
+            string file = Path.GetTempFileName();
+            new BackupRestoreClass().BackupToFileAsync(file, new MachineOptions()).Wait();
+            machine.Object(Machine.Ethernet).Values["Ethernet.StaticIP"] = 0u;
+
+            using (var form = new BackupRestoreForm(new MachineOptions()))
+            {
+                form.LoadFile(file);
+                Assert.True(Enabled(form, "btnRestore"));
+                Assert.True(Enabled(form, "chkRestoreNetwork"));
+            }
+            var restore = new BackupRestoreClass();
+            restore.ImportBackupData(file, new MachineOptions(), out RestoreOptions options, out BackupFileSections sections);
+            Assert.NotEqual(RestoreProdMonOptions.None, options.ProdMon);
+            restore.RestoreSelectedSettingsAsync(new RestoreOptions { Network = RestoreNetworkOptions.NetworkSettings | RestoreNetworkOptions.TCPIP }, new Progress<int>(), new MachineOptions()).Wait();
+
+            Assert.Equal(0x7F000B01u, machine.Object(Machine.Ethernet).Values["Ethernet.StaticIP"]);
+        }
+
+        [Fact]
+        public void AFileThatIsNoBackupIsRefused()
+        {
+            Machine.Connect();
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "not a backup, just some text that is long enough for a file header of a backup");
+            Exception reported = null;
+            using (var form = new BackupRestoreForm(new MachineOptions()))
+            {
+                form.Exception += (s, e) => reported = e;
+                form.LoadFile(file);
+                Assert.False(Enabled(form, "btnRestore"));
+            }
+            Assert.IsType<ApplicationException>(reported.InnerException);
+        }
+    }
+}
