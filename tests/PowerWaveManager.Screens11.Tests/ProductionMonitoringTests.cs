@@ -1,0 +1,59 @@
+using System.Collections.Generic;
+using System.Linq;
+using GARSAREX;
+using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.ProdMonClasses;
+using Xunit;
+
+namespace PowerWaveManager.Screens11.Tests
+{
+    /// <summary>Production monitoring: its installation (weld history, SaaS and proxy) and its profile limits.</summary>
+    public class ProductionMonitoringTests
+    {
+        [Fact]
+        public void TheWeldHistoryShowsTheWeldsTheMachineRecorded()
+        {
+            Machine.Connect();
+            ProductionMonitoringWeldRecord weld = new ProdMonInstallClass().ReadProdMonHistoryRecV3(Machine.ProdMon, Machine.WaveForm, 0, 0);
+            Assert.Equal(12.5, weld.Duration);
+            Assert.Equal(2, weld.Profile);
+        }
+
+        [Fact]
+        public void TheSaaSAndProxySettingsGoToEachBoard()
+        {
+            var machine = Machine.Connect();
+            var modules = new List<PowerWaveManagerProdMonModule>();
+            new ProductionMonitoringMachine().RealizeObjects(modules);
+
+            new ProdMonInstallClass().UpdateSaasSettings(modules, Machine.ProdMon, Machine.WaveForm, true, true, "127.0.0.53", "127.0.0.1");
+
+            SimulatedObject board = machine.Object(Machine.ProdMon);
+            Assert.Equal(true, board.Values["SaaS.SAAS_USE_PROXY_SERVER_RW"]);
+            Assert.Equal(0x7F000001u, board.Values["SaaS.SAAS_PROXY_ADDRESS_RW"]);
+            Assert.Equal(new byte[] { 127, 0, 0, 53 }, board.ActionLog.Find(a => a.Item1 == "Ethernet.DNSServers").Item2.Take(4));
+        }
+
+        [Fact]
+        public void AProfilesLimitsReadBackAsTheyWereSent()
+        {
+            var machine = Machine.Connect();
+            var sent = new ProductionMonitoringProfileLimits(3);
+            sent.LimitsEnabledA = true;
+            sent.amperageLowText = "100";
+            sent.amperageHighText = "300";
+            sent.startDelayRounded = 0.4m;
+            sent.endDelayRounded = 0.3m;
+            machine.Object(Machine.WaveForm).Values["ProdMon.GetProfileLimits"] = sent.ConvertProfileDataToBytes(0x310, false);
+
+            var read = new ProductionMonitoringProfileLimits(3);
+            read.Read(Machine.WaveForm, 0x310);
+
+            Assert.True(read.LimitsEnabledA);
+            Assert.False(read.LimitsEnabledV);
+            Assert.Equal(100, read.amperageLow);
+            Assert.Equal(300, read.amperageHigh);
+            Assert.Equal(0.7m, read.startDelayRounded + read.endDelayRounded);
+        }
+    }
+}
