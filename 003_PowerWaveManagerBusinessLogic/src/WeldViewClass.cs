@@ -604,9 +604,9 @@ namespace PowerWaveManager.BusinessLogic
                         num2++;
                     }
                     // Old-style traces are recognised by a 10 kHz frequency and exactly 7
-                    // channels.
+                    // channels; only they name their extra channels in the first ten rows.
                     this.IsOldStyleTrace = (traceFrequency == 10000 && array5.Length == 7);
-                    if (this.IsOldStyleTrace || num2 > 10)
+                    if (this.IsOldStyleTrace && num2 > 10)
                     {
                         for (int l = 0; l < 10; l++)
                         {
