@@ -190,7 +190,10 @@ namespace GARSAREX
                 object reply;
                 if (!obj.Values.TryGetValue("Reply." + SimulatedObject.Key(action), out reply))
                     obj.Values.TryGetValue(SimulatedObject.Key(action), out reply);
-                // A reply from the settings file ("Class.Group.Action = 00 01") is hex bytes.
+                // A reply from the settings file ("Class.Group.Action = 00 01") is hex bytes; "!80"
+                // is the machine refusing with that error code.
+                if (reply is string refusal && refusal.StartsWith("!"))
+                    throw new ArcLinkError((ArcLink.ErrorCode)Convert.ToInt32(refusal.Substring(1), 16), string.Format("{0} answers {1}.", SimulatedObject.Key(action), refusal));
                 byte[] answer = reply is string hex
                     ? hex.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray()
                     : reply as byte[] ?? new byte[0];
