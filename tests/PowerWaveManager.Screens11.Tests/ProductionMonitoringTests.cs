@@ -35,16 +35,16 @@ namespace PowerWaveManager.Screens11.Tests
         }
 
         [Fact]
-        public void AProfilesLimitsReadBackAsTheyWereSent()
+        public void AProfilesLimitsReadBackAsTheyWereWritten()
         {
-            var machine = Machine.Connect();
+            Machine.Connect();
             var sent = new ProductionMonitoringProfileLimits(3);
             sent.LimitsEnabledA = true;
             sent.amperageLowText = "100";
             sent.amperageHighText = "300";
             sent.startDelayRounded = 0.4m;
             sent.endDelayRounded = 0.3m;
-            machine.Object(Machine.WaveForm).Values["ProdMon.GetProfileLimits"] = sent.ConvertProfileDataToBytes(0x310, false);
+            sent.Write(Machine.WaveForm, 0x310);
 
             var read = new ProductionMonitoringProfileLimits(3);
             read.Read(Machine.WaveForm, 0x310);

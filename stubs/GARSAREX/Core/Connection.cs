@@ -198,12 +198,16 @@ namespace GARSAREX
                     ? hex.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray()
                     : reply as byte[] ?? new byte[0];
                 OnAction(obj, action, data ?? new byte[0], ref answer);
+                OnProdMonAction(obj, action, data ?? new byte[0], ref answer);
                 return answer;
             }
         }
 
         /// <summary>Where a part gives an action the effect its name says (see the parts' folders).</summary>
         partial void OnAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
+
+        /// <summary>Where the production monitoring actions get their effect (see Screens11).</summary>
+        partial void OnProdMonAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
     }
 
     public class GARSAREX_TcpConnection : GARSAREX_Connection
