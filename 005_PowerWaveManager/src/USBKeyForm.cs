@@ -833,9 +833,9 @@ namespace PowerWaveManager
 
             foreach (DataGridViewRow row in this.dataGridViewAllowedPowerSources.SelectedRows)
             {
-                // Removing a row from the bound grid also removes its binding from
-                // allowedPowerSources, which is what gets saved.
-                this.dataGridViewAllowedPowerSources.Rows.Remove(row);
+                // The binding is removed through the binding source, so it leaves
+                // allowedPowerSources, which is what gets saved, and the grid row goes with it.
+                this.bindingSourceAllowedPS.Remove(row.DataBoundItem);
                 modified = true;
             }
             
