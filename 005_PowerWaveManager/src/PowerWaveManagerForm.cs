@@ -30,12 +30,15 @@ namespace PowerWaveManager
 
         protected DriveDetector driveDetector;
 
-        /// <summary>A screen lives inside Form1's panel, so it is no top-level window unless the caller makes it one.</summary>
+        /// <summary>
+        /// A screen lives inside Form1's panel, so it is no top-level window unless the caller makes
+        /// it one; its Tag starts as shown, which the screens' closing handlers read as an int.
+        /// </summary>
         public PowerWaveManagerForm()
         {
             TopLevel = false;
-            // The screens read Tag as an int state: 0 in use, 2 torn down by Form1.
-            Tag = 0;
+            // The screens read Tag as their state (displayToolTransitionButtonState); they start shown.
+            Tag = (int)displayToolTransitionButtonState.show;
         }
 
         public event EventHandler<string> Error;

@@ -191,17 +191,24 @@ namespace GARSAREX
                 object reply;
                 if (!obj.Values.TryGetValue("Reply." + SimulatedObject.Key(action), out reply))
                     obj.Values.TryGetValue(SimulatedObject.Key(action), out reply);
-                // A reply from the settings file ("Class.Group.Action = 00 01") is hex bytes.
+                // A reply from the settings file ("Class.Group.Action = 00 01") is hex bytes; "!80"
+                // is the machine refusing with that error code.
+                if (reply is string refusal && refusal.StartsWith("!"))
+                    throw new ArcLinkError((ArcLink.ErrorCode)Convert.ToInt32(refusal.Substring(1), 16), string.Format("{0} answers {1}.", SimulatedObject.Key(action), refusal));
                 byte[] answer = reply is string hex
                     ? hex.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray()
                     : reply as byte[] ?? new byte[0];
                 OnAction(obj, action, data ?? new byte[0], ref answer);
+                OnProdMonAction(obj, action, data ?? new byte[0], ref answer);
                 return answer;
             }
         }
 
         /// <summary>Where a part gives an action the effect its name says (see the parts' folders).</summary>
         partial void OnAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
+
+        /// <summary>Where the production monitoring actions get their effect (see Screens11).</summary>
+        partial void OnProdMonAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
     }
 
     public class GARSAREX_TcpConnection : GARSAREX_Connection
