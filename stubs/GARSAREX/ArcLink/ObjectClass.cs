@@ -1,10 +1,15 @@
 // Stand-in for the GARSAREX library: the classes of the objects (modules) in a machine. The names are those the
-// suite calls; the numbers are the stand-in's own.
+// suite calls; the numbers the suite compares (main board 0, weld controller 1, CoolArc
+// module 24, advanced module 29) are given, the others are the stand-in's own.
 namespace GARSAREX.ArcLink
 {
     public enum ObjectClass
     {
-        ABORT_OUTPUT_MODULE = 1,
+        ArcLinkDevice = 0,
+        WeldController = 1,
+        coolarc_module = 24,
+        ac_module_6000 = 29,
+        ABORT_OUTPUT_MODULE = 100,
         ACSwitchModule,
         ANYBUS,
         ARC_ER_STRIKE_IGNITION_GENERATOR,
@@ -16,7 +21,6 @@ namespace GARSAREX.ArcLink
         AnybusCommunicationModulePrimary,
         AnybusCompactCom,
         AppModule,
-        ArcLinkDevice,
         ArcLinkEnetModule,
         ArcObject,
         ArcPendant,
@@ -233,7 +237,6 @@ namespace GARSAREX.ArcLink
         WeldCntrlr,
         WeldControl2,
         WeldControlProgramming2,
-        WeldController,
         WeldDelayObject,
         WeldJobSequencerManager,
         WeldSeqSequencer,
@@ -257,9 +260,7 @@ namespace GARSAREX.ArcLink
         WirePackage,
         WireSpool,
         ac_module,
-        ac_module_6000,
         cloo,
-        coolarc_module,
         ethernet,
         eucassy,
         eucnf,

@@ -60,11 +60,10 @@ namespace GARSAREX
             lock (obj) return obj.Values.TryGetValue(key, out value) ? value : null;
         }
 
+        /// <summary>Stores a written value; one outside the attribute's limits is refused, as the machine does.</summary>
         protected void Set(int objectId, string key, object value)
         {
-            SimulatedObject obj = Obj(objectId);
-            lock (obj) obj.Values[key] = value;
-            machine.AfterWrite(obj, key);
+            Put(Obj(objectId), key, value);
         }
 
         private static T As<T>(object value)

@@ -29,6 +29,7 @@ namespace GARSAREX
         /// <summary>Stores a value, and lets the machine act on it.</summary>
         protected void Put(SimulatedObject obj, string key, object value)
         {
+            CheckLimits(obj, key, value);
             lock (obj) obj.Values[key] = value;
             machine.AfterWrite(obj, key);
         }
@@ -59,13 +60,17 @@ namespace GARSAREX
         }
 
         /// <summary>Refuses a raw value outside the attribute's limits, as the machine answers.</summary>
-        protected static void CheckLimits(SimulatedObject obj, string key, decimal value)
+        protected static void CheckLimits(SimulatedObject obj, string key, object value)
         {
             Tuple<string, string> limit;
             lock (obj) if (!obj.Limits.TryGetValue(key, out limit)) return;
-            if (value > Number(limit.Item2))
+            decimal raw = Number(value);
+            // A byte, short or long of an attribute whose range goes below zero holds a signed value.
+            if (Number(limit.Item1) < 0)
+                raw = unchecked(value is byte b ? (sbyte)b : value is ushort u ? (short)u : value is uint l ? (int)l : raw);
+            if (raw > Number(limit.Item2))
                 throw new ArcLinkError(ErrorCode.AttributeHighLimit, key + ": above the high limit " + limit.Item2 + ".");
-            if (value < Number(limit.Item1))
+            if (raw < Number(limit.Item1))
                 throw new ArcLinkError(ErrorCode.AttributeLowLimit, key + ": below the low limit " + limit.Item1 + ".");
         }
     }

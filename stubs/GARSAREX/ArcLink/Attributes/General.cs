@@ -1,10 +1,14 @@
 // Stand-in for the GARSAREX library: the General attributes of a machine object. The names are those the
-// suite calls; the numbers are the stand-in's own.
+// suite calls; the numbers the suite casts from (such as (General)4) are given, the
+// others are the stand-in's own.
 namespace GARSAREX.ArcLink.Attributes
 {
     public enum General
     {
-        ALARMS,
+        ObjectClass = 4,
+        SiliconSerialNumber = 16,
+        OBJECT_INDICATOR_ON_RW = 25,
+        ALARMS = 100,
         ASSEMBLY_NUM,
         ActionCreateEvent,
         AliasIdentity,
@@ -70,9 +74,7 @@ namespace GARSAREX.ArcLink.Attributes
         NumberOfObjectsMapped,
         NumberOfPairedItems,
         OBJECT_CLASS,
-        OBJECT_INDICATOR_ON_RW,
         ObjClass,
-        ObjectClass,
         ObjectFaultStatus,
         ObjectInstance,
         ObjectInstanceAssign,
@@ -95,7 +97,6 @@ namespace GARSAREX.ArcLink.Attributes
         SerialNumber,
         Serial_Number,
         SetStatusIdentification,
-        SiliconSerialNumber,
         SoftwareRevisionLevel,
         SourceSerialNumber,
         Ssn,
