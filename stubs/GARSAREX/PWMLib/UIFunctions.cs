@@ -29,7 +29,7 @@ namespace GARSAREX.UserInterface
         /// <summary>Names a memory of a feed head of the user interface.</summary>
         public static void WriteMemoryName(GARSAREX_Connection connection, int objectId, int head, int memory, string name)
         {
-            connection.WriteStoredText(objectId, string.Format("UI.MemoryName.{0}.{1}", head, memory), name);
+            connection.WriteKeptMemoryName(objectId, string.Format("UI.Memory.{0}.{1}.0", head, memory), name);
         }
     }
 }
@@ -47,6 +47,23 @@ namespace GARSAREX
         public void WriteStoredText(int objectId, string key, string text)
         {
             Set(objectId, key, text);
+        }
+
+        /// <summary>
+        /// Names a memory the module keeps (see UserInterfaceMemories), in its record where ReadMemory gives
+        /// it back: after the valid byte, the two id lists (a count and the ids each), and the valid and
+        /// user limits bytes, in 32 bytes ending in zero. A memory that is not kept has no name.
+        /// </summary>
+        public void WriteKeptMemoryName(int objectId, string key, string name)
+        {
+            byte[] record = Get(objectId, key) as byte[];
+            if (record == null)
+                return;
+            int at = 2 + record[1];
+            at += 1 + record[at] + 2;
+            byte[] text = new byte[32];
+            System.Text.Encoding.ASCII.GetBytes(name, 0, System.Math.Min(name.Length, 31), text, 0);
+            System.Buffer.BlockCopy(text, 0, record, at, text.Length);
         }
     }
 }
