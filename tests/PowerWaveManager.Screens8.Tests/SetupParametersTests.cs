@@ -35,6 +35,11 @@ namespace PowerWaveManager.Screens8.Tests
             controller.ReadMachineParameters(settings, ui.uiObj, ui.wd1Obj, true, false);
 
             Assert.Equal("12", settings.SetupSecurityAttributes.Single(p => p.valid && p.attrName == "CRATER_DELAY").currentValue);
+
+            // A value above the high limit is refused by the machine and the old one stays.
+            Assert.Throws<ArcLinkError>(() => controller.SetSelectedParameter(craterDelay, controller.GetUIModule(0), "31"));
+            controller.ReadMachineParameters(settings, ui.uiObj, ui.wd1Obj, true, false);
+            Assert.Equal("12", settings.SetupSecurityAttributes.Single(p => p.valid && p.attrName == "CRATER_DELAY").currentValue);
         }
     }
 }
