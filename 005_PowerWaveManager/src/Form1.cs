@@ -653,6 +653,10 @@ namespace PowerWaveManager
         /// </summary>
         private void EndConnection()
         {
+            // The ConnectForm is taken before the tree is rebuilt: rebuilding it can select a node
+            // and so replace the current child.
+            Form? oldForm = null;
+            Interlocked.Exchange(ref oldForm, currentChildForm);
             EnableControls(true);
             RestoreDefaultTreeView();
             treeView1.ExpandAll();
@@ -662,8 +666,6 @@ namespace PowerWaveManager
             // result, the status shows not connected and nothing starts.
             if (!connectFromCmdLine)
             {
-                Form? oldForm = null;
-                Interlocked.Exchange(ref oldForm, currentChildForm);
                 // This cast throws InvalidCastException if the current child is any form other
                 // than ConnectForm.
                 ConnectForm? cf = (ConnectForm?)oldForm;

@@ -78,6 +78,18 @@ namespace PowerWaveManager.Tests
                 Assert.True(form.treeView1.Nodes["nodeNetwork"].Nodes["nodeEthernet"].Nodes.Count > 0);
                 Assert.True(form.treeView1.Nodes["nodeNetwork"].Nodes.ContainsKey("nodeAnyBus"));
                 Assert.NotEqual(System.Drawing.Color.Gray, form.treeView1.Nodes["nodeSysInfo"].ForeColor);
+
+                // A later connection from the connect page replaces the command line's.
+                GARSAREX.GARSAREX_Connection first = GARSAREXHelper.BLConnection;
+                TreeNode nodeConnection = form.treeView1.Nodes["nodeConnection"];
+                form.treeView1.SelectedNode = nodeConnection;
+                typeof(Form1).GetMethod("treeView1_AfterSelect", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(form, new object[] { form.treeView1, new TreeViewEventArgs(nodeConnection) });
+                var connectForm = Field<GARSAREX.ConnectForm>(form, "currentChildForm");
+                connectForm.txtAddress.Text = "127.0.3.1";
+                connectForm.ConnectForm_KeyDown(connectForm, new KeyEventArgs(Keys.Enter));
+                Assert.NotSame(first, GARSAREXHelper.BLConnection);
+                Assert.True(GARSAREXHelper.BLConnection.Connected);
             }
         }
 
