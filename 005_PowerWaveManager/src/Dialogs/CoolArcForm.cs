@@ -9,6 +9,8 @@ namespace PowerWaveManager.Accessories
             : base(Localizer.GetLocalizedUIString("form1_nodeCoolArc"), () =>
             {
                 var cooler = new CoolArcClass();
+                cooler.GetModuleLists();
+                cooler.SetSmartWaterCooler();
                 cooler.InitializeSettings();
                 return cooler;
             })
