@@ -30,5 +30,19 @@ namespace PowerWaveManager.Screens9.Tests
             form.Parent.Dispose();
             Assert.Equal(false, machine.Value(ObjectClass.HFSwitch, HFSwitch.HF_Switch_State));
         }
+
+        [Fact]
+        public void WithoutADisplayTheModuleIsAnAccessoryOfItsGroupAndItsScreenFindsIt()
+        {
+            Machine.Connect("127.0.9.5");
+            var form1 = new Form1Class();
+            form1.ReadListofAccessories();
+            Assert.Equal(1, form1.NumberOfAdvancedModules());
+            Assert.Equal("1", form1.Accessories[0].GRPID);
+
+            var form = new AdvancedModuleForm(form1.Accessories[0].Group, false).Open();
+            Assert.Single((List<AdvancedModule>)form.Field("advancedList"));
+            form.Parent.Dispose();
+        }
     }
 }
