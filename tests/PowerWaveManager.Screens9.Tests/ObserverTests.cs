@@ -36,6 +36,7 @@ namespace PowerWaveManager.Screens9.Tests
             Assert.Equal(1, controller.ObserverModule.WcObj);
             Assert.Equal(250, controller.GetScaledAmps());
             Assert.Equal(24, controller.GetScaledVolts());
+            Assert.NotNull(form.Field("workpoint"));
         }
 
         /// <summary>Group A's value of the weld sequencer attribute, as the observer writes it.</summary>
