@@ -1,12 +1,13 @@
 // Stand-in for the GARSAREX library: the classes of the objects (modules) in a machine. The names are those the
-// suite calls; the numbers the suite compares (main board 0, weld controller 1, CoolArc
-// module 24, advanced module 29) are given, the others are the stand-in's own.
+// suite calls; the numbers the suite compares (main board 0, weld controller 1, wire drive 2,
+// CoolArc module 24, advanced module 29) are given, the others are the stand-in's own.
 namespace GARSAREX.ArcLink
 {
     public enum ObjectClass
     {
         ArcLinkDevice = 0,
         WeldController = 1,
+        WireDrive = 2,
         coolarc_module = 24,
         ac_module_6000 = 29,
         ABORT_OUTPUT_MODULE = 100,
@@ -251,7 +252,6 @@ namespace GARSAREX.ArcLink
         WeldingSequencer,
         WiFi,
         Wifi,
-        WireDrive,
         WireDrive3,
         WireDrive945,
         WireFeedModuleFeedhead2,
