@@ -38,13 +38,19 @@ namespace PowerWaveManager.Screens11.Tests
         public void AProfilesLimitsReadBackAsTheyWereWritten()
         {
             Machine.Connect();
-            var sent = new ProductionMonitoringProfileLimits(3);
+            // The machine has the 200-profile extension: Apply sends the limits as a flash file.
+            var profileLimits = Enumerable.Range(0, 32).Select(p => new ProductionMonitoringProfileLimits(p)).ToList();
+            var sent = profileLimits[3];
             sent.LimitsEnabledA = true;
             sent.amperageLowText = "100";
             sent.amperageHighText = "300";
             sent.startDelayRounded = 0.4m;
             sent.endDelayRounded = 0.3m;
-            sent.Write(Machine.WaveForm, 0x310);
+            var config = new ProdMonConfig();
+            bool modified = true;
+            string message;
+            Assert.True(config.LoadFlashBuffer(Machine.WaveForm, -1, 0x310, Machine.WaveForm, profileLimits, ref modified, out message));
+            Assert.True(config.WriteToFlashAsync(Machine.WaveForm).Result);
 
             var read = new ProductionMonitoringProfileLimits(3);
             read.Read(Machine.WaveForm, 0x310);

@@ -1,9 +1,12 @@
 // Stand-in for a production monitoring board's profile limits, as the GARSAREX library reaches
 // them through the ProdMon actions: SetProfileLimits keeps a profile's limits (the profile number,
 // a reserved byte, then its data) and answers that each limit was taken (six zero status bytes);
-// GetProfileLimits gives that profile's data back.
+// GetProfileLimits gives that profile's data back. A profile limits flash file sent to the board
+// (its section id, version, then each profile's data in profile order) is taken in as its limits
+// the first time a ProdMon action follows it.
 using System;
 using System.Linq;
+using GARSAREX.ArcLink;
 
 namespace GARSAREX
 {
@@ -14,6 +17,7 @@ namespace GARSAREX
             if (!(action is ArcLink.Actions.ProdMon) || data.Length < 2)
                 return;
             string key = "ProfileLimits#" + data[0];
+            TakeInProfileLimitsFile(obj, action.ToString().EndsWith("OldRevision") ? 30 : 34);
             switch ((ArcLink.Actions.ProdMon)action)
             {
                 case ArcLink.Actions.ProdMon.SetProfileLimits:
@@ -27,6 +31,22 @@ namespace GARSAREX
                     if (obj.Values.TryGetValue(key, out stored))
                         reply = (byte[])stored;
                     break;
+            }
+        }
+
+        private void TakeInProfileLimitsFile(SimulatedObject obj, int profileSize)
+        {
+            for (int instance = 0; instance < 2; instance++)
+            {
+                byte[] file;
+                string seen = "ProfileLimitsFile#" + instance;
+                if (!Memory(obj.Id).TryGetValue(FlashFileAddress(FirmwareFileType.ProfileLimits, instance), out file)
+                    || file.Length < 12 || (obj.Values.ContainsKey(seen) && obj.Values[seen] == file)
+                    || Functions.conv_endian(BitConverter.ToUInt32(file, 0)) != 0x55AA3746)
+                    continue;
+                obj.Values[seen] = file;
+                for (int profile = 0; 8 + (profile + 1) * profileSize <= file.Length - 4; profile++)
+                    obj.Values["ProfileLimits#" + profile] = file.Skip(8 + profile * profileSize).Take(profileSize).ToArray();
             }
         }
     }
