@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.IO;
 using GARSAREX;
 using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
+using PowerWaveManager.BusinessLogic.WeldScoreClasses;
 using PowerWaveManager.WeldScore;
 using Xunit;
 
@@ -17,6 +19,24 @@ namespace PowerWaveManager.Screens11.Tests
             var module = Assert.Single(new WeldScoreTrainFormClass().GetProdMonModuleList());
             Assert.Equal(Machine.ProdMon, module.enObj);
             Assert.Equal(Machine.WaveForm, module.pmObj);
+        }
+
+        [Fact]
+        public void TrainingTakesTheWeldTheMachineRecordedThenWaitsForTheNext()
+        {
+            Machine.Connect();
+            PowerWaveManager.Localizer.InitializeCultureResources();
+            var controller = new WeldScoreTrainFormClass();
+            controller.GetProdMonModuleList();
+            // As the training timer does: fetch the new weld, read its records, then ask again.
+            byte[] reply = GARSAREXHelper.BLConnection.Action(Machine.WaveForm, GARSAREX.ArcLink.Actions.ProdMon.GetNewWeld, 1, 0);
+            ProductionMonitoringTrainingWeld weld = controller.ReadNewWeld(Machine.WaveForm, Machine.WaveForm, reply[6] + 1, 50, 1, false, 32);
+
+            Assert.Equal(3, weld.weldProfileNumber);
+            Assert.Equal(300, weld.amperage[49]);
+            Assert.Equal(25, weld.voltage[0]);
+            var waiting = Assert.Throws<ArcLinkError>(() => GARSAREXHelper.BLConnection.Action(Machine.WaveForm, GARSAREX.ArcLink.Actions.ProdMon.GetNewWeld, 1, 0));
+            Assert.Equal(0x80, (int)waiting.error);
         }
 
         [Fact]

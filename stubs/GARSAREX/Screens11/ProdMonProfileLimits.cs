@@ -3,7 +3,9 @@
 // a reserved byte, then its data) and answers that each limit was taken (six zero status bytes);
 // GetProfileLimits gives that profile's data back. A profile limits flash file sent to the board
 // (its section id, version, then each profile's data in profile order) is taken in as its limits
-// the first time a ProdMon action follows it.
+// the first time a ProdMon action follows it. GetNewWeld hands over the weld the board recorded
+// (its reply from the settings file, with "ProdMon.NewWeldSample" repeated for each record written
+// where CompleteWeldProfileDataPtr points), once: the board then waits for the next weld (!80).
 using System;
 using System.Linq;
 using GARSAREX.ArcLink;
@@ -24,6 +26,17 @@ namespace GARSAREX
                 case ArcLink.Actions.ProdMon.SetProfileLimitsOldRevision:
                     obj.Values[key] = data.Skip(2).ToArray();
                     reply = new byte[6];
+                    break;
+                case ArcLink.Actions.ProdMon.GetNewWeld:
+                    object sample;
+                    if (data[0] == 1 && reply.Length >= 8 && obj.Values.TryGetValue("ProdMon.NewWeldSample", out sample))
+                    {
+                        byte[] one = Convert.ToString(sample).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray();
+                        int records = (int)Functions.conv_endian(BitConverter.ToUInt32(reply, 0));
+                        WriteMemory(obj.Id, ReadLongAttribute(obj.Id, ArcLink.Attributes.ProductionMonitoring.CompleteWeldProfileDataPtr),
+                            Enumerable.Repeat(one, records).SelectMany(b => b).ToArray());
+                        obj.Values["ProdMon.GetNewWeld"] = "!80";
+                    }
                     break;
                 case ArcLink.Actions.ProdMon.GetProfileLimits:
                 case ArcLink.Actions.ProdMon.GetProfileLimitsOldRevision:
