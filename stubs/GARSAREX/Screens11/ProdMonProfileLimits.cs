@@ -1,9 +1,9 @@
 // Stand-in for a production monitoring board's profile limits, as the GARSAREX library reaches
 // them through the ProdMon actions: SetProfileLimits keeps a profile's limits (the profile number,
 // a reserved byte, then its data) and answers that each limit was taken (six zero status bytes);
-// GetProfileLimits gives that profile's data back. A profile limits flash file sent to the board
-// (its section id, version, then each profile's data in profile order) is taken in as its limits
-// the first time a ProdMon action follows it. GetNewWeld hands over the weld the board recorded
+// GetProfileLimits gives that profile's data back (zeros for a profile never set). A profile limits
+// flash file sent to the board (its section id, version, then each profile's data in profile
+// order) is taken in as its limits the first time a ProdMon action follows it. GetNewWeld hands over the weld the board recorded
 // (its reply from the settings file, with "ProdMon.NewWeldSample" repeated for each record written
 // where CompleteWeldProfileDataPtr points), once: the board then waits for the next weld (!80).
 using System;
@@ -19,7 +19,8 @@ namespace GARSAREX
             if (!(action is ArcLink.Actions.ProdMon) || data.Length < 2)
                 return;
             string key = "ProfileLimits#" + data[0];
-            TakeInProfileLimitsFile(obj, action.ToString().EndsWith("OldRevision") ? 30 : 34);
+            int profileSize = action.ToString().EndsWith("OldRevision") ? 30 : 34;
+            TakeInProfileLimitsFile(obj, profileSize);
             switch ((ArcLink.Actions.ProdMon)action)
             {
                 case ArcLink.Actions.ProdMon.SetProfileLimits:
@@ -41,8 +42,7 @@ namespace GARSAREX
                 case ArcLink.Actions.ProdMon.GetProfileLimits:
                 case ArcLink.Actions.ProdMon.GetProfileLimitsOldRevision:
                     object stored;
-                    if (obj.Values.TryGetValue(key, out stored))
-                        reply = (byte[])stored;
+                    reply = obj.Values.TryGetValue(key, out stored) ? (byte[])stored : new byte[profileSize];
                     break;
             }
         }
