@@ -1,9 +1,14 @@
 // Stand-in for a production monitoring board's profile limits, as the GARSAREX library reaches
 // them through the ProdMon actions: SetProfileLimits keeps a profile's limits (the profile number,
 // a reserved byte, then its data) and answers that each limit was taken (six zero status bytes);
-// GetProfileLimits gives that profile's data back.
+// GetProfileLimits gives that profile's data back (zeros for a profile never set). A profile limits
+// flash file sent to the board (its section id, version, then each profile's data in profile
+// order) is taken in as its limits the first time a ProdMon action follows it. GetNewWeld hands over the weld the board recorded
+// (its reply from the settings file, with "ProdMon.NewWeldSample" repeated for each record written
+// where CompleteWeldProfileDataPtr points), once: the board then waits for the next weld (!80).
 using System;
 using System.Linq;
+using GARSAREX.ArcLink;
 
 namespace GARSAREX
 {
@@ -14,6 +19,8 @@ namespace GARSAREX
             if (!(action is ArcLink.Actions.ProdMon) || data.Length < 2)
                 return;
             string key = "ProfileLimits#" + data[0];
+            int profileSize = action.ToString().EndsWith("OldRevision") ? 30 : 34;
+            TakeInProfileLimitsFile(obj, profileSize);
             switch ((ArcLink.Actions.ProdMon)action)
             {
                 case ArcLink.Actions.ProdMon.SetProfileLimits:
@@ -21,12 +28,38 @@ namespace GARSAREX
                     obj.Values[key] = data.Skip(2).ToArray();
                     reply = new byte[6];
                     break;
+                case ArcLink.Actions.ProdMon.GetNewWeld:
+                    object sample;
+                    if (data[0] == 1 && reply.Length >= 8 && obj.Values.TryGetValue("ProdMon.NewWeldSample", out sample))
+                    {
+                        byte[] one = Convert.ToString(sample).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray();
+                        int records = (int)Functions.conv_endian(BitConverter.ToUInt32(reply, 0));
+                        WriteMemory(obj.Id, ReadLongAttribute(obj.Id, ArcLink.Attributes.ProductionMonitoring.CompleteWeldProfileDataPtr),
+                            Enumerable.Repeat(one, records).SelectMany(b => b).ToArray());
+                        obj.Values["ProdMon.GetNewWeld"] = "!80";
+                    }
+                    break;
                 case ArcLink.Actions.ProdMon.GetProfileLimits:
                 case ArcLink.Actions.ProdMon.GetProfileLimitsOldRevision:
                     object stored;
-                    if (obj.Values.TryGetValue(key, out stored))
-                        reply = (byte[])stored;
+                    reply = obj.Values.TryGetValue(key, out stored) ? (byte[])stored : new byte[profileSize];
                     break;
+            }
+        }
+
+        private void TakeInProfileLimitsFile(SimulatedObject obj, int profileSize)
+        {
+            for (int instance = 0; instance < 2; instance++)
+            {
+                byte[] file;
+                string seen = "ProfileLimitsFile#" + instance;
+                if (!Memory(obj.Id).TryGetValue(FlashFileAddress(FirmwareFileType.ProfileLimits, instance), out file)
+                    || file.Length < 12 || (obj.Values.ContainsKey(seen) && obj.Values[seen] == file)
+                    || Functions.conv_endian(BitConverter.ToUInt32(file, 0)) != 0x55AA3746)
+                    continue;
+                obj.Values[seen] = file;
+                for (int profile = 0; 8 + (profile + 1) * profileSize <= file.Length - 4; profile++)
+                    obj.Values["ProfileLimits#" + profile] = file.Skip(8 + profile * profileSize).Take(profileSize).ToArray();
             }
         }
     }
