@@ -56,7 +56,12 @@ public class WaitAnimation : Control
 
     public bool Animate {
         get { return timer.Enabled; }
-        set { timer.Enabled = value; Visible = value || !DesignMode && Visible; Invalidate(); }
+        set {
+            timer.Enabled = value;
+            if (value)
+                Visible = true;
+            Invalidate();
+        }
     }
 
     protected override void OnPaint(PaintEventArgs e) {
