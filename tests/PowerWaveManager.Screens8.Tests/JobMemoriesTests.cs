@@ -1,7 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Resources;
+using System.Threading;
+using System.Windows.Forms;
+using GARSAREX.ArcLink;
 using GARSAREX.UserInterface;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.BackupClasses;
@@ -88,6 +93,41 @@ namespace PowerWaveManager.Screens8.Tests
             Assert.ThrowsAny<Exception>(() => jobs.ReadJobsFromDiskFile(text));
             jobs.SetSelectedJobMemory(0);
             Assert.Equal("Job 1", jobs.SelectedMemory.name);
+        }
+        /// <summary>
+        /// "Select Weld" as the job screen opens it: the Pulse category offers only its wire size
+        /// and gas, OK finds its mode, and the job takes it.
+        /// </summary>
+        [Fact]
+        public void AWeldSearchedByCategoryReachesTheJob()
+        {
+            Machine.Connect();
+            var jobs = new JobMemoriesClass(0, 0, null);
+            jobs.Initialize();
+            jobs.ReadJobsFromDiskFile(DefaultJobFile());
+            jobs.SetSelectedJobMemory(0);
+            using (var search = new WeldModeSearchForm(1, new MemoryParameterManager(jobs.SelectedMemory, false), jobs.CurrentJobProcessType, "Pulse", true))
+            {
+                T Control<T>(string name) => (T)typeof(WeldModeSearchForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(search);
+                search.Show();
+                for (int i = 0; i < 500 && !Control<Button>("buttonOK").Enabled; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                Assert.Equal("Pulse", Control<ComboBox>("comboCategoryType").Text);
+                Assert.Single(Control<ComboBox>("comboWireDiameter").Items);
+                Assert.Equal((int)WireSize.WIRE_SIZE_0_040_IN, Control<ComboBox>("comboWireDiameter").SelectedValue);
+                Assert.Equal("CO2", Assert.Single(Control<ComboBox>("comboGasType").Items.Cast<KeyValuePair<int, string>>()).Value);
+
+                // The job remembers no gas, so none is chosen yet: the user picks it.
+                Control<ComboBox>("comboGasType").SelectedIndex = 0;
+                Control<Button>("buttonOK").PerformClick();
+                Assert.Equal(7, search.MatchingWeldMode);
+                jobs.UpdateMemoryStateProcessParams(search.MatchingWeldMode, 0, search.SelectedWireType, search.SelectedWireSize, search.SelectedCategoryType, search.SelectedProcessType, search.SelectedGasMix, search.UsesLegacyGasType, search.SelectedLegacyGasType);
+            }
+            Assert.Equal(7, jobs.SelectedMemory.parameters.Single(p => p.paramID == (byte)HMIMemoryParameters.WeldMode).value);
+            Assert.Equal("Pulse", jobs.GetCategoryType(0));
         }
     }
 }

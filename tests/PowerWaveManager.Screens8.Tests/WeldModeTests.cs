@@ -26,7 +26,7 @@ namespace PowerWaveManager.Screens8.Tests
 
             var modes = list.GetWeldProcedureData(WeldModeController(connection), true).ToList();
 
-            Assert.Equal(new[] { "5", "10", "20", "30" }, modes.Select(m => m.ModeNumber));
+            Assert.Equal(new[] { "5", "6", "7", "10", "20", "30" }, modes.Select(m => m.ModeNumber));
             Assert.Equal(new[] { "5", "20" }, modes.Where(m => m.IsFavorite).Select(m => m.ModeNumber));
             Assert.Equal("GMAW", modes[0].ProcessType);
             Assert.Single(modes[0].WorkpointLimits);
