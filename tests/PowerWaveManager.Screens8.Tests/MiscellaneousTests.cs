@@ -97,5 +97,23 @@ namespace PowerWaveManager.Screens8.Tests
             Assert.True(MiscellaneousClass.NTPHostnameIsInvalidOrUnspecified(null));
             Assert.False(MiscellaneousClass.NTPHostnameIsInvalidOrUnspecified("abc"));
         }
+        /// <summary>
+        /// The checks that keep the custom weld set tab (a user preset file on the main board,
+        /// with a custom set among the weld set selections) and that allow the ECO test (a weld
+        /// mode whose table answers process 4 and gas 42).
+        /// </summary>
+        [Fact]
+        public void CustomWeldSetsAndTheEcoTestModeAreFoundOnTheMachine()
+        {
+            var (_, misc, module) = Open();
+
+            Assert.True(GARSAREXHelper.MachineHasUserWeldSetCapability());
+            var weldSets = misc.GetWeldSetProperties(module.wcObj);
+            Assert.Equal(3, weldSets.Options.Count(o => MiscellaneousClass.IsValid1ByteEnumeratedTypeSelection(o.EnumValue, weldSets.LoLimit, weldSets.HiLimit)));
+            misc.WeldContObj = module.wcObj;
+            misc.SetECOTestMode();
+            Assert.Equal(200, misc.EcoMode);
+            Assert.False(ReadWeldController.IsModeEcoTestMode(1, 5));
+        }
     }
 }
