@@ -709,8 +709,8 @@ namespace PowerWaveManager.BusinessLogic
                 if (SelectedMemory.parameters.Exists(x => x.paramID == (byte)HMIMemoryParameters.GasType))
                 {
                     DeleteMemoryParameter(memNumber, HMIMemoryParameters.GasType);
+                    gasMix = null;
                 }
-                gasMix = null;
             }
 
             if (!string.IsNullOrEmpty(categoryType))

@@ -127,6 +127,7 @@ namespace PowerWaveManager.Screens8.Tests
                 jobs.UpdateMemoryStateProcessParams(search.MatchingWeldMode, 0, search.SelectedWireType, search.SelectedWireSize, search.SelectedCategoryType, search.SelectedProcessType, search.SelectedGasMix, search.UsesLegacyGasType, search.SelectedLegacyGasType);
             }
             Assert.Equal(7, jobs.SelectedMemory.parameters.Single(p => p.paramID == (byte)HMIMemoryParameters.WeldMode).value);
+            Assert.Contains(jobs.SelectedMemory.parameters, p => p.paramID == (byte)HMIMemoryParameters.GasType);
             Assert.Equal("Pulse", jobs.GetCategoryType(0));
         }
     }

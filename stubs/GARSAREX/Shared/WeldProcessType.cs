@@ -6,7 +6,6 @@ namespace GARSAREX.ArcLink
     {
         NONE = 0,
         GMAW,
-        MIG = 1,
         Mig = 1,
         GMAWPulse = 1,
         SMAW,
@@ -64,5 +63,6 @@ namespace GARSAREX.ArcLink
         TRANSARC,
         TRANSARC_PULSED,
         TRANSARC_STICK,
+        MIG,
     }
 }
