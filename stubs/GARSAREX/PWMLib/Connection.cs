@@ -122,11 +122,16 @@ namespace GARSAREX
                 object reply;
                 obj.Values.TryGetValue("Reply." + key, out reply);
                 // A reply from the settings file ("Class.Reply.#n = 00 01") is hex bytes.
-                return reply is string hex
+                byte[] answer = reply is string hex
                     ? hex.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray()
                     : reply as byte[] ?? new byte[0];
+                OnNumberedAction(obj, Convert.ToInt32(action, CultureInfo.InvariantCulture), data ?? new byte[0], ref answer);
+                return answer;
             }
         }
+
+        /// <summary>Where a numbered action gets the effect the code's use of it says (see Screens10).</summary>
+        partial void OnNumberedAction(SimulatedObject obj, int action, byte[] data, ref byte[] reply);
 
         public void WriteByteAttribute(int objectId, object alid, byte value) { Store(objectId, alid, value); }
         public void WriteLongAttribute(int objectId, object alid, uint value) { Store(objectId, alid, value); }
