@@ -137,6 +137,7 @@ namespace PowerWaveManager.Screens10.Tests
             Assert.True(resetRequired);
             MQTTSettings reread = controller.ReadMQTTSettings();
             Assert.True(reread.EnableMQTT);
+            Assert.Equal("127.0.10.9", reread.Hostname);
             Assert.Equal("30", reread.TelemetryPeriod);
             Assert.Equal(1, reread.TopicNameSelection);
         }
