@@ -157,6 +157,19 @@ namespace PowerWaveManager.Screens10.Tests
         }
 
         [Fact]
+        public void TheWeldersAssignedJobsAreUploadedToAJobFile()
+        {
+            var anyBus = new AnyBusClass { AnybusArcLinkAddress = GARSAREXHelper.BLConnection.SearchForObject(ObjectClass.ANYBUS) };
+            string file = System.IO.Path.GetTempFileName();
+            Assert.Null(anyBus.UploadFromWelder(file, false, "Robot cell"));
+            byte[] bytes = System.IO.File.ReadAllBytes(file);
+            System.IO.File.Delete(file);
+            Assert.Equal(192 + 2 + 166, bytes.Length);
+            Assert.Equal(1, System.BitConverter.ToUInt16(bytes, 192));
+            Assert.Equal("Sim job 1", Encoding.UTF8.GetString(bytes, 194 + 130, 9));
+        }
+
+        [Fact]
         public void TheAnybusModuleReadsItsStatus()
         {
             int anybus = GARSAREXHelper.BLConnection.SearchForObject(ObjectClass.ANYBUS);
