@@ -137,6 +137,7 @@ namespace PowerWaveManager.Screens10.Tests
             Assert.True(resetRequired);
             MQTTSettings reread = controller.ReadMQTTSettings();
             Assert.True(reread.EnableMQTT);
+            Assert.Equal("127.0.10.9", reread.Hostname);
             Assert.Equal("30", reread.TelemetryPeriod);
             Assert.Equal(1, reread.TopicNameSelection);
         }
@@ -153,6 +154,19 @@ namespace PowerWaveManager.Screens10.Tests
             First(ObjectClass.Ethernet).Values.Remove("Wifi.GetDevice");
             form1Controller.SetHasWifi();
             Assert.False(form1Controller.HasWifiDevice);
+        }
+
+        [Fact]
+        public void TheWeldersAssignedJobsAreUploadedToAJobFile()
+        {
+            var anyBus = new AnyBusClass { AnybusArcLinkAddress = GARSAREXHelper.BLConnection.SearchForObject(ObjectClass.ANYBUS) };
+            string file = System.IO.Path.GetTempFileName();
+            Assert.Null(anyBus.UploadFromWelder(file, false, "Robot cell"));
+            byte[] bytes = System.IO.File.ReadAllBytes(file);
+            System.IO.File.Delete(file);
+            Assert.Equal(192 + 2 + 166, bytes.Length);
+            Assert.Equal(1, System.BitConverter.ToUInt16(bytes, 192));
+            Assert.Equal("Sim job 1", Encoding.UTF8.GetString(bytes, 194 + 130, 9));
         }
 
         [Fact]
