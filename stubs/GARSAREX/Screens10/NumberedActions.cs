@@ -18,15 +18,6 @@ namespace GARSAREX
     {
         private const int JobSize = 166, JobWithLimitsSize = 171;
 
-        /// <summary>
-        /// An action given by its number, as the suite casts it to int: also one whose number is 0,
-        /// which would otherwise be taken for the first action of an enum overload.
-        /// </summary>
-        public byte[] Action(int objectId, int action, params byte[] data)
-        {
-            return Action(objectId, (object)action, data);
-        }
-
         partial void OnNumberedAction(SimulatedObject obj, int action, byte[] data, ref byte[] reply)
         {
             if (action == (int)MQTTAttribute.ProdMon_WriteCredentials && data.Length >= 198)

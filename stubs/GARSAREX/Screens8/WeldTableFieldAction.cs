@@ -2,7 +2,8 @@
 // asks the weld controller for one field of a weld mode's table (request: mode, field id, count,
 // each two bytes big-endian) and answers the field's value big-endian, as SimulatedMachines.ini
 // gives it ("WeldModeField.M<mode>_<id> = value"). Other numbers, and fields the file doesn't
-// give, run as before.
+// give, run as before. An action given by its number stays numbered this way, also one whose number
+// is 0, which would otherwise be taken for the first action of an enum overload.
 using System;
 
 namespace GARSAREX
