@@ -189,6 +189,7 @@ namespace PowerWaveManager.Observer {
                 }
             }
             else {
+                buttonPauseResume.Enabled = true;
                 buttonPauseResume.Text = Localizer.GetLocalizedUIString("obs_btnPause");
                 buttonPauseResume.ImageKey = "pause";
             }
