@@ -8,7 +8,7 @@ using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.ObserverClasses;
 using PowerWaveManager.Observer;
 using Xunit;
-using WeldSequencer = GARSAREX.ArcLink.Attributes.WeldSequencer;
+using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
 namespace PowerWaveManager.Screens9.Tests
 {
@@ -39,18 +39,18 @@ namespace PowerWaveManager.Screens9.Tests
             Assert.NotNull(form.Field("workpoint"));
         }
 
-        /// <summary>Group A's value of the weld sequencer attribute, as the observer writes it.</summary>
-        private bool GroupA(WeldSequencer attribute)
-        {
-            return PowerWaveManager.BusinessLogic.GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadBooleanAttribute(controller.ObserverModule.WsObj, (int)attribute);
-        }
-
         [Fact]
-        public void OutputOnTriggersTheGroup()
+        public void OutputOnStartsAWeldOnGroupA()
         {
             form.Press("btnOutputOn_Click");
 
-            Assert.True(GroupA(WeldSequencer.WS_GROUPA_TRIGGER_RW));
+            Assert.True(ReadWeldSequencer.GetGroupTrigger(controller.ObserverModule.WsObj, 0));
+            Assert.Equal(1, controller.ReadActiveGroupAndSchedule());
+            Assert.True(ReadWeldController.GetArcStatus(controller.ObserverModule.WcObj) > 0);
+
+            form.Press("btnOutputOn_Click");
+
+            Assert.Equal(0, ReadWeldController.GetArcStatus(controller.ObserverModule.WcObj));
         }
 
         [Fact]
@@ -60,7 +60,8 @@ namespace PowerWaveManager.Screens9.Tests
 
             form.Press("btnMakeActive_Click");
 
-            Assert.True(GroupA(WeldSequencer.WS_GROUPA_SCHEDULE_SELECT_RW));
+            controller.ReadActiveGroupAndSchedule();
+            Assert.True(controller.WeldScheduleSelect[0]);
         }
 
         [Fact]
@@ -71,6 +72,19 @@ namespace PowerWaveManager.Screens9.Tests
 
             form.Press("buttonPauseResume_Click");
             Assert.False((bool)form.Field("isDisplayPaused"));
+        }
+
+        [Fact]
+        public void PauseIsOfferedAgainOnceTheMachineWelds()
+        {
+            var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            foreach (bool stopped in new[] { true, false })
+            {
+                form.GetType().GetField("isDevicePaused", flags).SetValue(form, stopped);
+                form.GetType().GetMethod("ConfigurePauseDisplayButton", flags).Invoke(form, null);
+            }
+
+            Assert.True(((Control)form.Field("buttonPauseResume")).Enabled);
         }
 
         [Fact]
