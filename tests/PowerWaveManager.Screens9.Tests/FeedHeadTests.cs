@@ -102,4 +102,20 @@ namespace PowerWaveManager.Screens9.Tests
             Assert.Equal(1m, decimal.Parse((string)machine.Value(ObjectClass.WireDrive, WireDrive.ScaleFactorPusherMotorShaftSpeed), System.Globalization.CultureInfo.InvariantCulture));
         }
     }
+
+    /// <summary>A feed head run by a user interface, as Form1 lists it to build the feed head's nodes.</summary>
+    public class FeedHeadWithUserInterfaceTests
+    {
+        [Fact]
+        public void TheUserInterfaceNamesTheFeedHeadOfItsGroup()
+        {
+            Machine.Connect("127.0.9.6");
+
+            UIFeedheadInfoClass ui = Assert.Single(new Form1Class().ReadListofUserInterfaces());
+
+            Assert.Equal(1, ui.Group);
+            Assert.Equal(1, ui.FeedHeadIdentifier1);
+            Assert.False(ui.IsDual);
+        }
+    }
 }
