@@ -3,8 +3,8 @@
 // untriggering it ends it, as REMOTE_OUTPUT does (CommandCenter/SimulatedMachine.Sequence.cs: the
 // objects take their "Arcing." or "Idle." values); the object then reports the sequencer welding
 // and group A active. It reports group A's trigger and schedule select under the numbers (512,
-// 516) and the names (Group1Trigger, Group1Schedule) that the suite reads them by. The other
-// groups' write numbers are other attributes in the stand-in.
+// 516) and the names (GRP1_TRIG, Group1Trigger, Group1Schedule) that the suite uses for them.
+// The other groups' write numbers are other attributes in the stand-in.
 using GARSAREX.ArcLink;
 using WeldSequencer = GARSAREX.ArcLink.Attributes.WeldSequencer;
 
@@ -16,9 +16,10 @@ namespace GARSAREX
         {
             ObjectClass cls = Obj(objectId).Class;
             bool sequencer = cls == ObjectClass.WeldSequencer || (ushort)cls == 0;
-            if (sequencer && alid == (int)WeldSequencer.WS_GROUPA_TRIGGER_RW)
+            if (sequencer && (alid == (int)WeldSequencer.WS_GROUPA_TRIGGER_RW || alid == (int)WeldSequencer.GRP1_TRIG))
             {
                 WriteBooleanAttribute(objectId, WeldSequencer.WS_GROUPA_TRIGGER_RW, value);
+                WriteBooleanAttribute(objectId, WeldSequencer.GRP1_TRIG, value);
                 WriteBooleanAttribute(objectId, (object)512, value);
                 WriteBooleanAttribute(objectId, WeldSequencer.Group1Trigger, value);
                 WriteByteAttribute(objectId, WeldSequencer.GetWeldSequencerState, (byte)(value ? WeldSeqState.Weld : WeldSeqState.Idle));
