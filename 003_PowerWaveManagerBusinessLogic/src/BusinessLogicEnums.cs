@@ -50,11 +50,12 @@ namespace PowerWaveManager.BusinessLogic
         AnalogIO = 1,
         UIMemory = 2,
         ExternalController = 3,
-        // Names the PowerWaveManager screens use.
-        Front = Workpoint,
+        // Names the PowerWaveManager screens use: the configuration screen's workpoint choice is
+        // Discrete and its external choice Front, as it reads the workpoint flag back.
+        Front = ExternalController,
         Analog = AnalogIO,
         Memory = UIMemory,
-        Discrete = ExternalController,
+        Discrete = Workpoint,
     }
 
     /// <summary>
