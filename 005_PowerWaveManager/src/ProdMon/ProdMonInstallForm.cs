@@ -2157,7 +2157,7 @@ namespace PowerWaveManager.ProdMon
             //
             // btnApply
             //
-            this.btnApply.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+            this.btnApply.Anchor = AnchorStyles.Top | AnchorStyles.Left;
             this.btnApply.AutoSize = true;
             this.btnApply.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.tableLayoutPanel_tabInstallation.SetColumnSpan(this.btnApply, 2);
