@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GARSAREX;
 using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.BusinessLogic.ProdMonClasses;
 using Xunit;
 
@@ -32,6 +33,20 @@ namespace PowerWaveManager.Screens11.Tests
             Assert.Equal(true, board.Values["SaaS.SAAS_USE_PROXY_SERVER_RW"]);
             Assert.Equal(0x7F000001u, board.Values["SaaS.SAAS_PROXY_ADDRESS_RW"]);
             Assert.Equal(new byte[] { 127, 0, 0, 53 }, board.ActionLog.Find(a => a.Item1 == "Ethernet.DNSServers").Item2.Take(4));
+        }
+
+        [Fact]
+        public void TheWorkpointChoiceOfConfigurationIsReadBackAsWorkpoint()
+        {
+            Machine.Connect();
+            var module = new PowerWaveManagerProdMonModule { PmObj = Machine.WaveForm, EnObj = Machine.ProdMon };
+            bool restartRequired = false;
+            // Configuration sends its workpoint choice as Discrete and its external choice as Front.
+            var config = new ProdMonConfig();
+            config.ApplyProfileSettings(module, module, new PMProfileLimitSettings { ProfileSource = ProfileSelectionSource.Discrete }, false, ref restartRequired);
+            Assert.True(GARSAREXHelper.BLConnection.ReadBooleanAttribute(Machine.WaveForm, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)1062));
+            config.ApplyProfileSettings(module, module, new PMProfileLimitSettings { ProfileSource = ProfileSelectionSource.Front }, false, ref restartRequired);
+            Assert.False(GARSAREXHelper.BLConnection.ReadBooleanAttribute(Machine.WaveForm, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)1062));
         }
 
         [Fact]
