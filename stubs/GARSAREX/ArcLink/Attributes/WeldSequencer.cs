@@ -1,5 +1,7 @@
 // Stand-in for the GARSAREX library: the WeldSequencer attributes of a machine object. The names are those the
-// suite calls; the numbers are the stand-in's own.
+// suite calls; the numbers are the stand-in's own, but for the groups' triggers and schedule selects: the suite
+// counts those from group A's numbers (512 + group, 516 + group), and GRP1_TRIG, Group1Trigger and Group1Schedule
+// are group A's under other names.
 namespace GARSAREX.ArcLink.Attributes
 {
     public enum WeldSequencer
@@ -9,7 +11,6 @@ namespace GARSAREX.ArcLink.Attributes
         BusErrors,
         Errors,
         GAS_ENABLE,
-        GRP1_TRIG,
         GetSetFgenVersion,
         GetSystemHibernationTimeout,
         GetSystemHibernationTimerEnable,
@@ -19,8 +20,6 @@ namespace GARSAREX.ArcLink.Attributes
         GetWeldSequencerPreviousState,
         GetWeldSequencerState,
         GetWelsSequencerExitCondition,
-        Group1Schedule,
-        Group1Trigger,
         MessagesLost,
         MessagesReceived,
         MessagesSent,
@@ -38,8 +37,6 @@ namespace GARSAREX.ArcLink.Attributes
         WELD_STATE,
         WELD_STATE_NAMES_INDEX,
         WELD_TIMER,
-        WS_GROUPA_SCHEDULE_SELECT_RW,
-        WS_GROUPA_TRIGGER_RW,
         WS_HIBERNATE_DELAY_RW,
         WS_HIBERNATE_ENABLE_MASK_RW,
         WS_SLEEP_MODE_RW,
@@ -53,5 +50,16 @@ namespace GARSAREX.ArcLink.Attributes
         ExitID,
         LastWSState,
         WSState,
+        WS_GROUPA_TRIGGER_RW = 512,
+        WS_GROUPB_TRIGGER_RW,
+        WS_GROUPC_TRIGGER_RW,
+        WS_GROUPD_TRIGGER_RW,
+        WS_GROUPA_SCHEDULE_SELECT_RW,
+        WS_GROUPB_SCHEDULE_SELECT_RW,
+        WS_GROUPC_SCHEDULE_SELECT_RW,
+        WS_GROUPD_SCHEDULE_SELECT_RW,
+        GRP1_TRIG = WS_GROUPA_TRIGGER_RW,
+        Group1Trigger = WS_GROUPA_TRIGGER_RW,
+        Group1Schedule = WS_GROUPA_SCHEDULE_SELECT_RW,
     }
 }
