@@ -2296,11 +2296,11 @@ namespace CommandCenter
             foreach (SubArcMachine mach in masters)
             {
                 wdaq.StartWeldDaq(mach.cnx, mach.objEN, false);
-                Process.Start(execFolder + @"\PowerWaveManager.exe", "-ip " + mach.IPAddress + " -weldview \"" + logFolder + @"\" + mach.IPAddress + DateTime.Now.ToString("_yyyy-MM-dd_HH.mm.ss") + ".wvw\" " + mach.objEN.ToString());
+                Process.Start(Path.Combine(execFolder, "PowerWaveManager.exe"), "-ip " + mach.IPAddress + " -weldview \"" + logFolder + @"\" + mach.IPAddress + DateTime.Now.ToString("_yyyy-MM-dd_HH.mm.ss") + ".wvw\" " + mach.objEN.ToString());
                 foreach (int enObject in mach.slaveEnObjects)
                 {
                     // Slave files are named by the slave's position in slaveEnObjects.
-                    Process.Start(execFolder + @"\PowerWaveManager.exe", "-ip " + mach.IPAddress + " -weldview \"" + logFolder + "\\" + mach.IPAddress + "_slave_" + mach.slaveEnObjects.IndexOf(enObject).ToString() + DateTime.Now.ToString("_yyyy-MM-dd_HH.mm.ss") + ".wvw\" " + enObject.ToString());
+                    Process.Start(Path.Combine(execFolder, "PowerWaveManager.exe"), "-ip " + mach.IPAddress + " -weldview \"" + logFolder + "\\" + mach.IPAddress + "_slave_" + mach.slaveEnObjects.IndexOf(enObject).ToString() + DateTime.Now.ToString("_yyyy-MM-dd_HH.mm.ss") + ".wvw\" " + enObject.ToString());
                 }
             }
             using (FileStream fs = new FileStream(logFolder + "\\debug_out_" + DateTime.Now.ToString("yyyy-MM-dd_HH.mm.ss") + ".txt", FileMode.OpenOrCreate))
