@@ -195,6 +195,7 @@ namespace PowerWaveManager.BusinessLogic
                     {
                         modeData.Attributes.Add(names[modeData.CurrentAttribute++], Localizer.GetLocalizedEnumString(weldMode.wireSizeUnits) + weldMode.inchOffset);
                     }
+                    modeData.WireSize = modeData.Attributes[names[modeData.CurrentAttribute - 1]];
 
                     var wpLimits1 = this.GetWorkpointLimits(obj, (ushort)weldMode.modeNumber);
                     modeData.WorkpointLimits = wpLimits1;

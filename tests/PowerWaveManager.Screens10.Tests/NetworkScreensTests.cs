@@ -170,6 +170,16 @@ namespace PowerWaveManager.Screens10.Tests
         }
 
         [Fact]
+        public void TheJobListsWeldModeColumnsComeFromTheControllersModes()
+        {
+            var modes = new WeldModeListClass();
+            WeldModeData mode = modes.GetWeldProcedureData(1).First(m => m.ModeNumber == "5");
+            Assert.True(modes.SupportsCategories && modes.SupportsExtended);
+            Assert.Equal(Localizer.GetLocalizedEnumString(WireSize.WIRE_SIZE_0_035_IN), mode.WireSize);
+            Assert.Equal("MIX_35", mode.GasType);
+        }
+
+        [Fact]
         public void TheAnybusModuleReadsItsStatus()
         {
             int anybus = GARSAREXHelper.BLConnection.SearchForObject(ObjectClass.ANYBUS);

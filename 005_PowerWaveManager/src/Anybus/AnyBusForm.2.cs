@@ -403,6 +403,7 @@ namespace PowerWaveManager.Anybus
 					{
 						if( ch_JobWeldMode_procWaveform != null && ch_JobWeldMode_procWaveform.Index > -1 )
 						{
+							lv_Jobs_List.Columns.Remove( ch_JobWeldMode_procWaveform );
 							ch_JobWeldMode_procWaveform.Dispose();
 						}
 					}
@@ -411,6 +412,7 @@ namespace PowerWaveManager.Anybus
 					{
 						if( ch_JobWeldMode_procName != null && ch_JobWeldMode_procName.Index > -1 )
 						{
+							lv_Jobs_List.Columns.Remove( ch_JobWeldMode_procName );
 							ch_JobWeldMode_procName.Dispose();
 						}
 					}

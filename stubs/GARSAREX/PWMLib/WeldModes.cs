@@ -24,6 +24,7 @@ namespace GARSAREX
                 processType = (byte)Parse(f[0], WeldProcessType.NONE),
                 wireType = Parse(f[1], default(WireType)),
                 wireSize = Parse(f[2], WireSize.None),
+                wireSizeUnits = Parse(f[2], WireSize.None),
                 gasType = Parse(f[3], default(GasType)),
                 modeDescriptor = f[4].Length > 0 ? uint.Parse(f[4], CultureInfo.InvariantCulture) : 0,
                 workpointLowLim = 0,

@@ -13,7 +13,7 @@ namespace GARSAREX.ArcLink
         public string processDescr = string.Empty;
         public string wireTypeDescr = string.Empty;
         public string gasDescr = string.Empty;
-        public Units wireSizeUnits = Units.Inches;
+        public WireSize wireSizeUnits = WireSize.None;
         public string inchOffset = string.Empty;
         public bool variablePolarity;
         public byte processAndSpecialModeType;
