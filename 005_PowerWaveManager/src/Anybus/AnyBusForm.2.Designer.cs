@@ -42,7 +42,7 @@ namespace PowerWaveManager.Anybus
 			// ud_SetJob
 			//
 			ud_SetJob.Anchor = AnchorStyles.Right;
-			ud_SetJob.AutoSize = true;
+			ud_SetJob.AutoSize = false;
 			ud_SetJob.Font = new System.Drawing.Font("Tahoma", 8.25F, FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)0);
 			ud_SetJob.Location = new System.Drawing.Point(4, 5);
 			ud_SetJob.Margin = new Padding(4, 4, 4, 4);
@@ -135,7 +135,7 @@ namespace PowerWaveManager.Anybus
 			// ud_SJTF
 			//
 			ud_SJTF.Anchor = AnchorStyles.Right;
-			ud_SJTF.AutoSize = true;
+			ud_SJTF.AutoSize = false;
 			ud_SJTF.Font = new System.Drawing.Font("Tahoma", 8.25F, FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)0);
 			ud_SJTF.Location = new System.Drawing.Point(4, 5);
 			ud_SJTF.Margin = new Padding(4, 4, 4, 4);

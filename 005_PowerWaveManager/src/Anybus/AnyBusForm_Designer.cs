@@ -898,7 +898,7 @@
                 // ud_GetJob
                 // 
                 ud_GetJob.Anchor = AnchorStyles.Right;
-                ud_GetJob.AutoSize = true;
+                ud_GetJob.AutoSize = false;
                 ud_GetJob.Font = new Font("Tahoma", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
                 ud_GetJob.Location = new Point(4, 5);
                 ud_GetJob.Margin = new Padding(4, 4, 4, 4);
