@@ -680,7 +680,7 @@ namespace PowerWaveManager
             this.tableLayoutPanelSave.Controls.Add(this.textBoxSaveDirectory, 0, 0);
             this.tableLayoutPanelSave.Controls.Add(this.labelPrefRequired, 0, 1);
             this.tableLayoutPanelSave.Controls.Add(this.buttonSaveFolder, 1, 0);
-            this.tableLayoutPanelSave.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelSave.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelSave.Location = new System.Drawing.Point(3, 16);
             this.tableLayoutPanelSave.Name = "tableLayoutPanelSave";
             this.tableLayoutPanelSave.RowCount = 2;

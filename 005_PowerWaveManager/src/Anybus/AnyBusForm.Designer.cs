@@ -877,7 +877,7 @@ namespace PowerWaveManager.Anybus
             // ud_Group_Number
             // 
             this.ud_Group_Number.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.ud_Group_Number.AutoSize = true;
+            this.ud_Group_Number.AutoSize = false;
             this.ud_Group_Number.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.ud_Group_Number.Location = new System.Drawing.Point(77, 5);
             this.ud_Group_Number.Margin = new System.Windows.Forms.Padding(4);

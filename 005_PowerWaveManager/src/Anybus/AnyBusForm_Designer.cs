@@ -136,7 +136,7 @@
                 // ud_Group_Job_Number
                 // 
                 ud_Group_Job_Number.Anchor = AnchorStyles.Left;
-                ud_Group_Job_Number.AutoSize = true;
+                ud_Group_Job_Number.AutoSize = false;
                 ud_Group_Job_Number.Font = new Font("Tahoma", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);
                 ud_Group_Job_Number.Location = new Point(61, 6);
                 ud_Group_Job_Number.Margin = new Padding(4, 4, 4, 4);
