@@ -220,7 +220,7 @@ namespace PowerWaveManager.WeldView
             this.tableLayoutPanelDisplayFields.Controls.Add(this.cbExtraChannel1, 0, 1);
             this.tableLayoutPanelDisplayFields.Controls.Add(this.lblExtraChannel2, 0, 2);
             this.tableLayoutPanelDisplayFields.Controls.Add(this.cbExtraChannel2, 0, 3);
-            this.tableLayoutPanelDisplayFields.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelDisplayFields.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelDisplayFields.Location = new System.Drawing.Point(3, 16);
             this.tableLayoutPanelDisplayFields.Name = "tableLayoutPanelDisplayFields";
             this.tableLayoutPanelDisplayFields.RowCount = 5;
@@ -307,7 +307,7 @@ namespace PowerWaveManager.WeldView
             this.tableLayoutPanelBreakpoint.Controls.Add(this.rbBeginOnState, 0, 1);
             this.tableLayoutPanelBreakpoint.Controls.Add(this.udBeginState, 0, 2);
             this.tableLayoutPanelBreakpoint.Controls.Add(this.lblBeginState, 1, 2);
-            this.tableLayoutPanelBreakpoint.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelBreakpoint.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelBreakpoint.Location = new System.Drawing.Point(3, 16);
             this.tableLayoutPanelBreakpoint.Name = "tableLayoutPanelBreakpoint";
             this.tableLayoutPanelBreakpoint.RowCount = 3;
@@ -349,7 +349,7 @@ namespace PowerWaveManager.WeldView
             // udBeginState
             // 
             this.udBeginState.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.udBeginState.AutoSize = true;
+            this.udBeginState.AutoSize = false;
             this.udBeginState.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.udBeginState.Location = new System.Drawing.Point(3, 49);
             this.udBeginState.Maximum = new decimal(new int[] {
@@ -394,7 +394,7 @@ namespace PowerWaveManager.WeldView
             this.tableLayoutPanelResolution.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
             this.tableLayoutPanelResolution.Controls.Add(this.rbRecordState, 0, 0);
             this.tableLayoutPanelResolution.Controls.Add(this.rbRecordAll, 0, 1);
-            this.tableLayoutPanelResolution.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelResolution.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelResolution.Location = new System.Drawing.Point(3, 16);
             this.tableLayoutPanelResolution.Name = "tableLayoutPanelResolution";
             this.tableLayoutPanelResolution.RowCount = 3;
@@ -453,7 +453,7 @@ namespace PowerWaveManager.WeldView
             this.tableLayoutPanelCaptureMode.Controls.Add(this.lblBufferRecs, 1, 2);
             this.tableLayoutPanelCaptureMode.Controls.Add(this.rbBufferStop, 0, 1);
             this.tableLayoutPanelCaptureMode.Controls.Add(this.udBufferRecs, 0, 2);
-            this.tableLayoutPanelCaptureMode.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelCaptureMode.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelCaptureMode.Location = new System.Drawing.Point(3, 16);
             this.tableLayoutPanelCaptureMode.Name = "tableLayoutPanelCaptureMode";
             this.tableLayoutPanelCaptureMode.RowCount = 3;
@@ -510,7 +510,7 @@ namespace PowerWaveManager.WeldView
             // udBufferRecs
             // 
             this.udBufferRecs.Anchor = System.Windows.Forms.AnchorStyles.Left;
-            this.udBufferRecs.AutoSize = true;
+            this.udBufferRecs.AutoSize = false;
             this.udBufferRecs.Location = new System.Drawing.Point(3, 49);
             this.udBufferRecs.Maximum = new decimal(new int[] {
             65535,
