@@ -460,16 +460,10 @@ namespace PowerWaveManager
             return false;
         }
 
-        /// <summary>Sends the user weld set sector to the weld sequencer's flash.</summary>
-        private async Task DownloadUserWeldSet()
+        /// <summary>Sends the user weld set sector (or its erasure) to the machine: ApplyTrainingSettings does it.</summary>
+        private Task DownloadUserWeldSet()
         {
-            int wsObj = this.GetCurrentWeldSequencerObject();
-            await Task.Run(() =>
-            {
-                var buffer = new GARSAREX_Connection.FlashFileSendBuffer(GARSAREXHelper.BLConnection, wsObj);
-                this.weldSetUserSector.BufferWrites(buffer);
-                buffer.SaveAttributesAndSendFiles(true);
-            });
+            return this.ApplyTrainingSettings();
         }
 
         public string GetWeldSetFileNameandPath(UserWeldSetSector userWeldSet)

@@ -2010,7 +2010,7 @@ namespace PowerWaveManager
             this.tableLayoutPanel_gbWeldSetFile.Controls.Add(this.txtWeldSetName, 2, 0);
             this.tableLayoutPanel_gbWeldSetFile.Controls.Add(this.lbl_WeldSetChecksum, 1, 1);
             this.tableLayoutPanel_gbWeldSetFile.Controls.Add(this.txtWeldSetChecksum, 2, 1);
-            this.tableLayoutPanel_gbWeldSetFile.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel_gbWeldSetFile.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanel_gbWeldSetFile.Location = new System.Drawing.Point(7, 21);
             this.tableLayoutPanel_gbWeldSetFile.Margin = new System.Windows.Forms.Padding(0);
             this.tableLayoutPanel_gbWeldSetFile.Name = "tableLayoutPanel_gbWeldSetFile";

@@ -1,7 +1,10 @@
 // Stand-in for the GARSAREX library's memory and flash file access on a module: the simulated
 // module keeps a memory of its own (written regions, the rest reads as zero) and the flash files
 // that SimulatedMachines.ini declares ("Class.File.<FirmwareFileType> = name, name, ..."), each
-// instance at an address of the stand-in's own.
+// instance at an address of the stand-in's own, the first one starting with the bytes
+// "Class.Flash.<FirmwareFileType> = hex bytes" gives. An object that runs on another object's
+// board ("Class.Module.Board = id") uses that board's memory and files. A file written to an
+// instance other than the first is taken by the module on its restart (copied to the first).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -36,17 +39,48 @@ namespace GARSAREX
             return 0x01000000u + ((uint)type << 20) + ((uint)instance << 16);
         }
 
+        /// <summary>The object whose memory and flash files the object uses.</summary>
+        private int Board(int objectId)
+        {
+            object board = Get(objectId, "Module.Board");
+            return board == null ? objectId : Convert.ToInt32(board);
+        }
+
         private SortedDictionary<uint, byte[]> Memory(int objectId)
         {
-            SimulatedObject obj = Obj(objectId);
+            SimulatedObject obj = Obj(Board(objectId));
             lock (obj)
             {
                 object memory;
                 if (!obj.Values.TryGetValue("Memory", out memory))
-                    obj.Values["Memory"] = memory = new SortedDictionary<uint, byte[]>();
+                {
+                    var regions = new SortedDictionary<uint, byte[]>();
+                    foreach (var start in obj.Values.Where(v => v.Key.StartsWith("Flash.")).ToList())
+                        regions[FlashFileAddress((FirmwareFileType)Enum.Parse(typeof(FirmwareFileType), start.Key.Substring(6)), 0)] =
+                            Convert.ToString(start.Value).Split(' ').Where(h => h.Length > 0).Select(h => Convert.ToByte(h, 16)).ToArray();
+                    obj.Values["Memory"] = memory = regions;
+                }
                 return (SortedDictionary<uint, byte[]>)memory;
             }
         }
+
+        /// <summary>The module's restart: it takes the flash files written to other instances since.</summary>
+        public void RestartModule(int objectId)
+        {
+            int board = Board(objectId);
+            object pending = Get(board, "Flash.Pending");
+            Set(board, "Flash.Pending", null);
+            foreach (uint address in (pending as List<uint>) ?? new List<uint>())
+            {
+                byte[] file = ReadMemory(board, address, FlashFileSize);
+                uint first = address & ~0xF0000u;
+                WriteMemory(board, first, file);
+                OnFlashFileTaken(board, (FirmwareFileType)((first - 0x01000000u) >> 20), file);
+            }
+        }
+
+        /// <summary>What else the module does when it takes a flash file on its restart.</summary>
+        partial void OnFlashFileTaken(int board, FirmwareFileType type, byte[] file);
 
         public byte[] ReadMemory(int objectId, uint address, uint count)
         {
@@ -98,7 +132,7 @@ namespace GARSAREX
         /// <summary>The instances of the flash file that the module holds.</summary>
         public List<FirmwareFlashFileRecord> GetFirmwareFileInstances(int objectId, FirmwareFileType type)
         {
-            object names = Get(objectId, "File." + type);
+            object names = Get(Board(objectId), "File." + type);
             var result = new List<FirmwareFlashFileRecord>();
             if (names == null)
                 return result;
@@ -124,7 +158,16 @@ namespace GARSAREX
                 data.CopyTo(copy);
                 WriteMemory(objectId, address, copy.ToArray());
             }
+            if (instance > 0)
+                lock (Obj(Board(objectId)))
+                {
+                    var pending = (Get(Board(objectId), "Flash.Pending") as List<uint>) ?? new List<uint>();
+                    pending.Add(address);
+                    Set(Board(objectId), "Flash.Pending", pending);
+                }
             OnSendFileProgress?.Invoke(100);
+            if (restart)
+                RestartModule(objectId);
         }
 
         /// <summary>Flash files gathered for one module and written to it in one go.</summary>

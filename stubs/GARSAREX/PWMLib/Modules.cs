@@ -22,10 +22,12 @@ namespace GARSAREX
             return As<bool>(Get(objectId, "Module.Bootstrapped"));
         }
 
-        /// <summary>Restarts the module into its boot code.</summary>
+        /// <summary>Restarts the module into its boot code; with recover it restarts again into its program.</summary>
         public bool ModuleBootstrap(ref int objectId, bool wait, bool recover, string message, int timeout, bool reconnect)
         {
-            Set(objectId, "Module.Bootstrapped", true);
+            Set(objectId, "Module.Bootstrapped", !recover);
+            if (recover)
+                RestartModule(objectId);
             return true;
         }
 
