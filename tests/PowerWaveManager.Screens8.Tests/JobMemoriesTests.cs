@@ -47,6 +47,7 @@ namespace PowerWaveManager.Screens8.Tests
             jobs.ReadJobsFromDiskFile(DefaultJobFile());
             jobs.SetSelectedJobMemory(0);
             WireFeedSpeed(jobs.SelectedMemory).value = 410;
+            jobs.UpdateMemoryStateProcessParams(5, 0, WireType.FE, WireSize.WIRE_SIZE_0_035_IN, "Standard", WeldProcessType.GMAW, 1);
             jobs.WriteMemories().Wait();
 
             var reread = new JobMemoriesClass(0, 0, null);
@@ -55,6 +56,7 @@ namespace PowerWaveManager.Screens8.Tests
             reread.SetSelectedJobMemory(0);
             Assert.Equal("Job 1", reread.SelectedMemory.name);
             Assert.Equal(410, WireFeedSpeed(reread.SelectedMemory).value);
+            Assert.Equal("Standard", reread.GetCategoryType(0));
         }
 
         [Fact]

@@ -7,8 +7,9 @@ namespace GARSAREX.ArcLink
         JobMemory,
         ActiveJobMemory,
         EMemory,
-        DatabaseMemory,
-        DatabaseMemory1,
+        // The jobs are kept in the database file: its memories count from 1, as the jobs' do.
+        DatabaseMemory = JobMemory,
+        DatabaseMemory1 = 4,
         ProcessProperties,
         ProfileLimits,
         WeldScore,

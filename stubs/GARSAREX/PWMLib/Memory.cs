@@ -132,7 +132,9 @@ namespace GARSAREX
         /// <summary>The instances of the flash file that the module holds.</summary>
         public List<FirmwareFlashFileRecord> GetFirmwareFileInstances(int objectId, FirmwareFileType type)
         {
-            object names = Get(Board(objectId), "File." + type);
+            // A file type has one number under several names: the file is declared under any of them.
+            object names = Enum.GetNames(typeof(FirmwareFileType)).Where(n => Enum.Parse(typeof(FirmwareFileType), n).Equals(type))
+                .Select(n => Get(Board(objectId), "File." + n)).FirstOrDefault(v => v != null);
             var result = new List<FirmwareFlashFileRecord>();
             if (names == null)
                 return result;
