@@ -60,12 +60,13 @@ namespace GARSAREX.UserInterface
         Trigger,
         RemoteAccessory,
         AlgorithmID,
+        ProcessControlMode = 57,
+        // The process selectors, as MemoryParameterManager numbers them (63 to 67).
+        ProcessType = 63,
         ProcessCategory,
-        ProcessCategories,
-        ProcessControlMode,
-        GasType,
+        ProcessCategories = ProcessCategory,
         WireType,
         WireSize,
-        ProcessType = 63,
+        GasType,
     }
 }
