@@ -53,6 +53,8 @@ namespace PowerWaveManager
                 limitIdList = reader.ReadBytes(reader.ReadByte()).ToList();
                 ReadFromStream(reader, procedure);
                 valid = slotValid;
+                // The record carries no editing flag: a memory the module holds may be edited.
+                parameters.ForEach(p => p.allowEdit = true);
             }
         }
 

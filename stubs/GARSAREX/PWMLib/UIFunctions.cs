@@ -29,7 +29,7 @@ namespace GARSAREX.UserInterface
         /// <summary>Names a memory of a feed head of the user interface.</summary>
         public static void WriteMemoryName(GARSAREX_Connection connection, int objectId, int head, int memory, string name)
         {
-            connection.WriteKeptMemoryName(objectId, string.Format("UI.Memory.{0}.{1}.0", head, memory), name);
+            connection.WriteKeptMemoryName(objectId, string.Format("UI.Memory_{0}_{1}_0", head, memory), name);
         }
     }
 }

@@ -4,10 +4,12 @@
 // parameter for a weld mode (id, units, decimals, flags, operating status, seven big-endian
 // values: value, automatic, off, absolute low and high, user low and high, then a 32-byte name).
 // A parameter's absolute limits come from "UserInterface.Parameter.P<id> = low;high" in
-// SimulatedMachines.ini, else 0 to 100.
+// SimulatedMachines.ini, else 0 to 100; a memory the module starts with is given there as
+// "UserInterface.UI.Memory_<feed head>_<number>_<procedure flag> = hex bytes of its record".
 using System;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 using GARSAREX.UserInterface;
 
@@ -32,7 +34,8 @@ namespace GARSAREX
                 case ArcLink.Actions.UserInterface.ReadMemory:
                     object stored;
                     if (data.Length >= 3 && obj.Values.TryGetValue(MemoryKey(data), out stored))
-                        reply = (byte[])stored;
+                        reply = (byte[])(obj.Values[MemoryKey(data)] = stored as byte[]
+                            ?? Convert.ToString(stored).Split(' ').Where(h => h.Length > 0).Select(h => Convert.ToByte(h, 16)).ToArray());
                     break;
                 case ArcLink.Actions.UserInterface.ReadMemoryParameter:
                     if (data.Length >= 2)
@@ -43,7 +46,7 @@ namespace GARSAREX
 
         private static string MemoryKey(byte[] data)
         {
-            return string.Format("UI.Memory.{0}.{1}.{2}", data[0], data[1], data[2]);
+            return string.Format("UI.Memory_{0}_{1}_{2}", data[0], data[1], data[2]);
         }
 
         private static byte[] ParameterRecord(SimulatedObject obj, byte id)
