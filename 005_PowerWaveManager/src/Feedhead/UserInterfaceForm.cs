@@ -483,8 +483,10 @@ namespace PowerWaveManager.Feedhead
                     {                        
                         treeViewMemories.Nodes.Add(node);
                     }
-                    // The previous selection is restored by position, not by memory number.
-                    this.treeViewMemories.SelectedNode=treeViewMemories.Nodes[parentSelectedIndex];
+                    // The previous selection is restored by position, not by memory number, when
+                    // the module still has that many memories (it may have none).
+                    if (parentSelectedIndex < treeViewMemories.Nodes.Count)
+                        this.treeViewMemories.SelectedNode=treeViewMemories.Nodes[parentSelectedIndex];
 
                 }
                 if (treeViewMemories.Nodes.Count<=0)
