@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using GARSAREX;
 using GARSAREX.ArcLink;
@@ -114,6 +115,47 @@ namespace PowerWaveManager.Screens8.Tests
             misc.SetECOTestMode();
             Assert.Equal(200, misc.EcoMode);
             Assert.False(ReadWeldController.IsModeEcoTestMode(1, 5));
+        }
+
+        /// <summary>Archive, Remove and Restore of the custom weld set tab, each read back from the machine.</summary>
+        [Fact]
+        public void TheCustomWeldSetArchivedRemovedAndRestoredReadsBack()
+        {
+            var (connection, misc, module) = Open();
+            UserWeldSetSector installed = misc.ReadWeldSetSector().Result;
+            Assert.True(misc.ValidateWeldSetChecksum(installed, module.wsObj));
+            Assert.False(misc.IsWeldSetEmpty(installed));
+            string archive = Path.Combine(Path.GetTempPath(), "screens8-" + Guid.NewGuid().ToString("N") + ".weldsetv11");
+            using (var file = File.OpenWrite(archive))
+                installed.WriteSectionData(new BinaryWriter(file));
+
+            var erased = new UserWeldSetSector();
+            erased.EraseSectionData();
+            Send(connection, module, erased);
+            Assert.True(misc.IsWeldSetEmpty(misc.ReadWeldSetSector().Result));
+            Assert.Equal(0u, misc.GetWeldSetUserChecksum(module.wcObj));
+
+            var restored = new UserWeldSetSector();
+            Assert.True(misc.ReadandVerifyFile(archive, ref restored, module.wsObj));
+            Send(connection, module, restored);
+            UserWeldSetSector reread = misc.ReadWeldSetSector().Result;
+            Assert.Equal("Shop set", reread.Name);
+            Assert.True(misc.ValidateWeldSetChecksum(reread, module.wsObj));
+            Assert.Equal(3, misc.GetWeldSetProperties(module.wcObj).Options.Count);
+        }
+
+        /// <summary>Sends a weld set as MiscellaneousForm.ApplyTrainingSettings does: to the flash room the main board gives, through the sequencer, which then restarts.</summary>
+        private static void Send(GARSAREX_Connection connection, PowerWaveManagerWeldContModule module, UserWeldSetSector sector)
+        {
+            uint address = 0, size = 0;
+            connection.GetFirmwareAddress(0, FirmwareFileType.WUSR, ref address, ref size);
+            sector.WeldSetUserAddress = address;
+            sector.WeldSetUserSize = size;
+            var buffer = new GARSAREX_Connection.FlashFileSendBuffer(connection, module.wsObj);
+            sector.BufferWrites(buffer);
+            buffer.SaveAttributesAndSendFiles(false);
+            int wsObj = module.wsObj;
+            connection.ModuleBootstrap(ref wsObj, false, true, null, 15000, true);
         }
     }
 }
