@@ -194,9 +194,7 @@ namespace GARSAREX
                 // is the machine refusing with that error code.
                 if (reply is string refusal && refusal.StartsWith("!"))
                     throw new ArcLinkError((ArcLink.ErrorCode)Convert.ToInt32(refusal.Substring(1), 16), string.Format("{0} answers {1}.", SimulatedObject.Key(action), refusal));
-                byte[] answer = reply is string hex
-                    ? hex.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray()
-                    : reply as byte[] ?? new byte[0];
+                byte[] answer = SimulatedObject.Bytes(reply);
                 OnAction(obj, action, data ?? new byte[0], ref answer);
                 OnProdMonAction(obj, action, data ?? new byte[0], ref answer);
                 return answer;

@@ -21,6 +21,14 @@ namespace GARSAREX
 
         public static string Key(Enum attribute) { return attribute.GetType().Name + "." + attribute; }
         public static string Key(int attribute) { return "#" + attribute; }
+
+        /// <summary>Bytes as stored, or as the settings file gives them in hex ("00 01"); none for anything else.</summary>
+        public static byte[] Bytes(object value)
+        {
+            return value is string hex
+                ? hex.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray()
+                : value as byte[] ?? new byte[0];
+        }
     }
 
     public partial class SimulatedMachine

@@ -122,9 +122,7 @@ namespace GARSAREX
                 object reply;
                 obj.Values.TryGetValue("Reply." + key, out reply);
                 // A reply from the settings file ("Class.Reply.#n = 00 01") is hex bytes.
-                byte[] answer = reply is string hex
-                    ? hex.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray()
-                    : reply as byte[] ?? new byte[0];
+                byte[] answer = SimulatedObject.Bytes(reply);
                 OnNumberedAction(obj, Convert.ToInt32(action, CultureInfo.InvariantCulture), data ?? new byte[0], ref answer);
                 return answer;
             }

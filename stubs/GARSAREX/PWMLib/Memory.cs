@@ -57,7 +57,7 @@ namespace GARSAREX
                     var regions = new SortedDictionary<uint, byte[]>();
                     foreach (var start in obj.Values.Where(v => v.Key.StartsWith("Flash.")).ToList())
                         regions[FlashFileAddress((FirmwareFileType)Enum.Parse(typeof(FirmwareFileType), start.Key.Substring(6)), 0)] =
-                            Convert.ToString(start.Value).Split(' ').Where(h => h.Length > 0).Select(h => Convert.ToByte(h, 16)).ToArray();
+                            SimulatedObject.Bytes(start.Value);
                     obj.Values["Memory"] = memory = regions;
                 }
                 return (SortedDictionary<uint, byte[]>)memory;
@@ -160,12 +160,13 @@ namespace GARSAREX
                 data.CopyTo(copy);
                 WriteMemory(objectId, address, copy.ToArray());
             }
+            int board = Board(objectId);
             if (instance > 0)
-                lock (Obj(Board(objectId)))
+                lock (Obj(board))
                 {
-                    var pending = (Get(Board(objectId), "Flash.Pending") as List<uint>) ?? new List<uint>();
+                    var pending = (Get(board, "Flash.Pending") as List<uint>) ?? new List<uint>();
                     pending.Add(address);
-                    Set(Board(objectId), "Flash.Pending", pending);
+                    Set(board, "Flash.Pending", pending);
                 }
             OnSendFileProgress?.Invoke(100);
             if (restart)

@@ -9,7 +9,6 @@
 using System;
 using System.Globalization;
 using System.IO;
-using System.Linq;
 using System.Text;
 using GARSAREX.UserInterface;
 
@@ -34,8 +33,7 @@ namespace GARSAREX
                 case ArcLink.Actions.UserInterface.ReadMemory:
                     object stored;
                     if (data.Length >= 3 && obj.Values.TryGetValue(MemoryKey(data), out stored))
-                        reply = (byte[])(obj.Values[MemoryKey(data)] = stored as byte[]
-                            ?? Convert.ToString(stored).Split(' ').Where(h => h.Length > 0).Select(h => Convert.ToByte(h, 16)).ToArray());
+                        reply = SimulatedObject.Bytes(stored);
                     break;
                 case ArcLink.Actions.UserInterface.ReadMemoryParameter:
                     if (data.Length >= 2)

@@ -70,7 +70,7 @@ namespace GARSAREX
             object value;
             if (!obj.Values.TryGetValue("Job." + job, out value))
                 return null;
-            return value as byte[] ?? ((string)value).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray();
+            return SimulatedObject.Bytes(value);
         }
     }
 }

@@ -32,7 +32,7 @@ namespace GARSAREX
                     object sample;
                     if (data[0] == 1 && reply.Length >= 8 && obj.Values.TryGetValue("ProdMon.NewWeldSample", out sample))
                     {
-                        byte[] one = Convert.ToString(sample).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(b => Convert.ToByte(b, 16)).ToArray();
+                        byte[] one = SimulatedObject.Bytes(sample);
                         int records = (int)Functions.conv_endian(BitConverter.ToUInt32(reply, 0));
                         WriteMemory(obj.Id, ReadLongAttribute(obj.Id, ArcLink.Attributes.ProductionMonitoring.CompleteWeldProfileDataPtr),
                             Enumerable.Repeat(one, records).SelectMany(b => b).ToArray());
