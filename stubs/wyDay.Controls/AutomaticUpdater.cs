@@ -57,6 +57,10 @@ namespace wyDay.Controls
         public event BeforeHandler BeforeChecking;
         public event SuccessHandler UpToDate;
         public event EventHandler Cancelled;
+        // Raised by a check that finds an update, and once it is downloaded; with no update
+        // server no check finds one, so these are never raised here.
+        public event EventHandler UpdateAvailable;
+        public event EventHandler ReadyToBeInstalled;
 
         public bool ForceCheckForUpdate()
         {
