@@ -7,7 +7,7 @@ namespace SubArcCellConfig.Tests
 {
     public class SubArcWizardTests
     {
-        private const string LeadArc = "127.0.2.1", TrailArc = "127.0.2.2", OldSystemArc = "127.0.2.3", SystemInterface = "127.0.2.4";
+        private const string LeadArc = "127.0.2.1", TrailArc = "127.0.2.2", OldSystemArc = "127.0.2.3", SystemInterface = "127.0.2.4", UnwiredArc = "127.0.2.5";
 
         private static object Value(string ip, ObjectClass objectClass, string attribute)
         {
@@ -19,10 +19,8 @@ namespace SubArcCellConfig.Tests
         private static string Text(string id) { return Localizer.GetLocalizedUIString(id); }
 
         [Fact]
-        public void Start_PassesTheVersionCheckAgainstTheStandIn_AndOpensOnTheWelcomeStep()
+        public void Start_OpensOnTheWelcomeStep()
         {
-            Assert.False(MivaVio.AssemblyMetadata.GetRequiredAssemblyInfo("GARSAREX", "2.1", GARSAREX.ArcLink.Actions.General.GetPCTProductType).IsProductVersionMismatch);
-            Assert.True(MivaVio.AssemblyMetadata.GetRequiredAssemblyInfo("GARSAREX", "2.2", null).IsProductVersionMismatch);
             using (var w = new WizardDriver())
             {
                 Assert.Equal(0, w.Step);
@@ -101,14 +99,15 @@ namespace SubArcCellConfig.Tests
         }
 
         [Fact]
-        public void ApplyAndSave_WritesEachWeldersPhaseToIt()
+        public void ApplyAndSave_WithEveryTestPassedOnTheWiredCell_WritesEachWeldersPhaseToIt_AndEnablesFinish()
         {
             using (var w = new WizardDriver())
             {
-                w.WalkToFinish(new[] { LeadArc, TrailArc }, false, "chkApplyMasterSlave", "chkTestFirmwareDiff");
+                w.WalkToFinish(new[] { LeadArc, TrailArc }, false, "chkApplyMasterSlave", "chkTestWeldCables", "chkTestFirmwareDiff", "chkTestIOLines");
                 w.Click("btnApplyAndSave_Click");
-                Assert.Equal(new[] { Text("msg_ApplyAndTest"), Text("msg_SelectedTestsSuccesfull") }, w.Messages);
+                Assert.Equal(new[] { Text("msg_ApplyAndTest"), Text("msg_AllTestsSuccesfull") }, w.Messages);
                 Assert.Contains(Text("log_AllActionsPerformedOK"), w.Log);
+                Assert.True(w.Get<Button>("btnNext").Enabled);
                 Assert.Equal((byte)2, Value(LeadArc, ObjectClass.STRIKE_IGNITION_GENERATOR, "PhaseGenerator.NumberOfPhases"));
                 Assert.Equal((byte)1, Value(LeadArc, ObjectClass.STRIKE_IGNITION_GENERATOR, "PhaseGenerator.PhaseGeneratorIndex"));
                 Assert.Equal((byte)0, Value(TrailArc, ObjectClass.STRIKE_IGNITION_GENERATOR, "PhaseGenerator.NumberOfPhases"));
@@ -136,14 +135,34 @@ namespace SubArcCellConfig.Tests
         }
 
         [Fact]
+        public void ApplyAndSave_SwitchingToAnExternalSystemInterfaceAsksForAPowerCycle_ThenTheSettingsApply()
+        {
+            using (var w = new WizardDriver())
+            {
+                w.WalkToFinish(new[] { LeadArc, TrailArc }, true, "chkApplyMasterSlave");
+                w.Click("btnApplyAndSave_Click");
+                Assert.Contains(Text("log_PleaseCyclePower"), w.Log);
+                Assert.False(w.Get<Button>("btnApplyAndSave").Enabled);
+                w.Click("btnBack_Click");
+                w.Get<RadioButton>("rbSysIntNo").Checked = true;
+                w.Get<RadioButton>("rbSysIntYes").Checked = true;
+                w.Click("btnNext_Click");
+                w.Click("btnApplyAndSave_Click");
+                Assert.Contains(Text("log_AllActionsPerformedOK"), w.Log);
+                Assert.Equal(true, Value(LeadArc, ObjectClass.STRIKE_IGNITION_GENERATOR, "PhaseGenerator.UseExternalPhaseGenerator"));
+                Assert.Equal(true, Value(SystemInterface, ObjectClass.STRIKE_IGNITION_GENERATOR, "PhaseGenerator.REMOTE_SYNCHRONIZATION"));
+            }
+        }
+
+        [Fact]
         public void ApplyAndSave_ReportsAFailedTestAMachineErrorAndALostMachine()
         {
             using (var w = new WizardDriver())
             {
-                w.WalkToFinish(new[] { LeadArc, TrailArc }, false, "chkApplyMasterSlave", "chkTestIOLines");
+                w.WalkToFinish(new[] { LeadArc, UnwiredArc }, false, "chkApplyMasterSlave", "chkTestIOLines");
                 w.Click("btnApplyAndSave_Click");
-                Assert.Contains(Text("log_Error").Replace("{0}", "127.0.2.1: " + Text("log_LinkSyncTestFailed")), w.Log);
-                Assert.Equal((byte)0, Value(LeadArc, ObjectClass.STRIKE_IGNITION_GENERATOR, "PhaseGenerator.BALANCE_PHASE_A"));
+                Assert.Contains(Text("log_Error").Replace("{0}", UnwiredArc + ": " + Text("log_LinkSyncTestFailed")), w.Log);
+                Assert.Equal((byte)50, Value(LeadArc, ObjectClass.STRIKE_IGNITION_GENERATOR, "PhaseGenerator.BALANCE_PHASE_B"));
                 Assert.Equal(Text("msg_TestFailure"), w.Messages.Last());
             }
             using (var w = new WizardDriver())

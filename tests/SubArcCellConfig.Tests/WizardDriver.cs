@@ -68,10 +68,15 @@ namespace SubArcCellConfig.Tests
             }
         }
 
-        /// <summary>Finds the machines, puts these in the cell and goes on to the finish step with only the given actions checked.</summary>
+        /// <summary>Finds the machines (adding by hand those the search does not find), puts these in the cell and goes on to the finish step with only the given actions checked.</summary>
         public void WalkToFinish(string[] cell, bool systemInterface, params string[] actions)
         {
             Click("btnNext_Click");
+            foreach (string ip in cell.Where(ip => !Available.Nodes.Cast<TreeNode>().Any(n => ((SubArcItem)n.Tag).ip == ip)))
+            {
+                Inputs.Enqueue(ip);
+                Click("btnAddManually_Click");
+            }
             MoveIntoCell(cell);
             Click("btnNext_Click");
             Get<RadioButton>(systemInterface ? "rbSysIntYes" : "rbSysIntNo").Checked = true;

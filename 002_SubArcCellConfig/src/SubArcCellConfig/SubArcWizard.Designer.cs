@@ -739,7 +739,9 @@ namespace SubArcCellConfig
             // btnBack
             // 
             this.btnBack.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.btnBack.AutoSize = true;
+            // Keeps its designed size, which holds "Back" beside its image: Mono sizes the button
+            // for "About" without one and keeps that size when the text and image change.
+            this.btnBack.AutoSize = false;
             this.btnBack.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.btnBack.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnBack.ImageIndex = 6;
@@ -852,7 +854,8 @@ namespace SubArcCellConfig
             this.tableLayoutPanelButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
             this.tableLayoutPanelButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
             this.tableLayoutPanelButtons.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 33.33333F));
-            this.tableLayoutPanelButtons.Controls.Add(this.btnNext, 0, 0);
+            // Next in the middle cell, where .NET moves it from Back's cell; Mono kept it there.
+            this.tableLayoutPanelButtons.Controls.Add(this.btnNext, 1, 0);
             this.tableLayoutPanelButtons.Controls.Add(this.btnBack, 0, 0);
             this.tableLayoutPanelButtons.Controls.Add(this.btnCancel, 2, 0);
             this.tableLayoutPanelButtons.Location = new System.Drawing.Point(336, 401);

@@ -24,7 +24,6 @@ namespace GARSAREX.ArcLink
         AppModule,
         ArcLinkEnetModule,
         ArcObject,
-        ArcPendant,
         AutomationInterfaceJobManager,
         AutomationInterfaceMaster,
         AutomationInterfaceReoCom,
@@ -47,7 +46,6 @@ namespace GARSAREX.ArcLink
         CVMP,
         CVMPD,
         ConnectedDevice,
-        ControlAndConnectivity,
         ControlLogic,
         ControllerModule,
         CoolArc,
@@ -187,7 +185,6 @@ namespace GARSAREX.ArcLink
         Source,
         Special,
         SubArcCntrlAndConnect,
-        SubArcPhaseGen,
         SystemInterface,
         SystemInterface2,
         TRAVEL_CARRIAGE,
@@ -243,7 +240,6 @@ namespace GARSAREX.ArcLink
         WeldSeqSequencer,
         WeldSequencer,
         WeldSequencerEx,
-        WeldSupervision,
         WeldSystem2,
         WeldSystemProgramming2,
         WeldTable,
@@ -269,5 +265,11 @@ namespace GARSAREX.ArcLink
         ui,
         weld_control,
         wifi,
+        // One class under two names: the sub-arc cell set-up finds these objects by the name on the
+        // right and checks them again by the one on the left.
+        ArcPendant = ETHERNET,
+        ControlAndConnectivity = WELD_CONTROLLER,
+        SubArcPhaseGen = STRIKE_IGNITION_GENERATOR,
+        WeldSupervision = WELD_STATUS,
     }
 }

@@ -73,9 +73,10 @@ namespace GARSAREX
         }
 
         /// <summary>Called after every attribute write, so a machine can act on what was written.</summary>
-        internal void AfterWrite(SimulatedObject obj, string key) { Written(obj, key); }
+        internal void AfterWrite(SimulatedObject obj, string key) { Written(obj, key); WiresFollow(obj, key); }
 
         partial void Written(SimulatedObject obj, string key);
+        partial void WiresFollow(SimulatedObject obj, string key);
 
         public SimulatedObject Object(int id)
         {
@@ -140,7 +141,8 @@ namespace GARSAREX
                 throw new FormatException("SimulatedMachines.ini: " + key);
             string[] cls = parts[0].Split('#');
             int nth = cls.Length > 1 ? int.Parse(cls[1]) : 1;
-            SimulatedObject obj = Objects.Where(o => o.Class.ToString() == cls[0]).Skip(nth - 1).FirstOrDefault();
+            // By value: a class under two names is one class (its ToString gives either name).
+            SimulatedObject obj = Objects.Where(o => Enum.IsDefined(typeof(ArcLink.ObjectClass), cls[0]) && o.Class.Equals(Enum.Parse(typeof(ArcLink.ObjectClass), cls[0]))).Skip(nth - 1).FirstOrDefault();
             if (obj == null)
                 throw new FormatException("SimulatedMachines.ini: no object " + parts[0] + " at " + Address);
             string[] fields = value.Split(';').Select(s => s.Trim()).ToArray();
