@@ -15,6 +15,13 @@ namespace CommandCenter
 	{
 		private const int StateCount = 14;		// the states SubArcMachine saves and restores (mask 0x3FFF)
 
+		/// <summary>
+		/// The rows' names, by state number: the names Form1 gives the states when it converts a
+		/// legacy settings file, Idle for state 0; the states it does not name go by number.
+		/// </summary>
+		private static readonly string[] StateNames = { "Idle", "State 1", "Preflow", "Strike", "Starting", "Upslope", "Weld",
+			"State 7", "Downslope", "Crater", "Burnback", "State 11", "Restrike", "State 13" };
+
 		private Form1 myParent;
 		private SubArcMachine myMachine;
 		private int myArcNumber;
@@ -41,7 +48,7 @@ namespace CommandCenter
 
 			for (int i = 0; i < StateCount; i++)
 			{
-				ListViewItem item = new ListViewItem(((WeldSeqState)i).ToString());
+				ListViewItem item = new ListViewItem(StateNames[i]);
 				item.SubItems.Add("");
 				item.SubItems.Add("");
 				item.Tag = (WeldSeqState)i;
@@ -109,7 +116,7 @@ namespace CommandCenter
 			int index = (int)state;
 			if (index < lstStates.Items.Count && !lstStates.Items[index].Selected)
 				lstStates.Items[index].Selected = true;
-			lblState.Text = "State: " + state.ToString();
+			lblState.Text = "State: " + StateNames[index];
 			UpdateValues();
 			txtWorkpoint.Text = lstStates.Items[index].SubItems[1].Text;
 			txtTimer.Text = lstStates.Items[index].SubItems[2].Text;
