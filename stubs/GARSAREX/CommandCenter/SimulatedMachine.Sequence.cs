@@ -4,8 +4,11 @@
 // "Arcing.<attribute>" entries (the values an arc shows) onto the attribute; switching it off goes
 // back to Idle, arc status 0 and the "Idle.<attribute>" entries, and clears a sequencer fault
 // (ready again: state names index and ready status 255), as a stop resets the sequencer.
+// A travel carriage carries the arcs: it moves at its desired speed while a simulated weld
+// sequencer is in the Weld state, and stands (actual speed 0) otherwise.
 using System.Linq;
 using GARSAREX.ArcLink;
+using TravelCarriage = GARSAREX.ArcLink.Attributes.TravelCarriage;
 
 namespace GARSAREX
 {
@@ -16,6 +19,8 @@ namespace GARSAREX
 
         partial void Written(SimulatedObject obj, string key)
         {
+            if (key == SimulatedObject.Key(TravelCarriage.Desired_Travel_Speed))
+                Travel();
             if (key != "WeldSequencer.REMOTE_OUTPUT" && key != "ArcObject.OUTPUT_ENABLE")
                 return;
             bool on;
@@ -36,6 +41,23 @@ namespace GARSAREX
                         o.Values["WeldController.ARC_STATUS"] = (ushort)(on ? 1 : 0);
                     foreach (var kv in o.Values.Where(kv => kv.Key.StartsWith(phase)).ToList())
                         o.Values[o.Class + "." + kv.Key.Substring(phase.Length)] = kv.Value;
+                }
+            Travel();
+        }
+
+        /// <summary>Sets every travel carriage's actual speed: its desired speed while any sequencer welds, else 0.</summary>
+        private static void Travel()
+        {
+            var objects = All.Values.SelectMany(m => m.Objects).ToList();
+            bool welding = objects.Where(o => o.Class == ObjectClass.WeldSequencer).Any(o =>
+            {
+                lock (o) return o.Values.TryGetValue("WeldSequencer.WSState", out object state) && System.Convert.ToInt32(state) == (int)WeldSeqState.Weld;
+            });
+            foreach (SimulatedObject o in objects.Where(o => o.Class == ObjectClass.TravelCarriage))
+                lock (o)
+                {
+                    object desired;
+                    o.Values[SimulatedObject.Key(TravelCarriage.Travel_Speed)] = welding && o.Values.TryGetValue(SimulatedObject.Key(TravelCarriage.Desired_Travel_Speed), out desired) ? desired : "0";
                 }
         }
     }
