@@ -302,6 +302,7 @@ namespace CommandCenter
         {
             bool warn = false;
             bool touchSense = false;
+            int busyArc = 0;
 
             // Faulted arcs do not trigger the warning here; only a running arc or touch sensing
             // does. The loop stops at the first busy arc, so the touch-sense wording is used only
@@ -311,6 +312,7 @@ namespace CommandCenter
                 if (mach.arcStatus > 0 || mach.touchSenseCommand)
                 {
                     if (mach.touchSenseCommand) touchSense = true;
+                    busyArc = mach.arcNumber + 1;
 					warn = true;
 					break;
 				}
@@ -319,14 +321,14 @@ namespace CommandCenter
 			{
 				if (touchSense)
 				{
-					if (MessageBox.Show(Strings.msg_stillWeldingTouchSensing, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+					if (MessageBox.Show(String.Format(Strings.msg_stillWeldingTouchSensing, busyArc), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 					{
 						e.Cancel = true;
 					}
 				}
 				else
 				{
-					if (MessageBox.Show(Strings.msg_stillWelding, Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+					if (MessageBox.Show(String.Format(Strings.msg_stillWelding, busyArc), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
 					{
 						e.Cancel = true;
 					}
@@ -2624,6 +2626,7 @@ namespace CommandCenter
                 settings.arcs.Add(mach.SaveXmlSettings());
             }
             phaseGen.SaveXmlSettings(ref settings);
+            travelCarriage.SaveXmlSettings(ref settings);
 
             for (int i = 0; i < settings.arcs.Count; i++)
             {
