@@ -21,6 +21,47 @@ namespace CommandCenter
 		private Button btnOk;
 		private Button btnCancel;
 
+		/// <summary>The rows' labels, by the name of the preference each one edits.</summary>
+		private static readonly Dictionary<string, string> Labels = new Dictionary<string, string>
+		{
+			{ "passiveMode", "Passive mode (only watch the arcs)" },
+			{ "showStartStop", "Show the Start and Stop buttons" },
+			{ "showStartStopInd", "Show each arc's Start and Stop buttons" },
+			{ "stopAllWhenOneFaulted", "Stop all arcs when one faults" },
+			{ "remoteWatchdogTimeout", "Remote watchdog timeout (s)" },
+			{ "showTravelControls", "Show the travel controls" },
+			{ "arcsDir", "Arc configuration folder" },
+			{ "configDir", "Arc settings folder" },
+			{ "enableLogging", "Log the weld data" },
+			{ "logDir", "Log folder" },
+			{ "logNumWelds", "Welds per log file (fixed welds)" },
+			{ "logNumPoints", "Data points per log file (fixed data points)" },
+			{ "logStyle", "Start a new log file" },
+			{ "logFilePrefix", "Log file name prefix" },
+			{ "logFilePipeID", "Log file name has the pipe ID" },
+			{ "logFileDate", "Log file name has the date" },
+			{ "logFileTime", "Log file name has the time" },
+			{ "pipeID", "Pipe ID" },
+			{ "roundOffDisplays", "Round off the displayed values" },
+			{ "stateTimerSeconds", "State timers in seconds" },
+			{ "workpointIncrement", "Workpoint step" },
+			{ "trimIncrement", "Trim step" },
+			{ "coldInchSpeed", "Cold inch speed (%)" },
+			{ "coldInchFastSpeed", "Fast cold inch speed (%)" },
+			{ "metric", "Metric units" },
+			{ "showAmperageChart", "Show the amperage chart" },
+			{ "showVoltageChart", "Show the voltage chart" },
+			{ "showWFSChart", "Show the wire feed speed chart" },
+			{ "showTravelChart", "Show the travel speed chart" },
+			{ "allowMultipleInstances", "Allow more than one Command Center" },
+			{ "showInchingControls", "Show the inching controls" },
+			{ "controlFontRatio", "Arc display font scale" },
+			{ "arccfgAutoRestore", "Restore the last arc settings on start" },
+			{ "StartWeldingKeyConfig", "Start only with the Ctrl key held" },
+			{ "ArcsDataSaveToText", "Also save arc data as text" },
+			{ "operationsOnly", "Operations only (no set-up changes)" },
+		};
+
 		public PreferenceForm(CommandCenterPrefs prefs, Form1 parent)
 		{
 			this.prefs = prefs;
@@ -46,7 +87,7 @@ namespace CommandCenter
 				else
 					editor = new TextBox { Text = Convert.ToString(value, CultureInfo.CurrentCulture), Width = 260 };
 				editor.Name = field.Name;
-				tlpPrefs.Controls.Add(new Label { Text = field.Name, AutoSize = true, Anchor = AnchorStyles.Left });
+				tlpPrefs.Controls.Add(new Label { Text = Labels.TryGetValue(field.Name, out string label) ? label : field.Name, AutoSize = true, Anchor = AnchorStyles.Left });
 				tlpPrefs.Controls.Add(editor);
 				editors[field] = editor;
 			}
@@ -97,7 +138,7 @@ namespace CommandCenter
 				}
 				catch (FormatException)
 				{
-					MessageBox.Show(this, row.Key.Name + ": \"" + row.Value.Text + "\" is not a valid value.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show(this, (Labels.TryGetValue(row.Key.Name, out string label) ? label : row.Key.Name) + ": \"" + row.Value.Text + "\" is not a valid value.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					row.Value.Focus();
 					return;
 				}
