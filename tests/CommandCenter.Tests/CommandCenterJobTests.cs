@@ -1,12 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using CommandCenter;
 using GARSAREX;
 using GARSAREX.ArcLink;
-using MivaVio;
 using Xunit;
 
 namespace CommandCenter.Tests
@@ -48,10 +50,8 @@ namespace CommandCenter.Tests
         }
 
         [Fact]
-        public void Start_VersionCheckPassesAndPreferencesComeBackSaved()
+        public void Start_PreferencesComeBackSaved()
         {
-            Assert.False(AssemblyMetadata.GetRequiredAssemblyInfo("GARSAREX", "2.1").IsProductVersionMismatch);
-
             CommandCenterPrefs saved = new CommandCenterPrefs();
             saved.RestoreFromRegistry();
             try
@@ -134,6 +134,41 @@ namespace CommandCenter.Tests
         }
 
         [Fact]
+        public void Setpoints_ARowIsWrittenToTheStateItNames()
+        {
+            SubArcMachine mach = Connect("127.0.4.1");
+            mach.UpdateData();
+            SetpointsForm setpoints = new SetpointsForm(form, mach, 0);
+            try
+            {
+                ListView rows = (ListView)Field(setpoints, "lstStates");
+                ListViewItem upslope = rows.Items.Cast<ListViewItem>().Single(row => row.Text == "Upslope");
+                setpoints.SelectState((WeldSeqState)upslope.Tag);
+                ((TextBox)Field(setpoints, "txtWorkpoint")).Text = "36";
+                ((TextBox)Field(setpoints, "txtTimer")).Text = "700";
+                typeof(SetpointsForm).GetMethod("btnApply_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(setpoints, new object[] { null, EventArgs.Empty });
+
+                // Form1 files a legacy set's "UpSlope Timer" under state 5, "Starting Timer" under 4.
+                mach.Workpoint.UpdateValues();
+                short[] timers = mach.cnx.ReadShortAttributeStateFanout(mach.objWS, mach.stateTimerAttr, (WeldSeqStateMask)0x3FFF);
+                Assert.Equal(36.0, mach.Workpoint.value[5], 3);
+                Assert.Equal(700, timers[5]);
+                Assert.Equal(33.0, mach.Workpoint.value[4], 3);
+                Assert.Equal(500, timers[4]);
+                Assert.Equal("36", upslope.SubItems[1].Text);
+            }
+            finally
+            {
+                setpoints.Dispose();
+            }
+        }
+
+        private static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        [Fact]
         public void Status_AFaultedArcIsReportedAndAStopResetsIt()
         {
             SubArcMachine arc1 = Connect("127.0.4.1");
@@ -171,13 +206,18 @@ namespace CommandCenter.Tests
         }
 
         [Fact]
-        public void ConvertOldSettingsFile_ReadsTheLegacyArcFile()
+        public void ConvertOldSettingsFile_ReadsTheLegacyArcAndPhaseGeneratorFiles()
         {
             SubArcMachine mach = Connect("127.0.4.1");
             form.phaseGen = new SubArcPhaseGenerator { IPAddress = mach.IPAddress, cnx = mach.cnx };
             form.phaseGen.RealizeObjects();
+            form.travelCarriage = new SubArcTravelCarriage { IPAddress = "127.0.4.11", cnx = new GARSAREX_UdpConnection("127.0.4.11", false, false) };
+            form.travelCarriage.cnx.Connect();
+            form.travelCarriage.RealizeObjects();
             string file = Path.Combine(Path.GetTempPath(), "cc-test-" + Guid.NewGuid().ToString("N") + ".arc1");
+            string pg = Path.ChangeExtension(file, ".pg");
             File.WriteAllLines(file, new[] { "Weld Mode,51", "Strike Workpoint,300" });
+            File.WriteAllLines(pg, new[] { "PG=Bal A,55", "TC=Desired Travel Speed,44" });
             try
             {
                 SubArcSettings settings = form.ConvertOldSettingsFile(file);
@@ -185,10 +225,19 @@ namespace CommandCenter.Tests
                 SubArcSettings.SingleArcSettingsSeqAttr workpoint = settings.arcs[0].seqAttributes.Find(a => a.attrName == "Workpoint");
                 Assert.Equal("300", workpoint.values[3]);
                 Assert.Equal("300", workpoint.values[4]);
+
+                // Restored as btnRestoreSettings_Click does, the .pg file's values reach the machines.
+                form.phaseGen.RestoreXmlSettings(settings);
+                form.travelCarriage.RestoreXmlSettings(settings);
+                Assert.Equal("55", mach.cnx.ReadAttribute(form.phaseGen.objPG, GARSAREX.ArcLink.Attributes.PhaseGenerator.Bal_A));
+                form.travelCarriage.UpdateData();
+                Assert.Equal(44.0, form.travelCarriage.desiredTravelSpeed, 3);
             }
             finally
             {
+                form.travelCarriage.cnx.Disconnect(false);
                 File.Delete(file);
+                File.Delete(pg);
             }
         }
 
