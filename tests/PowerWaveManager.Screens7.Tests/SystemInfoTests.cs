@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GARSAREX.ArcLink.Attributes;
 using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using Xunit;
 
 namespace PowerWaveManager.Screens7.Tests
@@ -56,6 +57,32 @@ namespace PowerWaveManager.Screens7.Tests
 
             Assert.Contains("lost the link", log.Text);
             Assert.Contains("lost the link", Clipboard.GetText());
+            form.Close();
+        }
+
+        [Fact]
+        public void ClearLogsEmptiesTheEventAndFatalLogsOfEveryModule()
+        {
+            var machine = Screen.Connect();
+            machine.Object(0).Values["Log.Events"] = "24:851000120:0 1";
+            machine.Object(4).Values["Log.Fatals"] = "258:850990000";
+            machine.Object(5).Values["Log.Events"] = "33:851000118:0 3";
+            var form = Screen.Open(new SystemInfoForm(null));
+            // Answers "clear the logs?" with Yes and then "logs cleared" (a failure shows no second box here).
+            int answered = 0;
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { f.DialogResult = DialogResult.Yes; answered++; });
+            answer.Start();
+
+            Screen.Call(form, "BtnClearLogsClick", null, System.EventArgs.Empty);
+            Assert.True(Screen.Pump(() => answered >= 2, 30000));
+            answer.Stop();
+
+            foreach (GARSAREX.SimulatedObject module in machine.Objects)
+            {
+                Assert.Empty(GARSAREXHelper.BLConnection.ReadEventLog(module.Id));
+                Assert.Empty(GARSAREXHelper.BLConnection.ReadFatalLogFull(module.Id));
+            }
             form.Close();
         }
     }

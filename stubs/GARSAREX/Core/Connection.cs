@@ -168,7 +168,7 @@ namespace GARSAREX
             return SearchObjects().Where(id => id >= startId && machine.Object(id).Class == objectClass).ToArray();
         }
 
-        /// <summary>The first object of the class, or -1 when the machine has none.</summary>
+        /// <summary>The first object of the class, or 0 when the machine has none (as the callers read it).</summary>
         public int SearchForObject(ArcLink.ObjectClass objectClass)
         {
             return SearchForObject(0, objectClass);
@@ -177,7 +177,7 @@ namespace GARSAREX
         public int SearchForObject(int startId, ArcLink.ObjectClass objectClass)
         {
             int[] found = SearchObjects(startId, objectClass);
-            return found.Length > 0 ? found[0] : -1;
+            return found.Length > 0 ? found[0] : 0;
         }
 
         /// <summary>Runs an action on the object: it is logged there and answers its stored reply.</summary>

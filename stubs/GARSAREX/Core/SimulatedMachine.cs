@@ -129,6 +129,10 @@ namespace GARSAREX
                     obj.Values["General." + attribute] = (ushort)cls;
                 foreach (string attribute in new[] { "Instance", "INSTANCE", "InstanceIdentifier", "Inst", "ObjectInstance" })
                     obj.Values["General." + attribute] = (byte)obj.Instance;
+                // The maker's own module (vendor 1), named by its class, ready unless the file says otherwise.
+                obj.Values["General.VendorID"] = (ushort)1;
+                obj.Values["General.ClassName"] = Localizer.GetLocalizedEnumString(cls);
+                obj.Values["General.ObjectReadyStatus"] = (byte)255;
                 Objects.Add(obj);
             }
         }
