@@ -4,6 +4,8 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using GARSAREX;
+using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
 namespace PowerWaveManager
 {
@@ -103,8 +105,15 @@ namespace PowerWaveManager
         protected virtual void OnDisplayLookupErrorForm(string errorCode) { DisplayLookupErrorForm?.Invoke(this, errorCode); }
         protected virtual void OnResetSystem() { ResetSystem?.Invoke(this, EventArgs.Empty); }
 
-        /// <summary>Drops the connection and goes back to the connect page.</summary>
-        protected virtual void OnResetConnection() { DisconnectAndChangeForm?.Invoke(this, EventArgs.Empty); }
+        /// <summary>
+        /// Resets the connection in place, as after settings that restart the machine, and waits
+        /// until the machine is ready again; the screen then carries on with its own checks.
+        /// </summary>
+        protected virtual void OnResetConnection()
+        {
+            GARSAREXHelper.BLConnection.ResetConnection();
+            CommonHelpers.WaitForSystemIsReady(30000);
+        }
 
         /// <summary>
         /// Tells the user that the machine's number of weld profiles changed, has Form1 reset the

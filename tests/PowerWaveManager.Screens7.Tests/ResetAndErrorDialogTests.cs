@@ -1,4 +1,3 @@
-using System.IO;
 using System.Windows.Forms;
 using GARSAREX;
 using GARSAREX.ArcLink.Attributes;
@@ -7,27 +6,9 @@ using Xunit;
 
 namespace PowerWaveManager.Screens7.Tests
 {
-    /// <summary>The snapshot screen (nodeSnapShot, -snapshot name), the reset dialog and the error dialog.</summary>
-    public class SnapShotAndResetTests
+    /// <summary>The reset dialog and the error dialog.</summary>
+    public class ResetAndErrorDialogTests
     {
-        [Fact]
-        public void ASnapshotSavesEachModuleOfTheMachineUnderTheGivenName()
-        {
-            Screen.Connect();
-            string file = Path.Combine(Path.GetTempPath(), "screens7-snapshot.wss");
-            File.Delete(file);
-            var snapShot = Screen.Open(new SnapShot());
-
-            snapShot.preferredName = file;
-            snapShot.btnGet_Click(null, System.EventArgs.Empty);
-
-            string text = File.ReadAllText(file);
-            Assert.Contains("Dual Schedule Interface", text);
-            Assert.Contains("SW S31000-2.01", text);
-            Assert.Contains("SN U3000000003", text);
-            snapShot.Close();
-        }
-
         [Fact]
         public void TheResetDialogResetsTheMachineWithKeepAlivePausedAndClosesWhenItIsBack()
         {

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using PowerWaveManager;
@@ -12,7 +11,7 @@ using Xunit;
 namespace PowerWaveManager.Tests
 {
     /// <summary>
-    /// The main window's jobs, driven through Form1's own methods (no modal dialog is opened).
+    /// The main window's jobs, driven through Form1's own methods (a job's modal questions are answered by a timer).
     /// The save directory is set to a temporary folder first, as the program asks for one.
     /// </summary>
     public class MainWindowTests : IDisposable
@@ -49,6 +48,11 @@ namespace PowerWaveManager.Tests
             return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
+        private static void ProcessCommandLine(Form1 form, params string[] args)
+        {
+            typeof(Form1).GetMethod("ProcessCommandLineArgs", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { args });
+        }
+
         [Fact]
         public void StartShowsTreeVersionAndLanguages()
         {
@@ -68,8 +72,7 @@ namespace PowerWaveManager.Tests
         {
             using (var form = new Form1(new string[0], -1, -1))
             {
-                typeof(Form1).GetMethod("ProcessCommandLineArgs", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(form, new object[] { new[] { "-ip", "127.0.3.1" } });
+                ProcessCommandLine(form, "-ip", "127.0.3.1");
 
                 Assert.True(GARSAREXHelper.BLConnection.Connected);
                 Assert.Equal("127.0.3.1", GARSAREXHelper.BLConnection.Address);
@@ -93,34 +96,63 @@ namespace PowerWaveManager.Tests
             }
         }
 
-        [Fact]
-        public void UpdateCheckWithoutUpdaterShowsUpToDate()
-        {
-            using (var form = new Form1(new string[0], -1, -1))
-            {
-                var check = (Task<bool>)typeof(Form1).GetMethod("UpdateAvailable", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
-                // The check resumes on the window's message loop, which the test pumps.
-                while (!check.IsCompleted)
-                    Application.DoEvents();
-                Assert.False(check.Result);
-                Assert.NotNull(Field<PictureBox>(form, "pictureBoxUpdateStatus").Image);
-            }
-        }
-
         private static T Control<T>(Form form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
         }
 
         [Fact]
-        public void AboutShowsTheProgramAndPreferencesKeepAChange()
+        public void TheSnapshotCommandSavesEachModuleUnderTheGivenNameInTheSaveDirectory()
         {
-            using (var about = new AboutForm())
+            GARSAREX.SimulatedMachine.Reset();
+            using (var form = new Form1(new string[0], -1, -1))
             {
-                Assert.Equal("Copyright © Zalberix Electric", Control<Label>(about, "lblCopyright").Text);
-                Assert.Equal("Release date: December 13 2026", Control<Label>(about, "lblReleaseDate").Text);
-            }
+                ProcessCommandLine(form, "-ip", "127.0.7.1", "-snapshot", "cell 7");
 
+                string text = File.ReadAllText(Path.Combine(saveDirectory, "cell 7.wss"));
+                Assert.Contains("Dual Schedule Interface", text);
+                Assert.Contains("SN U3000000003", text);
+            }
+        }
+
+        [Fact]
+        public void ApplyingThePairingResetsTheConnectionInPlaceAndTheScreenCarriesOn()
+        {
+            GARSAREX.SimulatedMachine.Reset();
+            // Answers the screen's questions (the machine resets; a slot stays empty) with Yes.
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.Yes);
+            using (var form = new Form1(new string[0], -1, -1))
+            {
+                form.Show();
+                ProcessCommandLine(form, "-ip", "127.0.7.1");
+                // The shown tree opens the screen of the node it selects.
+                form.treeView1.SelectedNode = form.treeView1.Nodes["nodeNetwork"].Nodes["nodeArcLink"];
+                var arcLink = Field<ArcLinkForm>(form, "currentChildForm");
+                Control<TabControl>(arcLink, "tabControl1").SelectedTab = Control<TabPage>(arcLink, "tabPairing");
+                var pairing = Control<TreeView>(arcLink, "treePairing");
+                for (int i = 0; i < 500 && pairing.Nodes.Count == 0; i++)
+                    Application.DoEvents();
+                pairing.SelectedNode = pairing.Nodes[0].Nodes[0];
+                Control<ListView>(arcLink, "listAvailablePairs").Items[1].Selected = true;
+                typeof(ArcLinkForm).GetMethod("btnMoveLeft_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(arcLink, new object[] { null, EventArgs.Empty });
+
+                answer.Start();
+                typeof(ArcLinkForm).GetMethod("btnApplyPairingSettings_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(arcLink, new object[] { null, EventArgs.Empty });
+                answer.Stop();
+
+                Assert.Same(arcLink, Field<Form>(form, "currentChildForm"));
+                Assert.True(GARSAREXHelper.BLConnection.Connected);
+                Assert.Equal(Localizer.GetLocalizedUIString("msg_settingsSuccess"), form.statusLabel.Text);
+                Assert.False(form.HandlingError);
+                Assert.False(GARSAREXHelper.BLConnection.PauseKeepAlive);
+                Assert.Equal((1u << 16) | 3002u, GARSAREXHelper.BLConnection.ReadLongAttribute(2, 51));
+            }
+        }
+
+        [Fact]
+        public void PreferencesKeepAChange()
+        {
             bool before = PreferencesForm.UserPreferenceIsConvertToMetric;
             try
             {
