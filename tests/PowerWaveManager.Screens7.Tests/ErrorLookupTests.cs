@@ -27,9 +27,10 @@ namespace PowerWaveManager.Screens7.Tests
         }
 
         [Fact]
-        public void ACodeThatIsNoNumberIsNotFound()
+        public void ACodeThatIsNoNumberOrHasNoTextIsNotFound()
         {
             Assert.Throws<System.FormatException>(() => new ErrorLookupClass().GetHTML(true, "X9"));
+            Assert.Equal(string.Empty, new ErrorLookupClass().GetHTML(true, "7FF"));
 
             // The screen logs the error and shows its not-found text; the code stays selected for the next one.
             var form = Screen.Open(new ErrorLookupForm());
