@@ -36,7 +36,7 @@ namespace PowerWaveManager.Feedhead
             layout.Controls.Add(new Label { Text = Localizer.GetLocalizedUIString("feeder_lblGear"), AutoSize = true, Anchor = AnchorStyles.Left }, 0, 1);
             layout.Controls.Add(cbGear, 1, 1);
             var ok = new Button { Text = Localizer.GetLocalizedUIString("msg_ok") };
-            var cancel = new Button { Text = Localizer.GetLocalizedUIString("btnPreferencesCancel"), DialogResult = DialogResult.Cancel };
+            var cancel = new Button { Text = Localizer.GetLocalizedUIString("msg_cancel"), DialogResult = DialogResult.Cancel };
             ok.Click += Ok_Click;
             var buttons = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill };
             buttons.Controls.Add(cancel);

@@ -23,7 +23,7 @@ namespace PowerWaveManager
             var label = new Label { Text = Localizer.GetLocalizedUIString("msg_Password"), AutoSize = true, Anchor = AnchorStyles.Left };
             textBoxPassword = new TextBox { UseSystemPasswordChar = true, Width = 200 };
             var btnOk = new Button { Text = Localizer.GetLocalizedUIString("msg_ok") };
-            var btnCancel = new Button { Text = Localizer.GetLocalizedUIString("btnPreferencesCancel"), DialogResult = DialogResult.Cancel };
+            var btnCancel = new Button { Text = Localizer.GetLocalizedUIString("msg_cancel"), DialogResult = DialogResult.Cancel };
             btnOk.Click += BtnOk_Click;
             layout.Controls.Add(label, 0, 0);
             layout.Controls.Add(textBoxPassword, 1, 0);
