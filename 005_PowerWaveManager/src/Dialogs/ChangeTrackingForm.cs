@@ -31,7 +31,7 @@ namespace PowerWaveManager.WeldScore
                 }));
             }
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
-            var cancel = new Button { Text = Localizer.GetLocalizedUIString("btnPreferencesCancel"), DialogResult = DialogResult.Cancel };
+            var cancel = new Button { Text = Localizer.GetLocalizedUIString("msg_cancel"), DialogResult = DialogResult.Cancel };
             var ok = new Button { Text = Localizer.GetLocalizedUIString("msg_ok"), DialogResult = DialogResult.OK };
             buttons.Controls.Add(cancel);
             buttons.Controls.Add(ok);

@@ -31,7 +31,7 @@ namespace PowerWaveManager.Feedhead
             if (list.Items.Count > 0)
                 list.SelectedIndex = 0;
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, AutoSize = true, FlowDirection = FlowDirection.RightToLeft };
-            var cancel = new Button { Text = Localizer.GetLocalizedUIString("btnPreferencesCancel"), DialogResult = DialogResult.Cancel };
+            var cancel = new Button { Text = Localizer.GetLocalizedUIString("msg_cancel"), DialogResult = DialogResult.Cancel };
             var ok = new Button { Text = Localizer.GetLocalizedUIString("msg_ok"), DialogResult = DialogResult.OK };
             ok.Click += (s, e) => MappedModule = (list.SelectedItem as ModuleItem)?.Module;
             buttons.Controls.Add(cancel);
