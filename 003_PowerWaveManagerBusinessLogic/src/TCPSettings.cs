@@ -110,12 +110,12 @@ namespace PowerWaveManager.BusinessLogic
             // Save some typing ...
             int oid = this.ObjectId.Value;
 
-            GARSAREXHelper.BLConnection.WriteBooleanAttribute(oid, Attributes.Ethernet.DHCP, this.DHCP);
+            GARSAREXHelper.BLConnection.WriteBooleanAttribute(oid, Attributes.Ethernet.DHCP_EN, this.DHCP);
             // StaticIP, StaticSubnet and StaticGateway must be set before calling, since
             // GetAddressBytes is called on each of them.
-            GARSAREXHelper.BLConnection.WriteLongAttribute(oid, Attributes.Ethernet.StaticIPAddress, GARSAREX.Functions.conv_endian(BitConverter.ToUInt32(this.StaticIP.GetAddressBytes(), 0)));
-            GARSAREXHelper.BLConnection.WriteLongAttribute(oid, Attributes.Ethernet.StaticSubnetMask, GARSAREX.Functions.conv_endian(BitConverter.ToUInt32(this.StaticSubnet.GetAddressBytes(), 0)));
-            GARSAREXHelper.BLConnection.WriteLongAttribute(oid, Attributes.Ethernet.StaticDefaultGW, GARSAREX.Functions.conv_endian(BitConverter.ToUInt32(this.StaticGateway.GetAddressBytes(), 0)));
+            GARSAREXHelper.BLConnection.WriteLongAttribute(oid, Attributes.Ethernet.STATIC_IP, GARSAREX.Functions.conv_endian(BitConverter.ToUInt32(this.StaticIP.GetAddressBytes(), 0)));
+            GARSAREXHelper.BLConnection.WriteLongAttribute(oid, Attributes.Ethernet.STATIC_SUBNET, GARSAREX.Functions.conv_endian(BitConverter.ToUInt32(this.StaticSubnet.GetAddressBytes(), 0)));
+            GARSAREXHelper.BLConnection.WriteLongAttribute(oid, Attributes.Ethernet.STATIC_GATEWAY, GARSAREX.Functions.conv_endian(BitConverter.ToUInt32(this.StaticGateway.GetAddressBytes(), 0)));
 
 
             // only set this for ethernet cards that actually support it

@@ -5,6 +5,9 @@ using PowerWaveManager.BusinessLogic.ProdMonClasses;
 using System.Collections.Generic;
 using Xunit;
 
+// The tests share the simulated machines, and some read them back from the settings file.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace PWMLib.Tests
 {
     /// <summary>The production monitoring boards found on a machine.</summary>

@@ -17,10 +17,10 @@ namespace PowerWaveManager.Screens11.Tests
         public void ABackupFileRestoresTheNetworkSettingsItHolds()
         {
             var machine = Machine.Connect();
-            machine.Object(Machine.Ethernet).Values["Ethernet.StaticIP"] = 0x7F000B01u;
+            machine.Object(Machine.Ethernet).Values[GARSAREX.SimulatedObject.Key(Ethernet.StaticIP)] = 0x7F000B01u;
             string file = Path.GetTempFileName();
             new BackupRestoreClass().BackupToFileAsync(file, new MachineOptions()).Wait();
-            machine.Object(Machine.Ethernet).Values["Ethernet.StaticIP"] = 0u;
+            machine.Object(Machine.Ethernet).Values[GARSAREX.SimulatedObject.Key(Ethernet.StaticIP)] = 0u;
 
             using (var form = new BackupRestoreForm(new MachineOptions()))
             {
@@ -33,7 +33,7 @@ namespace PowerWaveManager.Screens11.Tests
             Assert.NotEqual(RestoreProdMonOptions.None, options.ProdMon);
             restore.RestoreSelectedSettingsAsync(new RestoreOptions { Network = RestoreNetworkOptions.NetworkSettings | RestoreNetworkOptions.TCPIP }, new Progress<int>(), new MachineOptions()).Wait();
 
-            Assert.Equal(0x7F000B01u, machine.Object(Machine.Ethernet).Values["Ethernet.StaticIP"]);
+            Assert.Equal(0x7F000B01u, machine.Object(Machine.Ethernet).Values[GARSAREX.SimulatedObject.Key(Ethernet.StaticIP)]);
         }
 
         [Fact]

@@ -50,17 +50,17 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
 
         public static ushort GetUISleepTimeout(int objectId)
         {
-            return GARSAREXHelper.BLConnection.ReadShortAttribute(objectId, Att.WeldSequencer.WS_USER_INACTIVITY_SLEEP_TIMEOUT_RW);
+            return GARSAREXHelper.BLConnection.ReadShortAttribute(objectId, Att.WeldSequencer.GetUISleepTimeout);
         }
 
         public static ushort GetSystemHibernationTimeout(int objectId)
         {
-            return GARSAREXHelper.BLConnection.ReadShortAttribute(objectId, Att.WeldSequencer.WS_HIBERNATE_DELAY_RW);
+            return GARSAREXHelper.BLConnection.ReadShortAttribute(objectId, Att.WeldSequencer.GetSystemHibernationTimeout);
         }
 
         public static bool GetSystemHibernationTimerEnable(int objectId)
         {
-            return GARSAREXHelper.BLConnection.ReadBooleanAttribute(objectId, Att.WeldSequencer.WS_HIBERNATE_ENABLE_MASK_RW);
+            return GARSAREXHelper.BLConnection.ReadBooleanAttribute(objectId, Att.WeldSequencer.GetSystemHibernationTimerEnable);
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
         public static void SetMQTTEnable(int objectId, bool value)
         {
             GARSAREXHelper.BLConnection.WriteBooleanAttribute(objectId,
-                Attributes.ProductionMonitoring.MQTTEnable, value);
+                Attributes.ProductionMonitoring.MQTT_ENABLE_RW, value);
         }
 
         /// <summary>

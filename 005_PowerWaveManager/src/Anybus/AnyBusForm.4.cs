@@ -256,7 +256,7 @@ namespace PowerWaveManager.Anybus
 			{
 				if (this.lookingAtBackup == false)
 				{
-					this.ud_PB_Node_Addr.Value = Convert.ToDecimal (BusinessLogic.GARSAREXHelpers.ReadHelpers.GetByteAttribute (this.anyBusClass.AnybusArcLinkAddress, (int) GARSAREX.ArcLink.Attributes.Anybus.PROFIBUSNodeAddress));
+					this.ud_PB_Node_Addr.Value = Convert.ToDecimal (BusinessLogic.GARSAREXHelpers.ReadAnyBus.GetEEProfiBusNodeAddress (this.anyBusClass.AnybusArcLinkAddress));
 
 					try
 					{

@@ -197,6 +197,9 @@ namespace GARSAREX
                 byte[] answer = SimulatedObject.Bytes(reply);
                 OnAction(obj, action, data ?? new byte[0], ref answer);
                 OnProdMonAction(obj, action, data ?? new byte[0], ref answer);
+                string setting = SameSetting.SetByAction(action, data ?? new byte[0]);
+                if (setting != null)
+                    Put(obj, setting, SameSetting.Text(data ?? new byte[0]));
                 return answer;
             }
         }

@@ -19,7 +19,7 @@ namespace GARSAREX
         /// <summary>The actions run on this object, oldest first, with their data.</summary>
         public readonly List<Tuple<string, byte[]>> ActionLog = new List<Tuple<string, byte[]>>();
 
-        public static string Key(Enum attribute) { return attribute.GetType().Name + "." + attribute; }
+        public static string Key(Enum attribute) { return SameSetting.Key(attribute); }
         public static string Key(int attribute) { return "#" + attribute; }
 
         /// <summary>Bytes as stored, or as the settings file gives them in hex ("00 01"); none for anything else.</summary>
@@ -144,7 +144,7 @@ namespace GARSAREX
             if (obj == null)
                 throw new FormatException("SimulatedMachines.ini: no object " + parts[0] + " at " + Address);
             string[] fields = value.Split(';').Select(s => s.Trim()).ToArray();
-            string attrKey = parts[1] + "." + parts[2];
+            string attrKey = SameSetting.Key(parts[1], parts[2]);
             // "ObjectClass.NAME" stands for that class's number, which is the stand-in's own.
             obj.Values[attrKey] = fields[0].StartsWith("ObjectClass.")
                 ? (object)(ushort)(ArcLink.ObjectClass)Enum.Parse(typeof(ArcLink.ObjectClass), fields[0].Substring(12)) : fields[0];

@@ -43,14 +43,18 @@ namespace GARSAREX
             return SlotValue(obj, key);
         }
 
-        /// <summary>A property of the attribute in a weld sequence state: its limits, else its value there.</summary>
+        /// <summary>
+        /// A property of the attribute in a weld sequence state: its limits; another property as
+        /// described ("#USER_LIMITS_ENABLED"); else its value there.
+        /// </summary>
         private object RawProperty(int objectId, object alid, WeldSeqState state, Property property)
         {
             switch (property)
             {
                 case Property.Lo: return ReadAttributeLowLimit(objectId, alid);
                 case Property.Hi: return ReadAttributeHighLimit(objectId, alid);
-                default: return StateValue(objectId, alid, state);
+                case Property.Value: return StateValue(objectId, alid, state);
+                default: return Description(objectId, alid, property.ToString()) ?? StateValue(objectId, alid, state);
             }
         }
 

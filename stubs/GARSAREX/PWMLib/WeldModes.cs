@@ -60,15 +60,18 @@ namespace GARSAREX
             return auto.Length > 0;
         }
 
-        /// <summary>Makes the weld set selection's limits and start value fit the options offered.</summary>
+        /// <summary>
+        /// Makes the weld set selection's start value one of the options offered. Its limits are the
+        /// masks of the selections offered (bit n of the low limit offers selection n, of the high
+        /// limit selection n + 8), not a range, and stay as read.
+        /// </summary>
         public void WeldSetSelectionAdjust(ref List<AttributeEnumeration> options, ref int initValue, ref int loLimit, ref int hiLimit)
         {
-            if (options == null || options.Count == 0)
-                return;
-            loLimit = Math.Max(loLimit, options.Min(o => o.EnumValue));
-            hiLimit = Math.Min(hiLimit < 0 ? int.MaxValue : hiLimit, options.Max(o => o.EnumValue));
-            if (initValue < loLimit || initValue > hiLimit)
-                initValue = loLimit;
+            int lo = loLimit, hi = hiLimit;
+            List<AttributeEnumeration> offered = (options ?? new List<AttributeEnumeration>()).Where(o => ((o.EnumValue < 8 ? lo : hi) >> (o.EnumValue % 8) & 1) != 0).ToList();
+            int start = initValue;
+            if (offered.Count > 0 && !offered.Any(o => o.EnumValue == start))
+                initValue = offered[0].EnumValue;
         }
 
         private static T Parse<T>(string name, T otherwise) where T : struct

@@ -28,6 +28,8 @@ namespace GARSAREX
                 obj.Values[SimulatedObject.Key(MQTTAttribute.MQTTPort)] = (ushort)((data[196] << 8) | data[197]);
                 return;
             }
+            if (action == 512 && obj.Class != ObjectClass.ANYBUS && data.Length >= CompactComSettingsSize)
+                TakeCompactComSettings(obj, data);
             if (obj.Class != ObjectClass.ANYBUS || data.Length < 2)
                 return;
             int job = (data[0] << 8) | data[1];

@@ -59,11 +59,14 @@ namespace GARSAREX
             return decimal.Parse(s, NumberStyles.Float, CultureInfo.InvariantCulture);
         }
 
-        /// <summary>Refuses a raw value outside the attribute's limits, as the machine answers.</summary>
+        /// <summary>
+        /// Refuses a raw value outside the attribute's limits, as the machine answers. An enumerated
+        /// attribute's limits are masks of the values it offers, not a range.
+        /// </summary>
         protected static void CheckLimits(SimulatedObject obj, string key, object value)
         {
             Tuple<string, string> limit;
-            lock (obj) if (!obj.Limits.TryGetValue(key, out limit)) return;
+            lock (obj) if (!obj.Limits.TryGetValue(key, out limit) || obj.Values.ContainsKey(key + "#Enum")) return;
             decimal raw = Number(value);
             // A byte, short or long of an attribute whose range goes below zero holds a signed value.
             if (Number(limit.Item1) < 0)
