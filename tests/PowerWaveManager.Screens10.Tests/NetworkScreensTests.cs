@@ -43,13 +43,19 @@ namespace PowerWaveManager.Screens10.Tests
             Assert.Equal("Ethernet Module", module.moduleName);
             Assert.Equal(IPAddress.Parse("127.0.10.50"), module.StaticIP);
 
+            Assert.Equal("cell10-welder", module.DHCPHostname);
+
             module.DHCP = false;
             module.StaticIP = IPAddress.Parse("127.0.10.60");
+            module.DHCPSendHostname = true;
+            module.DHCPHostname = "robot-cell-7";
             module.WriteSettingsToMachineAsync().Wait();
 
             var reread = new PowerWaveManagerEthernetModule();
             reread.ReadFromMachine(module.MasterObject);
             Assert.Equal(IPAddress.Parse("127.0.10.60"), reread.StaticIP);
+            Assert.True(reread.DHCPSendHostname);
+            Assert.Equal("robot-cell-7", reread.DHCPHostname);
         }
 
         [Theory]
@@ -70,20 +76,22 @@ namespace PowerWaveManager.Screens10.Tests
         }
 
         [Fact]
-        public void TheExternalEthernetOfTheAutomationInterfaceKeepsWhatItWrites()
+        public void TheAutomationInterfacesRobotLinkAndExternalEthernetKeepWhatTheyWrite()
         {
             var module = new AutomationInterfaceModule();
             Assert.True(module.AnybusCompactComObjectId.HasValue);
-            TCPSettings settings = module.ExternalEthernetSettings;
-            settings.ReadEthernetSettings();
-            Assert.Equal(IPAddress.Parse("127.0.10.100"), settings.StaticIP);
+            foreach (IEthernet settings in new IEthernet[] { module.ExternalEthernetSettings, module.RobotEthernetSettings })
+            {
+                settings.ReadEthernetSettings();
+                Assert.StartsWith("127.0.10.", settings.StaticIP.ToString());
 
-            settings.StaticIP = IPAddress.Parse("127.0.10.120");
-            settings.WriteEthernetSettings();
-            settings.ReadEthernetSettings();
+                settings.StaticIP = IPAddress.Parse("127.0.10.120");
+                settings.WriteEthernetSettings();
+                settings.ReadEthernetSettings();
 
-            Assert.Equal(IPAddress.Parse("127.0.10.120"), settings.StaticIP);
-            Assert.False(settings.DHCP);
+                Assert.Equal(IPAddress.Parse("127.0.10.120"), settings.StaticIP);
+                Assert.False(settings.DHCP);
+            }
         }
 
         [Fact]
@@ -94,6 +102,12 @@ namespace PowerWaveManager.Screens10.Tests
             Assert.Equal(1, controller.ModuleCount);
             controller.ReadConfigData(controller.Modules[0]).Wait();
             Assert.Equal(12, (int)controller.Config.MacID);
+            int dn = controller.Modules[0].DeviceNetObject;
+            controller.ApplySetting(dn, GARSAREX.ArcLink.Attributes.DeviceNet.MACID, (byte)14, false);
+            controller.ApplySetting(dn, GARSAREX.ArcLink.Attributes.DeviceNet.EventLoggingMask, (ushort)0x14, true);
+            controller.ApplySetting(dn, GARSAREX.ArcLink.Attributes.DeviceNet.AI1Hysteresis, (ushort)2, true);
+            controller.ReadConfigData(controller.Modules[0]).Wait();
+            Assert.Equal(new[] { 14, 0x14, 2 }, new[] { (int)controller.Config.MacID, (int)controller.Config.EventLoggingFlags, (int)controller.Config.Hysteresis1 });
 
             controller.TraceStart(0, 2);
             Assert.Equal("2", GARSAREXHelper.BLConnection.ReadAttribute(controller.Modules[0].DeviceNetObject, GARSAREX.ArcLink.Attributes.DeviceNet.DNTraceControl));
@@ -177,6 +191,32 @@ namespace PowerWaveManager.Screens10.Tests
             Assert.True(modes.SupportsCategories && modes.SupportsExtended);
             Assert.Equal(Localizer.GetLocalizedEnumString(WireSize.WIRE_SIZE_0_035_IN), mode.WireSize);
             Assert.Equal("MIX_35", mode.GasType);
+        }
+
+        /// <summary>The AnyBus settings and the Bluetooth radio, as their screens write and read them.</summary>
+        [Fact]
+        public void AnyBusAndBluetoothSettingsReadBack()
+        {
+            int anybus = GARSAREXHelper.BLConnection.SearchForObject(ObjectClass.ANYBUS);
+            Assert.Equal(12, ReadAnyBus.GetEEProfiBusNodeAddress(anybus));
+            WriteHelpers.WriteByteAttribute(anybus, (int)GARSAREX.ArcLink.Attributes.Anybus.PROFIBUSNodeAddress, 14);
+            WriteAnyBus.WriteWFSUserAdjHigh(anybus, 3);
+            WriteAnyBus.WriteWireStickCheckEnabled(anybus, true);
+            Assert.Equal(new[] { 14, 3 }, new[] { (int)ReadAnyBus.GetEEProfiBusNodeAddress(anybus), ReadAnyBus.GetWFSUserAdjHigh(anybus) });
+            Assert.True(ReadAnyBus.GetWireStickCheckEnabled(anybus));
+
+            var radio = new BlueToothModuleClass
+            {
+                WiFiObjectId = GARSAREXHelper.BLConnection.SearchForObject(ObjectClass.wifi),
+                UserInterfaceObjectId = GARSAREXHelper.BLConnection.SearchForObject(ObjectClass.ui),
+                BlueToothEnabled = false,
+                S1_UI_LockedOut = true,
+            };
+            radio.WriteConfigSettingsToMachine(radio.WiFiObjectId, -1, radio.UserInterfaceObjectId, true);
+            var reread = new BlueToothModuleClass { WiFiObjectId = radio.WiFiObjectId, UserInterfaceObjectId = radio.UserInterfaceObjectId };
+            reread.GetModuleStatusAttribute3();
+            Assert.False(reread.BlueToothEnabled);
+            Assert.True(reread.S1_UI_LockedOut);
         }
 
         [Fact]

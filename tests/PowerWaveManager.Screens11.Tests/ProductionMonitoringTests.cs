@@ -21,7 +21,7 @@ namespace PowerWaveManager.Screens11.Tests
         }
 
         [Fact]
-        public void TheSaaSAndProxySettingsGoToEachBoard()
+        public void TheSaaSProxyAndMachineNameReadBackFromEachBoard()
         {
             var machine = Machine.Connect();
             var modules = new List<PowerWaveManagerProdMonModule>();
@@ -30,9 +30,13 @@ namespace PowerWaveManager.Screens11.Tests
             new ProdMonInstallClass().UpdateSaasSettings(modules, Machine.ProdMon, Machine.WaveForm, true, true, "127.0.0.53", "127.0.0.1");
 
             SimulatedObject board = machine.Object(Machine.ProdMon);
-            Assert.Equal(true, board.Values["SaaS.SAAS_USE_PROXY_SERVER_RW"]);
-            Assert.Equal(0x7F000001u, board.Values["SaaS.SAAS_PROXY_ADDRESS_RW"]);
+            Assert.True(ReadSaaS.GetUseProxyServer(Machine.ProdMon));
+            Assert.Equal(0x7F000001u, ReadSaaS.ReadProxyServerIP(Machine.ProdMon));
             Assert.Equal(new byte[] { 127, 0, 0, 53 }, board.ActionLog.Find(a => a.Item1 == "Ethernet.DNSServers").Item2.Take(4));
+
+            Assert.Equal("Cell11", ReadEthernet.GetEmailMachineName(Machine.ProdMon));
+            GARSAREXHelper.WriteMachineName(Machine.ProdMon, "Line4Cell2");
+            Assert.Equal("Line4Cell2", ReadEthernet.GetEmailMachineName(Machine.ProdMon));
         }
 
         [Fact]

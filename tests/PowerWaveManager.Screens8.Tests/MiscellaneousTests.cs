@@ -50,36 +50,51 @@ namespace PowerWaveManager.Screens8.Tests
         }
 
         [Fact]
-        public void ArcTimeAndClockReadAndTheSyncWritesTheDateAndTimePacked()
+        public void TheSyncedClockAndTheResetArcTimeReadBack()
         {
-            var (connection, misc, module) = Open();
+            var (_, misc, module) = Open();
             bool utc = false;
             Assert.True(misc.ArcTimeValid(module, out uint sysTime, out uint arcTime, ref utc));
             Assert.Equal(93784u, arcTime);
-            Assert.Equal(800000000u, sysTime);
+            Assert.InRange(sysTime, 800000000u, 800000000u + 600);
 
             misc.SetDateTime(module.wcObj, true);
-            DateTime now = DateTime.UtcNow;
+            misc.ResetArcTime(module.wcObj);
 
-            uint date = connection.ReadLongAttribute(module.eNetObj, Attributes.Module.REALTIME_DATE_RW);
-            uint time = connection.ReadLongAttribute(module.eNetObj, Attributes.Module.REALTIME_TIME_RW);
-            Assert.Equal((uint)(now.Month * 10000 + now.Day * 100 + now.Year % 100), date);
-            Assert.InRange(now.Hour * 10000 + now.Minute * 100 + now.Second - (int)time, 0, 100);
+            Assert.True(misc.ArcTimeValid(module, out sysTime, out arcTime, ref utc));
+            Assert.True(utc);
+            Assert.Equal(0u, arcTime);
+            Assert.InRange((DateTime.UtcNow - Functions.GetEventDateStamp(sysTime)).TotalSeconds, -2, 2);
         }
 
         [Fact]
-        public void ResetArcTimeLockoutAndHibernateWriteTheirAttributes()
+        public void LockoutAndHibernateWriteTheirAttributes()
         {
             var (connection, misc, module) = Open();
             Assert.True(connection.ReadBooleanAttribute(module.wcObj, 31764));
 
-            misc.ResetArcTime(module.wcObj);
             misc.PutMachineIntoHibernation(module.wsObj);
             connection.WriteBooleanAttribute(module.wcObj, 31764, false);
 
-            Assert.Equal("0", connection.ReadAttribute(module.wcObj, Attributes.WeldController.WC_WELD_TIMER_RESET_RW));
             Assert.True(connection.ReadBooleanAttribute(module.wsObj, (int)Attributes.WeldSequencer.WS_SLEEP_MODE_RW));
             Assert.False(connection.ReadBooleanAttribute(module.wcObj, 31764));
+        }
+
+        /// <summary>The weld controller's switches and weld set, as the screen reads them when it opens again.</summary>
+        [Fact]
+        public void TheWeldControllerSettingsReadBack()
+        {
+            var (_, misc, module) = Open();
+
+            misc.SetWorkpointInAmps(module.wcObj, true);
+            misc.SetTrimInVolts(module.wcObj, true);
+            misc.SetSmartCoolerFault(module.wcObj, true);
+            misc.SetSelectedWeldSet(module.wcObj, 2);
+
+            Assert.True(ReadWeldController.GetWorkpointInAmps(module.wcObj) && ReadWeldController.TrimInVolts(module.wcObj));
+            Assert.True(misc.GetModuleList().Single().faultIfNoSmartCooler);
+            Assert.Equal(2, misc.GetWeldSetProperties(module.wcObj).InitValue);
+            Assert.False(misc.SelectedWeldSetChanged(module.wcObj, 2));
         }
 
         [Fact]

@@ -39,6 +39,8 @@ namespace PowerWaveManager.Screens8.Tests
             Assert.Equal(250, ui.SelectedMemory.parameters[1].value);
             ui.SetSelectedUserMemory(3);
             Assert.False(ui.SelectedMemory.valid);
+            ui.RefreshMemories(uiObj);
+            Assert.Equal(10, ui.GetUserMemoryIndexList().Count);
         }
     }
 }

@@ -32,6 +32,23 @@ namespace PowerWaveManager.Screens9.Tests
         }
 
         [Fact]
+        public void TheWorkpointSetReadsBackOnReopening()
+        {
+            ((System.Windows.Forms.NumericUpDown)form.Field("udWorkpoint")).Value = 50;
+
+            var reopened = new CalibrationForm().Open();
+            var workpoint = (System.Windows.Forms.NumericUpDown)reopened.Field("udWorkpoint");
+            // The screen shows the machine's values as its 500 ms poll reads them.
+            for (int i = 0; i < 60 && workpoint.Value != 50; i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            Assert.Equal(50m, workpoint.Value);
+            reopened.Parent.Dispose();
+        }
+
+        [Fact]
         public void StepsMoveTheFeedbackFactorsByOne()
         {
             form.Press("btnCurrentUp_Click");

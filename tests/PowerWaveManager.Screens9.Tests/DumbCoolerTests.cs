@@ -1,9 +1,6 @@
 using System.Windows.Forms;
-using GARSAREX;
-using GARSAREX.ArcLink;
 using PowerWaveManager.BusinessLogic;
 using Xunit;
-using WeldController = GARSAREX.ArcLink.Attributes.WeldController;
 
 namespace PowerWaveManager.Screens9.Tests
 {
@@ -11,9 +8,9 @@ namespace PowerWaveManager.Screens9.Tests
     public class DumbCoolerTests
     {
         [Fact]
-        public void TheMachineShowsTheCoolerAndItsOnTimeIsWritten()
+        public void TheMachineShowsTheCoolerAndItsOnTimeReadsBackOnReopening()
         {
-            SimulatedMachine machine = Machine.Connect("127.0.9.2");
+            Machine.Connect("127.0.9.2");
             var form1Controller = new Form1Class();
             Assert.True(form1Controller.SupportsCalibration());
             Assert.True(form1Controller.HasDumbCooler());
@@ -26,7 +23,9 @@ namespace PowerWaveManager.Screens9.Tests
             form.Press("btnApplySettings_Click");
             form.Parent.Dispose();
 
-            Assert.Equal("60", machine.Value(ObjectClass.WeldController, WeldController.WC_WTR_CLR_ON_TIME_SEC_RW));
+            var reopened = new DumbCooler().Open();
+            Assert.Equal(60m, ((NumericUpDown)reopened.Field("numCoolerOnTime")).Value);
+            reopened.Parent.Dispose();
         }
     }
 }

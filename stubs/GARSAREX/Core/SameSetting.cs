@@ -22,7 +22,8 @@ namespace GARSAREX
         static SameSetting()
         {
             // The weld controller: WriteWeldController's writes as ReadWeldController, the
-            // miscellaneous settings, calibration, cooler and backup read them.
+            // miscellaneous settings, calibration, cooler and backup read them (Reset Arc Time writes
+            // 0 to the arc timer).
             One(Att.WeldController.WC_FAVORITES_ENABLE_RW, Att.WeldController.GetFavoritesEnable);
             One(Att.WeldController.WC_WORKPOINT_SCALE_SWITCH_RW, Att.WeldController.GetWorkpointInAmps);
             One(Att.WeldController.WC_TRIM_SCALE_SWITCH_RW, Att.WeldController.TrimInVolts);
@@ -54,23 +55,32 @@ namespace GARSAREX
             One(Att.WeldController.WC_OUTPUT_CONTROL_RW, Att.WeldController.GetOutputCommand);
             One(Att.WeldController.WC_WELD_MODE_RW, Att.WeldController.GetWeldMode);
 
-            // DeviceNet: DeviceNetSetupForm's Apply as DeviceNetClass.ReadConfigData reads it back.
+            // Calibration: the trims Restore Defaults resets are those the Adjust buttons step.
+            One(Att.WeldController.VoltageFeedbackAdj, Att.WeldController.WC_USER_VOLTAGE_SCALE_ADJUST_RW);
+            One(Att.WeldController.CurrentFeedbackAdj, Att.WeldController.WC_USER_CURRENT_SCALE_ADJUST_RW);
+            One(Att.WeldController.SBDigitalPotAB1ForCurrentLoop, Att.WeldController.WC_DIGITAL_POT_STEPS_AB1_RW);
+            One(Att.WeldController.SBDigitalPotAB4ForCurrentLoop, Att.WeldController.WC_DIGITAL_POT_STEPS_AB4_RW);
+            One(Att.WeldController.VoltageFeedbackFactor, Att.WeldController.AB_MAX_TRIM_IN_USERINPUT_RW);
+            One(Att.WeldController.CurrentFeedbackFactor, Att.WeldController.AB_MAX_TRIM_I_FEED_HIGH_RW);
+
+            // DeviceNet: DeviceNetSetupForm's Apply as DeviceNetClass.ReadConfigData reads it back, and the
+            // DeviceNet backup.
             One(Att.DeviceNet.MACID, Att.DeviceNet.MacID);
             One(Att.TravelCarriage.MACID, Att.TravelCarriage.MacID);
-            One(Att.DeviceNet.ScansBetweenUpdates, Att.DeviceNet.ScansSendHnd);
+            One(Att.DeviceNet.ScansBetweenUpdates, Att.DeviceNet.ScansSendHnd, Att.DeviceNet.AnlgScansBetwUpdates);
             One(Att.TravelCarriage.ScansBetweenUpdates, Att.TravelCarriage.ScansSendHnd);
             One(Att.DeviceNet.EventLoggingMask, Att.DeviceNet.EventLogging);
-            One(Att.DeviceNet.MeteringTimeConstant, Att.DeviceNet.MTC);
-            One(Att.DeviceNet.AI1Hysteresis, Att.DeviceNet.Hysteresis1);
-            One(Att.DeviceNet.AI2Hysteresis, Att.DeviceNet.Hysteresis2);
-            One(Att.DeviceNet.AI3Hysteresis, Att.DeviceNet.Hysteresis3);
+            One(Att.DeviceNet.MeteringTimeConstant, Att.DeviceNet.MTC, Att.DeviceNet.MeteringTimeConst);
+            One(Att.DeviceNet.AI1Hysteresis, Att.DeviceNet.Hysteresis1, Att.DeviceNet.ANIn1Hysteresis);
+            One(Att.DeviceNet.AI2Hysteresis, Att.DeviceNet.Hysteresis2, Att.DeviceNet.ANIn2Hysteresis);
+            One(Att.DeviceNet.AI3Hysteresis, Att.DeviceNet.Hysteresis3, Att.DeviceNet.ANIn3Hysteresis);
             One(Att.DeviceNet.AIOptions, Att.DeviceNet.AnalogInMask);
             One(Att.DeviceNet.RequiredPollConn, Att.DeviceNet.RequiredConn);
             One(Att.DeviceNet.WPEngUnits, Att.DeviceNet.UseWPEngUnits);
             One(Att.DeviceNet.TrimEngUnits, Att.DeviceNet.UseTrimEngUnits);
             One(Att.DeviceNet.ReportOuterWaveLim, Att.DeviceNet.UseWaveOuterLimits);
             One(Att.DeviceNet.AOSelect, Att.DeviceNet.AOSupported);
-            One(Att.DeviceNet.AOSelect2, Att.DeviceNet.TranspAux1);
+            One(Att.DeviceNet.AOSelect2, Att.DeviceNet.TranspAux1, Att.DeviceNet.ANOut2Sel);
             One(Att.DeviceNet.RestoreSettings, Att.DeviceNet.NvByteCountType);
 
             // AnyBus: WriteAnyBus and the AnyBus screen's writes as ReadAnyBus reads them back.

@@ -1,5 +1,5 @@
 // Stand-in for the GARSAREX library: the Ethernet attributes of a machine object. The names are those the
-// suite calls; the numbers are the stand-in's own.
+// suite calls; the numbers are the stand-in's own, but for PHYPolarity, which the Ethernet backup writes by its number.
 namespace GARSAREX.ArcLink.Attributes
 {
     public enum Ethernet
@@ -84,7 +84,7 @@ namespace GARSAREX.ArcLink.Attributes
         ModuleBId,
         NTPServerName,
         Ntp_Hostname,
-        PHYPolarity,
+        PHYPolarity = 30745,
         PHY_POLARITY_SELECTION_RW,
         PhysicalLink,
         ReceiveStatistics,
