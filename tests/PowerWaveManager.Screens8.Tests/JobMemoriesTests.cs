@@ -92,7 +92,9 @@ namespace PowerWaveManager.Screens8.Tests
             string text = TempFile(".txt");
             File.WriteAllText(text, "These are not welding jobs, just a note about them.");
 
-            Assert.ThrowsAny<Exception>(() => jobs.ReadJobsFromDiskFile(text));
+            // Its "header" claims more bytes than the file has: refused before any checksum is taken.
+            var refused = Assert.Throws<InvalidDataException>(() => jobs.ReadJobsFromDiskFile(text));
+            Assert.Equal(PowerWaveManager.Localizer.GetLocalizedUIString("msg_ReadUserMemoryFailed") + " ", refused.Message);
             jobs.SetSelectedJobMemory(0);
             Assert.Equal("Job 1", jobs.SelectedMemory.name);
         }

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
+using PowerWaveManager;
 using GARSAREX;
 using GARSAREX.ArcLink;
 using PowerWaveManager.BusinessLogic;
@@ -68,18 +70,15 @@ namespace PowerWaveManager.Screens8.Tests
         }
 
         [Fact]
-        public void ResetArcTimeLockoutAndHibernateWriteTheirAttributes()
+        public void ResetArcTimeAndHibernateWriteTheirAttributes()
         {
             var (connection, misc, module) = Open();
-            Assert.True(connection.ReadBooleanAttribute(module.wcObj, 31764));
 
             misc.ResetArcTime(module.wcObj);
             misc.PutMachineIntoHibernation(module.wsObj);
-            connection.WriteBooleanAttribute(module.wcObj, 31764, false);
 
             Assert.Equal("0", connection.ReadAttribute(module.wcObj, Attributes.WeldController.WC_WELD_TIMER_RESET_RW));
             Assert.True(connection.ReadBooleanAttribute(module.wsObj, (int)Attributes.WeldSequencer.WS_SLEEP_MODE_RW));
-            Assert.False(connection.ReadBooleanAttribute(module.wcObj, 31764));
         }
 
         [Fact]
@@ -117,11 +116,11 @@ namespace PowerWaveManager.Screens8.Tests
             Assert.False(ReadWeldController.IsModeEcoTestMode(1, 5));
         }
 
-        /// <summary>Archive, Remove and Restore of the custom weld set tab, each read back from the machine.</summary>
+        /// <summary>Archive, Remove and Restore of the custom weld set tab, each sent by the screen's download and read back from the machine.</summary>
         [Fact]
         public void TheCustomWeldSetArchivedRemovedAndRestoredReadsBack()
         {
-            var (connection, misc, module) = Open();
+            var (_, misc, module) = Open();
             UserWeldSetSector installed = misc.ReadWeldSetSector().Result;
             Assert.True(misc.ValidateWeldSetChecksum(installed, module.wsObj));
             Assert.False(misc.IsWeldSetEmpty(installed));
@@ -129,33 +128,29 @@ namespace PowerWaveManager.Screens8.Tests
             using (var file = File.OpenWrite(archive))
                 installed.WriteSectionData(new BinaryWriter(file));
 
-            var erased = new UserWeldSetSector();
-            erased.EraseSectionData();
-            Send(connection, module, erased);
-            Assert.True(misc.IsWeldSetEmpty(misc.ReadWeldSetSector().Result));
-            Assert.Equal(0u, misc.GetWeldSetUserChecksum(module.wcObj));
+            using (var screen = new MiscellaneousForm(null, null).Open())
+            {
+                var erased = new UserWeldSetSector();
+                erased.EraseSectionData();
+                Assert.Equal(new[] { Localizer.GetLocalizedUIString("msg_removeComplete") }, Send(screen, erased));
+                Assert.True(misc.IsWeldSetEmpty(misc.ReadWeldSetSector().Result));
+                Assert.Equal(0u, misc.GetWeldSetUserChecksum(module.wcObj));
 
-            var restored = new UserWeldSetSector();
-            Assert.True(misc.ReadandVerifyFile(archive, ref restored, module.wsObj));
-            Send(connection, module, restored);
+                var restored = new UserWeldSetSector();
+                Assert.True(misc.ReadandVerifyFile(archive, ref restored, module.wsObj));
+                Assert.Equal(new[] { Localizer.GetLocalizedUIString("msg_installComplete") }, Send(screen, restored));
+            }
             UserWeldSetSector reread = misc.ReadWeldSetSector().Result;
             Assert.Equal("Shop set", reread.Name);
             Assert.True(misc.ValidateWeldSetChecksum(reread, module.wsObj));
             Assert.Equal(3, misc.GetWeldSetProperties(module.wcObj).Options.Count);
         }
 
-        /// <summary>Sends a weld set as MiscellaneousForm.ApplyTrainingSettings does: to the flash room the main board gives, through the sequencer, which then restarts.</summary>
-        private static void Send(GARSAREX_Connection connection, PowerWaveManagerWeldContModule module, UserWeldSetSector sector)
+        /// <summary>Sends a weld set as the tab's Remove and Restore do: the screen's ApplyTrainingSettings with the sector to send; gives the messages it shows.</summary>
+        private static string[] Send(MiscellaneousForm screen, UserWeldSetSector sector)
         {
-            uint address = 0, size = 0;
-            connection.GetFirmwareAddress(0, FirmwareFileType.WUSR, ref address, ref size);
-            sector.WeldSetUserAddress = address;
-            sector.WeldSetUserSize = size;
-            var buffer = new GARSAREX_Connection.FlashFileSendBuffer(connection, module.wsObj);
-            sector.BufferWrites(buffer);
-            buffer.SaveAttributesAndSendFiles(false);
-            int wsObj = module.wsObj;
-            connection.ModuleBootstrap(ref wsObj, false, true, null, 15000, true);
+            screen.SetField("weldSetUserSector", sector);
+            return Machine.Pump((Task)screen.Call("ApplyTrainingSettings"));
         }
     }
 }
