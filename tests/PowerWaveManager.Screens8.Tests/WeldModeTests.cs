@@ -19,7 +19,7 @@ namespace PowerWaveManager.Screens8.Tests
         }
 
         [Fact]
-        public void TheModesAreListedWithTheMachinesFavourites()
+        public void TheModesAreListedWithTheMachinesFavouritesAndTheirOwnTrims()
         {
             var connection = Machine.Connect();
             var list = new WeldModeListClass();
@@ -31,6 +31,10 @@ namespace PowerWaveManager.Screens8.Tests
             Assert.Equal("GMAW", modes[0].ProcessType);
             Assert.Single(modes[0].WorkpointLimits);
             Assert.Equal(4, modes[0].WaveControls.Count);
+            // Each mode has trims of its own: a stick mode has no trim and one wave control.
+            Assert.NotEqual(modes[0].WorkpointLimits, modes[4].WorkpointLimits);
+            Assert.Equal(new[] { "Trim", "Pinch" }, list.GetModeDetails(WeldModeController(connection), 5).Select(d => d.Name));
+            Assert.Equal(new[] { "Arc Force" }, list.GetModeDetails(WeldModeController(connection), 20).Select(d => d.Name));
         }
 
         [Fact]
