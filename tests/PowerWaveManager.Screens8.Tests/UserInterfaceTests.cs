@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using GARSAREX;
 using GARSAREX.ArcLink;
 using GARSAREX.UserInterface;
 using PowerWaveManager.BusinessLogic;
@@ -39,6 +41,38 @@ namespace PowerWaveManager.Screens8.Tests
             Assert.Equal(250, ui.SelectedMemory.parameters[1].value);
             ui.SetSelectedUserMemory(3);
             Assert.False(ui.SelectedMemory.valid);
+        }
+
+        /// <summary>
+        /// A memory's weld mode changed as the memory screen changes it: each parameter takes what
+        /// the module gives for the new mode (stick has no wire feed speed; the pulse mode limits it).
+        /// </summary>
+        [Fact]
+        public void AMemoryMovedToAnotherWeldModeTakesThatModesParameters()
+        {
+            var connection = Machine.Connect();
+            var ui = new UserInterfaceController(0, 0, null);
+            ui.Initialize();
+            ui.SetSelectedUIModule(0);
+            int uiObj = connection.SearchForObject(ObjectClass.UserInterface);
+            ui.SetSelectedUserMemory(0);
+            MemoryParameter WireFeedSpeed() => ui.SelectedMemory.parameters.Single(p => p.paramID == (byte)HMIMemoryParameters.WeldWFS);
+            Assert.Equal(250, WireFeedSpeed().value);
+
+            foreach (int mode in new[] { 20, 7 })
+            {
+                int index = ui.SelectedMemory.parameters.FindIndex(p => p.paramID == (byte)HMIMemoryParameters.WeldMode);
+                MemoryParameter weldMode = ui.SelectedMemory.parameters[index];
+                weldMode.value = mode;
+                ui.ProcessWeldModeChange(weldMode, index, uiObj, 0, 0);
+                ui.SetMemoryState(uiObj, 0, 0, index);
+                Assert.Equal(mode == 7, WireFeedSpeed().isRelevant);
+            }
+
+            ui.SetSelectedUserMemory(0);
+            Assert.Equal(7, ui.SelectedMemory.parameters.Single(p => p.paramID == (byte)HMIMemoryParameters.WeldMode).value);
+            Assert.Equal(new[] { 50.0, 50, 700 }, new[] { WireFeedSpeed().value, WireFeedSpeed().absoluteLowLimit, WireFeedSpeed().absoluteHighLimit });
+            Assert.Equal(Units.InchesPerMin, WireFeedSpeed().units);
         }
     }
 }
