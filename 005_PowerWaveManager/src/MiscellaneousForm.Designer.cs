@@ -1533,7 +1533,7 @@ namespace PowerWaveManager
             this.tableLayoutPanelWelderMachineTime.Controls.Add(this.pbCloudHelp, 1, 1);
             this.tableLayoutPanelWelderMachineTime.Controls.Add(this.btnSyncTime, 2, 1);
             this.tableLayoutPanelWelderMachineTime.Controls.Add(this.gbTimeSystem, 4, 1);
-            this.tableLayoutPanelWelderMachineTime.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelWelderMachineTime.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelWelderMachineTime.Location = new System.Drawing.Point(7, 21);
             this.tableLayoutPanelWelderMachineTime.Margin = new System.Windows.Forms.Padding(0);
             this.tableLayoutPanelWelderMachineTime.Name = "tableLayoutPanelWelderMachineTime";
@@ -1689,7 +1689,7 @@ namespace PowerWaveManager
             this.tableLayoutPanelArcTime.Controls.Add(this.lblHMS, 1, 1);
             this.tableLayoutPanelArcTime.Controls.Add(this.chkShowDays, 0, 2);
             this.tableLayoutPanelArcTime.Controls.Add(this.txtArcTime, 0, 1);
-            this.tableLayoutPanelArcTime.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelArcTime.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelArcTime.Location = new System.Drawing.Point(7, 21);
             this.tableLayoutPanelArcTime.Margin = new System.Windows.Forms.Padding(0);
             this.tableLayoutPanelArcTime.Name = "tableLayoutPanelArcTime";
@@ -1794,7 +1794,7 @@ namespace PowerWaveManager
             this.tableLayoutPanelNTPServer.Controls.Add(this.btnSetNTPName, 2, 0);
             this.tableLayoutPanelNTPServer.Controls.Add(this.labelDHCPHostname, 0, 0);
             this.tableLayoutPanelNTPServer.Controls.Add(this.txtNTPServer, 1, 0);
-            this.tableLayoutPanelNTPServer.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelNTPServer.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelNTPServer.Location = new System.Drawing.Point(3, 17);
             this.tableLayoutPanelNTPServer.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.tableLayoutPanelNTPServer.Name = "tableLayoutPanelNTPServer";
