@@ -36,6 +36,22 @@ namespace PowerWaveManager.Screens8.Tests
             return job.parameters.Single(p => p.paramID == (byte)HMIMemoryParameters.WeldWFS);
         }
 
+        /// <summary>A first visit to Job Memories reads the jobs the machine holds, as the screen opens.</summary>
+        [Fact]
+        public void TheScreenFirstReadsTheMachinesJobs()
+        {
+            Machine.Connect();
+            using (var screen = new PowerWaveManager.JobMemoriesForm(null, 0, 0).Open())
+            {
+                var jobs = screen.Field<TreeView>("treeViewJobs");
+                Machine.Pump(null, () => jobs.Nodes.Count > 1, 10);
+                jobs.SelectedNode = jobs.Nodes[1];
+                Machine.Pump(null, () => screen.Field<TextBox>("txtJobMemoryName").Text == "Root pass", 5);
+                Assert.Equal("Root pass", screen.Field<TextBox>("txtJobMemoryName").Text);
+                Assert.Equal("Pulse", screen.Field<JobMemoriesClass>("formController").GetCategoryType(1));
+            }
+        }
+
         [Fact]
         public void JobsOpenedFromAFileAndWrittenToTheMachineReadBackFromIt()
         {

@@ -13,6 +13,8 @@ namespace PowerWaveManager.Screens8.Tests
     internal static class Machine
     {
         public const string Address = "127.0.8.1";
+        /// <summary>The machine with a graphical (multi-process) user interface.</summary>
+        public const string GraphicalInterface = "127.0.8.2";
 
         public static GARSAREX_Connection Connect(string address = Address)
         {

@@ -7,6 +7,8 @@ using GARSAREX;
 using GARSAREX.ArcLink;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
+using PowerWaveManager.BusinessLogic.UserMemoryClasses;
+using System.Windows.Forms;
 using Xunit;
 using Attributes = GARSAREX.ArcLink.Attributes;
 
@@ -114,6 +116,33 @@ namespace PowerWaveManager.Screens8.Tests
             misc.SetECOTestMode();
             Assert.Equal(200, misc.EcoMode);
             Assert.False(ReadWeldController.IsModeEcoTestMode(1, 5));
+        }
+
+        /// <summary>
+        /// The ECO efficiency test from its button on a machine with a graphical user interface: the
+        /// interface's stick procedure takes the test mode's memory at the chosen workpoint and the
+        /// machine runs the test mode; the second press puts the machine back in its weld mode.
+        /// </summary>
+        [Fact]
+        public void TheEcoOutputTestRunsTheTestModeAndRestoresTheWeldMode()
+        {
+            var connection = Machine.Connect(Machine.GraphicalInterface);
+            using (var screen = new MiscellaneousForm(null, null).Open())
+            {
+                Machine.Pump(null, () => screen.Field<GroupBox>("gbEcoDesign").Visible, 10);
+                screen.Field<System.Windows.Forms.NumericUpDown>("updnECOWorkpoint").Value = 90;
+                screen.Call("buttonECOTestOutput_Click", null, EventArgs.Empty);
+                Machine.Pump(null, () => screen.Field<bool>("ecoTestRunning"), 20);
+                Assert.Equal(200, connection.ReadShortAttribute(0, Attributes.WeldSequencer.GetWeldMode));
+                var procedures = new UserMemorySector(FirmwareFileType.EncoreProcedureFile);
+                procedures.ReadFromMachine(connection.SearchForObject(ObjectClass.UserInterface));
+                UserMemory stick = procedures.MemoryFiles[2].MemoryBanks[0].UserMemories[0];
+                Assert.Equal(new[] { 200.0, 90 }, new[] { stick.Parameters.Single(p => p.ID == 0).Value, stick.Parameters.Single(p => p.ID == 60).Value });
+
+                screen.Call("buttonECOTestOutput_Click", null, EventArgs.Empty);
+                Machine.Pump(null, () => !screen.Field<bool>("ecoTestRunning"), 20);
+                Assert.Equal(5, connection.ReadShortAttribute(0, Attributes.WeldSequencer.GetWeldMode));
+            }
         }
 
         /// <summary>Archive, Remove and Restore of the custom weld set tab, each sent by the screen's download and read back from the machine.</summary>

@@ -1,7 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 using GARSAREX;
+using System.Windows.Forms;
 using GARSAREX.ArcLink;
+using PowerWaveManager.Feedhead;
 using GARSAREX.UserInterface;
 using PowerWaveManager.BusinessLogic;
 using Xunit;
@@ -73,6 +75,26 @@ namespace PowerWaveManager.Screens8.Tests
             Assert.Equal(7, ui.SelectedMemory.parameters.Single(p => p.paramID == (byte)HMIMemoryParameters.WeldMode).value);
             Assert.Equal(new[] { 50.0, 50, 700 }, new[] { WireFeedSpeed().value, WireFeedSpeed().absoluteLowLimit, WireFeedSpeed().absoluteHighLimit });
             Assert.Equal(Units.InchesPerMin, WireFeedSpeed().units);
+        }
+
+        /// <summary>
+        /// The Mig memories node of a graphical user interface, opened as the main window opens it
+        /// for the interface's group and feed head: the GMAW bank's memories, read from the machine.
+        /// </summary>
+        [Fact]
+        public void TheMigNodeShowsTheGraphicalInterfacesGmawMemories()
+        {
+            Machine.Connect(Machine.GraphicalInterface);
+            UIFeedheadInfoClass node = new Form1Class().GetHMIUserInterface().Single();
+            using (var screen = new UserInterfaceForm(null, WeldProcessType.GMAW, node.Group, node.FeedHeadIdentifier1).Open())
+            {
+                var memories = screen.Field<TreeView>("treeViewMemories");
+                Machine.Pump(null, () => screen.Field<ListView>("listViewParameters").Items.Count > 0, 10);
+                Assert.Equal(new[] { "nodeMemory0", "nodeMemory1" }, memories.Nodes.Cast<TreeNode>().Select(n => n.Name).Where(n => n.Length > 0));
+                Assert.Equal("Root pass", screen.Field<TextBox>("txtMemoryName").Text);
+                Assert.Equal("300 ipm", screen.Field<ListView>("listViewParameters").Items[0].SubItems[1].Text);
+                Assert.Equal("GMAW", screen.Field<Label>("labelProcessType").Text);
+            }
         }
     }
 }

@@ -18,8 +18,9 @@ namespace GARSAREX.ArcLink
         user_preset = 8,
         WUSR = 8,
         EncoreDisplayFile,
-        EncoreProcedureFile,
-        EncoreSamplesFile,
+        // The procedure memories: the ECO test sends a memory to them as file type 31.
+        EncoreProcedureFile = 31,
+        EncoreSamplesFile = 11,
         Weld_Memory__30,
     }
 }
