@@ -15,7 +15,8 @@ namespace CommandCenter.Tests
 {
     /// <summary>
     /// One test a job of Command Center, through its own classes as Form1 joins them, against the
-    /// simulated machines of the cell (arcs at 127.0.4.1 and 127.0.4.2, carriage at 127.0.4.11).
+    /// simulated machines of the cell (arcs at 127.0.4.1 and 127.0.4.2, carriage at 127.0.4.11), and
+    /// the old-system arc of SubArcCellConfig's cell (127.0.2.3).
     /// </summary>
     public class CommandCenterJobTests : IDisposable
     {
@@ -116,6 +117,27 @@ namespace CommandCenter.Tests
             form.StopAllOutputs();
             mach.UpdateData();
             Assert.Equal(1, mach.arcStatus);
+        }
+
+        [Fact]
+        public void OldSystemArc_SetpointsStartAndStopGoThroughItsArcObject()
+        {
+            // The old-system arc of the sub-arc cell that SubArcCellConfig sets up.
+            SubArcMachine mach = Connect("127.0.2.3");
+            Assert.True(mach.oldSystem);
+            Assert.Equal(50, mach.currentWeldMode.modeNumber);
+            mach.Workpoint.WriteValue("34", WeldSeqState.Weld);
+            mach.Workpoint.UpdateValues();
+            Assert.Equal(34.0, mach.Workpoint.value[(int)WeldSeqState.Weld], 3);
+            Assert.Equal(32.0, mach.Workpoint.value[(int)WeldSeqState.Weld + 1], 3);
+
+            mach.SetOutput(true);
+            mach.UpdateData();
+            Assert.Equal(1, mach.arcStatus);
+            Assert.Equal(650.0, mach.amps, 3);
+            form.StopAllOutputs();
+            mach.UpdateData();
+            Assert.Equal(0, mach.arcStatus);
         }
 
         [Fact]

@@ -137,7 +137,8 @@ namespace GARSAREX
         private void SetStartingValue(string key, string value)
         {
             string[] parts = key.Split('.');
-            if (parts.Length != 3)
+            // "Class.#n": an attribute the code reads by its number alone, which no group of names holds.
+            if (parts.Length != 3 && !(parts.Length == 2 && parts[1].StartsWith("#")))
                 throw new FormatException("SimulatedMachines.ini: " + key);
             string[] cls = parts[0].Split('#');
             int nth = cls.Length > 1 ? int.Parse(cls[1]) : 1;
@@ -146,7 +147,7 @@ namespace GARSAREX
             if (obj == null)
                 throw new FormatException("SimulatedMachines.ini: no object " + parts[0] + " at " + Address);
             string[] fields = value.Split(';').Select(s => s.Trim()).ToArray();
-            string attrKey = parts[1] + "." + parts[2];
+            string attrKey = parts.Length == 2 ? parts[1] : parts[1] + "." + parts[2];
             // "ObjectClass.NAME" stands for that class's number, which is the stand-in's own.
             obj.Values[attrKey] = fields[0].StartsWith("ObjectClass.")
                 ? (object)(ushort)(ArcLink.ObjectClass)Enum.Parse(typeof(ArcLink.ObjectClass), fields[0].Substring(12)) : fields[0];
