@@ -150,7 +150,7 @@ namespace GARSAREX
 
             // User interface, Bluetooth, contactor, sense lead.
             One(Att.PowerMeterUI.POWER_METER_BT_LOCKOUT_RW, Att.PowerMeterUI.Bluetooth_Lockout);
-            One(Att.UserInterface.UI_SELECTED_PROCESS_NUMBER_RW, Att.UserInterface.SelectedProcess);
+            One(Att.UserInterface.UI_SELECTED_PROCESS_NUMBER_RW, Att.UserInterface.SelectedProcess, Att.UserInterface.Selected_Process);
             One(Att.ContactorController.Contactor_SELECTED_PROCESS_NUMBER_RW, Att.FeedHeadContactorController.SelectedProcess);
             One(Att.SenseLead.VOLTAGE_SENSE_CONNECTION_RW, Att.SenseLead.VoltageSenseConnection);
 

@@ -53,7 +53,6 @@ namespace GARSAREX.ArcLink.Attributes
         UI_COLD_INCH_GAS_PURGE_RW,
         UI_FEEDER_TRIGGER_OUTPUT_1,
         UI_FEEDER_TRIGGER_OUTPUT_2,
-        UI_GUN_STATUS_RO,
         UI_Group,
         UI_Group1_Sched,
         UI_Group2_Sched,
@@ -71,5 +70,7 @@ namespace GARSAREX.ArcLink.Attributes
         WIRE_FEED_SPEED_DISPLAY_UNITS,
         Wirefeeder1_left_trigger,
         Memories = 30793,
+        // Written by this name and read by its number (ReadUserInterface.ReadGunStatus): one attribute.
+        UI_GUN_STATUS_RO = 31809,
     }
 }
