@@ -384,7 +384,7 @@ namespace PowerWaveManager
 			this.tableLayoutPanelCurrentSettings.Controls.Add(this.lblGateway, 1, 2);
 			this.tableLayoutPanelCurrentSettings.Controls.Add(this.lblCurrentMAC, 0, 3);
 			this.tableLayoutPanelCurrentSettings.Controls.Add(this.lblMAC, 1, 3);
-			this.tableLayoutPanelCurrentSettings.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tableLayoutPanelCurrentSettings.Dock = System.Windows.Forms.DockStyle.None;
 			this.tableLayoutPanelCurrentSettings.Location = new System.Drawing.Point(2, 15);
 			this.tableLayoutPanelCurrentSettings.Margin = new System.Windows.Forms.Padding(2);
 			this.tableLayoutPanelCurrentSettings.Name = "tableLayoutPanelCurrentSettings";
@@ -908,7 +908,7 @@ namespace PowerWaveManager
 			this.tableLayoutPanelConnectPowerWave.Controls.Add(this.txtConnectTo, 3, 0);
 			this.tableLayoutPanelConnectPowerWave.Controls.Add(this.lblTo1, 2, 0);
 			this.tableLayoutPanelConnectPowerWave.Controls.Add(this.txtConnectFrom, 1, 0);
-			this.tableLayoutPanelConnectPowerWave.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tableLayoutPanelConnectPowerWave.Dock = System.Windows.Forms.DockStyle.None;
 			this.tableLayoutPanelConnectPowerWave.Location = new System.Drawing.Point(2, 15);
 			this.tableLayoutPanelConnectPowerWave.Margin = new System.Windows.Forms.Padding(2);
 			this.tableLayoutPanelConnectPowerWave.Name = "tableLayoutPanelConnectPowerWave";
@@ -991,7 +991,7 @@ namespace PowerWaveManager
 			this.tableLayoutPanelControlPowerWave.Controls.Add(this.txtControlTo, 3, 0);
 			this.tableLayoutPanelControlPowerWave.Controls.Add(this.lblTo2, 2, 0);
 			this.tableLayoutPanelControlPowerWave.Controls.Add(this.txtControlFrom, 1, 0);
-			this.tableLayoutPanelControlPowerWave.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.tableLayoutPanelControlPowerWave.Dock = System.Windows.Forms.DockStyle.None;
 			this.tableLayoutPanelControlPowerWave.Location = new System.Drawing.Point(2, 15);
 			this.tableLayoutPanelControlPowerWave.Margin = new System.Windows.Forms.Padding(2);
 			this.tableLayoutPanelControlPowerWave.Name = "tableLayoutPanelControlPowerWave";

@@ -29,7 +29,7 @@ namespace PowerWaveManager.Anybus
 			tableLayoutPanel_gbSendJobtoWelder.Controls.Add(ud_SetJob, 0, 0);
 			tableLayoutPanel_gbSendJobtoWelder.Controls.Add(btn_SendJob, 1, 0);
 			tableLayoutPanel_gbSendJobtoWelder.Controls.Add(btn_invalidate_job, 2, 0);
-			tableLayoutPanel_gbSendJobtoWelder.Dock = DockStyle.Fill;
+			tableLayoutPanel_gbSendJobtoWelder.Dock = DockStyle.None;
 			tableLayoutPanel_gbSendJobtoWelder.Location = new System.Drawing.Point(0, 17);
 			tableLayoutPanel_gbSendJobtoWelder.Margin = new Padding(0);
 			tableLayoutPanel_gbSendJobtoWelder.Name = "tableLayoutPanel_gbSendJobtoWelder";
@@ -122,7 +122,7 @@ namespace PowerWaveManager.Anybus
 			tableLayoutPanel_gbSaveJobtoFile.Controls.Add(ud_SJTF, 0, 0);
 			tableLayoutPanel_gbSaveJobtoFile.Controls.Add(btn_save_job_to_file, 1, 0);
 			tableLayoutPanel_gbSaveJobtoFile.Controls.Add(btn_IJinFile, 2, 0);
-			tableLayoutPanel_gbSaveJobtoFile.Dock = DockStyle.Fill;
+			tableLayoutPanel_gbSaveJobtoFile.Dock = DockStyle.None;
 			tableLayoutPanel_gbSaveJobtoFile.Location = new System.Drawing.Point(0, 17);
 			tableLayoutPanel_gbSaveJobtoFile.Margin = new Padding(0);
 			tableLayoutPanel_gbSaveJobtoFile.Name = "tableLayoutPanel_gbSaveJobtoFile";
@@ -728,7 +728,7 @@ namespace PowerWaveManager.Anybus
 			tableLayoutPanel_tabTrace.Padding = new Padding(4, 4, 4, 4);
 			tableLayoutPanel_tabTrace.RowCount = 2;
 			tableLayoutPanel_tabTrace.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
-			tableLayoutPanel_tabTrace.RowStyles.Add(new RowStyle());
+			tableLayoutPanel_tabTrace.RowStyles.Add(new RowStyle(SizeType.Absolute, 94F));
 			tableLayoutPanel_tabTrace.Size = new Size(1051, 676);
 			tableLayoutPanel_tabTrace.TabIndex = 56;
 			//

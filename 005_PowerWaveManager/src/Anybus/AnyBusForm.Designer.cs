@@ -854,7 +854,7 @@ namespace PowerWaveManager.Anybus
             this.tableLayoutPanel_gbGroupInfo.Controls.Add(this.ud_Group_Number, 1, 0);
             this.tableLayoutPanel_gbGroupInfo.Controls.Add(this.btn_Get_Jobs_in_Group, 2, 0);
             this.tableLayoutPanel_gbGroupInfo.Controls.Add(this.btn_Invalidate_Group, 3, 0);
-            this.tableLayoutPanel_gbGroupInfo.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel_gbGroupInfo.Dock = System.Windows.Forms.DockStyle.None;
             this.tableLayoutPanel_gbGroupInfo.Location = new System.Drawing.Point(4, 21);
             this.tableLayoutPanel_gbGroupInfo.Margin = new System.Windows.Forms.Padding(0);
             this.tableLayoutPanel_gbGroupInfo.Name = "tableLayoutPanel_gbGroupInfo";

@@ -35,7 +35,7 @@
                 tableLayoutPanel_gbSetGroupName.Controls.Add(lbl_GroupName, 0, 0);
                 tableLayoutPanel_gbSetGroupName.Controls.Add(txt_GroupName, 1, 0);
                 tableLayoutPanel_gbSetGroupName.Controls.Add(btn_Set_GroupName, 3, 0);
-                tableLayoutPanel_gbSetGroupName.Dock = DockStyle.Fill;
+                tableLayoutPanel_gbSetGroupName.Dock = DockStyle.None;
                 tableLayoutPanel_gbSetGroupName.Location = new Point(4, 21);
                 tableLayoutPanel_gbSetGroupName.Margin = new Padding(0);
                 tableLayoutPanel_gbSetGroupName.Name = "tableLayoutPanel_gbSetGroupName";
@@ -112,7 +112,7 @@
                 tableLayoutPanel_gbSetJobInGroup.Controls.Add(ud_Group_Job_Number, 1, 0);
                 tableLayoutPanel_gbSetJobInGroup.Controls.Add(btn_Set_Group_Job_Number, 3, 0);
                 tableLayoutPanel_gbSetJobInGroup.Controls.Add(btn_Clear_Group_Job_Number, 5, 0);
-                tableLayoutPanel_gbSetJobInGroup.Dock = DockStyle.Fill;
+                tableLayoutPanel_gbSetJobInGroup.Dock = DockStyle.None;
                 tableLayoutPanel_gbSetJobInGroup.Location = new Point(4, 21);
                 tableLayoutPanel_gbSetJobInGroup.Margin = new Padding(0);
                 tableLayoutPanel_gbSetJobInGroup.Name = "tableLayoutPanel_gbSetJobInGroup";
@@ -175,7 +175,7 @@
                 // 
                 // gbGroupInformation
                 // 
-                gbGroupInformation.AutoSize = true;
+                gbGroupInformation.AutoSize = false;
                 gbGroupInformation.AutoSizeMode = AutoSizeMode.GrowAndShrink;
                 tableLayoutPanel_tabGroups.SetColumnSpan(gbGroupInformation, 2);
                 gbGroupInformation.Controls.Add(this.tableLayoutPanel_gbGroupInformation);
@@ -206,7 +206,7 @@
                 tableLayoutPanel_gbGroupInformation.RowCount = 3;
                 tableLayoutPanel_gbGroupInformation.RowStyles.Add(new RowStyle());
                 tableLayoutPanel_gbGroupInformation.RowStyles.Add(new RowStyle());
-                tableLayoutPanel_gbGroupInformation.RowStyles.Add(new RowStyle());
+                tableLayoutPanel_gbGroupInformation.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
                 tableLayoutPanel_gbGroupInformation.RowStyles.Add(new RowStyle(SizeType.Absolute, 25F));
                 tableLayoutPanel_gbGroupInformation.Size = new Size(1029, 444);
                 tableLayoutPanel_gbGroupInformation.TabIndex = 45;
@@ -296,7 +296,7 @@
                 tableLayoutPanel_gbSaveRestoretoWelder.Controls.Add(txt_Group_FileDate, 2, 7);
                 tableLayoutPanel_gbSaveRestoretoWelder.Controls.Add(this.btn_Groups_to_File, 0, 0);
                 tableLayoutPanel_gbSaveRestoretoWelder.Controls.Add(this.btn_Groups_to_Welder, 0, 1);
-                tableLayoutPanel_gbSaveRestoretoWelder.Dock = DockStyle.Fill;
+                tableLayoutPanel_gbSaveRestoretoWelder.Dock = DockStyle.None;
                 tableLayoutPanel_gbSaveRestoretoWelder.Location = new Point(4, 21);
                 tableLayoutPanel_gbSaveRestoretoWelder.Margin = new Padding(0);
                 tableLayoutPanel_gbSaveRestoretoWelder.Name = "tableLayoutPanel_gbSaveRestoretoWelder";
@@ -458,7 +458,7 @@
                 tableLayoutPanel_tabJobSetup.AutoScroll = true;
                 tableLayoutPanel_tabJobSetup.AutoSizeMode = AutoSizeMode.GrowAndShrink;
                 tableLayoutPanel_tabJobSetup.ColumnCount = 1;
-                tableLayoutPanel_tabJobSetup.ColumnStyles.Add(new ColumnStyle());
+                tableLayoutPanel_tabJobSetup.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
                 tableLayoutPanel_tabJobSetup.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 27F));
                 tableLayoutPanel_tabJobSetup.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 27F));
                 tableLayoutPanel_tabJobSetup.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 27F));

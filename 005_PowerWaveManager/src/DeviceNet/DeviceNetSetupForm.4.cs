@@ -688,7 +688,7 @@ namespace PowerWaveManager.DeviceNet
             tableLayoutPanel_ConnectionState.Controls.Add(lblPollState, 0, 3);
             tableLayoutPanel_ConnectionState.Controls.Add(txtExpState, 1, 2);
             tableLayoutPanel_ConnectionState.Controls.Add(txtPolledState, 1, 3);
-            tableLayoutPanel_ConnectionState.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutPanel_ConnectionState.Dock = System.Windows.Forms.DockStyle.None;
             tableLayoutPanel_ConnectionState.Location = new System.Drawing.Point(3, 16);
             tableLayoutPanel_ConnectionState.Name = "tableLayoutPanel_ConnectionState";
             tableLayoutPanel_ConnectionState.Padding = new System.Windows.Forms.Padding(3);
@@ -860,7 +860,7 @@ namespace PowerWaveManager.DeviceNet
             tableLayoutPanel_SysControl.Controls.Add(tableLayoutPanel_NumericUpDowns, 1, 2);
             tableLayoutPanel_SysControl.Controls.Add(tableLayoutPanel_CheckBoxes, 1, 0);
             tableLayoutPanel_SysControl.Controls.Add(gbEventLogging, 0, 1);
-            tableLayoutPanel_SysControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutPanel_SysControl.Dock = System.Windows.Forms.DockStyle.None;
             tableLayoutPanel_SysControl.Location = new System.Drawing.Point(3, 16);
             tableLayoutPanel_SysControl.Margin = new System.Windows.Forms.Padding(0);
             tableLayoutPanel_SysControl.Name = "tableLayoutPanel_SysControl";
@@ -1221,7 +1221,7 @@ namespace PowerWaveManager.DeviceNet
             tableLayoutPanelEventLogging.Controls.Add(chkLogDeallocEvents, 0, 1);
             tableLayoutPanelEventLogging.Controls.Add(chkLogBusErrors, 0, 2);
             tableLayoutPanelEventLogging.Controls.Add(chkLogCnxTimeout, 0, 0);
-            tableLayoutPanelEventLogging.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutPanelEventLogging.Dock = System.Windows.Forms.DockStyle.None;
             tableLayoutPanelEventLogging.GrowStyle = System.Windows.Forms.TableLayoutPanelGrowStyle.FixedSize;
             tableLayoutPanelEventLogging.Location = new System.Drawing.Point(3, 16);
             tableLayoutPanelEventLogging.Margin = new System.Windows.Forms.Padding(0);
@@ -1519,7 +1519,7 @@ namespace PowerWaveManager.DeviceNet
             tableLayoutPanel_PolledIO.Controls.Add(pnlTrimInput, 1, 3);
             tableLayoutPanel_PolledIO.Controls.Add(lblAnalogOutput, 0, 4);
             tableLayoutPanel_PolledIO.Controls.Add(pnlAnalogOutput, 1, 5);
-            tableLayoutPanel_PolledIO.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutPanel_PolledIO.Dock = System.Windows.Forms.DockStyle.None;
             tableLayoutPanel_PolledIO.Location = new System.Drawing.Point(3, 16);
             tableLayoutPanel_PolledIO.Margin = new System.Windows.Forms.Padding(0);
             tableLayoutPanel_PolledIO.Name = "tableLayoutPanel_PolledIO";
@@ -2013,7 +2013,7 @@ namespace PowerWaveManager.DeviceNet
             tableLayoutPanel_ProdAss.Controls.Add(groupBox_AnalogReference123, 0, 1);
             tableLayoutPanel_ProdAss.Controls.Add(groupBox_ProdAssByte0, 0, 0);
             tableLayoutPanel_ProdAss.Controls.Add(groupBox_ProdAssByte1, 1, 0);
-            tableLayoutPanel_ProdAss.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutPanel_ProdAss.Dock = System.Windows.Forms.DockStyle.None;
             tableLayoutPanel_ProdAss.Location = new System.Drawing.Point(3, 25);
             tableLayoutPanel_ProdAss.Name = "tableLayoutPanel_ProdAss";
             tableLayoutPanel_ProdAss.RowCount = 2;
@@ -2050,7 +2050,7 @@ namespace PowerWaveManager.DeviceNet
             tableLayoutPanel_AnalogReference123.Controls.Add(lblANRef2, 1, 1);
             tableLayoutPanel_AnalogReference123.Controls.Add(lblANRef3WorkPointWFS, 0, 0);
             tableLayoutPanel_AnalogReference123.Controls.Add(lblANRef3, 1, 2);
-            tableLayoutPanel_AnalogReference123.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutPanel_AnalogReference123.Dock = System.Windows.Forms.DockStyle.None;
             tableLayoutPanel_AnalogReference123.Location = new System.Drawing.Point(3, 16);
             tableLayoutPanel_AnalogReference123.Margin = new System.Windows.Forms.Padding(0);
             tableLayoutPanel_AnalogReference123.Name = "tableLayoutPanel_AnalogReference123";
@@ -2171,7 +2171,7 @@ namespace PowerWaveManager.DeviceNet
             tableLayoutPanel_ProdAssByte0.Controls.Add(lbl0ColdInchFwd, 0, 2);
             tableLayoutPanel_ProdAssByte0.Controls.Add(lbl0TouchSense, 0, 3);
             tableLayoutPanel_ProdAssByte0.Controls.Add(lbl0EmptyFillerLabel, 0, 7);
-            tableLayoutPanel_ProdAssByte0.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutPanel_ProdAssByte0.Dock = System.Windows.Forms.DockStyle.None;
             tableLayoutPanel_ProdAssByte0.Location = new System.Drawing.Point(3, 16);
             tableLayoutPanel_ProdAssByte0.Margin = new System.Windows.Forms.Padding(0);
             tableLayoutPanel_ProdAssByte0.Name = "tableLayoutPanel_ProdAssByte0";
@@ -2428,7 +2428,7 @@ namespace PowerWaveManager.DeviceNet
             tableLayoutPanel_ConsAss.Controls.Add(groupBox_ConsAssByte0, 0, 0);
             tableLayoutPanel_ConsAss.Controls.Add(groupBox_ConsAssByte1, 1, 0);
             tableLayoutPanel_ConsAss.Controls.Add(groupBox_AnalogFeedback123, 0, 1);
-            tableLayoutPanel_ConsAss.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutPanel_ConsAss.Dock = System.Windows.Forms.DockStyle.None;
             tableLayoutPanel_ConsAss.ForeColor = System.Drawing.SystemColors.ControlText;
             tableLayoutPanel_ConsAss.Location = new System.Drawing.Point(3, 25);
             tableLayoutPanel_ConsAss.Name = "tableLayoutPanel_ConsAss";
@@ -2466,7 +2466,7 @@ namespace PowerWaveManager.DeviceNet
             tableLayoutPanel_ConsAssByte0.Controls.Add(lbl0WaterFault, 0, 4);
             tableLayoutPanel_ConsAssByte0.Controls.Add(lbl0WireFault, 0, 3);
             tableLayoutPanel_ConsAssByte0.Controls.Add(lbl0ArcDetect, 0, 0);
-            tableLayoutPanel_ConsAssByte0.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutPanel_ConsAssByte0.Dock = System.Windows.Forms.DockStyle.None;
             tableLayoutPanel_ConsAssByte0.Location = new System.Drawing.Point(3, 16);
             tableLayoutPanel_ConsAssByte0.Margin = new System.Windows.Forms.Padding(0);
             tableLayoutPanel_ConsAssByte0.Name = "tableLayoutPanel_ConsAssByte0";
@@ -2624,7 +2624,7 @@ namespace PowerWaveManager.DeviceNet
             tableLayoutPanel_ConsAssByte1.Controls.Add(tableLayoutPanellbl1FeedHead, 0, 5);
             tableLayoutPanel_ConsAssByte1.Controls.Add(lbl1ToggleBit, 0, 6);
             tableLayoutPanel_ConsAssByte1.Controls.Add(lbl1AttrRes, 0, 7);
-            tableLayoutPanel_ConsAssByte1.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutPanel_ConsAssByte1.Dock = System.Windows.Forms.DockStyle.None;
             tableLayoutPanel_ConsAssByte1.Location = new System.Drawing.Point(3, 16);
             tableLayoutPanel_ConsAssByte1.Margin = new System.Windows.Forms.Padding(0);
             tableLayoutPanel_ConsAssByte1.Name = "tableLayoutPanel_ConsAssByte1";
@@ -3049,7 +3049,7 @@ namespace PowerWaveManager.DeviceNet
             tableLayoutPanel_TraceType.Controls.Add(rbTraceCont, 0, 0);
             tableLayoutPanel_TraceType.Controls.Add(rbTraceStop, 1, 0);
             tableLayoutPanel_TraceType.Controls.Add(chkMonitorBus, 0, 1);
-            tableLayoutPanel_TraceType.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutPanel_TraceType.Dock = System.Windows.Forms.DockStyle.None;
             tableLayoutPanel_TraceType.Location = new System.Drawing.Point(3, 16);
             tableLayoutPanel_TraceType.Margin = new System.Windows.Forms.Padding(0);
             tableLayoutPanel_TraceType.Name = "tableLayoutPanel_TraceType";
@@ -3227,7 +3227,7 @@ namespace PowerWaveManager.DeviceNet
             tableLayoutPanel_RecOut.Controls.Add(txtTraceTxCare, 1, 3);
             tableLayoutPanel_RecOut.Controls.Add(lblTraceTxEquals, 2, 3);
             tableLayoutPanel_RecOut.Controls.Add(txtTraceTxMatch, 3, 3);
-            tableLayoutPanel_RecOut.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutPanel_RecOut.Dock = System.Windows.Forms.DockStyle.None;
             tableLayoutPanel_RecOut.Location = new System.Drawing.Point(3, 16);
             tableLayoutPanel_RecOut.Margin = new System.Windows.Forms.Padding(0);
             tableLayoutPanel_RecOut.Name = "tableLayoutPanel_RecOut";
@@ -3356,7 +3356,7 @@ namespace PowerWaveManager.DeviceNet
             tableLayoutPanel_RecIn.Controls.Add(txtTraceRxCare, 1, 3);
             tableLayoutPanel_RecIn.Controls.Add(lblTraceRxEquals, 2, 3);
             tableLayoutPanel_RecIn.Controls.Add(txtTraceRxMatch, 3, 3);
-            tableLayoutPanel_RecIn.Dock = System.Windows.Forms.DockStyle.Fill;
+            tableLayoutPanel_RecIn.Dock = System.Windows.Forms.DockStyle.None;
             tableLayoutPanel_RecIn.Location = new System.Drawing.Point(3, 16);
             tableLayoutPanel_RecIn.Margin = new System.Windows.Forms.Padding(0);
             tableLayoutPanel_RecIn.Name = "tableLayoutPanel_RecIn";
