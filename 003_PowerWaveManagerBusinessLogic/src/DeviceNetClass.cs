@@ -119,13 +119,13 @@ namespace PowerWaveManager.BusinessLogic
                     case 0x8001: // virtual weld controller
                         // Only the first controller of each kind found is kept.
                         if (weldController == -1)
-                            weldController = deviceType;
+                            weldController = i;
                         break;
 
                     case (ushort)DeviceType.WeldSequenceController:
                     case 0x8000: // virtual weld sequence controller
                         if (weldSequencer == -1)
-                            weldSequencer = deviceType;
+                            weldSequencer = i;
                         break;
 
                         case (ushort)DeviceType.DeviceNetModule:

@@ -6,15 +6,14 @@ using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 namespace PowerWaveManager.Wifi
 {
     /// <summary>
-    /// The WiFi module: its state as the module reports it, and Add Connection, which opens
-    /// AddConnectionForm on the module (it writes the connection there) and reads the module
-    /// again when a connection was added.
+    /// The WiFi module: the module the machine has (with the Ethernet object of its board) and its
+    /// state, as the module reports them, and Add Connection, which opens AddConnectionForm on the
+    /// module (it writes the connection there) and reads the module again when a connection was added.
     /// </summary>
     public class WifiForm : ModuleSettingsForm
     {
         public WifiForm(PowerWaveManager.BusinessLogic.BackupClasses.WiFi wifiSettings)
-            : base(Localizer.GetLocalizedUIString("form1_nodeWifi"),
-                   () => WiFi.GetStatusAttribute(GARSAREXHelper.GetObjectId(ObjectClass.WiFi), new WiFiModule()))
+            : base(Localizer.GetLocalizedUIString("form1_nodeWifi"), ReadModule)
         {
             Name = "WifiForm";
             var addConnection = new Button { Text = Localizer.GetLocalizedUIString("wifi_AddConnection"), Dock = DockStyle.Bottom, Height = 30 };
@@ -27,6 +26,13 @@ namespace PowerWaveManager.Wifi
                 }
             };
             Controls.Add(addConnection);
+        }
+
+        private static object ReadModule()
+        {
+            var module = new WiFiModule { WiFiObjectId = GARSAREXHelper.GetObjectId(ObjectClass.WiFi), EthernetObjectId = GARSAREXHelper.GetWifiEthernetObject() ?? -1 };
+            module.ReadFromMachine(module.WiFiObjectId, module.EthernetObjectId).GetAwaiter().GetResult();
+            return WiFi.GetStatusAttribute(module.WiFiObjectId, module);
         }
     }
 }

@@ -197,6 +197,7 @@ namespace GARSAREX
                 byte[] answer = SimulatedObject.Bytes(reply);
                 OnAction(obj, action, data ?? new byte[0], ref answer);
                 OnProdMonAction(obj, action, data ?? new byte[0], ref answer);
+                OnNetworkAction(obj, action, data ?? new byte[0], ref answer);
                 return answer;
             }
         }
@@ -206,6 +207,9 @@ namespace GARSAREX
 
         /// <summary>Where the production monitoring actions get their effect (see Screens11).</summary>
         partial void OnProdMonAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
+
+        /// <summary>Where the network screens' actions get their effect (see Screens10).</summary>
+        partial void OnNetworkAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
     }
 
     public class GARSAREX_TcpConnection : GARSAREX_Connection

@@ -144,7 +144,8 @@ namespace GARSAREX
             if (obj == null)
                 throw new FormatException("SimulatedMachines.ini: no object " + parts[0] + " at " + Address);
             string[] fields = value.Split(';').Select(s => s.Trim()).ToArray();
-            string attrKey = parts[1] + "." + parts[2];
+            // "Class.Attribute.#n" is an attribute known by its number alone.
+            string attrKey = parts[1] == "Attribute" && parts[2].StartsWith("#") ? parts[2] : parts[1] + "." + parts[2];
             // "ObjectClass.NAME" stands for that class's number, which is the stand-in's own.
             obj.Values[attrKey] = fields[0].StartsWith("ObjectClass.")
                 ? (object)(ushort)(ArcLink.ObjectClass)Enum.Parse(typeof(ArcLink.ObjectClass), fields[0].Substring(12)) : fields[0];

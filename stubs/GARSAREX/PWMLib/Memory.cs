@@ -2,7 +2,8 @@
 // module keeps a memory of its own (written regions, the rest reads as zero) and the flash files
 // that SimulatedMachines.ini declares ("Class.File.<FirmwareFileType> = name, name, ..."), each
 // instance at an address of the stand-in's own, the first one starting with the bytes
-// "Class.Flash.<FirmwareFileType> = hex bytes" gives. An object that runs on another object's
+// "Class.Flash.<FirmwareFileType> = hex bytes" gives; "Class.Memory.<address> = hex bytes" gives a
+// region of its memory that it starts with (a trace buffer, say). An object that runs on another object's
 // board ("Class.Module.Board = id") uses that board's memory and files. A file written to an
 // instance other than the first is taken by the module on its restart (copied to the first).
 using System;
@@ -58,6 +59,8 @@ namespace GARSAREX
                     foreach (var start in obj.Values.Where(v => v.Key.StartsWith("Flash.")).ToList())
                         regions[FlashFileAddress((FirmwareFileType)Enum.Parse(typeof(FirmwareFileType), start.Key.Substring(6)), 0)] =
                             SimulatedObject.Bytes(start.Value);
+                    foreach (var start in obj.Values.Where(v => v.Key.StartsWith("Memory.")).ToList())
+                        regions[uint.Parse(start.Key.Substring(7), System.Globalization.CultureInfo.InvariantCulture)] = SimulatedObject.Bytes(start.Value);
                     obj.Values["Memory"] = memory = regions;
                 }
                 return (SortedDictionary<uint, byte[]>)memory;

@@ -63,15 +63,18 @@ namespace GARSAREX
             Obj(objectId);
         }
 
-        /// <summary>The ids of the attributes the module holds values for, as numbers.</summary>
+        /// <summary>The ids of the attributes the module holds values for, as numbers (those known by number alone too).</summary>
         public int[] SearchAttributes(int objectId)
         {
             SimulatedObject obj = Obj(objectId);
             Type group = typeof(GARSAREX_Connection).Assembly.GetType("GARSAREX.ArcLink.Attributes." + obj.Class);
+            int number;
             lock (obj)
                 return obj.Values.Keys.Where(k => group != null && k.StartsWith(group.Name + ".") && k.IndexOf('@') < 0 && k.IndexOf('#') < 0)
                     .Select(k => k.Substring(group.Name.Length + 1)).Where(n => Enum.IsDefined(group, n))
-                    .Select(n => Convert.ToInt32(Enum.Parse(group, n), CultureInfo.InvariantCulture)).OrderBy(n => n).ToArray();
+                    .Select(n => Convert.ToInt32(Enum.Parse(group, n), CultureInfo.InvariantCulture))
+                    .Concat(obj.Values.Keys.Where(k => k.StartsWith("#") && int.TryParse(k.Substring(1), NumberStyles.None, CultureInfo.InvariantCulture, out number))
+                        .Select(k => int.Parse(k.Substring(1), CultureInfo.InvariantCulture))).OrderBy(n => n).ToArray();
         }
 
         /// <summary>Starts the module's selected weld mode.</summary>
