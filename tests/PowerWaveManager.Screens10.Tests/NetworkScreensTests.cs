@@ -1,6 +1,9 @@
+using System;
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using GARSAREX;
 using GARSAREX.ArcLink;
 using GARSAREX.ArcLink.Attributes;
@@ -169,26 +172,121 @@ namespace PowerWaveManager.Screens10.Tests
             Assert.Equal("Sim job 1", Encoding.UTF8.GetString(bytes, 194 + 130, 9));
         }
 
-        [Fact]
-        public void TheJobListsWeldModeColumnsComeFromTheControllersModes()
+        /// <summary>
+        /// The AnyBus screen, shown with its machine, and a control of it by name.
+        /// </summary>
+        private static T Control<T>(PowerWaveManager.Anybus.AnyBusForm form, string name)
         {
-            var modes = new WeldModeListClass();
-            WeldModeData mode = modes.GetWeldProcedureData(1).First(m => m.ModeNumber == "5");
-            Assert.True(modes.SupportsCategories && modes.SupportsExtended);
-            Assert.Equal(Localizer.GetLocalizedEnumString(WireSize.WIRE_SIZE_0_035_IN), mode.WireSize);
-            Assert.Equal("MIX_35", mode.GasType);
+            return (T)typeof(PowerWaveManager.Anybus.AnyBusForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        private static PowerWaveManager.Anybus.AnyBusForm ShowAnyBusScreen(Form host, string tab)
+        {
+            var form = new PowerWaveManager.Anybus.AnyBusForm(null) { TopLevel = false, Parent = host, Dock = DockStyle.Fill };
+            form.Show();
+            host.Show();
+            Application.DoEvents();
+            TabControl tabs = Control<TabControl>(form, "tabControl1");
+            tabs.SelectedTab = Control<TabPage>(form, tab);
+            Application.DoEvents();
+            return form;
         }
 
         [Fact]
-        public void TheAnybusModuleReadsItsStatus()
+        public void TheJobListShowsAnAssignedJobWithItsWeldModesColumns()
         {
-            int anybus = GARSAREXHelper.BLConnection.SearchForObject(ObjectClass.ANYBUS);
-            First(ObjectClass.ANYBUS).Values["Anybus.WeldState"] = (byte)2;
-            var module = new AnyBusModuleClass();
-            module.ReadFromMachine(anybus);
-            Assert.Equal("AnyBus Module", module.ModuleName);
-            Assert.Equal(2, (int)module.WeldState);
-            Assert.StartsWith("00 00", module.S2_IO);
+            using (var host = new Form())
+            {
+                var form = ShowAnyBusScreen(host, "tabJobSetup");
+                form.GetJobStatus();
+
+                string[] row = Control<AnyBusClass>(form, "anyBusClass").JobItems[0].SubItems;
+                Assert.Equal("OK", row[1]);
+                Assert.Equal("Sim job 1", row[2].TrimEnd('\0'));
+                Assert.Equal(new[] { "5", "GMAW", "FE" }, row.Skip(3).Take(3));
+                Assert.Equal("MIX_35", row[9]);
+            }
+        }
+
+        [Fact]
+        public void AGroupNamedAndGivenJobsOnTheGroupsTabIsListed()
+        {
+            using (var host = new Form())
+            {
+                var form = ShowAnyBusScreen(host, "tabGroups");
+                Control<NumericUpDown>(form, "ud_Group_Number").Value = 2;
+                Control<TextBox>(form, "txt_GroupName").Text = "Weld line B";
+                Control<Button>(form, "btn_Set_GroupName").PerformClick();
+                foreach (var step in new[] { Tuple.Create(7, "btn_Set_Group_Job_Number"), Tuple.Create(12, "btn_Set_Group_Job_Number"), Tuple.Create(7, "btn_Clear_Group_Job_Number") })
+                {
+                    Control<NumericUpDown>(form, "ud_Group_Job_Number").Value = step.Item1;
+                    Control<Button>(form, step.Item2).PerformClick();
+                }
+
+                ListView groups = Control<ListView>(form, "lv_Jobs_in_Group");
+                Assert.Equal(new[] { "01", "Robot cell", "1" }, groups.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text.Trim('\0', ' ')));
+                Assert.Equal(new[] { "02", "Weld line B", "12" }, groups.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(c => c.Text.Trim()));
+                Assert.Equal(100, groups.Items.Count);
+            }
+        }
+
+        [Fact]
+        public void TheGroupsUploadedToAFileAreRestoredToTheWelder()
+        {
+            var anyBus = new AnyBusClass { AnybusArcLinkAddress = GARSAREXHelper.BLConnection.SearchForObject(ObjectClass.ANYBUS) };
+            anyBus.CreateJobsInGroupList();
+            string file = System.IO.Path.GetTempFileName();
+            using (var writer = new System.IO.BinaryWriter(System.IO.File.Create(file)))
+                anyBus.GroupsToFileWriteToStream(writer, "Robot cell groups");
+            // Group 1 emptied on the welder, as the Groups tab's Delete does.
+            var emptied = new byte[159];
+            emptied[0] = 1;
+            emptied[1] = 0xEA;
+            PowerWaveManager.BusinessLogic.GARSAREXHelpers.Action.AnybusAction522(anyBus.AnybusArcLinkAddress, emptied);
+            anyBus.GetAllGroupInformation();
+            Assert.Equal("", anyBus.groupItems[0].SubItems[2]);
+
+            using (var reader = new System.IO.BinaryReader(System.IO.File.OpenRead(file)))
+            {
+                Assert.Equal(0x454C, reader.ReadUInt16());
+                reader.ReadBytes(6);
+                anyBus.GroupsToWelder(reader);
+            }
+            System.IO.File.Delete(file);
+            anyBus.GetAllGroupInformation();
+
+            Assert.Equal("Robot cell", anyBus.groupItems[0].SubItems[1].TrimEnd('\0'));
+            Assert.Equal("1", anyBus.groupItems[0].SubItems[2]);
+        }
+
+        [Fact]
+        public void TheAutomationInterfacesJobsAreImportedFromTheMachine()
+        {
+            var jobs = new JobMemoriesClass(0, 0, null);
+            jobs.Initialize();
+            jobs.SetSelectedJobModeControllerModule(0);
+            jobs.ReadJobMemories();
+            jobs.SetSelectedJobMemory(0);
+
+            Assert.Equal("Robot job 1", jobs.SelectedMemory.name);
+            Assert.Equal(350, jobs.SelectedMemory.parameters.Single(p => p.paramID == (byte)GARSAREX.UserInterface.HMIMemoryParameters.WeldWFS).value);
+        }
+
+        [Fact]
+        public void TheSequenceMemoryListsTheSequencersGroupAAttributesWithTheirStateValues()
+        {
+            var deviceNet = new DeviceNetClass();
+            deviceNet.Initialize();
+            int sequencer = deviceNet.Modules[0].WeldSequencerObject;
+            Assert.Equal(First(ObjectClass.WeldSequencer).Id, sequencer);
+
+            var memory = new WeldSequenceMemoryFormClass();
+            memory.AttributesToRead.AddRange(memory.GetAttributes(sequencer).Where(id => id >= 0x8000 && id < 0x9000).Select(id => memory.GetSequencerAttribute(sequencer, id)));
+            memory.SetAttributesToRead(sequencer);
+
+            Assert.Equal(new[] { "State Enable", "Weld Mode", "Wire Feed Speed" }, memory.AttributesToRead.Select(a => a.Name));
+            Assert.Equal("300", memory.AttributesToRead[2].Values[(int)WeldSeqState.Weld]);
+            Assert.False(memory.StateEnable[(int)WeldSeqState.RunIn]);
         }
     }
 }
