@@ -200,6 +200,7 @@ namespace GARSAREX
                 string setting = SameSetting.SetByAction(action, data ?? new byte[0]);
                 if (setting != null)
                     Put(obj, setting, SameSetting.Text(data ?? new byte[0]));
+                OnNetworkAction(obj, action, data ?? new byte[0], ref answer);
                 return answer;
             }
         }
@@ -209,6 +210,9 @@ namespace GARSAREX
 
         /// <summary>Where the production monitoring actions get their effect (see Screens11).</summary>
         partial void OnProdMonAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
+
+        /// <summary>Where the network screens' actions get their effect (see Screens10).</summary>
+        partial void OnNetworkAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
     }
 
     public class GARSAREX_TcpConnection : GARSAREX_Connection
