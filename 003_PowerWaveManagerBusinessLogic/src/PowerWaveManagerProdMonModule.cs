@@ -21,11 +21,12 @@ namespace PowerWaveManager.BusinessLogic
         public List<int> AiObjs { get; set; } = new List<int>();
         public List<int> WdObjs { get; set; } = new List<int>();
 
-        /// <summary>Reads the board's silicon serial number and model name through EnObj.</summary>
+        /// <summary>Reads the board's silicon serial number and model name through EnObj, or PmObj on a board without one.</summary>
         public void ReadFromMachine()
         {
-            Ssn = GARSAREXHelper.BLConnection.ReadShortAttribute(EnObj, Attributes.General.SiliconSerialNumber);
-            ModuleName = ReadGeneral.GetModuleModelName(EnObj);
+            int obj = EnObj >= 0 ? EnObj : PmObj;
+            Ssn = GARSAREXHelper.BLConnection.ReadShortAttribute(obj, Attributes.General.SiliconSerialNumber);
+            ModuleName = ReadGeneral.GetModuleModelName(obj);
         }
     }
 }

@@ -7,7 +7,7 @@ namespace PowerWaveManager.Screens11.Tests
     internal static class Machine
     {
         public const string Address = "127.0.11.1";
-        public const int Ethernet = 5, WaveForm = 6, ProdMon = 14;
+        public const int Ethernet = 5, WaveForm = 6, ProdMon = 13;
 
         public static SimulatedMachine Connect()
         {

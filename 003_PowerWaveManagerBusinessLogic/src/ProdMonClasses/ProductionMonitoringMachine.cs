@@ -51,9 +51,10 @@ namespace PowerWaveManager.BusinessLogic.ProdMonClasses
 
         /// <summary>
         /// Searches the machine's objects and fills modules (and ProdMonModules) with one entry for
-        /// each production monitoring object. A board's waveform and WiFi objects are those with
-        /// its silicon serial number; the user interface, analog I/O (DeviceNet interface) and wire
-        /// drive objects of the machine are given to every board.
+        /// each production monitoring object, in object order: class 17, or 32785 on a module, as
+        /// the restore and WeldScore find it. A board's ProdMon (communication) and WiFi objects
+        /// are those with its silicon serial number; the user interface, analog I/O (DeviceNet
+        /// interface) and wire drive objects of the machine are given to every board.
         /// </summary>
         public void RealizeObjects(List<PowerWaveManagerProdMonModule> modules)
         {
@@ -63,26 +64,27 @@ namespace PowerWaveManager.BusinessLogic.ProdMonClasses
             var classes = new Dictionary<int, ObjectClass>();
             foreach (int obj in GARSAREXHelper.BLConnection.SearchObjects())
             {
-                classes[obj] = (ObjectClass)GARSAREXHelper.BLConnection.ReadShortAttribute(obj, Attributes.General.ObjectClass);
+                classes[obj] = (ObjectClass)GARSAREXHelper.BLConnection.ReadShortAttribute(obj, Attributes.General.ClassID);
             }
             List<int> uiObjs = classes.Where(c => c.Value == ObjectClass.UserInterface).Select(c => c.Key).ToList();
             List<int> aiObjs = classes.Where(c => c.Value == ObjectClass.DeviceNetInterface).Select(c => c.Key).ToList();
             List<int> wdObjs = classes.Where(c => c.Value == ObjectClass.WireDrive).Select(c => c.Key).ToList();
             HasRobot = classes.Values.Any(c => c == ObjectClass.RobotCNC || c == ObjectClass.RobotFeeder);
 
-            foreach (var pm in classes.Where(c => c.Value == ObjectClass.ProdMon))
+            foreach (var pm in classes.Where(c => c.Value == ObjectClass.ProductMonitoring || c.Value == ObjectClass.ProductMonitoringModule))
             {
-                var module = new PowerWaveManagerProdMonModule { EnObj = pm.Key, UiObjs = uiObjs, AiObjs = aiObjs, WdObjs = wdObjs };
-                module.ReadFromMachine();
+                var module = new PowerWaveManagerProdMonModule { PmObj = pm.Key, UiObjs = uiObjs, AiObjs = aiObjs, WdObjs = wdObjs };
+                module.Ssn = GARSAREXHelper.BLConnection.ReadShortAttribute(pm.Key, Attributes.General.SiliconSerialNumber);
                 foreach (var other in classes)
                 {
                     if (GARSAREXHelper.BLConnection.ReadShortAttribute(other.Key, Attributes.General.SiliconSerialNumber) != module.Ssn)
                         continue;
-                    if (other.Value == ObjectClass.WaveForm || other.Value == ObjectClass.InternalWaveForm)
-                        module.PmObj = other.Key;
+                    if (other.Value == ObjectClass.ProdMon || other.Value == ObjectClass.ProdMonHighSpeed)
+                        module.EnObj = other.Key;
                     else if (other.Value == ObjectClass.WiFi || other.Value == ObjectClass.Wifi)
                         module.WifiObj = other.Key;
                 }
+                module.ReadFromMachine();
                 modules.Add(module);
             }
         }

@@ -1,6 +1,7 @@
 // Stand-in for the GARSAREX library: the classes of the objects (modules) in a machine. The names are those the
 // suite calls; the numbers the suite compares (main board 0, weld controller 1, wire drive 2,
-// CoolArc module 24, advanced module 29) are given, the others are the stand-in's own.
+// CoolArc module 24, advanced module 29, production monitoring 17 and its module 32785) are given, the
+// others are the stand-in's own. The names the suite gives one class stand for one number.
 namespace GARSAREX.ArcLink
 {
     public enum ObjectClass
@@ -132,9 +133,9 @@ namespace GARSAREX.ArcLink
         POWERWAVE,
         PRIMARYPOWERSUPPLY,
         PRIMARYPOWERSUPPLY_COOLARC69,
-        PRODUCTION_MONITORING,
-        PRODUCTION_MONITORING_INT_SEN,
-        PROFINet,
+        PRODUCTION_MONITORING = ProductMonitoring,
+        PRODUCTION_MONITORING_INT_SEN = ProductMonitoringModule,
+        PROFINet = 224,
         PSGeneral,
         PSSequencer,
         PSSetup,
@@ -162,11 +163,11 @@ namespace GARSAREX.ArcLink
         ProcessMonitor,
         ProdMon,
         ProdMonHighSpeed,
-        ProductMonitoring,
-        ProductMonitoringModule,
-        ProductionMonitoring,
-        ProductionMonitoring2,
-        Profibus,
+        ProductMonitoring = 17,
+        ProductMonitoringModule = 32785,
+        ProductionMonitoring = ProductMonitoring,
+        ProductionMonitoring2 = ProductMonitoringModule,
+        Profibus = 256,
         Program,
         RI232,
         RI232_INTERM,
@@ -234,8 +235,8 @@ namespace GARSAREX.ArcLink
         WIRE_CONTROL,
         WIRE_FEEDER,
         WaterCooler,
-        WaveForm,
-        WeldCntrlr,
+        WaveForm = ProductMonitoring,
+        WeldCntrlr = 325,
         WeldControl2,
         WeldControlProgramming2,
         WeldDelayObject,

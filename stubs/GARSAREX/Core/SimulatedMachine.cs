@@ -140,7 +140,7 @@ namespace GARSAREX
                 throw new FormatException("SimulatedMachines.ini: " + key);
             string[] cls = parts[0].Split('#');
             int nth = cls.Length > 1 ? int.Parse(cls[1]) : 1;
-            SimulatedObject obj = Objects.Where(o => o.Class.ToString() == cls[0]).Skip(nth - 1).FirstOrDefault();
+            SimulatedObject obj = Objects.Where(o => o.Class == (ArcLink.ObjectClass)Enum.Parse(typeof(ArcLink.ObjectClass), cls[0])).Skip(nth - 1).FirstOrDefault();
             if (obj == null)
                 throw new FormatException("SimulatedMachines.ini: no object " + parts[0] + " at " + Address);
             string[] fields = value.Split(';').Select(s => s.Trim()).ToArray();
