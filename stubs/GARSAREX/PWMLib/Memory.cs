@@ -159,6 +159,7 @@ namespace GARSAREX
             {
                 data.CopyTo(copy);
                 WriteMemory(objectId, address, copy.ToArray());
+                OnFileSent(Board(objectId), address, copy.ToArray());
             }
             int board = Board(objectId);
             if (instance > 0)
@@ -172,6 +173,9 @@ namespace GARSAREX
             if (restart)
                 RestartModule(objectId);
         }
+
+        /// <summary>What else the module does with a file written to it, as it was written.</summary>
+        partial void OnFileSent(int board, uint address, byte[] file);
 
         /// <summary>Flash files gathered for one module and written to it in one go.</summary>
         public class FlashFileSendBuffer

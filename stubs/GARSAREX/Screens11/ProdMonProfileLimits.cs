@@ -3,7 +3,8 @@
 // a reserved byte, then its data) and answers that each limit was taken (six zero status bytes);
 // GetProfileLimits gives that profile's data back (zeros for a profile never set). A profile limits
 // flash file sent to the board (its section id, version, then each profile's data in profile
-// order) is taken in as its limits the first time a ProdMon action follows it. GetNewWeld hands over the weld the board recorded
+// order, then a checksum) is taken in as its limits the first time a ProdMon action follows it, each
+// profile's data as long as the writer made it (34 bytes, or 30 for an old revision). GetNewWeld hands over the weld the board recorded
 // (its reply from the settings file, with "ProdMon.NewWeldSample" repeated for each record written
 // where CompleteWeldProfileDataPtr points), once: the board then waits for the next weld (!80).
 using System;
@@ -20,7 +21,7 @@ namespace GARSAREX
                 return;
             string key = "ProfileLimits#" + data[0];
             int profileSize = action.ToString().EndsWith("OldRevision") ? 30 : 34;
-            TakeInProfileLimitsFile(obj, profileSize);
+            TakeInProfileLimitsFile(obj);
             switch ((ArcLink.Actions.ProdMon)action)
             {
                 case ArcLink.Actions.ProdMon.SetProfileLimits:
@@ -47,7 +48,14 @@ namespace GARSAREX
             }
         }
 
-        private void TakeInProfileLimitsFile(SimulatedObject obj, int profileSize)
+        partial void OnFileSent(int board, uint address, byte[] file)
+        {
+            for (int instance = 0; instance < 2; instance++)
+                if (address == FlashFileAddress(FirmwareFileType.ProfileLimits, instance))
+                    Obj(board).Values["ProfileLimitsSent"] = file.Length;
+        }
+
+        private void TakeInProfileLimitsFile(SimulatedObject obj)
         {
             for (int instance = 0; instance < 2; instance++)
             {
@@ -58,7 +66,10 @@ namespace GARSAREX
                     || Functions.conv_endian(BitConverter.ToUInt32(file, 0)) != 0x55AA3746)
                     continue;
                 obj.Values[seen] = file;
-                for (int profile = 0; 8 + (profile + 1) * profileSize <= file.Length - 4; profile++)
+                object sent;
+                int length = Obj(Board(obj.Id)).Values.TryGetValue("ProfileLimitsSent", out sent) ? (int)sent : file.Length;
+                int profileSize = (length - 12) % 34 == 0 ? 34 : 30;
+                for (int profile = 0; 8 + (profile + 1) * profileSize <= length - 4; profile++)
                     obj.Values["ProfileLimits#" + profile] = file.Skip(8 + profile * profileSize).Take(profileSize).ToArray();
             }
         }
