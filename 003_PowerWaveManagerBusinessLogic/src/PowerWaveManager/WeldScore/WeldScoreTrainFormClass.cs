@@ -391,7 +391,7 @@ namespace PowerWaveManager.WeldScore
                     machineNode?.AppendChild(weldNode);
                 }
                 
-                xmlDoc.Save(xmlDoc.BaseURI.Remove(0, 8));
+                xmlDoc.Save(new Uri(xmlDoc.BaseURI).LocalPath);
             }
             catch (Exception ex)
             {
@@ -664,7 +664,7 @@ namespace PowerWaveManager.WeldScore
                             weldNode.Attributes["linked"].Value = "false";
                     }
 
-                string path = xmlDoc.BaseURI.Remove(0, 8);
+                string path = new Uri(xmlDoc.BaseURI).LocalPath;
                 xmlDoc.Save(path);
             }
             catch (FileNotFoundException)
@@ -693,7 +693,7 @@ namespace PowerWaveManager.WeldScore
                         weldNode.Attributes["filePath"].Value = newfilePath;
                 }
 
-            string path = xmlDoc.BaseURI.Remove(0, 8);
+            string path = new Uri(xmlDoc.BaseURI).LocalPath;
             xmlDoc.Save(path);
         }
 
