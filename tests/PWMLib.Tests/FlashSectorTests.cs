@@ -29,10 +29,16 @@ namespace PWMLib.Tests
         [Fact]
         public void AnErasedSectionLeavesTheProfilesAsTheyWere()
         {
-            var stream = new MemoryStream(new byte[] { 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF });
+            // An erased flash section: its header and its profile all ones.
+            var erased = new byte[8 + WeldScoreTrainingSector.BytesPerProfile];
+            for (int i = 0; i < erased.Length; i++)
+                erased[i] = 0xFF;
             var read = new WeldScoreTrainingSector(1);
-            read.Read(stream);
-            Assert.False(read.profiles[0].valid);
+            read.profiles[0].valid = true;
+            read.profiles[0].states[0].vAvg = 28.5;
+            read.Read(new MemoryStream(erased));
+            Assert.True(read.profiles[0].valid);
+            Assert.Equal(28.5, read.profiles[0].states[0].vAvg);
         }
     }
 }

@@ -37,6 +37,45 @@ namespace PowerWaveManager.Screens11.Tests
         }
 
         [Fact]
+        public void ARestoreRunsOnAMachineWhoseBoardHasNoSettingsOfItsOwn()
+        {
+            // 127.0.3.1's production monitoring board is known by its class alone.
+            Machine.Connect("127.0.3.1");
+            string file = Path.GetTempFileName();
+            new BackupRestoreClass().BackupToFileAsync(file, new MachineOptions()).Wait();
+
+            var restore = new BackupRestoreClass();
+            restore.ImportBackupData(file, new MachineOptions(), out RestoreOptions options, out BackupFileSections sections);
+            Assert.True(restore.RestoreSelectedSettingsAsync(options, new Progress<int>(), new MachineOptions()).Result.Item1);
+        }
+
+        [Fact]
+        public void TheProfileLimitsOfABackupAreRestored()
+        {
+            Machine.Connect();
+            Machine.ApplyProfileLimits(limits =>
+            {
+                limits[3].LimitsEnabledA = true;
+                limits[3].amperageLowText = "100";
+                limits[3].amperageHighText = "300";
+            });
+            string file = Path.GetTempFileName();
+            new BackupRestoreClass().BackupToFileAsync(file, new MachineOptions()).Wait();
+            Machine.ApplyProfileLimits(limits => { });
+
+            var restore = new BackupRestoreClass();
+            restore.ImportBackupData(file, new MachineOptions(), out RestoreOptions options, out BackupFileSections sections);
+            Assert.True(sections.ProfileLimits);
+            restore.RestoreSelectedSettingsAsync(new RestoreOptions { ProdMon = RestoreProdMonOptions.ProdMonConfiguration | RestoreProdMonOptions.WeldProfileLimits },
+                new Progress<int>(), new MachineOptions()).Wait();
+
+            var read = Machine.ReadProfileLimits(3);
+            Assert.True(read.LimitsEnabledA);
+            Assert.Equal(100, read.amperageLow);
+            Assert.Equal(300, read.amperageHigh);
+        }
+
+        [Fact]
         public void AFileThatIsNoBackupIsRefused()
         {
             Machine.Connect();

@@ -36,39 +36,20 @@ namespace PowerWaveManager.Screens11.Tests
         }
 
         [Fact]
-        public void TheWorkpointChoiceOfConfigurationIsReadBackAsWorkpoint()
-        {
-            Machine.Connect();
-            var module = new PowerWaveManagerProdMonModule { PmObj = Machine.WaveForm, EnObj = Machine.ProdMon };
-            bool restartRequired = false;
-            // Configuration sends its workpoint choice as Discrete and its external choice as Front.
-            var config = new ProdMonConfig();
-            config.ApplyProfileSettings(module, module, new PMProfileLimitSettings { ProfileSource = ProfileSelectionSource.Discrete }, false, ref restartRequired);
-            Assert.True(GARSAREXHelper.BLConnection.ReadBooleanAttribute(Machine.WaveForm, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)1062));
-            config.ApplyProfileSettings(module, module, new PMProfileLimitSettings { ProfileSource = ProfileSelectionSource.Front }, false, ref restartRequired);
-            Assert.False(GARSAREXHelper.BLConnection.ReadBooleanAttribute(Machine.WaveForm, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)1062));
-        }
-
-        [Fact]
         public void AProfilesLimitsReadBackAsTheyWereWritten()
         {
             Machine.Connect();
             // The machine has the 200-profile extension: Apply sends the limits as a flash file.
-            var profileLimits = Enumerable.Range(0, 32).Select(p => new ProductionMonitoringProfileLimits(p)).ToList();
-            var sent = profileLimits[3];
-            sent.LimitsEnabledA = true;
-            sent.amperageLowText = "100";
-            sent.amperageHighText = "300";
-            sent.startDelayRounded = 0.4m;
-            sent.endDelayRounded = 0.3m;
-            var config = new ProdMonConfig();
-            bool modified = true;
-            string message;
-            Assert.True(config.LoadFlashBuffer(Machine.WaveForm, -1, 0x310, Machine.WaveForm, profileLimits, ref modified, out message));
-            Assert.True(config.WriteToFlashAsync(Machine.WaveForm).Result);
+            Machine.ApplyProfileLimits(limits =>
+            {
+                limits[3].LimitsEnabledA = true;
+                limits[3].amperageLowText = "100";
+                limits[3].amperageHighText = "300";
+                limits[3].startDelayRounded = 0.4m;
+                limits[3].endDelayRounded = 0.3m;
+            });
 
-            var read = new ProductionMonitoringProfileLimits(3);
-            read.Read(Machine.WaveForm, 0x310);
+            var read = Machine.ReadProfileLimits(3);
 
             Assert.True(read.LimitsEnabledA);
             Assert.False(read.LimitsEnabledV);

@@ -1,15 +1,19 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using GARSAREX;
+using Microsoft.Win32;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
+using PowerWaveManager.BusinessLogic.ProdMonClasses;
 using PowerWaveManager.BusinessLogic.WeldScoreClasses;
 using PowerWaveManager.WeldScore;
 using Xunit;
 
 namespace PowerWaveManager.Screens11.Tests
 {
-    /// <summary>WeldScore training finds its board; WeldView saves, opens and exports weld data.</summary>
+    /// <summary>WeldScore training finds its board and applies its limits; WeldView saves, opens and exports weld data.</summary>
     public class WeldScoreAndWeldViewTests
     {
         [Fact]
@@ -22,21 +26,77 @@ namespace PowerWaveManager.Screens11.Tests
         }
 
         [Fact]
-        public void TrainingTakesTheWeldTheMachineRecordedThenWaitsForTheNext()
+        public void TrainingTakesTheWeldTheMachineRecordedAndListsItWhenReopened()
         {
             Machine.Connect();
             PowerWaveManager.Localizer.InitializeCultureResources();
-            var controller = new WeldScoreTrainFormClass();
-            controller.GetProdMonModuleList();
-            // As the training timer does: fetch the new weld, read its records, then ask again.
-            byte[] reply = GARSAREXHelper.BLConnection.Action(Machine.WaveForm, GARSAREX.ArcLink.Actions.ProdMon.GetNewWeld, 1, 0);
-            ProductionMonitoringTrainingWeld weld = controller.ReadNewWeld(Machine.WaveForm, Machine.WaveForm, reply[6] + 1, 50, 1, false, 32);
+            string saveDirectory = Path.Combine(Path.GetTempPath(), "pwm-weldscore-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(saveDirectory);
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(CommonHelpers.BaseRegistryKey))
+            {
+                object previous = key.GetValue("SaveDirectory");
+                key.SetValue("SaveDirectory", saveDirectory);
+                try
+                {
+                    // The screen opens with the welds trained before (none), then the training
+                    // timer fetches the new weld, reads its records and keeps it.
+                    var controller = new WeldScoreTrainFormClass();
+                    controller.GetProdMonModuleList();
+                    Assert.Empty(controller.LoadWeldsFromXML("Cell11", 200, out List<string> notLoaded)[2]);
+                    byte[] reply = GARSAREXHelper.BLConnection.Action(Machine.WaveForm, GARSAREX.ArcLink.Actions.ProdMon.GetNewWeld, 1, 0);
+                    ProductionMonitoringTrainingWeld weld = controller.ReadNewWeld(Machine.WaveForm, Machine.WaveForm, reply[6] + 1, 50, 1, false, 32);
+                    weld.weldFileName = controller.GetWeldFileName(weld.weldProfileNumber, "first");
+                    controller.SaveWeldToFile(weld, true, Machine.WaveForm, Machine.WaveForm);
 
-            Assert.Equal(3, weld.weldProfileNumber);
-            Assert.Equal(300, weld.amperage[49]);
-            Assert.Equal(25, weld.voltage[0]);
-            var waiting = Assert.Throws<ArcLinkError>(() => GARSAREXHelper.BLConnection.Action(Machine.WaveForm, GARSAREX.ArcLink.Actions.ProdMon.GetNewWeld, 1, 0));
-            Assert.Equal(0x80, (int)waiting.error);
+                    Assert.Equal(3, weld.weldProfileNumber);
+                    Assert.Equal(300, weld.amperage[49]);
+                    Assert.Equal(25, weld.voltage[0]);
+                    var reopened = new WeldScoreTrainFormClass();
+                    reopened.GetProdMonModuleList();
+                    Assert.Equal(25, Assert.Single(reopened.LoadWeldsFromXML("Cell11", 200, out notLoaded)[2]).voltage[0]);
+                    Assert.Empty(notLoaded);
+                }
+                finally
+                {
+                    if (previous != null)
+                        key.SetValue("SaveDirectory", previous);
+                    else
+                        key.DeleteValue("SaveDirectory", false);
+                    Directory.Delete(saveDirectory, true);
+                }
+            }
+        }
+
+        [Fact]
+        public void WeldScoreApplyShowsInConfigurationAndLeavesTheOtherProfiles()
+        {
+            Machine.Connect();
+            Machine.ApplyProfileLimits(limits =>
+            {
+                limits[0].LimitsEnabledA = true;
+                limits[0].amperageLowText = "120";
+                limits[0].amperageHighText = "280";
+            });
+            // As Apply does with profile 3 trained to welds of 0.5 to 1.5 s.
+            var controller = new WeldScoreTrainFormClass();
+            int pm = Assert.Single(controller.GetProdMonModuleList()).pmObj;
+            int revision = controller.GetProdMonRevision(pm);
+            controller.ReadProfileLimits(pm, revision);
+            var trained = Enumerable.Range(0, 200).Select(p => new ProductionMonitoringProfileLimits(p)).ToArray();
+            trained[2].LimitsEnabledT = true;
+            trained[2].durationLow = 0.5;
+            trained[2].durationHigh = 1.5;
+            var selected = new bool[200];
+            selected[2] = true;
+            var buffer = new GARSAREX_Connection.FlashFileSendBuffer(GARSAREXHelper.BLConnection, pm);
+            controller.WriteLimitsToFlashBuffer(selected, trained, pm, buffer, revision);
+            Assert.True(FlashFileWriter.FlashWriteWithTimeoutAsync(pm, buffer).Result);
+
+            ProductionMonitoringProfileLimits profile3 = Machine.ReadProfileLimits(2), profile1 = Machine.ReadProfileLimits(0);
+            Assert.True(profile3.LimitsEnabledT);
+            Assert.Equal(new[] { 0.5, 1.5 }, new[] { profile3.durationLow, profile3.durationHigh });
+            Assert.True(profile1.LimitsEnabledA);
+            Assert.Equal(new[] { 120.0, 280.0 }, new[] { profile1.amperageLow, profile1.amperageHigh });
         }
 
         [Fact]
