@@ -222,6 +222,9 @@ namespace PowerWaveManager
                     return;
                 }
 
+                // A reload refills the same Topics list with new items: unbind it first, or the
+                // combo keeps the old items and cannot select the new one.
+                this.comboTopicPath.DataSource = null;
                 this.comboTopicPath.DataSource = this.controller.Topics;
                 this.comboTopicPath.DisplayMember = "Name";
                 this.comboTopicPath.SelectedItem = this.controller.Topics.Find(t => t.Value == mqtt.TopicNameSelection);

@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Net;
+using System.Reflection;
 using System.Text;
 using GARSAREX;
 using GARSAREX.ArcLink;
@@ -154,6 +155,27 @@ namespace PowerWaveManager.Screens10.Tests
             Assert.Equal("127.0.10.9", reread.Hostname);
             Assert.Equal("30", reread.TelemetryPeriod);
             Assert.Equal(1, reread.TopicNameSelection);
+        }
+
+        [Fact]
+        public void ATopicChangeResetsTheMachineAndTheMqttScreenShowsTheNewTopic()
+        {
+            new Form1Class().SetSupportsMQTT();
+            var host = new System.Windows.Forms.Form();
+            var screen = new MQTTForm { Parent = host, Dock = System.Windows.Forms.DockStyle.Fill };
+            host.Show();
+            screen.Show();
+            var topics = (System.Windows.Forms.ComboBox)typeof(MQTTForm).GetField("comboTopicPath", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+            topics.SelectedIndex = 1;
+            // Closes the "settings success" the screen shows before the reset.
+            var answer = new System.Windows.Forms.Timer { Interval = 50 };
+            answer.Tick += (s, e) => System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = System.Windows.Forms.DialogResult.OK);
+            answer.Start();
+            typeof(MQTTForm).GetMethod("OnApplyMQTTSettings", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, System.EventArgs.Empty });
+            answer.Stop();
+
+            Assert.Equal(1, ((Topic)topics.SelectedItem).Value);
+            host.Close();
         }
 
         [Fact]

@@ -12,10 +12,10 @@ namespace PowerWaveManager.Screens7.Tests
         public const string Address = "127.0.7.1";
 
         /// <summary>A fresh machine (the settings file's values), connected as the program's -ip does.</summary>
-        public static SimulatedMachine Connect()
+        public static SimulatedMachine Connect(string address = Address)
         {
             SimulatedMachine.Reset();
-            var connection = new GARSAREX_TcpConnection(Address, false);
+            var connection = new GARSAREX_TcpConnection(address, false);
             connection.Connect();
             GARSAREXHelper.SetConnection(connection);
             return connection.Machine;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -83,6 +84,25 @@ namespace PowerWaveManager.Screens7.Tests
                 Assert.Empty(GARSAREXHelper.BLConnection.ReadEventLog(module.Id));
                 Assert.Empty(GARSAREXHelper.BLConnection.ReadFatalLogFull(module.Id));
             }
+            // Det Status tells when the logs were cleared.
+            Screen.Call(form, "UpdateSystemStatusDetailed");
+            Assert.Contains("Logs were previously cleared on " + System.DateTime.Now.ToShortDateString(), string.Join("|", Texts(Screen.Field<TreeView>(form, "treeViewSystem").Nodes)));
+            form.Close();
+        }
+
+        private static IEnumerable<string> Texts(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n.Text }.Concat(Texts(n.Nodes)));
+        }
+
+        [Fact]
+        public void DiagnosticsShowsTheFaultedSequencerOfAnArcThatCommandCenterSeesFaulted()
+        {
+            Screen.Connect("127.0.4.2");
+
+            var form = Screen.Open(new SystemInfoForm(null));
+
+            Assert.Contains(Localizer.GetLocalizedUIString("diag_seqFaulted"), Texts(Screen.Field<TreeView>(form, "treeViewSystem").Nodes));
             form.Close();
         }
     }

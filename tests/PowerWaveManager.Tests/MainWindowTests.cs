@@ -151,6 +151,36 @@ namespace PowerWaveManager.Tests
         }
 
         [Fact]
+        public void DisablingBluetoothResetsTheMachineAndTheScreenSurvivesToReportSuccess()
+        {
+            GARSAREX.SimulatedMachine.Reset();
+            // Answers "the machine resets" with Yes and closes the "settings success" that the screen then shows.
+            int answered = 0;
+            var answer = new Timer { Interval = 50 };
+            answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { f.DialogResult = DialogResult.Yes; answered++; });
+            using (var form = new Form1(new string[0], -1, -1))
+            {
+                form.Show();
+                ProcessCommandLine(form, "-ip", "127.0.10.1");
+                form.treeView1.SelectedNode = form.treeView1.Nodes["nodeNetwork"].Nodes["nodeBlueTooth"];
+                var bluetooth = Field<Wifi.BluetoothForm>(form, "currentChildForm");
+                var modules = Control<ComboBox>(bluetooth, "comboModuleSelect");
+                for (int i = 0; i < 500 && modules.Items.Count == 0; i++)
+                    Application.DoEvents();
+                Control<RadioButton>(bluetooth, "rb_BTDisabled").Checked = true;
+
+                answer.Start();
+                typeof(Wifi.BluetoothForm).GetMethod("BtnApplyClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bluetooth, new object[] { null, EventArgs.Empty });
+                answer.Stop();
+
+                Assert.Same(bluetooth, Field<Form>(form, "currentChildForm"));
+                Assert.Equal(2, answered);
+                Assert.True(GARSAREXHelper.BLConnection.Connected);
+                Assert.True(ReadWiFi.GetBlueToothDisabled(GARSAREXHelper.BLConnection.SearchForObject(GARSAREX.ArcLink.ObjectClass.wifi)));
+            }
+        }
+
+        [Fact]
         public void PreferencesKeepAChange()
         {
             bool before = PreferencesForm.UserPreferenceIsConvertToMetric;

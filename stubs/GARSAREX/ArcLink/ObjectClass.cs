@@ -1,6 +1,6 @@
 // Stand-in for the GARSAREX library: the classes of the objects (modules) in a machine. The names are those the
 // suite calls; the numbers the suite compares (main board 0, weld controller 1, wire drive 2,
-// CoolArc module 24, advanced module 29) are given, the others are the stand-in's own.
+// CoolArc module 24, advanced module 29, a sequencer board's 0x8000) are given, the others are the stand-in's own.
 namespace GARSAREX.ArcLink
 {
     public enum ObjectClass
@@ -239,8 +239,8 @@ namespace GARSAREX.ArcLink
         WeldJobSequencerManager,
         WeldSeqSequencer,
         WeldSequencer,
-        WeldSequencerEx,
-        WeldSystem2,
+        WeldSequencerEx = 0x8000,
+        WeldSystem2 = WeldSequencer + 2,
         WeldSystemProgramming2,
         WeldTable,
         WelderPacInterface,

@@ -148,6 +148,16 @@ namespace GARSAREX
             One(Att.WeldSequencer.WS_SLEEP_MODE_RW, Att.Power_WAVE_Weld_Sequencer.WS_SLEEP_MODE_RW);
             One(Att.WeldSequencer.WS_WELD_MODE_RW, Att.WeldSequencer.GetWeldMode);
 
+            // A module's status as Command Center's Status and PowerWaveManager's System Information
+            // read it (ready 255; the sequencer's state, previous state, exit condition and the
+            // object its fault names), and the date Clear Logs writes as Det Status reads it.
+            One(Att.General.ReadyStatus, Att.General.ObjectReadyStatus);
+            One(Att.WeldSequencer.WSState, Att.WeldSequencer.GetWeldSequencerState);
+            One(Att.WeldSequencer.LastWSState, Att.WeldSequencer.GetWeldSequencerPreviousState);
+            One(Att.WeldSequencer.ExitID, Att.WeldSequencer.GetWelsSequencerExitCondition);
+            One(Att.WeldSequencer.BootParam, Att.WeldSequencer.GetWeldSeqControlledStatus);
+            One(Att.Module.EventLogClearDate, Att.Module.logDate);
+
             // User interface, Bluetooth, contactor, sense lead.
             One(Att.PowerMeterUI.POWER_METER_BT_LOCKOUT_RW, Att.PowerMeterUI.Bluetooth_Lockout);
             One(Att.UserInterface.UI_SELECTED_PROCESS_NUMBER_RW, Att.UserInterface.SelectedProcess);
