@@ -1,7 +1,8 @@
 // Stand-in for the GARSAREX library: the classes of the objects (modules) in a machine. The names are those the
 // suite calls; the numbers the suite compares (main board 0, weld controller 1, wire drive 2,
-// CoolArc module 24, advanced module 29, production monitoring 17 and its module 32785) are given, the
-// others are the stand-in's own. The names the suite gives one class stand for one number.
+// CoolArc module 24, advanced module 29, production monitoring 17 and its module 32785, a sequencer
+// board's 0x8000) are given, the others are the stand-in's own. The names the suite gives one class
+// stand for one number.
 namespace GARSAREX.ArcLink
 {
     public enum ObjectClass
@@ -240,8 +241,8 @@ namespace GARSAREX.ArcLink
         WeldJobSequencerManager,
         WeldSeqSequencer,
         WeldSequencer,
-        WeldSequencerEx,
-        WeldSystem2,
+        WeldSequencerEx = 0x8000,
+        WeldSystem2 = WeldSequencer + 2,
         WeldSystemProgramming2,
         WeldTable,
         WelderPacInterface,
