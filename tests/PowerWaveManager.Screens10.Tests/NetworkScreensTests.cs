@@ -328,5 +328,22 @@ namespace PowerWaveManager.Screens10.Tests
             Assert.Equal("300", memory.AttributesToRead[2].Values[(int)WeldSeqState.Weld]);
             Assert.False(memory.StateEnable[(int)WeldSeqState.Starting]);
         }
+
+        [Fact]
+        public void AWeldModeChosenForAStateInTheSequenceMemoryIsReadBackInThatState()
+        {
+            var deviceNet = new DeviceNetClass();
+            deviceNet.Initialize();
+            int sequencer = deviceNet.Modules[0].WeldSequencerObject;
+            var memory = new WeldSequenceMemoryFormClass();
+            // Group A's weld mode, as the screen picks the row it edits through the weld mode list.
+            memory.AttributesToRead.Add(memory.GetSequencerAttribute(sequencer, memory.GetAttributes(sequencer).Single(id => id == 0x8010)));
+
+            memory.SetWeldMode(sequencer, 0, "10", WeldSeqState.Weld);
+            memory.SetAttributesToRead(sequencer);
+
+            Assert.Equal("10", memory.AttributesToRead[0].Values[(int)WeldSeqState.Weld]);
+            Assert.Equal("5", memory.AttributesToRead[0].Values[(int)WeldSeqState.Start]);
+        }
     }
 }

@@ -1,7 +1,9 @@
 // Stand-in for the GARSAREX library: the WeldSequencer attributes of a machine object. The names are those the
 // suite calls; the numbers are the stand-in's own, but for the groups' triggers and schedule selects: the suite
 // counts those from group A's numbers (512 + group, 516 + group), and GRP1_TRIG, Group1Trigger and Group1Schedule
-// are group A's under other names.
+// are group A's under other names; and for the weld mode of a sequence group, which the sequence memory writes
+// as WS_WM_NUM + 0x1000 × group and reads by number, 0x8010 + 0x1000 × group (group A's; the other groups' sums
+// have no name here and stay apart from their numbers, and no simulated machine has their sequences).
 namespace GARSAREX.ArcLink.Attributes
 {
     public enum WeldSequencer
@@ -44,8 +46,8 @@ namespace GARSAREX.ArcLink.Attributes
         WS_USER_WORKPOINT_1_RW,
         WS_USER_WORKPOINT_2_RW,
         WS_WELD_MODE_RW,
-        WS_WM_NUM,
-        WeldSequencerVersion,
+        WS_WM_NUM = 0x8010,
+        WeldSequencerVersion = WS_WELD_MODE_RW + 2,
         BootParam,
         ExitID,
         LastWSState,
