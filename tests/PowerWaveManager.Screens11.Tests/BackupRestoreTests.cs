@@ -37,15 +37,16 @@ namespace PowerWaveManager.Screens11.Tests
         }
 
         [Fact]
-        public void ARestoreRunsOnAMachineWhoseBoardHasNoSettingsOfItsOwn()
+        public void APowerSourcesBackupHoldsItsModulesSettingsAndRestoresThem()
         {
-            // 127.0.3.1's production monitoring board is known by its class alone.
+            // 127.0.3.1 has none of the test machine's special settings.
             Machine.Connect("127.0.3.1");
             string file = Path.GetTempFileName();
             new BackupRestoreClass().BackupToFileAsync(file, new MachineOptions()).Wait();
 
             var restore = new BackupRestoreClass();
             restore.ImportBackupData(file, new MachineOptions(), out RestoreOptions options, out BackupFileSections sections);
+            Assert.True(sections.Ethernet && sections.SaaS && sections.ProfileLimits && sections.WireFeeder);
             Assert.True(restore.RestoreSelectedSettingsAsync(options, new Progress<int>(), new MachineOptions()).Result.Item1);
         }
 

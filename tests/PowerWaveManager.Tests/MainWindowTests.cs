@@ -81,6 +81,8 @@ namespace PowerWaveManager.Tests
                 Assert.True(form.treeView1.Nodes["nodeNetwork"].Nodes["nodeEthernet"].Nodes.Count > 0);
                 Assert.True(form.treeView1.Nodes["nodeNetwork"].Nodes.ContainsKey("nodeAnyBus"));
                 Assert.NotEqual(System.Drawing.Color.Gray, form.treeView1.Nodes["nodeSysInfo"].ForeColor);
+                // A power source, not an energy meter: the screens beyond an energy meter's are offered.
+                Assert.NotEqual(System.Drawing.Color.Gray, form.treeView1.Nodes["nodeSystemSettings"].Nodes["nodeCalibration"].ForeColor);
 
                 // A later connection from the connect page replaces the command line's.
                 GARSAREX.GARSAREX_Connection first = GARSAREXHelper.BLConnection;

@@ -161,6 +161,13 @@ namespace GARSAREX
             One(Att.SaaS.SAAS_USE_PROXY_SERVER_RW, Att.SaaS.SaaSProxyEnabled);
             One(Att.SaaS.SAAS_PROXY_ADDRESS_RW, Att.SaaS.SaaSProxyURL);
             One(Att.SaaS.SAAS_DEFAULT_SERVER_IP_RW, Att.SaaS.SaaSDefaultURL);
+            // The backup's SaaS segment reads and restores the Checkpoint settings by number; the board's
+            // revision as WeldScore reads it.
+            One(Att.SaaS.SaasEnabled, (Att.SaaS)31088);
+            One(Att.SaaS.SAAS_DEFAULT_SERVER_IP_RW, (Att.SaaS)31089);
+            One(Att.SaaS.SAAS_USE_PROXY_SERVER_RW, (Att.SaaS)31102);
+            One(Att.SaaS.SAAS_PROXY_ADDRESS_RW, (Att.SaaS)31103);
+            One(Att.ProductionMonitoring.VersionX100_BCD, Att.ProductionMonitoring.ProductionMonitorRevision);
 
             // The wire package of a dual feeder (production monitoring configuration).
             One(Att.WireDrive.DensitySelectionFH1, Att.WireDrive.WD_CONSUM_DENS_SELECTION_FEEDHEAD1_RO);
