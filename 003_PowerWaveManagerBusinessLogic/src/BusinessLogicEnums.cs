@@ -23,14 +23,14 @@ namespace PowerWaveManager.BusinessLogic
         ActiveFastForwardOn_TurnFastForwardOffandAbort = 12,
         Active_GoingInactive = 13,
         // Names the PowerWaveManager screens use.
-        IdleNoEditDone = 14,
+        IdleNoEditDone = Inactive,
         NewFSMEnteredGetRatio = 15,
         WFSCommandEnteredGetMeasured = 16,
         MeasuredEnteredGetRatio = 17,
         AcceptMeasuredGetValidInput = 18,
-        RestoreUserSettingOrGetValidInput = 19,
+        RestoreUserSettingOrGetValidInput = ActiveFastForwardOff_AllowRatioActions,
         CalibrationCompleteDataValid = 20,
-        CalibrationResetKeepCurrentData = 21,
+        CalibrationResetKeepCurrentData = Active_GoingInactive,
     }
 
     public enum LimitAction

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using GARSAREX;
 using GARSAREX.ArcLink;
@@ -45,14 +46,48 @@ namespace PowerWaveManager.Screens9.Tests
         }
 
         [Fact]
-        public void DecliningTheResetWritesTheFeederSelectionBack()
+        public void ChangingTheFeederWritesTheChosenFeederAndGear()
         {
-            int wireDrive = controller.ActiveWireDrive.WireDriveObject;
-            controller.SetFeeder(wireDrive, 0);
-            controller.SetGear(wireDrive, 1);
+            string offered = null;
+            Machine.Answer(
+                dialog =>
+                {
+                    var feeder = (ComboBox)dialog.Field("cbFeeder");
+                    offered = string.Join("|", feeder.Items.Cast<AttributeEnumeration>().Select(a => a.EnumString)) + ">" + feeder.Text;
+                    feeder.SelectedIndex = 0;
+                    ((ComboBox)dialog.Field("cbGear")).SelectedIndex = 1;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                },
+                reset => reset.DialogResult = DialogResult.Yes);
 
+            form.Press("btnChangeFeederSelect_Click");
+
+            Assert.Equal("Standard feeder|Heavy duty feeder>Heavy duty feeder", offered);
+            int wireDrive = controller.ActiveWireDrive.WireDriveObject;
             Assert.Equal("Standard feeder", controller.ReadFeederSelection(wireDrive));
             Assert.Equal("High speed", controller.ReadGearSelection(wireDrive));
+        }
+
+        [Fact]
+        public void DecliningTheResetWritesTheFeederSelectionBack()
+        {
+            object chosen = null;
+            Machine.Answer(
+                dialog =>
+                {
+                    ((ComboBox)dialog.Field("cbFeeder")).SelectedIndex = 0;
+                    ((Button)dialog.AcceptButton).PerformClick();
+                },
+                reset =>
+                {
+                    chosen = machine.Value(ObjectClass.WireDrive, WireDrive.SYS_FeederSelection);
+                    reset.DialogResult = DialogResult.No;
+                });
+
+            form.Press("btnChangeFeederSelect_Click");
+
+            Assert.Equal((byte)0, chosen);
+            Assert.Equal("Heavy duty feeder", controller.ReadFeederSelection(controller.ActiveWireDrive.WireDriveObject));
         }
 
         [Fact]

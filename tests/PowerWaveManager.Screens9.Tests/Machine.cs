@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using GARSAREX;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
@@ -49,6 +51,25 @@ namespace PowerWaveManager.Screens9.Tests
         public static void Press(this object form, string handler, object sender = null, EventArgs e = null)
         {
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new[] { sender ?? form, e ?? EventArgs.Empty });
+        }
+
+        /// <summary>Answers the dialogs a screen opens, one step a dialog in the order they show, as the user would.</summary>
+        public static void Answer(params Action<Form>[] steps)
+        {
+            var timer = new Timer { Interval = 50 };
+            int next = 0;
+            Form answered = null;
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (dialog == null || dialog == answered)
+                    return;
+                answered = dialog;
+                if (++next == steps.Length)
+                    timer.Dispose();
+                steps[next - 1](dialog);
+            };
+            timer.Start();
         }
     }
 }

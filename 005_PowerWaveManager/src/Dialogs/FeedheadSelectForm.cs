@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using GARSAREX.ArcLink;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
+using WireDrive = GARSAREX.ArcLink.Attributes.WireDrive;
 
 namespace PowerWaveManager.Feedhead
 {
@@ -47,10 +48,12 @@ namespace PowerWaveManager.Feedhead
             AcceptButton = ok;
             CancelButton = cancel;
 
-            InitialFeederSelect = ReadWireDrive.GetFeederSelection(wdObj);
-            InitialGearSelect = ReadWireDrive.GetGearSelection(wdObj);
-            Fill(cbFeeder, ReadWireDrive.GetFeederSelectionEnum(wdObj), InitialFeederSelect);
-            Fill(cbGear, ReadWireDrive.GetGearSelectionEnum(wdObj), InitialGearSelect);
+            // The feeder and gear selections that the screen shows and that the controller's
+            // SetFeeder and SetGear write back.
+            InitialFeederSelect = GARSAREXHelper.BLConnection.ReadByteAttribute(wdObj, WireDrive.SYS_FeederSelection);
+            InitialGearSelect = GARSAREXHelper.BLConnection.ReadByteAttribute(wdObj, WireDrive.SYS_Gearbox);
+            Fill(cbFeeder, GARSAREXHelper.BLConnection.ReadAttributeEnumerationValues(wdObj, (int)WireDrive.SYS_FeederSelection), InitialFeederSelect);
+            Fill(cbGear, GARSAREXHelper.BLConnection.ReadAttributeEnumerationValues(wdObj, (int)WireDrive.SYS_Gearbox), InitialGearSelect);
         }
 
         private static void Fill(ComboBox box, List<AttributeEnumeration> values, byte current)
@@ -66,9 +69,9 @@ namespace PowerWaveManager.Feedhead
         private void Ok_Click(object sender, EventArgs e)
         {
             if (cbFeeder.SelectedItem is AttributeEnumeration feeder)
-                WriteWireDrive.SetFeederSelection(wdObj, (byte)feeder.EnumValue);
+                GARSAREXHelper.BLConnection.WriteByteAttribute(wdObj, WireDrive.SYS_FeederSelection, (byte)feeder.EnumValue);
             if (cbGear.SelectedItem is AttributeEnumeration gear)
-                WriteWireDrive.SetGearSelection(wdObj, (byte)gear.EnumValue);
+                GARSAREXHelper.BLConnection.WriteByteAttribute(wdObj, WireDrive.SYS_Gearbox, (byte)gear.EnumValue);
             DialogResult = DialogResult.OK;
         }
     }

@@ -666,6 +666,7 @@ namespace PowerWaveManager.Feedhead {
             // 
             this.lblFeederSelect.AutoSize = true;
             this.lblFeederSelect.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.lblFeederSelect.UseCompatibleTextRendering = true;
             this.lblFeederSelect.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lblFeederSelect.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.lblFeederSelect.Location = new System.Drawing.Point(52, 3);
@@ -680,6 +681,7 @@ namespace PowerWaveManager.Feedhead {
             // 
             this.lblGearSelect.AutoSize = true;
             this.lblGearSelect.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
+            this.lblGearSelect.UseCompatibleTextRendering = true;
             this.lblGearSelect.Dock = System.Windows.Forms.DockStyle.Fill;
             this.lblGearSelect.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.lblGearSelect.Location = new System.Drawing.Point(52, 30);
