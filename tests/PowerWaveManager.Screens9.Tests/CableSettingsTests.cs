@@ -31,5 +31,20 @@ namespace PowerWaveManager.Screens9.Tests
             Assert.True(((CheckBox)reopened.Field("chkForceNegPol")).Checked);
             reopened.Parent.Dispose();
         }
+
+        [Fact]
+        public void TheSenseLeadTestRunsThroughTheFeedersLead()
+        {
+            Machine.Connect();
+            var form = new CableSettingsForm(null).Open();
+            var controller = (CableSettingsClass)form.Field("formController");
+            Machine.Answer(warning => warning.DialogResult = DialogResult.Yes, outcome => outcome.DialogResult = DialogResult.OK);
+
+            form.Press("btnTestSenseLead_Click");
+            form.Parent.Dispose();
+
+            Assert.Equal(4, controller.SenseLeadTestResults.Count);
+            Assert.All(controller.SenseLeadTestResults, result => Assert.Equal("Sense Lead (Group 0, Instance 0)", result.Group.Name));
+        }
     }
 }

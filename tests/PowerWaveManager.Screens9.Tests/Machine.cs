@@ -14,6 +14,7 @@ namespace PowerWaveManager.Screens9.Tests
 
         public static SimulatedMachine Connect(string address = Address)
         {
+            answering?.Dispose();
             SimulatedMachine.Reset();
             var connection = new GARSAREX_TcpConnection(address);
             connection.Connect();
@@ -53,10 +54,12 @@ namespace PowerWaveManager.Screens9.Tests
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new[] { sender ?? form, e ?? EventArgs.Empty });
         }
 
+        private static Timer answering;
+
         /// <summary>Answers the dialogs a screen opens, one step a dialog in the order they show, as the user would.</summary>
         public static void Answer(params Action<Form>[] steps)
         {
-            var timer = new Timer { Interval = 50 };
+            var timer = answering = new Timer { Interval = 50 };
             int next = 0;
             Form answered = null;
             timer.Tick += (s, e) =>

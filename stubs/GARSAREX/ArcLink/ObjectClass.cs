@@ -1,6 +1,6 @@
 // Stand-in for the GARSAREX library: the classes of the objects (modules) in a machine. The names are those the
 // suite calls; the numbers the suite compares (main board 0, weld controller 1, wire drive 2,
-// CoolArc module 24, advanced module 29) are given, the others are the stand-in's own.
+// sense lead 5, CoolArc module 24, advanced module 29) are given, the others are the stand-in's own.
 namespace GARSAREX.ArcLink
 {
     public enum ObjectClass
@@ -8,6 +8,7 @@ namespace GARSAREX.ArcLink
         ArcLinkDevice = 0,
         WeldController = 1,
         WireDrive = 2,
+        SenseLead = 5,
         coolarc_module = 24,
         ac_module_6000 = 29,
         ABORT_OUTPUT_MODULE = 100,
@@ -178,7 +179,6 @@ namespace GARSAREX.ArcLink
         STTSwitchModule,
         SYSTEMINTERFACE,
         Scratchpad,
-        SenseLead,
         SenseLeadKit,
         Sequencer,
         SequencerModule,

@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using GARSAREX.ArcLink;
 
@@ -107,9 +108,11 @@ namespace GARSAREX
     }
 
     /// <summary>
-    /// The weld circuit inductance test: the weld controller drives a test current and the
-    /// resistance and inductance follow from the voltage it answers with. The simulated
-    /// controller gives them as "Module.Resistance" and "Module.Inductance".
+    /// The weld circuit inductance test: the weld controller drives a test current down in steps
+    /// and measures the circuit's inductance at each step and its resistance. The simulated
+    /// controller gives what it measures as "Module.Resistance" (ohms) and "Module.InductanceTest"
+    /// (amps:microhenries, falling current); the circuit's inductance is the mean over the steps.
+    /// The test writes its log to the file it is given.
     /// </summary>
     public class InductanceTest
     {
@@ -119,8 +122,22 @@ namespace GARSAREX
         public double[,] DoTest(GARSAREX_Connection connection, int sequencerObject, int controllerObject, int ethernetObject, string logFileName)
         {
             Resistance = ParseDouble(connection.ReadStoredText(controllerObject, "Module.Resistance"));
-            Inductance = ParseDouble(connection.ReadStoredText(controllerObject, "Module.Inductance"));
-            return new double[,] { { Resistance, Inductance } };
+            double[][] steps = connection.ReadStoredText(controllerObject, "Module.InductanceTest").Split(',').Where(r => r.Trim().Length > 0)
+                .Select(r => r.Split(':').Select(ParseDouble).Concat(new double[2]).ToArray()).ToArray();
+            var data = new double[steps.Length, 2];
+            for (int i = 0; i < steps.Length; i++)
+            {
+                data[i, 0] = steps[i][0];
+                data[i, 1] = steps[i][1];
+            }
+            Inductance = steps.Length > 0 ? steps.Average(r => r[1]) / 1000000.0 : 0;
+            File.WriteAllLines(logFileName, new[]
+            {
+                "Resistance (ohm)\t" + Resistance.ToString(CultureInfo.InvariantCulture),
+                "Inductance (H)\t" + Inductance.ToString(CultureInfo.InvariantCulture),
+                "Amperage (A)\tInductance (uH)",
+            }.Concat(steps.Select(r => r[0].ToString(CultureInfo.InvariantCulture) + "\t" + r[1].ToString(CultureInfo.InvariantCulture))));
+            return data;
         }
 
         private static double ParseDouble(string text)
