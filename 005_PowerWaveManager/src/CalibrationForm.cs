@@ -1311,7 +1311,7 @@ namespace PowerWaveManager
 			this.tableLayoutPanelBottom.RowStyles.Add(new System.Windows.Forms.RowStyle());
 			this.tableLayoutPanelBottom.RowStyles.Add(new System.Windows.Forms.RowStyle());
 			this.tableLayoutPanelBottom.RowStyles.Add(new System.Windows.Forms.RowStyle());
-			this.tableLayoutPanelBottom.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
+			this.tableLayoutPanelBottom.RowStyles.Add(new System.Windows.Forms.RowStyle());
 			this.tableLayoutPanelBottom.Size = new System.Drawing.Size(800, 485);
 			this.tableLayoutPanelBottom.TabIndex = 3;
 			// 

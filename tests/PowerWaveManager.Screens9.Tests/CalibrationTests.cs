@@ -1,4 +1,5 @@
 using System;
+using System.Windows.Forms;
 using GARSAREX;
 using GARSAREX.ArcLink;
 using PowerWaveManager.BusinessLogic;
@@ -25,10 +26,10 @@ namespace PowerWaveManager.Screens9.Tests
         }
 
         [Fact]
-        public void OpeningReadsTheWeldControllerOfTheMainBoard()
+        public void OpeningShowsTheFeedForwardRatioOfTheWeldController()
         {
-            Assert.Equal(1, controller.WeldContObj);
-            Assert.Equal(0, controller.WeldSeqObj);
+            Assert.True(((GroupBox)form.Field("gbFeedForward")).Visible);
+            Assert.Equal("1.04", ((TextBox)form.Field("txtCurrentFFRatioValue")).Text);
         }
 
         [Fact]

@@ -25,7 +25,6 @@ namespace GARSAREX.ArcLink.Attributes
         Critical_Frequency,
         CurrentFeedbackAdj,
         CurrentFeedbackFactor,
-        CurrentFeedforwardRatio,
         Current_Weld_Mode_Valid_Values_Current,
         DSPControlFrequency,
         DevVersion,
@@ -231,5 +230,7 @@ namespace GARSAREX.ArcLink.Attributes
         wvtLatchStatus,
         WC_Value0,
         WeldLatchFault,
+        // The current feed-forward ratio, read under both names.
+        CurrentFeedforwardRatio = GetCurrentFeedforwardRatio,
     }
 }
