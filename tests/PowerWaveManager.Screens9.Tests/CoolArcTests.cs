@@ -1,35 +1,88 @@
+using System;
+using System.Windows.Forms;
 using GARSAREX;
 using GARSAREX.ArcLink;
+using PowerWaveManager.Accessories;
 using PowerWaveManager.BusinessLogic;
-using PowerWaveManager.BusinessLogic.CoolerClasses;
 using Xunit;
 using WaterCooler = GARSAREX.ArcLink.Attributes.WaterCooler;
 
 namespace PowerWaveManager.Screens9.Tests
 {
-    /// <summary>The CoolArc module: listed as an accessory of its group, its settings read and written.</summary>
-    public class CoolArcTests
+    /// <summary>The CoolArc module, listed as an accessory of its group, and its screen as Form1 opens it from the node.</summary>
+    public class CoolArcTests : IDisposable
     {
-        [Fact]
-        public void TheModuleIsListedAndItsSettingsAreReadAndWritten()
+        private readonly SimulatedMachine machine = Machine.Connect("127.0.9.4");
+        private readonly CoolArcForm form = new CoolArcForm(1, false).Open();
+        private readonly Control host;
+
+        public CoolArcTests()
         {
-            SimulatedMachine machine = Machine.Connect("127.0.9.4");
+            host = form.Parent;
+        }
+
+        public void Dispose()
+        {
+            host.Dispose();
+        }
+
+        private CoolArcForm.CoolArcSettings Settings
+        {
+            get { return (CoolArcForm.CoolArcSettings)((PropertyGrid)form.Field("propertyGrid")).SelectedObject; }
+        }
+
+        private void Press(string button)
+        {
+            ((Button)form.Field(button)).PerformClick();
+        }
+
+        [Fact]
+        public void TheModuleIsListedAsAnAccessoryOfItsGroup()
+        {
             var form1 = new Form1Class();
             form1.ReadListofAccessories();
+
             Assert.True(form1.HasSmartCooler);
             Assert.Equal("1", form1.Accessories[0].GRPID);
+        }
 
-            var cooler = new CoolArcClass();
-            cooler.GetModuleLists();
-            cooler.SetSmartWaterCooler();
-            Assert.True(cooler.HasSmartWaterCooler);
-            Assert.Equal(30m, cooler.CoolerOnTime);
-            Assert.Equal(22m, cooler.WaterTemperature);
+        [Fact]
+        public void ApplyingWritesTheSettingsAndShowsThemReadBack()
+        {
+            Assert.Equal(30m, Settings.CoolingTime);
+            Assert.Equal(22m, Settings.WaterTemperature);
 
-            cooler.ApplySettings(0, "45", "6", "3", false);
-            Assert.Equal("45", machine.Value(ObjectClass.coolarc_module, WaterCooler.CoolingTime).ToString());
-            cooler.TogglePumpState();
-            Assert.True(cooler.PumpOn);
+            Settings.CoolingTime = 45;
+            Press("btnApply");
+
+            Assert.Equal("45", machine.Value(ObjectClass.coolarc_module, WaterCooler.CoolingTime));
+            Assert.Equal(45m, Settings.CoolingTime);
+        }
+
+        [Fact]
+        public void ThePumpIsSwitchedOnByHandAndOffWhenTheScreenIsLeft()
+        {
+            Press("btnPump");
+
+            Assert.Equal(true, machine.Value(ObjectClass.coolarc_module, WaterCooler.ManualEnable));
+            Assert.True(Settings.PumpOn);
+
+            form.Close();
+
+            Assert.Equal(false, machine.Value(ObjectClass.coolarc_module, WaterCooler.ManualEnable));
+        }
+
+        [Fact]
+        public void AFactoryResetPutsTheCoolerBackToItsStartingSettings()
+        {
+            Settings.CoolingTime = 45;
+            Press("btnApply");
+            Machine.Answer(question => question.DialogResult = DialogResult.Yes);
+
+            Press("btnFactoryReset");
+
+            Assert.Equal("30", machine.Value(ObjectClass.coolarc_module, WaterCooler.CoolingTime));
+            Assert.Equal(30m, Settings.CoolingTime);
         }
     }
 }
