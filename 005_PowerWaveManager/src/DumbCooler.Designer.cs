@@ -294,7 +294,7 @@ namespace PowerWaveManager
             // 
             // gbSmartWaterCooler
             // 
-            this.gbSmartWaterCooler.AutoSize = true;
+            this.gbSmartWaterCooler.AutoSize = false;
             this.gbSmartWaterCooler.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.gbSmartWaterCooler.Controls.Add(this.tableLayoutPanel1);
             this.gbSmartWaterCooler.Dock = System.Windows.Forms.DockStyle.Fill;

@@ -531,6 +531,8 @@ namespace PowerWaveManager.Accessories
                     return;
 
                 this.warningAccepted = true;
+                // Under Mono the button does not get the focus back when the warning closes.
+                this.btnHFSwitchHiFreqCommand.Focus();
                 return;
             }
 
@@ -1069,7 +1071,7 @@ namespace PowerWaveManager.Accessories
             this.tableLayoutPanelAdvncedModule.Controls.Add(this.btnHFSwitchHiFreqCommand, 3, 0);
             this.tableLayoutPanelAdvncedModule.Controls.Add(this.imgWarnSmall_HFSwitchHiFreqCommand, 4, 0);
             this.tableLayoutPanelAdvncedModule.Controls.Add(this.hlpHFSwitchMaxHighFreqDuration, 0, 1);
-            this.tableLayoutPanelAdvncedModule.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelAdvncedModule.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelAdvncedModule.Location = new System.Drawing.Point(3, 16);
             this.tableLayoutPanelAdvncedModule.Margin = new System.Windows.Forms.Padding(0);
             this.tableLayoutPanelAdvncedModule.Name = "tableLayoutPanelAdvncedModule";
