@@ -477,7 +477,7 @@ namespace PowerWaveManager.Feedhead {
             this.tableLayoutPanel_PushPull.Controls.Add(this.udGunOffset, 1, 1);
             this.tableLayoutPanel_PushPull.Controls.Add(this.udStallFactor, 1, 0);
             this.tableLayoutPanel_PushPull.Controls.Add(this.lblStallFactor, 0, 0);
-            this.tableLayoutPanel_PushPull.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel_PushPull.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanel_PushPull.Location = new System.Drawing.Point(3, 16);
             this.tableLayoutPanel_PushPull.Margin = new System.Windows.Forms.Padding(0);
             this.tableLayoutPanel_PushPull.Name = "tableLayoutPanel_PushPull";
@@ -588,7 +588,7 @@ namespace PowerWaveManager.Feedhead {
             this.tableLayoutPanel_FeederSelection.Controls.Add(this.lblFeeder, 0, 0);
             this.tableLayoutPanel_FeederSelection.Controls.Add(this.lblFeederSelect, 1, 0);
             this.tableLayoutPanel_FeederSelection.Controls.Add(this.lblGearSelect, 1, 1);
-            this.tableLayoutPanel_FeederSelection.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel_FeederSelection.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanel_FeederSelection.Location = new System.Drawing.Point(3, 16);
             this.tableLayoutPanel_FeederSelection.Name = "tableLayoutPanel_FeederSelection";
             this.tableLayoutPanel_FeederSelection.RowCount = 4;
@@ -717,7 +717,7 @@ namespace PowerWaveManager.Feedhead {
             this.tableLayoutPanel_shutdownBehavior.Controls.Add(this.lblShutdown2, 0, 1);
             this.tableLayoutPanel_shutdownBehavior.Controls.Add(this.cbShutdown1, 1, 0);
             this.tableLayoutPanel_shutdownBehavior.Controls.Add(this.lblShutdown1, 0, 0);
-            this.tableLayoutPanel_shutdownBehavior.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanel_shutdownBehavior.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanel_shutdownBehavior.Location = new System.Drawing.Point(3, 16);
             this.tableLayoutPanel_shutdownBehavior.Name = "tableLayoutPanel_shutdownBehavior";
             this.tableLayoutPanel_shutdownBehavior.RowCount = 2;
