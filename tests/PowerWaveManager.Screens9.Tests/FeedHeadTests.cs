@@ -91,6 +91,20 @@ namespace PowerWaveManager.Screens9.Tests
         }
 
         [Fact]
+        public void OpeningTheCalibrationTabOffersTheWireSpeedCommand()
+        {
+            var calibration = (TabPage)form.Field("tabCalibration");
+            form.Press("tabControls_Selected", form.Field("tabControl1"), new TabControlEventArgs(calibration, 2, TabControlAction.Selected));
+
+            // Two of the screen's polls of the calibration tab.
+            controller.GetCalibrationData(0, 200, string.Empty).Wait();
+            controller.GetCalibrationData(0, 200, string.Empty).Wait();
+
+            Assert.True(controller.CalData.EnableWFSCommand);
+            Assert.True(controller.CalData.EnableWFSRunStop);
+        }
+
+        [Fact]
         public void SavingTheRatioWritesThePushAndPullScaleFactors()
         {
             var calData = (FeederCalData)form.Field("feederCalData");
