@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using GARSAREX;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 
@@ -12,6 +14,7 @@ namespace PowerWaveManager.Screens9.Tests
 
         public static SimulatedMachine Connect(string address = Address)
         {
+            answering?.Dispose();
             SimulatedMachine.Reset();
             var connection = new GARSAREX_TcpConnection(address);
             connection.Connect();
@@ -49,6 +52,27 @@ namespace PowerWaveManager.Screens9.Tests
         public static void Press(this object form, string handler, object sender = null, EventArgs e = null)
         {
             form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new[] { sender ?? form, e ?? EventArgs.Empty });
+        }
+
+        private static Timer answering;
+
+        /// <summary>Answers the dialogs a screen opens, one step a dialog in the order they show, as the user would.</summary>
+        public static void Answer(params Action<Form>[] steps)
+        {
+            var timer = answering = new Timer { Interval = 50 };
+            int next = 0;
+            Form answered = null;
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (dialog == null || dialog == answered)
+                    return;
+                answered = dialog;
+                if (++next == steps.Length)
+                    timer.Dispose();
+                steps[next - 1](dialog);
+            };
+            timer.Start();
         }
     }
 }
