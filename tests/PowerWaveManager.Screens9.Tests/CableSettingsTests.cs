@@ -44,6 +44,8 @@ namespace PowerWaveManager.Screens9.Tests
             form.Parent.Dispose();
 
             Assert.Equal(4, controller.SenseLeadTestResults.Count);
+            // Each step ran with the settings it wrote and read the open circuit voltage through the lead.
+            Assert.All(controller.SenseLeadTestResults, result => Assert.True(result.Completed && result.Connected));
             Assert.All(controller.SenseLeadTestResults, result => Assert.Equal("Sense Lead (Group 0, Instance 0)", result.Group.Name));
         }
     }
