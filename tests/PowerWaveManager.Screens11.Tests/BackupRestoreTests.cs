@@ -1,9 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
 using GARSAREX.ArcLink.Attributes;
+using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.BackupClasses;
+using PowerWaveManager.BusinessLogic.ProdMonClasses;
 using PowerWaveManager.Feedhead;
+using PowerWaveManager.ProdMon;
 using Xunit;
 
 namespace PowerWaveManager.Screens11.Tests
@@ -74,6 +79,41 @@ namespace PowerWaveManager.Screens11.Tests
             Assert.True(read.LimitsEnabledA);
             Assert.Equal(100, read.amperageLow);
             Assert.Equal(300, read.amperageHigh);
+        }
+
+        [Fact]
+        public void TheBackupHoldsConfigurationsProfileSelectionAndRestoresItsLimitSettings()
+        {
+            Machine.Connect();
+            var pm = new ProductionMonitoringMachine();
+            pm.RealizeObjects(new List<PowerWaveManagerProdMonModule>());
+            var board = pm.GetSelectedProdMonModule();
+            bool restart = false;
+            // Configuration's Apply: the weld profile by the workpoint, fault on an amperage limit with a tolerance of 2.5.
+            new ProdMonConfig().ApplyProfileSettings(board, board, new PMProfileLimitSettings { ProfileSource = ProfileSelectionSource.Workpoint, AmpLimitAction = LimitAction.FaultSystem, AmpLimitTolerance = 125 }, false, ref restart);
+            string file = Path.GetTempFileName();
+            new BackupRestoreClass().BackupToFileAsync(file, new MachineOptions()).Wait();
+            new ProdMonConfig().ApplyProfileSettings(board, board, new PMProfileLimitSettings { ProfileSource = ProfileSelectionSource.ExternalController }, false, ref restart);
+
+            var restore = new BackupRestoreClass();
+            restore.ImportBackupData(file, new MachineOptions(), out RestoreOptions options, out BackupFileSections sections);
+            // The backup holds the workpoint selection (a restore writes it back only through user interface memory modules, which this machine has none of).
+            Assert.Equal(1, restore.ListWeldProfileSelectionSettings[0].WP_Select_Type);
+            restore.RestoreSelectedSettingsAsync(new RestoreOptions { ProdMon = RestoreProdMonOptions.ProdMonConfiguration | RestoreProdMonOptions.OutOfLimitActionSettings },
+                new Progress<int>(), new MachineOptions()).Wait();
+
+            using (var host = new Form())
+            using (var form = new ProdMonConfigForm(null, null, null, null, 200) { Parent = host })
+            {
+                host.Show();
+                form.Show();
+                var action = (ComboBox)form.Controls.Find("cbAmperageLimit", true)[0];
+                var tolerance = (NumericUpDown)form.Controls.Find("udAmperageLimitTol", true)[0];
+                for (DateTime until = DateTime.Now.AddSeconds(10); tolerance.Value == 0 && DateTime.Now < until; Thread.Sleep(10))
+                    Application.DoEvents();
+                Assert.Equal(1, action.SelectedIndex);
+                Assert.Equal(2.5m, tolerance.Value);
+            }
         }
 
         [Fact]

@@ -167,7 +167,7 @@ namespace GARSAREX
             // Production monitoring and Checkpoint (SaaS).
             One(Att.ProductionMonitoring.MQTT_ENABLE_RW, Att.ProductionMonitoring.MQTTEnable);
             One(Att.ProductionMonitoring.COMM_PORT_USING_RW, Att.ProductionMonitoring.CommPortUsing);
-            One(Att.ProductionMonitoring.REQUIRED_LIMITS_CONFIG_RW, Att.ProductionMonitoring.ReqLimitConfig);
+            One(Att.ProductionMonitoring.REQUIRED_LIMITS_CONFIG_RW, Att.ProductionMonitoring.ReqLimitConfig, Att.ProductionMonitoring.RequiredLimitsConfig, Att.ProductionMonitoring.ProductionMonitoring_Obj_RequiredLimitsConfig);
             One(Att.SaaS.SAAS_USE_PROXY_SERVER_RW, Att.SaaS.SaaSProxyEnabled);
             One(Att.SaaS.SAAS_PROXY_ADDRESS_RW, Att.SaaS.SaaSProxyURL);
             One(Att.SaaS.SAAS_DEFAULT_SERVER_IP_RW, Att.SaaS.SaaSDefaultURL);

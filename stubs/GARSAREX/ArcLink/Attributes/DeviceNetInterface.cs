@@ -4,6 +4,7 @@ namespace GARSAREX.ArcLink.Attributes
 {
     public enum DeviceNetInterface
     {
-        Set_PM_Profile_From_IO,
+        // Read and written by this name (backup) and by its number (production monitoring configuration): one attribute.
+        Set_PM_Profile_From_IO = 516,
     }
 }

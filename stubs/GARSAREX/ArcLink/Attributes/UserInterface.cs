@@ -13,8 +13,9 @@ namespace GARSAREX.ArcLink.Attributes
         ControlGroup,
         DISPLAY_TRUE_ENERGY,
         EnableMemProfile,
-        Enable_Factory_Preference_Func_,
-        Enable_Memory_Profile,
+        // Read and written by this name (backup) and by its number (production monitoring configuration): one attribute.
+        Enable_Factory_Preference_Func_ = 30821,
+        Enable_Memory_Profile = EnableMemProfile + 2,
         FACTORY_PREFERENCE_POWERWAVE_UNITS,
         GasFlowRate,
         GasFlowRate2,
