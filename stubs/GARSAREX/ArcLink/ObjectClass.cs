@@ -119,8 +119,9 @@ namespace GARSAREX.ArcLink
         NA,
         NotAvail,
         NotAvailToInstall,
-        OC_WELD_CONTROLLER,
-        OC_WIRE_DRIVE,
+        // WeldScore's name of the weld controller's class, by which the AnyBus status finds it.
+        OC_WELD_CONTROLLER = WELD_CONTROLLER,
+        OC_WIRE_DRIVE = NotAvailToInstall + 2,
         OC_WIRE_DRIVE_ALT,
         OfflineUserInterface,
         OseMonitor,
