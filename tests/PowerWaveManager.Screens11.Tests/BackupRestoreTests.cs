@@ -82,7 +82,7 @@ namespace PowerWaveManager.Screens11.Tests
         }
 
         [Fact]
-        public void TheBackupHoldsConfigurationsProfileSelectionAndRestoresItsLimitSettings()
+        public void TheBackupHoldsConfigurationsProfileSelectionAndLimitSettingsAndRestoresThem()
         {
             Machine.Connect();
             var pm = new ProductionMonitoringMachine();
@@ -97,9 +97,9 @@ namespace PowerWaveManager.Screens11.Tests
 
             var restore = new BackupRestoreClass();
             restore.ImportBackupData(file, new MachineOptions(), out RestoreOptions options, out BackupFileSections sections);
-            // The backup holds the workpoint selection (a restore writes it back only through user interface memory modules, which this machine has none of).
+            // The backup holds the workpoint selection, which a restore writes back through the user interface memory module.
             Assert.Equal(1, restore.ListWeldProfileSelectionSettings[0].WP_Select_Type);
-            restore.RestoreSelectedSettingsAsync(new RestoreOptions { ProdMon = RestoreProdMonOptions.ProdMonConfiguration | RestoreProdMonOptions.OutOfLimitActionSettings },
+            restore.RestoreSelectedSettingsAsync(new RestoreOptions { ProdMon = RestoreProdMonOptions.ProdMonConfiguration | RestoreProdMonOptions.OutOfLimitActionSettings | RestoreProdMonOptions.WeldProfileSelectionMethod },
                 new Progress<int>(), new MachineOptions()).Wait();
 
             using (var host = new Form())
@@ -113,6 +113,7 @@ namespace PowerWaveManager.Screens11.Tests
                     Application.DoEvents();
                 Assert.Equal(1, action.SelectedIndex);
                 Assert.Equal(2.5m, tolerance.Value);
+                Assert.True(((RadioButton)form.Controls.Find("rbProfileWorkpoint", true)[0]).Checked);
             }
         }
 

@@ -13,7 +13,7 @@ namespace PowerWaveManager.Screens11.Tests
     internal static class Machine
     {
         public const string Address = "127.0.11.1";
-        public const int Ethernet = 1, WaveForm = 6, ProdMon = 13;
+        public const int Ethernet = 2, WaveForm = 6, ProdMon = 13;
 
         public static SimulatedMachine Connect(string address = Address)
         {

@@ -66,7 +66,9 @@ namespace PowerWaveManager.BusinessLogic.ProdMonClasses
             {
                 classes[obj] = (ObjectClass)GARSAREXHelper.BLConnection.ReadShortAttribute(obj, Attributes.General.ClassID);
             }
-            List<int> uiObjs = classes.Where(c => c.Value == ObjectClass.UserInterface).Select(c => c.Key).ToList();
+            // The user interfaces include the memory and configuration modules the restore writes the profile selection to.
+            List<int> uiObjs = classes.Where(c => c.Value == ObjectClass.UserInterface || c.Value == ObjectClass.UIMemory
+                || c.Value == ObjectClass.UIConfiguration || c.Value == ObjectClass.UIMemories_2).Select(c => c.Key).ToList();
             List<int> aiObjs = classes.Where(c => c.Value == ObjectClass.DeviceNetInterface).Select(c => c.Key).ToList();
             List<int> wdObjs = classes.Where(c => c.Value == ObjectClass.WireDrive).Select(c => c.Key).ToList();
             HasRobot = classes.Values.Any(c => c == ObjectClass.RobotCNC || c == ObjectClass.RobotFeeder);
