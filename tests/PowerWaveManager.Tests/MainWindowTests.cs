@@ -43,9 +43,9 @@ namespace PowerWaveManager.Tests
             Directory.Delete(saveDirectory, true);
         }
 
-        private static T Field<T>(Form1 form, string name)
+        private static T Field<T>(Form form, string name)
         {
-            return (T)typeof(Form1).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
         private static void ProcessCommandLine(Form1 form, params string[] args)
@@ -98,11 +98,6 @@ namespace PowerWaveManager.Tests
             }
         }
 
-        private static T Control<T>(Form form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         [Fact]
         public void TheSnapshotCommandSavesEachModuleUnderTheGivenNameInTheSaveDirectory()
         {
@@ -131,12 +126,12 @@ namespace PowerWaveManager.Tests
                 // The shown tree opens the screen of the node it selects.
                 form.treeView1.SelectedNode = form.treeView1.Nodes["nodeNetwork"].Nodes["nodeArcLink"];
                 var arcLink = Field<ArcLinkForm>(form, "currentChildForm");
-                Control<TabControl>(arcLink, "tabControl1").SelectedTab = Control<TabPage>(arcLink, "tabPairing");
-                var pairing = Control<TreeView>(arcLink, "treePairing");
+                Field<TabControl>(arcLink, "tabControl1").SelectedTab = Field<TabPage>(arcLink, "tabPairing");
+                var pairing = Field<TreeView>(arcLink, "treePairing");
                 for (int i = 0; i < 500 && pairing.Nodes.Count == 0; i++)
                     Application.DoEvents();
                 pairing.SelectedNode = pairing.Nodes[0].Nodes[0];
-                Control<ListView>(arcLink, "listAvailablePairs").Items[1].Selected = true;
+                Field<ListView>(arcLink, "listAvailablePairs").Items[1].Selected = true;
                 typeof(ArcLinkForm).GetMethod("btnMoveLeft_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(arcLink, new object[] { null, EventArgs.Empty });
 
                 answer.Start();
@@ -166,10 +161,10 @@ namespace PowerWaveManager.Tests
                 ProcessCommandLine(form, "-ip", "127.0.10.1");
                 form.treeView1.SelectedNode = form.treeView1.Nodes["nodeNetwork"].Nodes["nodeBlueTooth"];
                 var bluetooth = Field<Wifi.BluetoothForm>(form, "currentChildForm");
-                var modules = Control<ComboBox>(bluetooth, "comboModuleSelect");
+                var modules = Field<ComboBox>(bluetooth, "comboModuleSelect");
                 for (int i = 0; i < 500 && modules.Items.Count == 0; i++)
                     Application.DoEvents();
-                Control<RadioButton>(bluetooth, "rb_BTDisabled").Checked = true;
+                Field<RadioButton>(bluetooth, "rb_BTDisabled").Checked = true;
 
                 answer.Start();
                 typeof(Wifi.BluetoothForm).GetMethod("BtnApplyClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bluetooth, new object[] { null, EventArgs.Empty });
@@ -189,9 +184,9 @@ namespace PowerWaveManager.Tests
             try
             {
                 using (var prefs = new PreferencesForm())
-                    Control<CheckBox>(prefs, "chkConvertToMetric").Checked = !before;
+                    Field<CheckBox>(prefs, "chkConvertToMetric").Checked = !before;
                 using (var prefs = new PreferencesForm())
-                    Assert.Equal(!before, Control<CheckBox>(prefs, "chkConvertToMetric").Checked);
+                    Assert.Equal(!before, Field<CheckBox>(prefs, "chkConvertToMetric").Checked);
             }
             finally
             {

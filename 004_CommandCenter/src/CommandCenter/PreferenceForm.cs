@@ -62,6 +62,12 @@ namespace CommandCenter
 			{ "operationsOnly", "Operations only (no set-up changes)" },
 		};
 
+		/// <summary>The label of the row that edits the field: its words, or its name where none are given.</summary>
+		private static string LabelOf(FieldInfo field)
+		{
+			return Labels.TryGetValue(field.Name, out string label) ? label : field.Name;
+		}
+
 		public PreferenceForm(CommandCenterPrefs prefs, Form1 parent)
 		{
 			this.prefs = prefs;
@@ -87,7 +93,7 @@ namespace CommandCenter
 				else
 					editor = new TextBox { Text = Convert.ToString(value, CultureInfo.CurrentCulture), Width = 260 };
 				editor.Name = field.Name;
-				tlpPrefs.Controls.Add(new Label { Text = Labels.TryGetValue(field.Name, out string label) ? label : field.Name, AutoSize = true, Anchor = AnchorStyles.Left });
+				tlpPrefs.Controls.Add(new Label { Text = LabelOf(field), AutoSize = true, Anchor = AnchorStyles.Left });
 				tlpPrefs.Controls.Add(editor);
 				editors[field] = editor;
 			}
@@ -138,7 +144,7 @@ namespace CommandCenter
 				}
 				catch (FormatException)
 				{
-					MessageBox.Show(this, (Labels.TryGetValue(row.Key.Name, out string label) ? label : row.Key.Name) + ": \"" + row.Value.Text + "\" is not a valid value.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show(this, LabelOf(row.Key) + ": \"" + row.Value.Text + "\" is not a valid value.", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					row.Value.Focus();
 					return;
 				}
