@@ -185,6 +185,43 @@ namespace CommandCenter.Tests
             }
         }
 
+        [Fact]
+        public void Setpoints_ABadValueIsReportedAndTheArcsWeldOn()
+        {
+            SubArcMachine mach = Connect("127.0.4.1");
+            mach.SetOutput(true);
+            mach.UpdateData();
+            SetpointsForm setpoints = new SetpointsForm(form, mach, 0);
+            // Each bad value is reported in a dialog, which is answered.
+            int reported = 0;
+            Timer answer = new Timer { Interval = 50 };
+            answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => { f.DialogResult = DialogResult.OK; reported++; });
+            answer.Start();
+            try
+            {
+                TextBox workpoint = (TextBox)Field(setpoints, "txtWorkpoint");
+                TextBox timer = (TextBox)Field(setpoints, "txtTimer");
+                MethodInfo apply = typeof(SetpointsForm).GetMethod("btnApply_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                workpoint.Text = "abc";
+                apply.Invoke(setpoints, new object[] { null, EventArgs.Empty });
+                workpoint.Text = "36";
+                timer.Text = "70000";
+                apply.Invoke(setpoints, new object[] { null, EventArgs.Empty });
+
+                Assert.Equal(2, reported);
+                Assert.Same(mach, form.masters.Single());
+                mach.UpdateData();
+                Assert.Equal(1, mach.arcStatus);
+                mach.Workpoint.UpdateValues();
+                Assert.Equal(33.0, mach.Workpoint.value[(int)WeldSeqState.Weld], 3);
+            }
+            finally
+            {
+                answer.Dispose();
+                setpoints.Dispose();
+            }
+        }
+
         private static object Field(object owner, string name)
         {
             return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);

@@ -164,10 +164,11 @@ namespace CommandCenter
 		{
 			try
 			{
+				// The timer is converted first, so a bad timer writes nothing.
+				ushort timer = myMachine.oldSystem || txtTimer.Text == "" ? (ushort)0 : Convert.ToUInt16(myParent.prefs.FromMaybeMetricToSystem(Convert.ToDouble(txtTimer.Text), Units.Milliseconds));
 				myMachine.Workpoint.WriteValue(txtWorkpoint.Text, currentState);
 				if (!myMachine.oldSystem && txtTimer.Text != "")
 				{
-					ushort timer = Convert.ToUInt16(myParent.prefs.FromMaybeMetricToSystem(Convert.ToDouble(txtTimer.Text), Units.Milliseconds));
 					myMachine.cnx.WriteShortAttributeStateFanout(myMachine.objWS, myMachine.stateTimerAttr, timer, (WeldSeqStateMask)(1 << (int)currentState));
 				}
 				SelectState(currentState);
@@ -180,9 +181,14 @@ namespace CommandCenter
 			{
 				myParent.HandleError(err, myMachine.cnx);
 			}
+			// A value that is not a number or too large for its field is reported and the arcs go on.
 			catch (FormatException exc)
 			{
-				myParent.HandleError(exc.Message);
+				myParent.HandleError(exc, false);
+			}
+			catch (OverflowException exc)
+			{
+				myParent.HandleError(exc, false);
 			}
 		}
 
