@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using AppUpdater;
@@ -13,17 +14,21 @@ namespace AppUpdater.Tests
     /// </summary>
     public class AutoUpdaterTests
     {
-        /// <summary>Answers the update dialog, once it shows, with the given result.</summary>
-        private static void AnswerDialog(DialogResult answer)
+        /// <summary>Answers the update dialogs, as each shows, with the given results in turn.</summary>
+        private static void AnswerDialogs(params DialogResult[] answers)
         {
+            int next = 0;
+            Form answered = null;
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.OfType<frmAutoUpdate>().FirstOrDefault();
-                if (dialog == null)
+                if (dialog == null || dialog == answered)
                     return;
-                timer.Stop();
-                dialog.DialogResult = answer;
+                answered = dialog;
+                dialog.DialogResult = answers[next++];
+                if (next == answers.Length)
+                    timer.Stop();
             };
             timer.Start();
         }
@@ -44,49 +49,50 @@ namespace AppUpdater.Tests
             Assert.Equal(expectedType, updater.UpdateType);
             Assert.Equal(expectedBusy, AutoUpdater.AppAutoUpdater_Busy());
             Assert.Equal("/quickcheck /justcheck", updater.wyUpdateCommandline);
-            // Only an idle updater starts the check; with no update server it ends up to date.
+            // Only an idle updater starts the check; with no newest version set it ends up to date.
             Assert.Equal(step == UpdateStepOn.Nothing, upToDate);
         }
 
         [Fact]
-        public void UpdateAvailable_AnsweredUpdate_GoesAutomaticAndChecksAgain()
+        public void NewerVersion_IsOfferedFetchedAndInstalled_ThenRestarts()
         {
-            var updater = new AutomaticUpdater { UpdateStepOn = UpdateStepOn.UpdateAvailable, wyUpdateCommandline = "/quickcheck /justcheck" };
-            AnswerDialog(DialogResult.Yes);
+            string newest = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string installed = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UpdateTest.txt");
+            Directory.CreateDirectory(Path.Combine(newest, "files"));
+            File.WriteAllText(Path.Combine(newest, "version.txt"), "100.0");   // above the test host's version
+            File.WriteAllText(Path.Combine(newest, "changes.txt"), "New welding tables");
+            File.WriteAllText(Path.Combine(newest, "files", "UpdateTest.txt"), "new version");
+            Environment.SetEnvironmentVariable("AUTOMATICUPDATER_FOLDER", newest);
+            try
+            {
+                int closed = 0, reset = 0;
+                var updater = new AutomaticUpdater();
+                updater.UpdateAvailable += (s, e) => AutoUpdater.AppAutoUpdater_UpdateAvailable(ref updater, s, e);
+                updater.ReadyToBeInstalled += (s, e) => AutoUpdater.AppAutoUpdater_ReadyToBeInstalled(ref updater, s, e);
 
-            AutoUpdater.AppAutoUpdater_UpdateAvailable(ref updater, this, EventArgs.Empty);
+                // Update to the question, then Cancel to the install question: nothing is installed.
+                AnswerDialogs(DialogResult.Yes, DialogResult.No);
+                AutoUpdater.AppAutoUpdater_InitializeAutoUpdater(ref updater, () => closed++, () => reset++);
+                Assert.Equal("New welding tables", updater.Changes);
+                Assert.Equal(UpdateStepOn.Nothing, updater.UpdateStepOn);
+                Assert.False(AutoUpdater.AppAutoUpdater_Busy());
+                Assert.False(File.Exists(installed));
+                Assert.Equal(0, closed);
 
-            Assert.Equal(UpdateType.Automatic, updater.UpdateType);
-            Assert.Equal("", updater.wyUpdateCommandline);
-            Assert.True(AutoUpdater.AppAutoUpdater_Busy());
-        }
-
-        [Fact]
-        public void ReadyToBeInstalled_CancelThenInstallThenRestart()
-        {
-            int closed = 0, reset = 0;
-            var updater = new AutomaticUpdater { UpdateStepOn = UpdateStepOn.UpdateReadyToInstall };
-            AutoUpdater.AppUpdater_RegisterCloseApplication((AutoUpdater.AppUpdater_CloseApplicationHandler)(() => closed++));
-            AutoUpdater.AppUpdater_RegisterCloseApplication((AutoUpdater.AppUpdater_ResetApplicationHandler)(() => reset++));
-
-            // Cancel stops the pending update and clears busy.
-            AnswerDialog(DialogResult.No);
-            AutoUpdater.AppAutoUpdater_ReadyToBeInstalled(ref updater, this, EventArgs.Empty);
-            Assert.Equal(UpdateStepOn.Nothing, updater.UpdateStepOn);
-            Assert.False(AutoUpdater.AppAutoUpdater_Busy());
-            Assert.Equal(0, closed);
-
-            // Install closes the registered parts, then installs.
-            updater.UpdateStepOn = UpdateStepOn.UpdateReadyToInstall;
-            AnswerDialog(DialogResult.Yes);
-            AutoUpdater.AppAutoUpdater_ReadyToBeInstalled(ref updater, this, EventArgs.Empty);
-            Assert.Equal(1, closed);
-            Assert.True(updater.ClosingForInstall);
-
-            // Once installing, a later call restarts through the reset handlers, without a dialog.
-            AutoUpdater.AppAutoUpdater_ReadyToBeInstalled(ref updater, this, EventArgs.Empty);
-            Assert.Equal(1, reset);
-            Assert.Equal(1, closed);
+                // Checked again (now automatic): Install closes the program, installs and restarts it.
+                AnswerDialogs(DialogResult.Yes);
+                AutoUpdater.AppAutoUpdater_ForceCheckForUpdate(ref updater);
+                Assert.Equal("new version", File.ReadAllText(installed));
+                Assert.True(updater.ClosingForInstall);
+                Assert.Equal(1, closed);
+                Assert.Equal(1, reset);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("AUTOMATICUPDATER_FOLDER", null);
+                File.Delete(installed);
+                Directory.Delete(newest, true);
+            }
         }
     }
 }
