@@ -351,10 +351,10 @@ namespace PowerWaveManager.BusinessLogic
 
             // The copy happens only if the target already exists; otherwise the merged data stays
             // in "tmp.bin".
-            if (!File.Exists(jobName))
+            if (!File.Exists(fileName))
                 return;
-            File.Delete(jobName);
-            File.Copy("tmp.bin", jobName);
+            File.Delete(fileName);
+            File.Copy("tmp.bin", fileName);
         }
 
         /// <summary>

@@ -270,6 +270,31 @@ namespace PowerWaveManager.Screens10.Tests
         }
 
         [Fact]
+        public void AJobGotFromTheWelderIsSavedIntoTheLoadedJobFile()
+        {
+            string file = System.IO.Path.GetTempFileName();
+            using (var host = new Form())
+            {
+                var form = ShowAnyBusScreen(host, "tabJobSetup");
+                Assert.Null(Control<AnyBusClass>(form, "anyBusClass").UploadFromWelder(file, false, "Robot cell"));
+                Control<TextBox>(form, "txt_JobFileName").Text = file;
+                Control<Button>(form, "btn_GetJob").PerformClick();
+                Control<NumericUpDown>(form, "ud_SJTF").Value = 6;
+                // Closes the "Copy Done" the screen shows.
+                var answer = new Timer { Interval = 50 };
+                answer.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.DialogResult = DialogResult.OK);
+                answer.Start();
+                Control<Button>(form, "btn_save_job_to_file").PerformClick();
+                answer.Stop();
+            }
+            byte[] bytes = System.IO.File.ReadAllBytes(file);
+            System.IO.File.Delete(file);
+            Assert.Equal(192 + 2 * 168, bytes.Length);
+            Assert.Equal(new[] { 1, 6 }, new[] { System.BitConverter.ToUInt16(bytes, 192), System.BitConverter.ToUInt16(bytes, 192 + 168) }.Select(n => (int)n));
+            Assert.Equal("Sim job 1", Encoding.UTF8.GetString(bytes, 192 + 168 + 2 + 130, 9));
+        }
+
+        [Fact]
         public void AGroupNamedAndGivenJobsOnTheGroupsTabIsListed()
         {
             using (var host = new Form())
