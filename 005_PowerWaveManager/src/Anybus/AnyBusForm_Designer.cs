@@ -489,7 +489,7 @@
                 // splitContainer_tabJobSetup.Panel1
                 // 
                 splitContainer_tabJobSetup.Panel1.Controls.Add(this.gbFileData);
-                splitContainer_tabJobSetup.Panel1MinSize = 375;
+                splitContainer_tabJobSetup.Panel1MinSize = 520;
                 // 
                 // splitContainer_tabJobSetup.Panel2
                 // 
