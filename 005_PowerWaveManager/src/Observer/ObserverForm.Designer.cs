@@ -1100,7 +1100,7 @@ namespace PowerWaveManager.Observer
 			this.tableLayoutPanel_tabSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
 			this.tableLayoutPanel_tabSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
 			this.tableLayoutPanel_tabSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
-			this.tableLayoutPanel_tabSettings.RowStyles.Add(new System.Windows.Forms.RowStyle());
+			this.tableLayoutPanel_tabSettings.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 280F));
 			this.tableLayoutPanel_tabSettings.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
 			this.tableLayoutPanel_tabSettings.Size = new System.Drawing.Size(780, 487);
 			this.tableLayoutPanel_tabSettings.TabIndex = 14;
