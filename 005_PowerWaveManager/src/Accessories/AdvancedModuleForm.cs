@@ -527,12 +527,12 @@ namespace PowerWaveManager.Accessories
                 // brings the warning back until it is accepted.
                 DialogResult result = MessageBox.Show(this, Localizer.GetLocalizedUIString("warning_HFSwitchHiFreqCommand"),
                     Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
+                // Under Mono the button does not get the focus back when the warning closes.
+                this.btnHFSwitchHiFreqCommand.Focus();
                 if (result != DialogResult.Yes)
                     return;
 
                 this.warningAccepted = true;
-                // Under Mono the button does not get the focus back when the warning closes.
-                this.btnHFSwitchHiFreqCommand.Focus();
                 return;
             }
 
