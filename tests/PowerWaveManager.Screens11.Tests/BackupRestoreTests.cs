@@ -81,10 +81,13 @@ namespace PowerWaveManager.Screens11.Tests
             Assert.Equal(300, read.amperageHigh);
         }
 
-        [Fact]
-        public void TheBackupHoldsConfigurationsProfileSelectionAndLimitSettingsAndRestoresThem()
+        [Theory]
+        [InlineData(Machine.Address)]
+        // 127.0.3.1: its user interface's memory module stands before the user interface.
+        [InlineData("127.0.3.1")]
+        public void TheBackupHoldsConfigurationsProfileSelectionAndLimitSettingsAndRestoresThem(string address)
         {
-            Machine.Connect();
+            Machine.Connect(address);
             var pm = new ProductionMonitoringMachine();
             pm.RealizeObjects(new List<PowerWaveManagerProdMonModule>());
             var board = pm.GetSelectedProdMonModule();

@@ -4,6 +4,7 @@ using GARSAREX;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.BusinessLogic.ProdMonClasses;
+using PowerWaveManager.WeldScore;
 using Xunit;
 
 namespace PowerWaveManager.Screens11.Tests
@@ -37,6 +38,21 @@ namespace PowerWaveManager.Screens11.Tests
             Assert.Equal("Cell11", ReadEthernet.GetEmailMachineName(Machine.ProdMon));
             GARSAREXHelper.WriteMachineName(Machine.ProdMon, "Line4Cell2");
             Assert.Equal("Line4Cell2", ReadEthernet.GetEmailMachineName(Machine.ProdMon));
+        }
+
+        [Fact]
+        public void WeldScoreFindsTheMonitoringThatConfigurationTurnedOn()
+        {
+            var machine = Machine.Connect();
+            var modules = new List<PowerWaveManagerProdMonModule>();
+            var pm = new ProductionMonitoringMachine();
+            pm.RealizeObjects(modules);
+            // Configuration's Apply turns monitoring off on every board, then on for the chosen one.
+            new ProdMonConfig().SetHouskeepingAttributes(false, Machine.WaveForm, modules, modules[0], pm.CheckProdMonVersion());
+
+            // WeldScore training finds it on, so it writes nothing (nor the installed flag).
+            new WeldScoreTrainFormClass().EnableProdMon(Machine.WaveForm);
+            Assert.False(machine.Object(Machine.WaveForm).Values.ContainsKey(SimulatedObject.Key(GARSAREX.ArcLink.Attributes.ProductionMonitoring.M275_1Installed)));
         }
 
         [Fact]

@@ -178,6 +178,9 @@ namespace GARSAREX
             One(Att.SaaS.SAAS_USE_PROXY_SERVER_RW, (Att.SaaS)31102);
             One(Att.SaaS.SAAS_PROXY_ADDRESS_RW, (Att.SaaS)31103);
             One(Att.ProductionMonitoring.VersionX100_BCD, Att.ProductionMonitoring.ProductionMonitorRevision);
+            // Configuration's Apply turns monitoring on for the chosen board by number, WeldScore and the board
+            // choice read and write it by name.
+            One(Att.ProductionMonitoring.ProductionMonitorEnabled, (Att.ProductionMonitoring)999);
 
             // The wire package of a dual feeder (production monitoring configuration).
             One(Att.WireDrive.DensitySelectionFH1, Att.WireDrive.WD_CONSUM_DENS_SELECTION_FEEDHEAD1_RO);
