@@ -116,11 +116,12 @@ namespace PowerWaveManager.Screens8.Tests
         }
         /// <summary>
         /// The checks that keep the custom weld set tab (a user preset file on the main board,
-        /// with a custom set among the weld set selections) and that allow the ECO test (a weld
-        /// mode whose table answers process 4 and gas 42).
+        /// with a custom set among the weld set selections) and that offer the ECO test (a weld
+        /// mode whose table answers process 4 and gas 42: none on this machine without a graphical
+        /// user interface).
         /// </summary>
         [Fact]
-        public void CustomWeldSetsAndTheEcoTestModeAreFoundOnTheMachine()
+        public void CustomWeldSetsAreFoundOnTheMachineAndNoEcoTestMode()
         {
             var (_, misc, module) = Open();
 
@@ -128,8 +129,7 @@ namespace PowerWaveManager.Screens8.Tests
             var weldSets = misc.GetWeldSetProperties(module.wcObj);
             Assert.Equal(3, weldSets.Options.Count(o => MiscellaneousClass.IsValid1ByteEnumeratedTypeSelection(o.EnumValue, weldSets.LoLimit, weldSets.HiLimit)));
             misc.WeldContObj = module.wcObj;
-            misc.SetECOTestMode();
-            Assert.Equal(200, misc.EcoMode);
+            Assert.Throws<NotSupportedException>(() => misc.SetECOTestMode());
             Assert.False(ReadWeldController.IsModeEcoTestMode(1, 5));
         }
 
@@ -149,6 +149,8 @@ namespace PowerWaveManager.Screens8.Tests
                 screen.Call("buttonECOTestOutput_Click", null, EventArgs.Empty);
                 Machine.Pump(null, () => screen.Field<bool>("ecoTestRunning"), 20);
                 Assert.Equal(200, connection.ReadShortAttribute(0, Attributes.WeldSequencer.GetWeldMode));
+                // The weld controller's output is on while the test runs, as the button and lamp show it.
+                Assert.True(screen.Field<MiscellaneousClass>("controller").WelderOutputIsOn());
                 var procedures = new UserMemorySector(FirmwareFileType.EncoreProcedureFile);
                 procedures.ReadFromMachine(connection.SearchForObject(ObjectClass.UserInterface));
                 UserMemory stick = procedures.MemoryFiles[2].MemoryBanks[0].UserMemories[0];

@@ -1,9 +1,10 @@
 // Stand-in for the GARSAREX library: the trim (limits, units, decimal places and name) of a weld
 // controller attribute in a weld mode. A mode that SimulatedMachines.ini describes on the object
 // ("Class.WeldModeTrim.M<mode>_<attribute> = name|units|decimals ; low ; high", the attribute by
-// its name or number) answers its own trims and refuses the attributes it has not; any other mode
-// gives the attribute's limits, units, decimals and name as the module holds them. Callers ask with
-// "out" or with "ref" arguments.
+// its name or number) answers its own trims and refuses the attributes it has not, and a module
+// that describes its modes' trims refuses a mode it gives none for; a module that describes none
+// gives the attribute's limits, units, decimals and name as it holds them. Callers ask with "out"
+// or with "ref" arguments.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -23,7 +24,7 @@ namespace GARSAREX
             Tuple<string, string> limits;
             lock (obj)
             {
-                if (!obj.Values.Keys.Any(k => k.StartsWith(prefix)))
+                if (!obj.Values.Keys.Any(k => k.StartsWith("WeldModeTrim.")))
                 {
                     high = (short)Math.Min(short.MaxValue, decimal.Parse(ReadAttributeHighLimit(objectId, attribute), CultureInfo.InvariantCulture));
                     low = (short)Math.Max(short.MinValue, decimal.Parse(ReadAttributeLowLimit(objectId, attribute), CultureInfo.InvariantCulture));
