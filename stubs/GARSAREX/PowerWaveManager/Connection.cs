@@ -1,6 +1,8 @@
 // Stand-in for the members of the GARSAREX library's connection that only PowerWaveManager
 // calls: how the status bar names the link, the keep-alive pause, the read cache and a reset
-// of the link. The simulated machine answers at once, so there is nothing to keep alive or cache.
+// of the link (the machine's reset: it takes its applied network settings). The simulated machine answers at once, so there is nothing to keep alive or cache.
+using Ethernet = GARSAREX.ArcLink.Attributes.Ethernet;
+
 namespace GARSAREX
 {
     public partial class GARSAREX_Connection
@@ -36,10 +38,27 @@ namespace GARSAREX
             return ReadStringAttribute(objectId, alid, state, property, encoding, false);
         }
 
-        /// <summary>Drops the link and opens it again.</summary>
+        /// <summary>
+        /// Drops the link and opens it again, as the machine resets: an Ethernet object with DHCP off
+        /// takes its applied static address, subnet mask and gateway as its current ones.
+        /// </summary>
         public void ResetConnection()
         {
             Disconnect(false);
+            foreach (SimulatedObject obj in machine != null ? machine.Objects : new System.Collections.Generic.List<SimulatedObject>())
+                lock (obj)
+                {
+                    object dhcp;
+                    obj.Values.TryGetValue(SimulatedObject.Key(Ethernet.ENET_ENET_USE_DHCP), out dhcp);
+                    if (As<bool>(dhcp))
+                        continue;
+                    foreach (var applied in new[] { new[] { Ethernet.ENET_ENET_STATIC_IP, Ethernet.ENET_ENET_IP }, new[] { Ethernet.ENET_ENET_STATIC_SUBNET_MASK, Ethernet.ENET_ENET_SUBNET_MASK }, new[] { Ethernet.ENET_ENET_STATIC_GATEWAY, Ethernet.ENET_ENET_GATEWAY } })
+                    {
+                        object value;
+                        if (obj.Values.TryGetValue(SimulatedObject.Key(applied[0]), out value))
+                            obj.Values[SimulatedObject.Key(applied[1])] = value;
+                    }
+                }
             Connect();
         }
     }
