@@ -130,9 +130,11 @@ namespace GARSAREX
                     obj.Values["General." + attribute] = (ushort)cls;
                 foreach (string attribute in new[] { "Instance", "INSTANCE", "InstanceIdentifier", "Inst", "ObjectInstance" })
                     obj.Values["General." + attribute] = (byte)obj.Instance;
-                // The maker's own module (vendor 1), named by its class, ready and its logs never cleared unless the file says otherwise.
+                // The maker's own module (vendor 1), named by its class (its class and model name), ready and its logs
+                // never cleared unless the file says otherwise.
                 obj.Values["General.VendorID"] = (ushort)1;
                 obj.Values["General.ClassName"] = Localizer.GetLocalizedEnumString(cls);
+                obj.Values[SimulatedObject.Key(ArcLink.Attributes.General.CurrentModelName)] = Localizer.GetLocalizedEnumString(cls);
                 obj.Values[SimulatedObject.Key(ArcLink.Attributes.General.ObjectReadyStatus)] = (byte)255;
                 obj.Values[SimulatedObject.Key(ArcLink.Attributes.Module.EventLogClearDate)] = Functions.ClearLogTimeDefault;
                 Objects.Add(obj);
