@@ -28,9 +28,6 @@ namespace GARSAREX.ArcLink
         FloatingPoint,
         String,
         ENUM,
-        Enum,
-        ByteEnum,
-        ShortEnum,
         CharWithDecimal,
         UnsignedCharWithDecimal,
         ShortWithDecimal,
@@ -42,5 +39,10 @@ namespace GARSAREX.ArcLink
         ShortInch,
         ShortMachineVoltage,
         ShortPercentage,
+        // The enumerated kinds are integers whose values have names: SetupAttribute reads those
+        // names for a byte, short or long, and the set-up screen offers them as a list.
+        Enum = Long,
+        ByteEnum = Byte,
+        ShortEnum = Short,
     }
 }
