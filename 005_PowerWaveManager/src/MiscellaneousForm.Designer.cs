@@ -441,7 +441,7 @@ namespace PowerWaveManager
             this.tableLayoutPanelWeldControlOptions.Controls.Add(this.hlpForceSmartCooler, 2, 5);
             this.tableLayoutPanelWeldControlOptions.Controls.Add(this.chkFaultIfNoCooler, 4, 5);
             this.tableLayoutPanelWeldControlOptions.Controls.Add(this.button_weldSequencerLock, 6, 0);
-            this.tableLayoutPanelWeldControlOptions.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelWeldControlOptions.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelWeldControlOptions.Location = new System.Drawing.Point(0, 15);
             this.tableLayoutPanelWeldControlOptions.Margin = new System.Windows.Forms.Padding(0);
             this.tableLayoutPanelWeldControlOptions.Name = "tableLayoutPanelWeldControlOptions";
@@ -894,7 +894,7 @@ namespace PowerWaveManager
             this.tableLayoutPanelSleepHibernate.Controls.Add(this.lblUITimeoutUnits, 3, 0);
             this.tableLayoutPanelSleepHibernate.Controls.Add(this.lblHibernationTimeoutUnits, 3, 1);
             this.tableLayoutPanelSleepHibernate.Controls.Add(this.gbEcoDesign, 0, 2);
-            this.tableLayoutPanelSleepHibernate.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tableLayoutPanelSleepHibernate.Dock = System.Windows.Forms.DockStyle.Top;
             this.tableLayoutPanelSleepHibernate.Location = new System.Drawing.Point(7, 21);
             this.tableLayoutPanelSleepHibernate.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
             this.tableLayoutPanelSleepHibernate.Name = "tableLayoutPanelSleepHibernate";

@@ -507,7 +507,7 @@ namespace PowerWaveManager
             tokenSource = new CancellationTokenSource();
             outputIsOn = controller.WelderOutputIsOn();
             buttonECOTestOutput.Text = Localizer.GetLocalizedUIString(outputIsOn ? "msg_TurnOutputOff" : "msg_TurnOutputOn");
-            UpdateDisplayAsync(tokenSource.Token);
+            OnDisplayUpdateThread(tokenSource.Token);
             // Cleared after UpdateFields so that filling the controls does not count as an
             // unapplied user change.
             modified = false;

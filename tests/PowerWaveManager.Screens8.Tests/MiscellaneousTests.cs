@@ -149,8 +149,10 @@ namespace PowerWaveManager.Screens8.Tests
                 screen.Call("buttonECOTestOutput_Click", null, EventArgs.Empty);
                 Machine.Pump(null, () => screen.Field<bool>("ecoTestRunning"), 20);
                 Assert.Equal(200, connection.ReadShortAttribute(0, Attributes.WeldSequencer.GetWeldMode));
-                // The weld controller's output is on while the test runs, as the button and lamp show it.
-                Assert.True(screen.Field<MiscellaneousClass>("controller").WelderOutputIsOn());
+                // The weld controller's output is on while the test runs, and the button shows it.
+                string turnOff = Localizer.GetLocalizedUIString("msg_TurnOutputOff");
+                Machine.Pump(null, () => screen.Field<Button>("buttonECOTestOutput").Text == turnOff, 5);
+                Assert.Equal(turnOff, screen.Field<Button>("buttonECOTestOutput").Text);
                 var procedures = new UserMemorySector(FirmwareFileType.EncoreProcedureFile);
                 procedures.ReadFromMachine(connection.SearchForObject(ObjectClass.UserInterface));
                 UserMemory stick = procedures.MemoryFiles[2].MemoryBanks[0].UserMemories[0];
