@@ -182,11 +182,7 @@ namespace CommandCenter
 				myParent.HandleError(err, myMachine.cnx);
 			}
 			// A value that is not a number or too large for its field is reported and the arcs go on.
-			catch (FormatException exc)
-			{
-				myParent.HandleError(exc, false);
-			}
-			catch (OverflowException exc)
+			catch (Exception exc) when (exc is FormatException || exc is OverflowException)
 			{
 				myParent.HandleError(exc, false);
 			}

@@ -133,8 +133,7 @@ namespace GARSAREX
                 // The maker's own module (vendor 1), named by its class (its class and model name), ready and its logs
                 // never cleared unless the file says otherwise.
                 obj.Values["General.VendorID"] = (ushort)1;
-                obj.Values["General.ClassName"] = Localizer.GetLocalizedEnumString(cls);
-                obj.Values[SimulatedObject.Key(ArcLink.Attributes.General.CurrentModelName)] = Localizer.GetLocalizedEnumString(cls);
+                obj.Values["General.ClassName"] = obj.Values[SimulatedObject.Key(ArcLink.Attributes.General.CurrentModelName)] = Localizer.GetLocalizedEnumString(cls);
                 obj.Values[SimulatedObject.Key(ArcLink.Attributes.General.ObjectReadyStatus)] = (byte)255;
                 obj.Values[SimulatedObject.Key(ArcLink.Attributes.Module.EventLogClearDate)] = Functions.ClearLogTimeDefault;
                 Objects.Add(obj);
