@@ -624,10 +624,11 @@ namespace PowerWaveManager.BusinessLogic
 
             int[] machineObjects = ReadHelpers.GetObjectList();
 
+            // Cleared first: a machine without an ANYBUS object loses the node left by the one
+            // connected before.
+            HasAnybus = false;
             for (int i = 0; i < machineObjects.Length; i++)
             {
-                // HasAnybus is only ever set to true here; with no ANYBUS object it keeps its
-                // earlier value.
                 if (ReadGeneral.GetClassId(i) == (ushort)ObjectClass.ANYBUS)
                 {
                     HasAnybus = true;

@@ -84,17 +84,19 @@ namespace PowerWaveManager.Tests
                 // A power source, not an energy meter: the screens beyond an energy meter's are offered.
                 Assert.NotEqual(System.Drawing.Color.Gray, form.treeView1.Nodes["nodeSystemSettings"].Nodes["nodeCalibration"].ForeColor);
 
-                // A later connection from the connect page replaces the command line's.
+                // A later connection from the connect page replaces the command line's, and a machine
+                // without an Anybus module (127.0.8.2) has no Anybus node.
                 GARSAREX.GARSAREX_Connection first = GARSAREXHelper.BLConnection;
                 TreeNode nodeConnection = form.treeView1.Nodes["nodeConnection"];
                 form.treeView1.SelectedNode = nodeConnection;
                 typeof(Form1).GetMethod("treeView1_AfterSelect", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(form, new object[] { form.treeView1, new TreeViewEventArgs(nodeConnection) });
                 var connectForm = Field<GARSAREX.ConnectForm>(form, "currentChildForm");
-                connectForm.txtAddress.Text = "127.0.3.1";
+                connectForm.txtAddress.Text = "127.0.8.2";
                 connectForm.ConnectForm_KeyDown(connectForm, new KeyEventArgs(Keys.Enter));
                 Assert.NotSame(first, GARSAREXHelper.BLConnection);
                 Assert.True(GARSAREXHelper.BLConnection.Connected);
+                Assert.False(form.treeView1.Nodes["nodeNetwork"].Nodes.ContainsKey("nodeAnyBus"));
             }
         }
 
