@@ -265,7 +265,7 @@ namespace PowerWaveManager.Screens10.Tests
                 Assert.Equal("OK", row[1]);
                 Assert.Equal("Sim job 1", row[2].TrimEnd('\0'));
                 Assert.Equal(new[] { "5", "GMAW", "FE" }, row.Skip(3).Take(3));
-                Assert.Equal("MIX_35", row[9]);
+                Assert.Equal("Ar-Mix", row[9]);
             }
         }
 

@@ -31,8 +31,8 @@ namespace GARSAREX
                 workpointHighLim = 100,
             };
             data.processDescr = data.processName = f[0];
-            data.wireTypeDescr = f[1];
-            data.gasDescr = f[3];
+            data.wireTypeDescr = Named("WireType", f[1]);
+            data.gasDescr = Named("GasType", f[3]);
             data.modeName = f[5];
             data.categories.AddRange(f[6].Split(',').Where(s => s.Trim().Length > 0).Select(s => ushort.Parse(s.Trim(), CultureInfo.InvariantCulture)));
             return data;
@@ -72,6 +72,13 @@ namespace GARSAREX
             int start = initValue;
             if (offered.Count > 0 && !offered.Any(o => o.EnumValue == start))
                 initValue = offered[0].EnumValue;
+        }
+
+        /// <summary>The plain name GARSAREX.Strings.txt gives an enum name of the file ("GasType.MIX_35 = Ar-Mix"), else the name as it stands.</summary>
+        private static string Named(string type, string name)
+        {
+            string text = Localizer.GetLocalizedUIString(type + "." + name);
+            return text.Length > 0 ? text : name;
         }
 
         private static T Parse<T>(string name, T otherwise) where T : struct
