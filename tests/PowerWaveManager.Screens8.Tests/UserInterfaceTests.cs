@@ -98,5 +98,44 @@ namespace PowerWaveManager.Screens8.Tests
                 Assert.Equal("GMAW", screen.Field<Label>("labelProcessType").Text);
             }
         }
+
+        /// <summary>
+        /// Select Weld on the graphical interface's first GMAW memory, answered with CO2 in the search
+        /// dialog and applied: the memory holds that gas's weld mode (6) when the screen is opened again.
+        /// </summary>
+        [Fact]
+        public void SelectWeldWritesTheModeOfTheChosenGasIntoTheMemory()
+        {
+            Machine.Connect(Machine.GraphicalInterface);
+            UIFeedheadInfoClass node = new Form1Class().GetHMIUserInterface().Single();
+            UserInterfaceForm Open() => new UserInterfaceForm(null, WeldProcessType.GMAW, node.Group, node.FeedHeadIdentifier1).Open();
+            var search = new Timer { Interval = 50 };
+            search.Tick += (s, e) =>
+            {
+                foreach (WeldModeSearchForm dialog in Application.OpenForms.OfType<WeldModeSearchForm>().Where(f => f.Field<ComboBox>("comboWireType").Enabled).ToList())
+                {
+                    var gas = dialog.Field<ComboBox>("comboGasType");
+                    gas.SelectedValue = gas.Items.Cast<KeyValuePair<int, string>>().Single(g => g.Value.Contains("CO2")).Key;
+                    dialog.Field<Button>("buttonOK").PerformClick();
+                }
+            };
+            using (var screen = Open())
+            {
+                Machine.Pump(null, () => screen.Field<ListView>("listViewParameters").Items.Count > 0, 10);
+                search.Start();
+                screen.Field<Button>("buttonSelectWeld").PerformClick();
+                var apply = screen.Field<Button>("buttonApplyMemoryChanges");
+                Machine.Pump(null, () => apply.Enabled, 10);
+                search.Stop();
+                apply.PerformClick();
+                Machine.Pump(null, () => !apply.Enabled, 10);
+            }
+            using (var screen = Open())
+            {
+                Machine.Pump(null, () => screen.Field<ListView>("listViewParameters").Items.Count > 0, 10);
+                var memory = screen.Field<UserInterfaceController>("uiController").SelectedMemory;
+                Assert.Equal(6, memory.parameters.Single(p => p.paramID == (byte)HMIMemoryParameters.WeldMode).value);
+            }
+        }
     }
 }

@@ -5,11 +5,12 @@ namespace GARSAREX.UserInterface
     public enum HMIMemoryParameters
     {
         MemoryNumber = 1,
-        // The suite reads the weld mode as parameter 0 (MemoryParameterManager, UserInterfaceForm).
+        // The suite reads and writes the weld mode as parameter 0 under each of these names
+        // (MemoryParameterManager, UserInterfaceForm, UserInterfaceController).
         WeldMode = 0,
         Weld_mode = WeldMode,
-        WeldModeSelect = 3,
-        Workpoint,
+        WeldModeSelect = WeldMode,
+        Workpoint = 4,
         WeldWorkpoint,
         WeldWorkpoint_WFS,
         WeldWFS,
