@@ -1,7 +1,7 @@
 // Stand-in for the power source itself: how a simulated machine's weld sequencer follows start and
 // stop. Switching the sequencer's REMOTE_OUTPUT (or an arc object's OUTPUT_ENABLE) on puts the
 // sequencer in the Weld state, its weld controllers' arc status to 1 and their output on, and copies each object's
-// "Arcing.<attribute>" entries (the values an arc shows) onto the attribute; switching it off goes
+// "Arcing.<attribute>" entries (the values an arc shows) onto the attribute, by whichever of its names they give it; switching it off goes
 // back to Idle, arc status 0 and the "Idle.<attribute>" entries, and clears a sequencer fault
 // (ready again: state names index and ready status 255), as a stop resets the sequencer.
 // A travel carriage carries the arcs: it moves at its desired speed while a simulated weld
@@ -43,7 +43,7 @@ namespace GARSAREX
                     if (o.Class.ToString().Replace("_", "").ToLowerInvariant().Contains("weldcontrol"))
                         o.Values[SimulatedObject.Key(ArcLink.Attributes.WeldController.WC_OUTPUT_CONTROL_RW)] = on;
                     foreach (var kv in o.Values.Where(kv => kv.Key.StartsWith(phase)).ToList())
-                        o.Values[o.Class + "." + kv.Key.Substring(phase.Length)] = kv.Value;
+                        o.Values[SameSetting.Key(o.Class.ToString(), kv.Key.Substring(phase.Length))] = kv.Value;
                 }
             Travel();
         }

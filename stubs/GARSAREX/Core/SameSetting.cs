@@ -23,7 +23,7 @@ namespace GARSAREX
         {
             // The weld controller: WriteWeldController's writes as ReadWeldController, the
             // miscellaneous settings, calibration, cooler and backup read them (Reset Arc Time writes
-            // 0 to the arc timer).
+            // 0 to the arc timer). Command Center and the Observer read one arc status.
             One(Att.WeldController.WC_FAVORITES_ENABLE_RW, Att.WeldController.GetFavoritesEnable);
             One(Att.WeldController.WC_WORKPOINT_SCALE_SWITCH_RW, Att.WeldController.GetWorkpointInAmps);
             One(Att.WeldController.WC_TRIM_SCALE_SWITCH_RW, Att.WeldController.TrimInVolts);
@@ -54,6 +54,7 @@ namespace GARSAREX
             One(Att.WeldController.WC_NO_SMART_FAULT_RW, Att.WeldController.FaultIfNoSmartCooler, Att.WeldController.NoSmartFault);
             One(Att.WeldController.WC_OUTPUT_CONTROL_RW, Att.WeldController.GetOutputCommand);
             One(Att.WeldController.WC_WELD_MODE_RW, Att.WeldController.GetWeldMode);
+            One(Att.WeldController.ARC_STATUS, Att.WeldController.GetArcStatus);
 
             // Calibration: the trims Restore Defaults resets are those the Adjust buttons step.
             One(Att.WeldController.VoltageFeedbackAdj, Att.WeldController.WC_USER_VOLTAGE_SCALE_ADJUST_RW);
