@@ -82,26 +82,27 @@ namespace PowerWaveManager.Screens11.Tests
         }
 
         [Theory]
-        [InlineData(Machine.Address)]
+        [InlineData(Machine.Address, ProfileSelectionSource.Workpoint, 1, "rbProfileWorkpoint")]
         // 127.0.3.1: its user interface's memory module stands before the user interface.
-        [InlineData("127.0.3.1")]
-        public void TheBackupHoldsConfigurationsProfileSelectionAndLimitSettingsAndRestoresThem(string address)
+        [InlineData("127.0.3.1", ProfileSelectionSource.Workpoint, 1, "rbProfileWorkpoint")]
+        [InlineData("127.0.3.1", ProfileSelectionSource.UIMemory, 2, "rbProfileMemory")]
+        public void TheBackupHoldsConfigurationsProfileSelectionAndLimitSettingsAndRestoresThem(string address, ProfileSelectionSource source, int selectType, string shown)
         {
             Machine.Connect(address);
             var pm = new ProductionMonitoringMachine();
             pm.RealizeObjects(new List<PowerWaveManagerProdMonModule>());
             var board = pm.GetSelectedProdMonModule();
             bool restart = false;
-            // Configuration's Apply: the weld profile by the workpoint, fault on an amperage limit with a tolerance of 2.5.
-            new ProdMonConfig().ApplyProfileSettings(board, board, new PMProfileLimitSettings { ProfileSource = ProfileSelectionSource.Workpoint, AmpLimitAction = LimitAction.FaultSystem, AmpLimitTolerance = 125 }, false, ref restart);
+            // Configuration's Apply: the weld profile by the given source, fault on an amperage limit with a tolerance of 2.5.
+            new ProdMonConfig().ApplyProfileSettings(board, board, new PMProfileLimitSettings { ProfileSource = source, AmpLimitAction = LimitAction.FaultSystem, AmpLimitTolerance = 125 }, false, ref restart);
             string file = Path.GetTempFileName();
             new BackupRestoreClass().BackupToFileAsync(file, new MachineOptions()).Wait();
             new ProdMonConfig().ApplyProfileSettings(board, board, new PMProfileLimitSettings { ProfileSource = ProfileSelectionSource.ExternalController }, false, ref restart);
 
             var restore = new BackupRestoreClass();
             restore.ImportBackupData(file, new MachineOptions(), out RestoreOptions options, out BackupFileSections sections);
-            // The backup holds the workpoint selection, which a restore writes back through the user interface memory module.
-            Assert.Equal(1, restore.ListWeldProfileSelectionSettings[0].WP_Select_Type);
+            // The backup holds the selection (1 workpoint, 2 user interface memory), which a restore writes back through the user interface memory module.
+            Assert.Equal(selectType, restore.ListWeldProfileSelectionSettings[0].WP_Select_Type);
             restore.RestoreSelectedSettingsAsync(new RestoreOptions { ProdMon = RestoreProdMonOptions.ProdMonConfiguration | RestoreProdMonOptions.OutOfLimitActionSettings | RestoreProdMonOptions.WeldProfileSelectionMethod },
                 new Progress<int>(), new MachineOptions()).Wait();
 
@@ -116,7 +117,7 @@ namespace PowerWaveManager.Screens11.Tests
                     Application.DoEvents();
                 Assert.Equal(1, action.SelectedIndex);
                 Assert.Equal(2.5m, tolerance.Value);
-                Assert.True(((RadioButton)form.Controls.Find("rbProfileWorkpoint", true)[0]).Checked);
+                Assert.True(((RadioButton)form.Controls.Find(shown, true)[0]).Checked);
             }
         }
 

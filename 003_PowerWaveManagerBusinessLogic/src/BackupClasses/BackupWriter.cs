@@ -121,7 +121,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                     int wireFeederObject = -1;
                     int userInterfaceObject = -1;
                     // This loop does not stop early, so the last matching object in the list wins
-                    // for each of the two indices. Either one stays -1 if nothing matches.
+                    // for each of the two objects. Either one stays -1 if nothing matches.
                     for (int i = 0; i < objectlist.Length; i++)
                     {
                         
@@ -130,14 +130,14 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                             case ObjectClass.PULSEARC:
                             case ObjectClass.POWERWAVE:
                             case ObjectClass.PULSEARC_E:
-                                wireFeederObject = i;
+                                wireFeederObject = objectlist[i];
                                 break;
                             case ObjectClass.USERINTERFACE:
-                                userInterfaceObject = i;
+                                userInterfaceObject = objectlist[i];
                                 break;
                         }
                     }
-                    weldProfileSel.ReadFromMachine(obj, wireFeederObject, userInterfaceObject);
+                    weldProfileSel.ReadFromMachine(obj, userInterfaceObject, wireFeederObject);
 
                     writer.Write(Functions.conv_endian((uint)BackupSegment.PM_Profile_Selection));
                     writerDelegate = new WriteToStream(weldProfileSel.WriteToStream);
