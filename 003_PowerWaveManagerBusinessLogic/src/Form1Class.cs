@@ -579,7 +579,9 @@ namespace PowerWaveManager.BusinessLogic
                 return;
             }
             // Each Ethernet object found overwrites HasWifiDevice, so the last one found decides
-            // it. HasWifi is never reset to false once a connection exists.
+            // it. HasWifi is cleared first: a machine without an Ethernet object loses the node
+            // left by the one connected before.
+            HasWifi = false;
             int[] machineObjects = ReadHelpers.GetObjectList();
             for (int i = 0; i < machineObjects.Length; i++)
             {
@@ -605,8 +607,9 @@ namespace PowerWaveManager.BusinessLogic
                 HasBluetooth = false;
                 return;
             }
-            // Bluetooth is detected on the Ethernet class object. If that object is absent,
-            // HasBluetooth keeps its previous value.
+            // Bluetooth is detected on the Ethernet class object. If that object is absent, the
+            // machine has none (the one connected before may have had it).
+            HasBluetooth = false;
             bluetoothObject = GARSAREXHelper.GetObjectId(ObjectClass.Ethernet);
             if (bluetoothObject != -1)
             {

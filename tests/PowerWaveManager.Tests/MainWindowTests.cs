@@ -85,18 +85,19 @@ namespace PowerWaveManager.Tests
                 Assert.NotEqual(System.Drawing.Color.Gray, form.treeView1.Nodes["nodeSystemSettings"].Nodes["nodeCalibration"].ForeColor);
 
                 // A later connection from the connect page replaces the command line's, and a machine
-                // without an Anybus module (127.0.8.2) has no Anybus node.
+                // without an Anybus or Ethernet module (127.0.9.2) has no Anybus or WiFi node.
                 GARSAREX.GARSAREX_Connection first = GARSAREXHelper.BLConnection;
                 TreeNode nodeConnection = form.treeView1.Nodes["nodeConnection"];
                 form.treeView1.SelectedNode = nodeConnection;
                 typeof(Form1).GetMethod("treeView1_AfterSelect", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(form, new object[] { form.treeView1, new TreeViewEventArgs(nodeConnection) });
                 var connectForm = Field<GARSAREX.ConnectForm>(form, "currentChildForm");
-                connectForm.txtAddress.Text = "127.0.8.2";
+                connectForm.txtAddress.Text = "127.0.9.2";
                 connectForm.ConnectForm_KeyDown(connectForm, new KeyEventArgs(Keys.Enter));
                 Assert.NotSame(first, GARSAREXHelper.BLConnection);
                 Assert.True(GARSAREXHelper.BLConnection.Connected);
                 Assert.False(form.treeView1.Nodes["nodeNetwork"].Nodes.ContainsKey("nodeAnyBus"));
+                Assert.False(form.treeView1.Nodes["nodeNetwork"].Nodes.ContainsKey("nodeWifi"));
             }
         }
 
