@@ -164,10 +164,11 @@ namespace CommandCenter
 		{
 			try
 			{
+				bool writeTimer = !myMachine.oldSystem && txtTimer.Text != "";
 				// The timer is converted first, so a bad timer writes nothing.
-				ushort timer = myMachine.oldSystem || txtTimer.Text == "" ? (ushort)0 : Convert.ToUInt16(myParent.prefs.FromMaybeMetricToSystem(Convert.ToDouble(txtTimer.Text), Units.Milliseconds));
+				ushort timer = writeTimer ? Convert.ToUInt16(myParent.prefs.FromMaybeMetricToSystem(Convert.ToDouble(txtTimer.Text), Units.Milliseconds)) : (ushort)0;
 				myMachine.Workpoint.WriteValue(txtWorkpoint.Text, currentState);
-				if (!myMachine.oldSystem && txtTimer.Text != "")
+				if (writeTimer)
 				{
 					myMachine.cnx.WriteShortAttributeStateFanout(myMachine.objWS, myMachine.stateTimerAttr, timer, (WeldSeqStateMask)(1 << (int)currentState));
 				}
