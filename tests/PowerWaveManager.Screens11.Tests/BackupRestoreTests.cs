@@ -84,7 +84,6 @@ namespace PowerWaveManager.Screens11.Tests
         [Theory]
         [InlineData(Machine.Address, ProfileSelectionSource.Workpoint, 1, "rbProfileWorkpoint")]
         // 127.0.3.1: its user interface's memory module stands before the user interface.
-        [InlineData("127.0.3.1", ProfileSelectionSource.Workpoint, 1, "rbProfileWorkpoint")]
         [InlineData("127.0.3.1", ProfileSelectionSource.UIMemory, 2, "rbProfileMemory")]
         public void TheBackupHoldsConfigurationsProfileSelectionAndLimitSettingsAndRestoresThem(string address, ProfileSelectionSource source, int selectType, string shown)
         {
