@@ -326,9 +326,8 @@ namespace MivaVio
         // from the end picks the most recently loaded match.
         for (int i = assemblies.Length - 1; i > 0; i--)
         {
-          // Match is a substring test on the simple name, so a required name that is part of
-          // another assembly's name also matches.
-          if (assemblies[i].GetName().Name.Contains(_name))
+          // Match is a whole-name test on the simple name, ignoring case as assembly names do.
+          if (string.Equals(assemblies[i].GetName().Name, _name, StringComparison.OrdinalIgnoreCase))
           {
             _assembly = assemblies[i];
             try
@@ -392,8 +391,8 @@ namespace MivaVio
         requireAssemblyAttribute = (RequiredAssembly)Array.Find(ApplicationContext.GetCustomAttributes(typeof(RequiredAssembly), false),
           delegate(object attribute)
           {
-            // Name comparison here is exact and case-sensitive, unlike the substring match used
-            // when finding the loaded assembly.
+            // Name comparison here is exact and case-sensitive, unlike the case-insensitive match
+            // used when finding the loaded assembly.
             return ((RequiredAssembly)attribute).Name == assemblyName;
           });
       }

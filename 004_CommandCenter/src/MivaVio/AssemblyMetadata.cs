@@ -304,7 +304,7 @@ namespace MivaVio
                 for (var i = (assemblies.Length - 1); i > 0; --i)
                 {
                     // if assembly name is match
-                    if (assemblies[i].GetName().Name.Contains(_name))
+                    if (string.Equals(assemblies[i].GetName().Name, _name, StringComparison.OrdinalIgnoreCase))
                     {
                         // save assembly reference; no need to keep searching
                         _assembly = assemblies[i];
@@ -367,7 +367,7 @@ namespace MivaVio
             try
             {
                
-                // Here the name must match exactly, unlike the substring match used on loaded
+                // Here the name must match exactly, unlike the case-insensitive match used on loaded
                 // assemblies. Any failure, including a malformed version in an attribute, falls
                 // back to the default.
                 requiredAssemblyAttribute = (RequiredAssembly) Array.Find(AssemblyMetadata.ApplicationContext.GetCustomAttributes(typeof(RequiredAssembly), false), attribute => ((RequiredAssembly)attribute).Name == assemblyName);
