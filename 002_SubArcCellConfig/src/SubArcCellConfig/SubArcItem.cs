@@ -409,7 +409,7 @@ namespace SubArcCellConfig
             }
 
             cnx.WriteLongAttribute(objEN, Module.UPDATE_MODULE_RTD, Convert.ToUInt32(System.DateTime.Now.ToString("MMddyy")));
-            cnx.WriteLongAttribute(objEN, Module.UPDATE_MODULE_RTT, Convert.ToUInt32(System.DateTime.Now.ToString("hhmmss")));
+            cnx.WriteLongAttribute(objEN, Module.UPDATE_MODULE_RTT, Convert.ToUInt32(System.DateTime.Now.ToString("HHmmss")));
         }
 
         public void SetSynchronization(Boolean on_off)
