@@ -321,7 +321,7 @@ namespace SubArcCellConfig
                                                 break;
                                             }
                                         }
-                                        if (blnFound) break;
+                                        if (blnFound) continue;
 
                                         // Scan slave and add to list if applicable
                                         SubArcItem newWelder = new SubArcItem(item.ip);
@@ -970,16 +970,16 @@ namespace SubArcCellConfig
                                     break;
                                 }
                             }
-                            if (blnFoundAttachedSysInt) break;
+                            if (blnFoundAttachedSysInt) continue;
 
                             // Scan slave and add to list if applicable
-                            SubArcItem newWelder = new SubArcItem(new_item.ip);
+                            SubArcItem newWelder = new SubArcItem(item.ip);
                             newWelder.isSlave = false;
                             newWelder.isOldSystem = true;
                             newWelder.isSubArc = false;
-                            int iPhaseGenIndex = new_item.cnx.ReadByteAttribute(new_item.externalPG, GARSAREX.ArcLink.Attributes.General.ObjectInstance);
-                            newWelder.Scan(new_item.cnx, true, new_item.externalPG - iPhaseGenIndex);
-                            if (!new_item.isOldSystem)
+                            int iPhaseGenIndex = item.cnx.ReadByteAttribute(item.externalPG, GARSAREX.ArcLink.Attributes.General.ObjectInstance);
+                            newWelder.Scan(item.cnx, true, item.externalPG - iPhaseGenIndex);
+                            if (!item.isOldSystem)
                                 newWelder.usesOldSystemInterface = true;
                             if (!newWelder.isSubArc)
                             {
