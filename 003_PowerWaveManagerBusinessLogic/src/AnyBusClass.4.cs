@@ -110,7 +110,7 @@ namespace PowerWaveManager.BusinessLogic
             else
                 jobSettingsItems[display_index].SubItems[1] = jobSetupInfoList[(int)EIdSetupJobsIndex.Start_Mode].display_value + "  " + GetUnitString((int)modeWorkpointUnits, false);
 
-             jobSettingsItems[display_index].ForeColor[1] = CheckItemLimits((byte)0, maxRMDValue, jobSetupInfoList[(int)EIdSetupJobsIndex.Start_Mode].value, jobSetupInfoList[(int)EIdSetupJobsIndex.SlopeTime].value).Name;
+             jobSettingsItems[display_index].ForeColor[1] = CheckItemLimits((byte)0, maxRMDValue, jobSetupInfoList[(int)EIdSetupJobsIndex.Start_Mode].value, jobSetupInfoList[(int)EIdSetupJobsIndex.Start_Mode].value).Name;
              display_index++;
 
 
