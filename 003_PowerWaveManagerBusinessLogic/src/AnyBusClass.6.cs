@@ -57,6 +57,7 @@ namespace PowerWaveManager.BusinessLogic
 
             printString = jobSetupInfoList[2].dsply_Name + ", , " + jobSetupInfoList[2].value2 + ", " + GetUnitString(17, false) + ", 65535, 0, ";
             printString = printString + "In Limit";
+            streamWriter.WriteLine(printString);
 
             // Item 0 is the workpoint, so its own value goes in as both the reference and the
             // checked value. Items 1 to 6 below pass the workpoint value of their own step as the
@@ -244,6 +245,16 @@ namespace PowerWaveManager.BusinessLogic
 
             // The parameter-name field is left empty on item-6 rows, which keeps their column
             // count equal to that of the named rows.
+            if (modeWorkpointDecimalPlaces != 0)
+            {
+                if (valueString.Length == 1)
+                {
+                    valueString = "0" + valueString;
+                }
+
+                valueString = valueString.Insert((valueString.Length - modeWorkpointDecimalPlaces), ".");
+            }
+
             printString = jobSetupInfoList[9].dsply_Name + ", , " +
                               valueString + ", " + (convertWireFeedSpeedToMetric ? GetUnitString(34, true) : GetUnitString(34, false));
             printString = printString + ", " + limitString + ", " + quadString + ", " + inLimitString;
@@ -253,6 +264,7 @@ namespace PowerWaveManager.BusinessLogic
             // index 10.
             printString = jobSetupInfoList[10].dsply_Name + ", , " + jobSetupInfoList[10].value2 + ", " + GetUnitString(17, false) + ", 65535, 0, ";
             printString = printString + "In Limit";
+            streamWriter.WriteLine(printString);
             // CheckItemLimits for the workpoint at index 11 overwrites the three ref strings left
             // by the item-6 row of the previous step.
             CheckItemLimits(0, weldModeNum, jobSetupInfoList[11].value2, jobSetupInfoList[11].value2, ref limitString, ref quadString, ref inLimitString);
@@ -276,7 +288,7 @@ namespace PowerWaveManager.BusinessLogic
             }
 
             printString = jobSetupInfoList[11].dsply_Name + ", " + modeWorkpointName + ", " +
-                              valueString + ", " + GetUnitString(modeWorkpointUnits, false);
+                              valueString + ", " + (convertWireFeedSpeedToMetric ? GetUnitString(modeWorkpointUnits, true) : GetUnitString(modeWorkpointUnits, false));
             printString = printString + ", " + limitString + ", " + quadString + ", " + inLimitString;
             streamWriter.WriteLine(printString);
 
@@ -410,12 +422,12 @@ namespace PowerWaveManager.BusinessLogic
                     }
 
                     valueString = valueString.Insert((valueString.Length - modeWorkpointDecimalPlaces), ".");
-
-                    printString = jobSetupInfoList[17].dsply_Name + ", , " +
-                                   valueString + ", " + (convertWireFeedSpeedToMetric ? GetUnitString(34, true) : GetUnitString(34, false));
-                    printString = printString + ", " + limitString + ", " + quadString + ", " + inLimitString;
-                    streamWriter.WriteLine(printString);
                 }
+
+                printString = jobSetupInfoList[17].dsply_Name + ", , " +
+                               valueString + ", " + (convertWireFeedSpeedToMetric ? GetUnitString(34, true) : GetUnitString(34, false));
+                printString = printString + ", " + limitString + ", " + quadString + ", " + inLimitString;
+                streamWriter.WriteLine(printString);
             }
 
             // The step whose workpoint is at index 19 starts here with a fixed row at index 18.
@@ -555,7 +567,7 @@ namespace PowerWaveManager.BusinessLogic
 
             }
 
-            CheckItemLimits(6, weldModeNum, jobSetupInfoList[3].value2, jobSetupInfoList[25].value2, ref limitString, ref quadString, ref inLimitString);
+            CheckItemLimits(6, weldModeNum, jobSetupInfoList[19].value2, jobSetupInfoList[25].value2, ref limitString, ref quadString, ref inLimitString);
             valueString = jobSetupInfoList[25].value2;
 
             if ((convertWireFeedSpeedToMetric == true) && (modeWorkpointUnits == 34))
@@ -577,6 +589,8 @@ namespace PowerWaveManager.BusinessLogic
 
             printString = jobSetupInfoList[25].dsply_Name + ", , " + 
                                    valueString + ", " + (convertWireFeedSpeedToMetric ? GetUnitString(34, true) : GetUnitString(34, false));
+            printString = printString + ", " + limitString + ", " + quadString + ", " + inLimitString;
+            streamWriter.WriteLine(printString);
 
             CheckItemLimits(0, weldModeNum, jobSetupInfoList[26].value2, jobSetupInfoList[26].value2, ref limitString, ref quadString, ref inLimitString);
             valueString = jobSetupInfoList[26].value2;

@@ -207,6 +207,27 @@ namespace PowerWaveManager.Screens10.Tests
             Assert.Equal("Sim job 1", Encoding.UTF8.GetString(bytes, 194 + 130, 9));
         }
 
+        /// <summary>The job file printed to CSV: every row of the job stands in it once, each with its limit fields.</summary>
+        [Fact]
+        public void AJobFilePrintedToCsvHoldsEachRowOfTheJob()
+        {
+            var anyBus = new AnyBusClass { AnybusArcLinkAddress = GARSAREXHelper.BLConnection.SearchForObject(ObjectClass.ANYBUS) };
+            anyBus.CreateJobSettingsItemsList();
+            anyBus.CreateJobSetupInfoList();
+            string file = System.IO.Path.GetTempFileName();
+            Assert.Null(anyBus.UploadFromWelder(file, false, "Robot cell"));
+            using (var stream = System.IO.File.OpenRead(file))
+            {
+                var reader = new System.IO.BinaryReader(stream);
+                reader.ReadUInt16();
+                ushort version = Functions.conv_endian(reader.ReadUInt16());
+                Assert.Null(anyBus.PrintJobFile(file, reader, Functions.conv_endian(reader.ReadUInt32()), stream, version));
+            }
+            string[] rows = System.IO.File.ReadAllLines(System.IO.Path.ChangeExtension(file, "csv"));
+            foreach (string item in new[] { "Strike - Time", "Start - Time", "UpSlope - WFS" })
+                Assert.Equal(7, rows.Single(r => r.StartsWith(item + ",")).Split(',').Length);
+        }
+
         /// <summary>
         /// The AnyBus screen, shown with its machine, and a control of it by name.
         /// </summary>
