@@ -286,7 +286,7 @@ namespace PowerWaveManager.BusinessLogic
                     // Only code 34 is affected by the metric flag. Other speed codes always return
                     // their fixed label. Callers usually pass the instance property
                     // convertWireFeedSpeedToMetric, since this static method cannot read it.
-                    retStr = convertWireFeedSpeedToMetric ? "m/s" : "in/min";
+                    retStr = convertWireFeedSpeedToMetric ? "m/min" : "in/min";
                     break;
                 case 35:
                     retStr = "ft/s";
@@ -407,12 +407,12 @@ namespace PowerWaveManager.BusinessLogic
         //This is used by ManagerForm.cs and ConfigModule.cs
         public static void SetAnybusUserData(decimal wpUserAdjHi, decimal wpUserAdjLow, decimal trimUserAdjHi, decimal trimUserAdjLow, int objectId)
         {
-            // Every exception from the writes is swallowed. A failure part way through can leave
-            // some limits written and others not, and the caller is never told.
+            // Every exception from the writes is passed on to the caller. A failure part way
+            // through can still leave some limits written and others not.
             try
             {
                 // The (byte) casts truncate any fractional part. Out of range decimals throw
-                // OverflowException, which the catch above absorbs, so every limit must lie within
+                // OverflowException, which reaches the caller, so every limit must lie within
                 // 0..255.
                 WriteAnyBus.WriteWFSUserAdjHigh(objectId, (byte)wpUserAdjHi);
                 WriteAnyBus.WriteWFSUserAdjLow(objectId, (byte)wpUserAdjLow);
@@ -421,6 +421,7 @@ namespace PowerWaveManager.BusinessLogic
             }
             catch (Exception)
             {
+                throw;
             }
         }
                 

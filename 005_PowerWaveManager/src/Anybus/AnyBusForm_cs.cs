@@ -896,7 +896,15 @@ namespace PowerWaveManager.Anybus
             btn_Configuration_Set_Click(sender, e);
             btn_PB_Set_Node_Addr_Click(sender, e);
             btn_DN_Set_Click(sender, e);
-            this.SetAnybusUserData();
+            try
+            {
+                this.SetAnybusUserData();
+            }
+            catch (Exception ex)
+            {
+                OnDisplayError(ex.Message);
+                return;
+            }
             modified = false;
             MessageBox.Show(this, Localizer.GetLocalizedUIString("msg_settingsSuccess"), Application.ProductName,
                 MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
