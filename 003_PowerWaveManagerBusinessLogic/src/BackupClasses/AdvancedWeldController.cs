@@ -382,7 +382,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             w.Write(Convert.ToByte(HasTouchRetractStartingEnable && TouchRetractStartingEnable));
 
             w.Write(HasSystemTypeSelection);
-            w.Write(Convert.ToByte(HasSystemTypeSelection ? SystemTypeSelection : 0));
+            w.Write((byte)(HasSystemTypeSelection ? SystemTypeSelection : 0));
 
             w.Write(HasRetractRampingEnable);
             w.Write(Convert.ToByte(HasRetractRampingEnable && RetractRampingEnable));
