@@ -121,6 +121,26 @@ namespace PowerWaveManager.Screens11.Tests
         }
 
         [Fact]
+        public void ABackupWithSegmentsThisMachineLacksIsStillImported()
+        {
+            Machine.Connect();
+            string file = Path.GetTempFileName();
+            new BackupRestoreClass().BackupToFileAsync(file, new MachineOptions()).Wait();
+            // The cooler and Anybus segments of a machine that has them.
+            using (var writer = new BinaryWriter(File.Open(file, FileMode.Append)))
+                foreach (BackupSegment segment in new[] { BackupSegment.SmartWaterCooler, BackupSegment.AnyBus })
+                {
+                    writer.Write(GARSAREX.Functions.conv_endian((uint)segment));
+                    writer.Write(GARSAREX.Functions.conv_endian(4u));
+                    writer.Write(0u);
+                    writer.Write(uint.MaxValue);
+                }
+
+            new BackupRestoreClass().ImportBackupData(file, new MachineOptions(), out RestoreOptions options, out BackupFileSections sections);
+            Assert.True(sections.Ethernet && sections.ProfileLimits);
+        }
+
+        [Fact]
         public void AFileThatIsNoBackupIsRefused()
         {
             Machine.Connect();

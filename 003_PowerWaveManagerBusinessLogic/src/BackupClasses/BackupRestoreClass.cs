@@ -591,6 +591,11 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 weldScoreSector.BufferWrites(sendBuffer);
             }
 
+            if (sendBuffer.Count > 0 && !sendBufferList.Contains(sendBuffer))
+            {
+                sendBufferList.Add(sendBuffer);
+            }
+
             foreach (var flashbuf in sendBufferList)
             {
                 var success = false;
@@ -1020,7 +1025,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         /// <returns></returns>
         private int[] GetUserInterfaceObjects(int[] objects)
         {
-            // Holds up to two user-interface objects. Slots with no UI object found stay 0.
+            // Starts with two slots and grows when more user-interface objects are found. Slots with no UI object found stay 0.
             int[] uiObjects = new int[2];
             int objsFound = 0;
             for (int i = 0; i < objects.Length; i++)
@@ -1031,6 +1036,10 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                     case ObjectClass.UIMemory:
                     case ObjectClass.UIConfiguration:
                     case ObjectClass.UIMemories_2:
+                        if (objsFound == uiObjects.Length)
+                        {
+                            Array.Resize(ref uiObjects, objsFound + 1);
+                        }
                         uiObjects[objsFound] = objects[i];
                         objsFound++;
                         break;
@@ -1050,13 +1059,13 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         /// <returns></returns>
         private int GetDeviceNetObject(int[] objects)
         {
-            // The result is a position in the objects array, not an object id. -1 means no
+            // The result is the object id of the DeviceNet interface. -1 means no
             // DeviceNet interface was found. When several are present, the last one wins.
             int deviceNetObject = -1;
             for (int i = 0; i < objects.Length; i++)
             {
                 if (GARSAREXHelper.BLConnection.ReadShortAttribute(objects[i], GARSAREX.ArcLink.Attributes.General.ClassID) == DeviceNetInterfaceClassId)
-                    deviceNetObject = i;
+                    deviceNetObject = objects[i];
             }
             return deviceNetObject;
         }
@@ -1248,8 +1257,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                     int[] objList = ReadHelpers.GetObjectList();
                     int deviceNetObject = GetDeviceNetObject(objList);
                     // A backed-up profile selection that uses a DeviceNet byte needs a DeviceNet
-                    // interface on the machine. A result below 1 is treated as missing, which also
-                    // includes position 0.
+                    // interface on the machine. A result below 1 is treated as missing.
                     if (deviceNetObject < 1 && this.ListWeldProfileSelectionSettings[index].WP_Select_Type == (int)SelectVariable.DEVICENET_BYTE)
                     {
                         return true;
@@ -1557,7 +1565,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         /// <returns></returns>
         private int GetWireDriveObject(int[] objects, ushort ssn)
         {
-            // This returns a position in the objects array, and the last matching wire drive wins.
+            // This returns the object id, and the last matching wire drive wins.
             // The parent wire-drive class is accepted here, although RestoreSelectedSettingsAsync
             // does not handle that class itself.
             int wireDriveObject = -1;
@@ -1571,7 +1579,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                     case ObjectClass.WDParent:
                         if (ssn == GARSAREXHelper.BLConnection.ReadShortAttribute(objects[i], GARSAREX.ArcLink.Attributes.General.SiliconSerialNumber))
                         {
-                            wireDriveObject = i;
+                            wireDriveObject = objects[i];
                         }
                         break;
                     default:
@@ -1739,6 +1747,9 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             listSupervisoryOutputTimers.Clear();
             ListJobModeControllers.Clear();
             ListWDWirePackage.Clear();
+            listCoolArcSettings.Clear();
+            listWeldModeFavoritesSettings.Clear();
+            ListAdvancedWeldControllerSettings.Clear();
 
             List<ObjectClass> firstUIMemory = new List<ObjectClass>();
             firstUIMemory.Add(GARSAREX.ArcLink.ObjectClass.UIMemory);
@@ -1805,10 +1816,10 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                             EthernetSettings eth = new EthernetSettings();
                             eth.ReadFromStream(br, len);
                             this.ListEthernetSettings.Add(eth);
-                            // Most segments assign their option group outright, which replaces any
-                            // flag set earlier in the same group. Only the UI, setup,
-                            // sleep/hibernate and supervisory-timer segments combine flags with
-                            // |=.
+                            // Some segments assign their option group outright, which replaces any
+                            // flag set earlier in the same group. The UI, setup, wire feeder, miscellaneous,
+                            // advanced weld controller, ProdMon, sleep/hibernate and
+                            // supervisory-timer segments combine flags with |=.
                             restoreOptions.Network = RestoreNetworkOptions.NetworkSettings;
                             break;
                         case BackupSegment.UIMemory:
@@ -1856,14 +1867,14 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                             var misc = new Miscellaneous();
                             misc.ReadFromStream(br, len);
                             ListMiscSettings.Add(misc);
-                            restoreOptions.Miscellaneous = RestoreMiscellaneousOptions.WeldControllerOptions;
+                            restoreOptions.Miscellaneous |= RestoreMiscellaneousOptions.WeldControllerOptions;
                             break;
 
                         case BackupSegment.AdvancedWeldControllerSettings:
                             var adv = new AdvancedWeldController(0, 0, 0, 0, false,false, false, false);
                             adv.ReadFromStream(br, len);
                             ListAdvancedWeldControllerSettings.Add(adv);
-                            restoreOptions.Miscellaneous = RestoreMiscellaneousOptions.WeldControllerAdvancedOptions;
+                            restoreOptions.Miscellaneous |= RestoreMiscellaneousOptions.WeldControllerAdvancedOptions;
                             break;
 
                         case BackupSegment.DeviceNet:
@@ -1877,14 +1888,14 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                             var wpProcModule = new WirePackageTab(ObjectClass.ProductMonitoring, -1);
                             wpProcModule.ReadFromStream(br);
                             ListWirePackageSettings.Add(wpProcModule);
-                            restoreOptions.ProdMon = RestoreProdMonOptions.WirePackageSettings;
+                            restoreOptions.ProdMon |= RestoreProdMonOptions.WirePackageSettings;
                             break;
 
                         case BackupSegment.WireFeeder:
                             var wfeed = new WireFeeder(-1);
                             wfeed.ReadFromStream(br, len);
                             ListWireFeederSettings.Add(wfeed);
-                            restoreOptions.WireFeeder = RestoreWireFeederOptions.WireFeederSettings;
+                            restoreOptions.WireFeeder |= RestoreWireFeederOptions.WireFeederSettings;
                             break;
 
                         case BackupSegment.SetupSettings:
@@ -1903,7 +1914,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                             var ool = new OutOfLimitActions();
                             ool.ReadFromStream(br, len);
                             ListOutOfLimitActions.Add(ool);
-                            restoreOptions.ProdMon = RestoreProdMonOptions.OutOfLimitActionSettings;
+                            restoreOptions.ProdMon |= RestoreProdMonOptions.OutOfLimitActionSettings;
                             break;
 
                         case BackupSegment.PM_Profile:
@@ -1913,7 +1924,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                             // The last profile-limits segment in the file decides the count used
                             // for conversion decisions.
                             NumberOfProfileLimitsToRestore = profileLimits.ProfileLimits.Count;
-                            restoreOptions.ProdMon = RestoreProdMonOptions.WeldProfileLimits;
+                            restoreOptions.ProdMon |= RestoreProdMonOptions.WeldProfileLimits;
                             break;
 
 
@@ -1922,7 +1933,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 
                             profSelection.ReadFromStream(br, len);
                             ListWeldProfileSelectionSettings.Add(profSelection);
-                            restoreOptions.ProdMon = RestoreProdMonOptions.WeldProfileSelectionMethod;
+                            restoreOptions.ProdMon |= RestoreProdMonOptions.WeldProfileSelectionMethod;
                             break;
 
                         case BackupSegment.SaaS:
@@ -1941,14 +1952,22 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                                     this.listSaaS.Add(saas);
                                     restoreOptions.Checkpoint = RestoreCheckpointOptions.CheckpointSettings;
                                 }
+                                else
+                                {
+                                    fs.Position = startPosition + len;
+                                }
                             }
-                            catch { }
+                            catch
+                            {
+                                fs.Position = startPosition + len;
+                            }
 
                             break;
 
                         case BackupSegment.AnyBus:
                             if (!miscOptions.HasAnybus)
                             {
+                                fs.Position += len;
                                 continue;
                             }
                             var ab = new Anybus(false, false, false, false, false, 0, 0, 0);
@@ -1959,6 +1978,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                         case BackupSegment.WiFi:
                             if (!miscOptions.HasWifi)
                             {
+                                fs.Position += len;
                                 continue;
                             }
                             var wifi = new WiFi();
@@ -1973,6 +1993,10 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                                 mqtt.ReadFromStream(br, len);
                                 this.listMQTTSettings.Add(mqtt);
                             }
+                            else
+                            {
+                                fs.Position += len;
+                            }
                             break;
                         case BackupSegment.SmartWaterCooler:
                             if (miscOptions.HasSmartCooler)
@@ -1981,6 +2005,10 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                                 ca.ReadFromStream(br, len);
                                 this.listCoolArcSettings.Add(ca);
                                 restoreOptions.WaterCooler = RestoreWaterCoolerOptions.WaterCoolerSettings;
+                            }
+                            else
+                            {
+                                fs.Position += len;
                             }
                             break;
                         case BackupSegment.SleepHibernate:
@@ -1991,6 +2019,10 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                                 this.listSleepHibernateSettings.Add(sh);
                                 restoreOptions.Miscellaneous |= RestoreMiscellaneousOptions.SleepAndHibernate;
                             }
+                            else
+                            {
+                                fs.Position += len;
+                            }
                             break;
                         case BackupSegment.SupervisoryOutputTimers:
                             if (miscOptions.SupportsSupervisoryTimers)
@@ -1999,6 +2031,10 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                                 so.ReadFromStream(br, len);
                                 this.listSupervisoryOutputTimers.Add(so);
                                 restoreOptions.Miscellaneous |= RestoreMiscellaneousOptions.SupervisoryOutputTimers;
+                            }
+                            else
+                            {
+                                fs.Position += len;
                             }
                             break;
                         case BackupSegment.WeldModeFavorites:
@@ -2009,12 +2045,16 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                                 this.listWeldModeFavoritesSettings.Add(favorites);
                                 restoreOptions.WeldMode = RestoreWeldModeOptions.WeldModeFavorites;
                             }
+                            else
+                            {
+                                fs.Position += len;
+                            }
                             break;
                         case BackupSegment.WD_Wire_Package:
                             var wp = new WirePackageTab(wdClass, -1);
                             wp.ReadFromStream(br);
                             ListWDWirePackage.Add(wp);
-                            restoreOptions.ProdMon = RestoreProdMonOptions.WirePackageSettings;
+                            restoreOptions.ProdMon |= RestoreProdMonOptions.WirePackageSettings;
                             break;
                         default:
                             // Unknown segments are skipped by their declared length, so newer
