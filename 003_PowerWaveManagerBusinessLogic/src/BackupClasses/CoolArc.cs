@@ -337,10 +337,10 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 
 			w.Write(coolerOnTime);
 			w.Write(streamFormat);
-			w.Write(hasPumpEnableFlags);
+			w.Write(hasPumpEnableFlags && pumpFlags != null);
 
-			// With the flag true but no list, only the boolean is written, and the reader will
-			// then expect a count next.
+			// The flag is written as true only when a list exists, so the reader always finds a
+			// count after a true flag.
 			if (hasPumpEnableFlags && pumpFlags != null)
 			{
 				w.Write(pumpFlags.List.Count);
