@@ -14,7 +14,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
     {
         #region Private Members
         /// <summary>
-        /// Index of the card found by GetObjectId, or -1 when none was found. It is used for every
+        /// Object ID of the card found by GetObjectId, or -1 when none was found. It is used for every
         /// attribute access.
         /// </summary>
         private int objectId;
@@ -127,6 +127,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             {
                 if (value)
                     eventLogging |= 0x01;
+                else
+                    eventLogging &= 0xFE;
             }
         }
 
@@ -143,6 +145,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             {
                 if (value)
                     eventLogging |= 0x02;
+                else
+                    eventLogging &= 0xFD;
             }
         }
 
@@ -159,6 +163,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             {
                 if (value)
                     eventLogging |= 0x04;
+                else
+                    eventLogging &= 0xFB;
             }
         }
 
@@ -175,6 +181,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             {
                 if (value)
                     eventLogging |= 0x08;
+                else
+                    eventLogging &= 0xF7;
             }
         }
 
@@ -192,6 +200,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             {
                 if (value)
                     eventLogging |= 0x10;
+                else
+                    eventLogging &= 0xEF;
             }
         }
 
@@ -215,6 +225,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             {
                 if (value)
                     deviceNetAnalogInMask |= 0x01;
+                else
+                    deviceNetAnalogInMask &= 0xFE;
             }
         }
 
@@ -231,6 +243,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             {
                 if (value)
                     deviceNetAnalogInMask |= 0x02;
+                else
+                    deviceNetAnalogInMask &= 0xFD;
             }
         }
 
@@ -247,6 +261,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             {
                 if (value)
                     deviceNetAnalogInMask |= 0x04;
+                else
+                    deviceNetAnalogInMask &= 0xFB;
             }
         }
 
@@ -741,7 +757,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         /// <returns>Object ID of DeviceNet card.  Returns -1 if not found.</returns>
         private int GetObjectId()
         {
-            // Iterates over as many positions as SearchObjects returns, asking each one for its
+            // Iterates over the object IDs that SearchObjects returns, asking each one for its
             // ObjectClass.
             int[] objids = GARSAREXHelpers.GARSAREXHelper.BLConnection.SearchObjects();
             for (int i = 0; i < objids.Length; i++)
@@ -749,7 +765,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 // The raw short is cast straight to ObjectClass, so a number with no named member
                 // simply fails every comparison below.
                 var moduleType = (ObjectClass)GARSAREXHelpers.GARSAREXHelper.BLConnection.
-                    ReadShortAttribute(i, Attributes.General.ObjectClass);
+                    ReadShortAttribute(objids[i], Attributes.General.ObjectClass);
                 if (moduleType == ObjectClass.TravelCarriage ||
                     moduleType == ObjectClass.DeviceNet ||
                     moduleType == ObjectClass.DeviceNet_ ||
@@ -767,7 +783,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                         {
                             // A failed read is ignored and leaves sn20ModuleType at 0.
                             sn20ModuleType = GARSAREXHelpers.GARSAREXHelper.BLConnection.
-                                ReadShortAttribute(i, Attributes.DeviceNet.SN20ModuleType);
+                                ReadShortAttribute(objids[i], Attributes.DeviceNet.SN20ModuleType);
                         }
                         catch (ArcLinkError)
                         {
@@ -779,7 +795,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                         isSystemInterface = sn20ModuleType == 25; // Value of sias(2)
                     }
                     // The first matching object wins, and the search stops there.
-                    return i;
+                    return objids[i];
                 }
             }
             // Returns -1 when nothing matches. Every later attribute read or write then goes to
