@@ -466,7 +466,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             this.DomainName = binaryReader.ReadString();
 
             if (segmentLength > 610 + DomainName.Length)
-                this.PHYPolarity = (byte)Functions.conv_endian((ushort)binaryReader.ReadByte());
+                this.PHYPolarity = binaryReader.ReadByte();
 
             if (segmentLength > 611 + DomainName.Length)
             {
@@ -508,12 +508,12 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             binaryWriter.Write(has_DHCP_TO_Enable);
             binaryWriter.Write(DHCP_TO_Enable);
 
-            binaryWriter.Write(DomainName);
+            binaryWriter.Write(DomainName ?? String.Empty);
 
             binaryWriter.Write(PHYPolarity);
             binaryWriter.Write(DHCPSendHostname);
-            binaryWriter.Write(DHCPHostname);
-            binaryWriter.Write(FQDNHostname);
+            binaryWriter.Write(DHCPHostname ?? String.Empty);
+            binaryWriter.Write(FQDNHostname ?? String.Empty);
         }
     }
 }
