@@ -1327,7 +1327,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             {
                 this.procedureMemorySector.AddFile(binaryReader);
                 this.ProcedureMemoryStates[0, i] = this.ConvertProcedureMemoryCollectionToMemoryState(procedureMemorySector.MemoryFiles[i]);
-                this.ProcedureMemoryStates[0, i].valid = validProcMemories[i] != 0;
+                if (this.ProcedureMemoryStates[0, i] != null)
+                    this.ProcedureMemoryStates[0, i].valid = validProcMemories[i] != 0;
             }
 
             // now we've got the setup/security parameters
@@ -1526,9 +1527,10 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 
             for (int i = 0; i < this.NumProcedureMemories; ++i)
             {
-                // Every procedure file is written, so NumProcedureMemories must not exceed the
-                // files in the sector.
-                binaryWriter.Write(procedureMemorySector.MemoryFiles[i].ConvertToBytes());
+                // Only files with a non-null state are written, matching the count above, so
+                // NumProcedureMemories must not exceed the files in the sector.
+                if (ProcedureMemoryStates[0, i] != null)
+                    binaryWriter.Write(procedureMemorySector.MemoryFiles[i].ConvertToBytes());
             }
         }
 
