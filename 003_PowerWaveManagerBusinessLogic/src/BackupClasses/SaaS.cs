@@ -56,9 +56,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 				if (GARSAREXHelper.BLConnection.ReadShortAttribute(objs[i], Attributes.General.Location) == moduleLocation &&
 					objClass == ObjectClass.ProdMon)
 				{
-					// This stores the loop index into the SearchObjects result, not the object id
-					// held at that index.
-					prodMonObject = i;
+					// This stores the object id held at this index of the SearchObjects result.
+					prodMonObject = objs[i];
 					break;
 				}
 			}
