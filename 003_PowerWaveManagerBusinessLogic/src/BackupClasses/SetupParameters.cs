@@ -157,12 +157,12 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 			// 516 is the fixed size ModuleInfo.ReadFromStream is taken to consume; the skip at the
 			// end depends on it being right.
 			readBytes += (4 + 512);
-			this._objAddress = binaryReader.ReadByte();
 			binaryReader.ReadByte();
+			this._objAddress = binaryReader.ReadByte();
 			readBytes += 2;
 			// Records are read only when the caller has already sized _SetupAttributes; their
 			// count comes from the array length, not from the stream.
-			if (segmentLength >= readBytes && this._SetupAttributes != null)
+			if (segmentLength > readBytes && this._SetupAttributes != null)
 			{
 				for (int i = 0; i < this._SetupAttributes.Length; i++)
 				{
