@@ -121,8 +121,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         {
             UserInterface userInterfaceBackup = new UserInterface()
             {
-                ObjAddress = wireDriveBackup._objAddress,
-                SetupSecurityAttributes = wireDriveBackup._SetupAttributes
+                ObjAddress = wireDriveBackup._objAddress
             };
 
             if (wireDriveBackup._SetupAttributes != null)
@@ -242,7 +241,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 }
                 catch (Exception ex)
                 {
-                    logger.Error("ReadFromMachine: Error reading user or procedure memories.", ex.Message);
+                    logger.Error("ReadFromMachine: Error reading user or procedure memories. {0}", ex.Message);
+                    throw;
                 }
 
                 try
@@ -794,12 +794,11 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             // byte MemSlotValid[0..1][0..63];
             for (int i = 0; i < 2; i++)
             {
-                // When MemoryStates is null no slot flags at all are written, which leaves the
-                // stream 128 bytes shorter than the reader expects.
-                if (MemoryStates == null) break;
+                // When MemoryStates is null every slot flag is written as 0, so the stream keeps
+                // the 128 bytes the reader expects.
                 for (int j = 0; j < 64; j++)
                 {
-                    if ((i < NumFeedHeads) && (j < NumUserMemories))
+                    if ((MemoryStates != null) && (i < NumFeedHeads) && (j < NumUserMemories))
                     {
                         binaryWriter.Write((byte)(MemoryStates[i, j].valid == true ? 1 : 0));
                     }
@@ -859,10 +858,9 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             // byte ProcSlotValid[0..1][0..3];
             for (int i = 0; i < 2; i++)
             {
-                if (ProcedureMemoryStates == null) break;
                 for (int j = 0; j < 4; j++)
                 {
-                    if ((i < NumFeedHeads) && (j < NumProcedureMemories))
+                    if ((ProcedureMemoryStates != null) && (i < NumFeedHeads) && (j < NumProcedureMemories))
                     {
                         binaryWriter.Write((byte)(ProcedureMemoryStates[i, j].valid == true ? 1 : 0));
                     }
