@@ -252,8 +252,9 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 
                         GARSAREXHelper.BLConnection.Action(objId, (int)Actions.Wifi.ConfigUpload, data);
                     }
-                    catch
+                    catch (Exception err)
                     {
+                        logger.Error(new ApplicationException("Error writing WiFi connection settings.", err));
                     }
 
                 }//Connection
@@ -393,7 +394,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                         Key[i] = data[j];
                 }
                 Sec_Type = (byte)data[171];
-                byte par1 = (byte)(data[176]); //read uses PEAP
+                byte par1 = (byte)(data[180]); //read uses PEAP
                 Use_EP = (par1 == 0) ? false : true;
 
                 // User name, anonymous user and EAP method are read only when this flag is set.
