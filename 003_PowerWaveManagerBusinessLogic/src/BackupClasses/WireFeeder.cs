@@ -17,7 +17,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         public WireFeeder(int obj = -1)
         {
             
-            this.objectId = (obj == -1) ? (GARSAREXHelper.GetObjectId(ObjectClass.TYPE_VP)) : (obj);
+            this.objectId = (obj == -1) ? (GARSAREXHelper.GetObjectId(ObjectClass.TYPE_WIRE_GD)) : (obj);
             obj = (obj == -1) ? (GARSAREXHelper.GetObjectId(ObjectClass.TYPE_WIRE_GD)) : (obj);
             // -1 marks the gear as unknown. While it stays negative, the gear is never written to
             // the machine or the stream.
