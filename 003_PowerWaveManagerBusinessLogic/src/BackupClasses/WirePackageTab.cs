@@ -555,9 +555,9 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             binaryWriter.Write(InitConsumableWeight1);
             binaryWriter.Write(CurrentConsumableWeight1);
             binaryWriter.Write(WarningConsumableWeight1);
-            // BinaryWriter throws on a null string, so a diameter never read stays null and makes
-            // this write fail.
-            binaryWriter.Write(CurrentWireDiameter1);
+            // BinaryWriter throws on a null string, so a diameter never read is written as an
+            // empty string.
+            binaryWriter.Write(CurrentWireDiameter1 ?? String.Empty);
             binaryWriter.Write(ConsumableDensitySel1);
             binaryWriter.Write(UserDefinedConsumableDensity1);
             // FH1 only gets skipped for product monitoring
@@ -573,7 +573,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 binaryWriter.Write(InitConsumableWeight2);
                 binaryWriter.Write(CurrentConsumableWeight2);
                 binaryWriter.Write(WarningConsumableWeight2);
-                binaryWriter.Write(CurrentWireDiameter2);
+                binaryWriter.Write(CurrentWireDiameter2 ?? String.Empty);
                 binaryWriter.Write(ConsumableDensitySel2);
                 binaryWriter.Write(UserDefinedConsumableDensity2);
                 binaryWriter.Write(ConsSerialNum2);
