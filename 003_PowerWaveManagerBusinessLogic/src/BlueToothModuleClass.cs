@@ -64,7 +64,7 @@ namespace PowerWaveManager.BusinessLogic
                 {
                     // The module only counts as having Bluetooth when either Ethernet module id
                     // equals 7; HasBlueTooth is never set back to false here.
-                    if (enetObj > 0)
+                    if (enetObj >= 0)
                     {
                         byte aID = ReadEthernet.GetModuleAID(enetObj);
                         byte bID = ReadEthernet.GetModuleBID(enetObj);
