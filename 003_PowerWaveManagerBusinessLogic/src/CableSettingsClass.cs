@@ -171,10 +171,8 @@ namespace PowerWaveManager.BusinessLogic
                     group_or_instance.Name = ReadGeneral.GetModelNumber(wcmod.wcObj) + " (Group " + group.ToString() + ", Instance " + instance.ToString() + ")";
                 }
 
-                // The list is cleared for every lead object, so after a loop over several wire
-                // drives only the last drive's four results remain for TestSenseLeadSelection to
-                // inspect.
-                SenseLeadTestResults.Clear();
+                // Results are appended for each lead object, so after a loop over several wire
+                // drives every drive's four results remain for TestSenseLeadSelection to inspect.
 
                 //Set workpoint of 70
                 WriteWeldController.SetWorkPoint(wcmod.wcObj, "70");
@@ -419,6 +417,7 @@ namespace PowerWaveManager.BusinessLogic
 
             //STT (normal up to 40 volts)
             //a reading between 5 and 11 volts is a pass
+            this.STTTestResult = STTTestStatus.Undetermined;
             if (outputVolts >= 5.0 && outputVolts <= 11.0)
             {
                 this.STTTestResult = STTTestStatus.Passed;
@@ -595,6 +594,7 @@ namespace PowerWaveManager.BusinessLogic
             System.Threading.Thread.Sleep(sleepTime);
 
             //TEST
+            SenseLeadTestResults.Clear();
             if (senseLeadObjects.Count == 0)
             {
                 RunSenseLeadObjectTest(SelectedWCModule, null, sleepTime, null);

@@ -48,5 +48,26 @@ namespace PowerWaveManager.Screens9.Tests
             Assert.All(controller.SenseLeadTestResults, result => Assert.True(result.Completed && result.Connected));
             Assert.All(controller.SenseLeadTestResults, result => Assert.Equal("Sense Lead (Group 0, Instance 0)", result.Group.Name));
         }
+
+        /// <summary>Each STT switch test shows its own reading: a switch that passed once and then reads 24 V fails.</summary>
+        [Fact]
+        public void TheSttTestAfterAPassShowsTheNextReading()
+        {
+            SimulatedMachine machine = Machine.Connect();
+            var form = new CableSettingsForm(null).Open();
+            var outputOn = machine.Objects.Find(o => o.Class == ObjectClass.WeldController).Values;
+            var status = (Label)form.Field("labelSTTTestStatus");
+
+            outputOn["OutputOn.GetArcVoltage"] = "8";
+            Machine.Answer(question => question.DialogResult = DialogResult.Yes);
+            form.Press("btnSTTTest_Click");
+            Assert.Equal("PASSED", status.Text);
+
+            outputOn["OutputOn.GetArcVoltage"] = "24";
+            Machine.Answer(question => question.DialogResult = DialogResult.Yes);
+            form.Press("btnSTTTest_Click");
+            Assert.Equal("FAILED", status.Text);
+            form.Parent.Dispose();
+        }
     }
 }
