@@ -1118,8 +1118,10 @@ namespace PowerWaveManager.BusinessLogic
 									item.FullName, path));
 								item.CopyTo(path, true);
 								// After the copy the source file is removed, but only when its
-								// folder is writable. A failed delete is ignored.
-								if (CheckDirectoryWritePermission(currentExistingDirectory.FullName))
+								// folder is writable and is not the application folder. A failed
+								// delete is ignored.
+								if (!currentExistingDirectory.FullName.Equals(executionDirectory.FullName) &&
+								    CheckDirectoryWritePermission(currentExistingDirectory.FullName))
 								{
 									try
 									{
