@@ -253,7 +253,7 @@ namespace PowerWaveManager.BusinessLogic
 
                     case EthernetClass:
                         // if this Ethernet object is same as the object found on machine DEV address then ignore it
-                        if (i - 1 != objMainEnetOject)
+                        if (i != objMainEnetOject)
                         {
                             try
                             {
@@ -265,7 +265,7 @@ namespace PowerWaveManager.BusinessLogic
                                 else
                                 {
                                     if (modonoffValue == 1 || modonoffValue == 2)
-                                        EnetObject = i - 1;
+                                        EnetObject = i;
                                 }
                             }
                             catch (ArcLinkError)
