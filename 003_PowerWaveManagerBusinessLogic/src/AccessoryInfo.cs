@@ -555,10 +555,9 @@ namespace PowerWaveManager.BusinessLogic
                     case ObjectClass.ActionFactory | ObjectClass.weld_control:
                         {
                             PowerWaveManagerWeldContModule wcModule = new PowerWaveManagerWeldContModule();
-                            // Assumes an assembly is still left; if there are more weld controls
-                            // than assemblies, the index throws outside the try and ends the whole
-                            // scan.
-                            wcModule.eNetObj = eucAssys_i[eucAssysCount];
+                            // Takes the next assembly; weld controls found after the assemblies run
+                            // out get -1.
+                            wcModule.eNetObj = eucAssysCount < eucAssysLength ? eucAssys_i[eucAssysCount] : -1;
                             eucAssysCount++;
 
                             try

@@ -210,9 +210,8 @@ namespace PowerWaveManager.BusinessLogic.CoolerClasses
                 if (moduleType == 0 || moduleType == 32768)
                 {
                     PowerWaveManagerWeldContModule newWcModule = new PowerWaveManagerWeldContModule();
-                    // Takes the next h2o entry without a bounds check, so a controller found after
-                    // the h2o list runs out throws IndexOutOfRangeException, which is not caught.
-                    newWcModule.eNetObj = h2oList[h2oIndex++];
+                    // Takes the next h2o entry; controllers found after the h2o list runs out get -1.
+                    newWcModule.eNetObj = h2oIndex < h2oCount ? h2oList[h2oIndex++] : -1;
 
                     try
                     {
@@ -394,7 +393,7 @@ namespace PowerWaveManager.BusinessLogic.CoolerClasses
                 SetCoolArcModule(index);
                 if (coolArcModule != null)
                 {
-                    return coolarcList[index].GetH2OCoolerManualControlFromMachine();
+                    return coolArcModule.GetH2OCoolerManualControlFromMachine();
                 }
             }
 
