@@ -63,9 +63,9 @@ namespace PowerWaveManager.BusinessLogic
 				case 1:
 					return new byte[] { (byte)(value * GARSAREX.Functions.powersOfTen[decimalPlaces] + (double)roundDecimal) };
 				case 2:
-					return BitConverter.GetBytes(GARSAREX.Functions.conv_endian((ushort)(value * GARSAREX.Functions.powersOfTen[decimalPlaces] + (double)roundDecimal)));
+					return BitConverter.GetBytes(GARSAREX.Functions.conv_endian((ushort)(short)(value * GARSAREX.Functions.powersOfTen[decimalPlaces] + (double)roundDecimal)));
 				case 4:
-					return BitConverter.GetBytes(GARSAREX.Functions.conv_endian((uint)(value * GARSAREX.Functions.powersOfTen[decimalPlaces] + (double)roundDecimal)));
+					return BitConverter.GetBytes(GARSAREX.Functions.conv_endian((uint)(int)(value * GARSAREX.Functions.powersOfTen[decimalPlaces] + (double)roundDecimal)));
 				default:
 					return null;
 			}
