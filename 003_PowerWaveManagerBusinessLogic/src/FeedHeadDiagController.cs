@@ -157,7 +157,7 @@ namespace PowerWaveManager.BusinessLogic
                 IWireFeederModule tempModule;
                 // The switch picks a wrapper by object class. Classes other than the three listed
                 // are skipped and are not counted.
-                switch ((ObjectClass)GARSAREXHelper.BLConnection.ReadShortAttribute(i, Attributes.General.ObjectClass))
+                switch ((ObjectClass)GARSAREXHelper.BLConnection.ReadShortAttribute(systemObjects[i], Attributes.General.ObjectClass))
                 {
                     case ObjectClass.WireDrive:
                     case ObjectClass.Enhanced_Wd:
@@ -172,7 +172,7 @@ namespace PowerWaveManager.BusinessLogic
                         continue;
                 }
 
-                if (tempModule.ReadFromMachine(i))
+                if (tempModule.ReadFromMachine(systemObjects[i]))
                 {
                     // A module joins the list if its group matches. A module with a negative group
                     // also joins, but only when this controller's group is positive.
