@@ -114,7 +114,7 @@ namespace PowerWaveManager.BusinessLogic.Feedhead
                                     // Scales the value to an integer by its decimals. For example,
                                     // text "1.25" with 2 places gives value 125. The cast
                                     // truncates toward zero.
-                                    value = (int)((double)Convert.ToDecimal(text) * Functions.powersOfTen[decimalPlaces]);
+                                    value = (int)(Convert.ToDecimal(text) * (decimal)Functions.powersOfTen[decimalPlaces]);
                                 }
                             }
 
