@@ -1180,10 +1180,9 @@ namespace PowerWaveManager.BusinessLogic
         {
             try
             {
-                // Detected by running the clear favorites action, so a successful check also
-                // clears the stored favorites.
+                // Detected by reading the favorites, which leaves them as they are.
                 GARSAREXHelper.BLConnection.Action(WeldControllerModule.wcObj,
-                Actions.WeldController.LotechClearFavorites);
+                Actions.WeldController.GetFavoritesID);
                 return true;
             }
             catch (Exception)
