@@ -187,7 +187,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
         /// <param name="inData">inData is inData structures</param>
         public static byte[] WiFiGetDirectSettings(int objectId, byte[] inData)
         {
-            return GARSAREXHelper.BLConnection.Action(objectId, GARSAREX.ArcLink.Actions.WiFi.GetDirectSettings, null);
+            return GARSAREXHelper.BLConnection.Action(objectId, GARSAREX.ArcLink.Actions.WiFi.GetDirectSettings, inData);
         }
 
         /// <summary>
