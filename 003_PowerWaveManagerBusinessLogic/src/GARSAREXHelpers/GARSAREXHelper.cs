@@ -611,8 +611,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
 
         /// <summary>
         /// Low limit comes from the minimum workpoint and high limit from the maximum. Both are 0
-        /// when the first lookup fails. A failure on the second lookup leaves limits null, so
-        /// reading TrimMax then throws.
+        /// when the first lookup fails. A failure on the second lookup gives a high limit of 0.
         /// </summary>
         public static void GetSynergicTrimLimits(UInt16 weldMode, double workpointMin, double workpointMax, out double lowLimit, out double highLimit)
         {
@@ -622,7 +621,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
             {
                 lowLimit = limits.TrimMin;
                 limits = GetWorkpointRelativeLimits(weldMode, (UInt16)workpointMax);
-                highLimit = limits.TrimMax;
+                highLimit = limits != null ? limits.TrimMax : 0;
             } else
             {
                 lowLimit = 0;
