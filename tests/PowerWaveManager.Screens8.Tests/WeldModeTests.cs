@@ -37,6 +37,17 @@ namespace PowerWaveManager.Screens8.Tests
             Assert.Equal(new[] { "Arc Force" }, list.GetModeDetails(WeldModeController(connection), 20).Select(d => d.Name));
         }
 
+        /// <summary>A mode's wire feed speed reaches up to the wire drive's top speed (its high limit), not to what the drive feeds now.</summary>
+        [Fact]
+        public void AModesWireFeedSpeedIsCappedAtTheWireDrivesTopSpeed()
+        {
+            var connection = Machine.Connect();
+
+            WeldModeData mode7 = new WeldModeListClass().GetWeldProcedureData(WeldModeController(connection), true).Single(m => m.ModeNumber == "7");
+
+            Assert.StartsWith("50 to 700 ", mode7.WorkpointLimits.Single());
+        }
+
         [Fact]
         public void ArchivedFavouritesRestoreToTheMachine()
         {

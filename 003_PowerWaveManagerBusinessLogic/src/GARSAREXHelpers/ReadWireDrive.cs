@@ -48,13 +48,13 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
         }
 
         /// <summary>
-        /// Reads the actual value of the writable output attribute in the default sequence state
+        /// Reads the maximum value of the writable output attribute in the default sequence state
         /// instead of the read-only measured speed.
         /// </summary>
         public static ushort GetWFSHighLimit(int objectId)
         {
             return GARSAREXHelper.BLConnection.ReadShortAttribute(objectId,
-                (int)Attributes.WireDrive.WFS_OUTPUT_RW, WeldSeqState.DEFAULT, Property.ACTUAL, false);
+                (int)Attributes.WireDrive.WFS_OUTPUT_RW, WeldSeqState.DEFAULT, Property.Max, false);
         }
 
         /// <summary>
