@@ -145,8 +145,7 @@ namespace PowerWaveManager.BusinessLogic
         {
             if (LookingAtBackup)
             {
-                // In backup mode the selection is cleared, not switched.
-                SelectedJobModeController = null;
+                // In backup mode the backup controller stays selected.
                 return;
             }
 
