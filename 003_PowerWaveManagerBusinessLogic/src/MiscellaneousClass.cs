@@ -1112,8 +1112,8 @@ public class MiscellaneousClass
 
     public void RestoreAfterECOTest()
     {
-        // savedWeldMode is set only by the non-S700 path of StartECOModeTest. On S700 it stays
-        // null unless set earlier, so this restore returns without doing anything.
+        // savedWeldMode is set by StartECOModeTest. Until that has run it stays null, so this
+        // restore returns without doing anything.
         if (savedWeldMode == null)
             return;
 
@@ -1135,6 +1135,7 @@ public class MiscellaneousClass
             // ui was created in StartECOModeTest. Calling this without that method having run
             // first leaves ui null.
             ui.SendProcedureMemories();
+            WriteUserInterface.WriteGunStatus(UIObj, savedGunStatus);
         }
     }
 
@@ -1149,6 +1150,7 @@ public class MiscellaneousClass
             if (S700Eco)
             {
                 // Set the ECO mode weld mode
+                savedWeldMode = (int)ReadWeldController.GetWeldMode(WeldContObj);
                 WriteWeldController.SetWeldMode(WeldContObj, EcoMode.Value);
                 
                 // Output is enabled only 500 ms after the weld mode write, so the mode change is

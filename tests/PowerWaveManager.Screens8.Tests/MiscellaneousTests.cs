@@ -164,6 +164,22 @@ namespace PowerWaveManager.Screens8.Tests
             }
         }
 
+        /// <summary>The gun functions the ECO test turns off (jog lock, test button, preflow/postflow) are on again after it.</summary>
+        [Fact]
+        public void TheEcoTestGivesTheGunItsFunctionsBack()
+        {
+            Machine.Connect(Machine.GraphicalInterface);
+            var misc = new MiscellaneousClass { WeldContObj = new MiscellaneousClass().GetModuleList()[0].wcObj };
+            int ui = ReadUserInterface.CheckForGUIDisplay().Value;
+            WriteUserInterface.WriteGunStatus(ui, 0x80008);
+            misc.SetECOTestMode();
+            misc.StartECOModeTest().Wait();
+            Assert.Equal(0u, ReadUserInterface.ReadGunStatus(ui));
+
+            misc.RestoreAfterECOTest();
+            Assert.Equal(0x80008u, ReadUserInterface.ReadGunStatus(ui));
+        }
+
         /// <summary>Archive, Remove and Restore of the custom weld set tab, each sent by the screen's download and read back from the machine.</summary>
         [Fact]
         public void TheCustomWeldSetArchivedRemovedAndRestoredReadsBack()
