@@ -225,15 +225,15 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
        
         /// <summary>
         /// Reads the attribute's decimal place count and scales the seconds value to the device's
-        /// integer form. With 1 decimal place, 2.5 becomes 25. The cast truncates, so 2.55 becomes
-        /// 25, and results above 65535 wrap.
+        /// integer form. With 1 decimal place, 2.5 becomes 25. The product is rounded, so 1.15 with 2
+        /// places becomes 115, and results above 65535 wrap.
         /// </summary>
         public static void SetBurnbackTimeout(int objectId, double value)
         {
             var valueMagnitude=GARSAREXHelper.BLConnection.ReadAttributeDecimal(objectId,
                 Attributes.WeldController.WC_BURNBACK_TIMEOUT_RW, false);
             
-            var tmpUShort =(ushort)(value * GARSAREX.Functions.powersOfTen[valueMagnitude]);
+            var tmpUShort =(ushort)System.Math.Round(value * GARSAREX.Functions.powersOfTen[valueMagnitude]);
             GARSAREXHelper.BLConnection.WriteShortAttribute(objectId,
                 Attributes.WeldController.WC_BURNBACK_TIMEOUT_RW, tmpUShort);
         }
@@ -261,7 +261,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
             var valueMagnitude=GARSAREXHelper.BLConnection.ReadAttributeDecimal(objectId,
                 Attributes.WeldController.WC_TOUCH_SNS_TIMEOUT_RW, false);
             
-            var tmpUShort =(ushort)(value * GARSAREX.Functions.powersOfTen[valueMagnitude]);
+            var tmpUShort =(ushort)System.Math.Round(value * GARSAREX.Functions.powersOfTen[valueMagnitude]);
             GARSAREXHelper.BLConnection.WriteShortAttribute(objectId,
                 Attributes.WeldController.WC_TOUCH_SNS_TIMEOUT_RW, tmpUShort);
         }
@@ -294,14 +294,14 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
         }
         
         /// <summary>
-        /// Same decimal scaling and truncation as the other timeout setters.
+        /// Same decimal scaling and rounding as the other timeout setters.
         /// </summary>
         public static void SetArcStartTimeout(int objectId, double value)
         {
             var valueMagnitude=GARSAREXHelper.BLConnection.ReadAttributeDecimal(objectId,
                 Attributes.WeldController.WC_ARC_START_TIMEOUT_RW, false);
             
-            var tmpUShort =(ushort)(value * GARSAREX.Functions.powersOfTen[valueMagnitude]);
+            var tmpUShort =(ushort)System.Math.Round(value * GARSAREX.Functions.powersOfTen[valueMagnitude]);
             GARSAREXHelper.BLConnection.WriteShortAttribute(objectId,
                 Attributes.WeldController.WC_ARC_START_TIMEOUT_RW, tmpUShort);
         }

@@ -119,7 +119,7 @@ namespace PowerWaveManager.BusinessLogic.ObserverClasses
             ushort workpointValue = 0;
             // Without a workpoint the trim is computed with workpoint 0.
             if (workpoint != null)
-                workpointValue = (ushort)(workpoint.value[(int)myState] * Functions.powersOfTen[workpoint.decimalPlaces]);
+                workpointValue = (ushort)Math.Round(workpoint.value[(int)myState] * Functions.powersOfTen[workpoint.decimalPlaces]);
 
             short attributeValue = (short)GARSAREXHelper.BLConnection.ReadShortAttribute(parent.WsObj, seqAttribute, myState);
         
@@ -145,11 +145,11 @@ namespace PowerWaveManager.BusinessLogic.ObserverClasses
          
             ushort workpointValue = 0;
             if (workpoint != null)
-                workpointValue = (ushort)(workpoint.value[(int)myState] * Functions.powersOfTen[workpoint.decimalPlaces]);
+                workpointValue = (ushort)Math.Round(workpoint.value[(int)myState] * Functions.powersOfTen[workpoint.decimalPlaces]);
 
             value = d;
-            // The cast truncates toward zero, e.g. 2.57 with 1 place becomes 25.
-            short setValue = (short)(value * Functions.powersOfTen[decimalPlaces]);
+            // The product is rounded to the nearest raw count, e.g. 2.57 with 1 place becomes 26.
+            short setValue = (short)Math.Round(value * Functions.powersOfTen[decimalPlaces]);
             ushort attributeValue = isEdsType ? GARSAREXHelper.BLConnection.GetTrimUnscaled(parent.WcObj, weldMode, workpointValue, myAttribute, setValue) : (ushort)setValue;
             
             // Only weld-reference attributes are state-based. A single-state variable writes its

@@ -101,7 +101,7 @@ namespace CommandCenter
 			
 
 			// The current workpoint of the same state is the setpoint the trim is scaled against.
-			ushort setpoint = (ushort)(parent.Workpoint.value[(int)myState] * Functions.powersOfTen[parent.Workpoint.decimalPlaces]);
+			ushort setpoint = (ushort)Math.Round(parent.Workpoint.value[(int)myState] * Functions.powersOfTen[parent.Workpoint.decimalPlaces]);
 
 			short readValue = (short)parent.cnx.ReadShortAttribute(oldSystem ? parent.objAO : parent.objWS, oldSystem ? myAttribute : seqAttribute, myState);
 			if (isEdsType) {
@@ -113,10 +113,10 @@ namespace CommandCenter
 		
 		public void WriteValue(string valStr)
 		{
-			ushort setpoint = (ushort)(parent.Workpoint.value[(int)myState] * Functions.powersOfTen[parent.Workpoint.decimalPlaces]);
+			ushort setpoint = (ushort)Math.Round(parent.Workpoint.value[(int)myState] * Functions.powersOfTen[parent.Workpoint.decimalPlaces]);
 
 			value = Convert.ToDouble(parent.myParent.prefs.FromMaybeMetricToSystem(Convert.ToDouble(valStr), units));	
-			short writeValue = (short)(value * Functions.powersOfTen[decimalPlaces]);
+			short writeValue = (short)Math.Round(value * Functions.powersOfTen[decimalPlaces]);
 			
 			ushort trimValue;
 

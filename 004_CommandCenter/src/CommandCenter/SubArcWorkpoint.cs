@@ -134,7 +134,7 @@ namespace CommandCenter
 			
 			// The scaled value is cast to short, so it must fit in that range; 12.34 with 2
 			// decimals is sent as 1234.
-			short writeValue = (short)(value[(int)state] * Functions.powersOfTen[decimalPlaces]);
+			short writeValue = (short)Math.Round(value[(int)state] * Functions.powersOfTen[decimalPlaces]);
 			
 			try
 			{
