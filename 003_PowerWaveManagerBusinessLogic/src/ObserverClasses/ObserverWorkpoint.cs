@@ -94,9 +94,9 @@ namespace PowerWaveManager.BusinessLogic.ObserverClasses
                 }
             }
 
-            // The value is truncated when scaled to raw units, e.g. 3.14 with 2 places becomes
-            // 314.
-            short setValue = (short)(d * Functions.powersOfTen[decimalPlaces]);
+            // The value is rounded to the nearest raw unit when scaled, e.g. 3.14 with 2 places
+            // becomes 314.
+            short setValue = (short)Math.Round(d * Functions.powersOfTen[decimalPlaces], MidpointRounding.AwayFromZero);
             ushort attributeValue = (ushort)setValue;
             GARSAREXHelper.BLConnection.WriteShortAttributeStateFanout(parent.WsObj, seqAttribute, attributeValue, stateMask);
         }
