@@ -115,6 +115,8 @@ namespace PowerWaveManager.BusinessLogic
                     catch {}
                 }
             }
+
+            OnOnPollResult(new AsyncCompletedEventArgs(conditionSatisfied ? null : exception, cancellationToken.IsCancellationRequested, null));
         }
 
         /// <summary>
