@@ -131,6 +131,10 @@ namespace PowerWaveManager.BusinessLogic.ProdMonClasses
 
       byte[] compareByteArray = Encoding.UTF8.GetBytes(allBlanks);
       int refpmObj = ProdMonModules[0].PmObj;
+      if (bytSerialNo.Length < NewSerialNumLength)
+      {
+        Array.Resize<byte>(ref bytSerialNo, NewSerialNumLength);
+      }
 
       if (this.ProdMonRev > 4)
       {
