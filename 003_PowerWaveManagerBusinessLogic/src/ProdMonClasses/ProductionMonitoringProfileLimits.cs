@@ -608,7 +608,8 @@ namespace PowerWaveManager.BusinessLogic.ProdMonClasses
             endDelay = (double)temp / 1000.0;
             Functions.MakeSureWithin(ref endDelay, 0.0, 10.0);
 
-            if (prodMonRev <= 4)
+            // Flash images always use the 34-byte layout with 4-byte durations, even for old revisions.
+            if (prodMonRev <= 4 && rs.Length < NewProfileDataArraySize)
             {
                 // duration low
                 durationLow = (double)Functions.conv_endian(BitConverter.ToUInt16(rs, i)) / 10.0;
