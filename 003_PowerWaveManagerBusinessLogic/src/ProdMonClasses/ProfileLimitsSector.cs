@@ -113,9 +113,9 @@ namespace PowerWaveManager.BusinessLogic.ProdMonClasses
             ProductionMonitoringProfileLimits.LogProfileLimits(this.ProfileLimits);
             foreach (var profile in this.ProfileLimits)
             {
-                // Passing false for streaming gives old revisions the 30-byte layout, while
-                // ReadSectionData reads with the 34-byte stride.
-                byte[] rd = profile.ConvertProfileDataToBytes(this.PMRevision, false);
+                // Passing true for streaming gives every revision the 34-byte layout that
+                // ReadSectionData reads with.
+                byte[] rd = profile.ConvertProfileDataToBytes(this.PMRevision, true);
 
                 // compute CRC32 over profile data
                 Functions.ComputeChecksum(ref Crc32Seed, rd);
