@@ -54,13 +54,12 @@ namespace PowerWaveManager.BusinessLogic
 
             for (int i = 0; i < objList.Length; i++)
             {
-                // Object ids are taken as the indices 0 to length-1 of the object list, not the
-                // list's contents.
-                ObjectClass cc = (ObjectClass)ReadGeneral.GetClassId(i);
+                // Object ids are taken from the contents of the object list.
+                ObjectClass cc = (ObjectClass)ReadGeneral.GetClassId(objList[i]);
                 // Only PCU, CVMP and CVMPD objects count as feed heads.
                 if (cc != ObjectClass.PCU && cc != ObjectClass.CVMP && cc != ObjectClass.CVMPD) continue;
 
-                int grpassignment = ReadGeneral.GetGroupAssignment(i);
+                int grpassignment = ReadGeneral.GetGroupAssignment(objList[i]);
 
                 // A feed head belongs to this user interface when its group mask shares any of the
                 // low four bits with the interface's mask.
