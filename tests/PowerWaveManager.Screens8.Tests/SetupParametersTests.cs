@@ -3,6 +3,7 @@ using GARSAREX;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.BackupClasses;
 using PowerWaveManager.BusinessLogic.Feedhead;
+using PowerWaveManager.BusinessLogic.USBClasses;
 using Xunit;
 
 namespace PowerWaveManager.Screens8.Tests
@@ -40,6 +41,14 @@ namespace PowerWaveManager.Screens8.Tests
             Assert.Throws<ArcLinkError>(() => controller.SetSelectedParameter(craterDelay, controller.GetUIModule(0), "31"));
             controller.ReadMachineParameters(settings, ui.uiObj, ui.wd1Obj, true, false);
             Assert.Equal("12", settings.SetupSecurityAttributes.Single(p => p.valid && p.attrName == "CRATER_DELAY").currentValue);
+        }
+
+        /// <summary>A new USB key file is numbered after the highest key file already in the folder.</summary>
+        [Fact]
+        public void ANewKeyFileIsNumberedAfterTheHighestInTheFolder()
+        {
+            string[] keys = { USBDrive.LEMFileName(LEMWorkType.FactoryRobot, 99), USBDrive.LEMFileName(LEMWorkType.FactoryRobot, 100) };
+            Assert.Equal(101, USBDrive.NextLEMFileNameSuffix(LEMWorkType.FactoryRobot, keys));
         }
     }
 }

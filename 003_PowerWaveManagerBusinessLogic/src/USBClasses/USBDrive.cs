@@ -98,7 +98,7 @@ namespace PowerWaveManager.BusinessLogic.USBClasses
                     {
                         if (String.Compare(LEMFilePrefix, fileBase.Substring(0, LEMFilePrefix.Length), StringComparison.OrdinalIgnoreCase) == 0)
                         {
-                            int suffix = Convert.ToInt32(fileBase.Substring(6, (fileBase.Length - 6)));
+                            int suffix = Convert.ToInt32(fileBase.Substring(LEMFilePrefix.Length + 1, (fileBase.Length - LEMFilePrefix.Length - 1)));
                             if (suffix > lastSuffix)
                             {
                                 lastSuffix = suffix;
