@@ -164,10 +164,10 @@ namespace PowerWaveManager.BusinessLogic
                 try
                 {
                     // This indexes UIModuleList[0], so with a GUI display and no module found,
-                    // this line throws.
+                    // the fallback below is used.
                     SelectedProcessEnums = ReadUserInterface.CreateSelectedProcessDictionary(UIModuleList[0].uiObj);
                 }
-                catch (ArcLinkError)
+                catch (Exception ex) when (ex is ArcLinkError || ex is ArgumentOutOfRangeException)
                 {
                     // Fallback if the machine does not support this attribute.
                     SelectedProcessEnums = new Dictionary<string, byte>()
@@ -181,7 +181,7 @@ namespace PowerWaveManager.BusinessLogic
                     };
                 }
 
-                MemoryCompatibilityCheckSupported = ReadUserInterface.IsSetupMemoryActionSupported(UIModuleList[0].uiObj);
+                MemoryCompatibilityCheckSupported = UIModuleList.Count != 0 && ReadUserInterface.IsSetupMemoryActionSupported(UIModuleList[0].uiObj);
 
                 //Get the settings now, after we have SelectedProcessEnums initialized.
                 if (UISettings == null)
@@ -191,7 +191,10 @@ namespace PowerWaveManager.BusinessLogic
             }
             else
             {
-                UISettings = GetUserInterface(); //Non-GUI Synergy UI
+                if (UISettings == null)
+                {
+                    UISettings = GetUserInterface(); //Non-GUI Synergy UI
+                }
             }
         }
 

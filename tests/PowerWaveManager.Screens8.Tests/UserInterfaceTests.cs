@@ -79,6 +79,17 @@ namespace PowerWaveManager.Screens8.Tests
             Assert.Equal(Units.InchesPerMin, WireFeedSpeed().units);
         }
 
+        /// <summary>A backup's user interface settings, viewed on a machine: they stay the backup's.</summary>
+        [Fact]
+        public void ABackupsSettingsStayWhenTheControllerReadsTheMachine()
+        {
+            Machine.Connect();
+            var backup = new PowerWaveManager.BusinessLogic.BackupClasses.UserInterface();
+            var ui = new UserInterfaceController(0, 0, backup);
+            ui.Initialize();
+            Assert.Same(backup, ui.UISettings);
+        }
+
         /// <summary>
         /// The Mig memories node of a graphical user interface, opened as the main window opens it
         /// for the interface's group and feed head: the GMAW bank's memories, read from the machine.
