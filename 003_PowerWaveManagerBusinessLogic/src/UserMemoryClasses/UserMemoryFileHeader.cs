@@ -82,7 +82,10 @@ namespace PowerWaveManager.BusinessLogic.UserMemoryClasses
         {
             List<byte> bytes = new List<byte>();
 
-            bytes.AddRange(UTF8Encoding.ASCII.GetBytes(Name));
+            byte[] nameBytes = new byte[17];
+            byte[] asciiName = UTF8Encoding.ASCII.GetBytes(Name);
+            Array.Copy(asciiName, nameBytes, Math.Min(asciiName.Length, nameBytes.Length));
+            bytes.AddRange(nameBytes);
 
             bytes.AddRange(BitConverter.GetBytes(Functions.conv_endian(Version)));
             bytes.AddRange(BitConverter.GetBytes(Functions.conv_endian(CollectionChecksum)));
