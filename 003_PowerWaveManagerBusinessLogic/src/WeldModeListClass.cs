@@ -169,7 +169,7 @@ namespace PowerWaveManager.BusinessLogic
                         VariAPulse = weldMode.variablePolarity.ToString(),
                         IsFavorite = supportsFavorites ? IsFavorite(weldMode.modeNumber) : false,
                         Metric = false,
-                        TestMode = (((int)weldMode.modeDescriptor & 128) == 128) || (((ushort)weldMode.modeDescriptor & 8388608) == 8388608),
+                        TestMode = (((int)weldMode.modeDescriptor & 128) == 128) || (((int)weldMode.modeDescriptor & 8388608) == 8388608),
                         ProcessAndSpecialModeType = weldMode.processAndSpecialModeType.ToString()
                     };
 
