@@ -230,6 +230,7 @@ namespace PowerWaveManager.BusinessLogic.WeldScoreClasses
 			catch (Exception ex)
 			{
 				logger.Error(ex);
+				Exists = false;
 			}
 		}
 
