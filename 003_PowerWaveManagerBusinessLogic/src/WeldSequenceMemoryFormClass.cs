@@ -94,9 +94,9 @@ namespace PowerWaveManager.BusinessLogic
                         case PropertyType.WORD_ROUNDED:
                         case PropertyType.WORD_SIGNED:
                         case PropertyType.WORD_TENTHS_SIGNED_ROUNDED:
-                            // Word types are read through the byte fanout call, so values are
-                            // taken from the byte reading.
-                            var vals = GARSAREXHelper.BLConnection.ReadByteAttributeStateFanout(weldSeqObject, attrib.ArclinkID, WeldSeqStateMask.WSS_ALL_STATES);
+                            // Word types are read through the 16-bit short fanout call, so values are
+                            // taken from the short reading.
+                            var vals = GARSAREXHelper.BLConnection.ReadShortAttributeStateFanout(weldSeqObject, attrib.ArclinkID, WeldSeqStateMask.WSS_ALL_STATES);
                             for (int count = 0; count < vals.Length; ++count)
                             {
                                 // With dPoint 1, a raw 125 is shown as 12.5.
