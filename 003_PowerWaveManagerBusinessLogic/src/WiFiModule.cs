@@ -203,7 +203,7 @@ namespace PowerWaveManager.BusinessLogic
                         //If its RDC it doesnt have WIFi
                         HasWIFI = true;
                         //if its V1.0 V1.1 or V1.2 it doesnt have this attribute so no bluetoth
-                        HasBlueTooth = enetObj > 0 && GARSAREXHelper.BLConnection.AttributeExists(enetObj, Attributes.Wifi.S1_Disabled);
+                        HasBlueTooth = GARSAREXHelper.BLConnection.AttributeExists(wifiObj, Attributes.Wifi.S1_Disabled);
                     }
 
                     // Bluetooth enabled state is read only when Bluetooth was detected, otherwise
