@@ -652,7 +652,8 @@ namespace CommandCenter
 					}
 					catch (System.Exception)
 					{
-						break;
+						if (IsDisposed)
+							break;
 					}
 				}
 			}
@@ -768,8 +769,13 @@ namespace CommandCenter
 				else
 					myMachine.ColdInchReverse(false);
 			}
-			catch
+			catch (ArcLinkError err)
 			{
+				myParent.HandleError(err, myMachine.cnx, false, false);
+			}
+			catch (System.Exception err)
+			{
+				myParent.HandleError(err, false);
 			}
 		}
 
@@ -840,8 +846,13 @@ namespace CommandCenter
 				if (!myMachine.oldSystem)
 					myMachine.artificialFaultReset = true;
 			}
-			catch
+			catch (ArcLinkError err)
 			{
+				myParent.HandleError(err, myMachine.cnx, false, false);
+			}
+			catch (System.Exception err)
+			{
+				myParent.HandleError(err, false);
 			}
 		}
 
@@ -878,11 +889,11 @@ namespace CommandCenter
 			try
 			{
 				// Tag is "1" or "-1" and gives the direction. For example, 200 with increment 10
-				// and the down button writes 190. The WFS check reads the workpoint name of the
-				// arc selected in myParent.masters.
+				// and the down button writes 190. The WFS check reads the workpoint name of this
+				// arc's machine.
 				double newVal = 0;
 
-				if (Convert.ToBoolean(myParent.masters[myParent.selectedArcNumber].myControlForm.myMachine.Workpoint.name == "WFS"))
+				if (Convert.ToBoolean(myMachine.Workpoint.name == "WFS"))
 					newVal = myParent.prefs.FromSystemToMaybeMetric(myMachine.Workpoint.value[(int)GARSAREX.ArcLink.WeldSeqState.Weld] + (Convert.ToDouble(((Control)sender).Tag) * myParent.prefs.workpointIncrement), GARSAREX.ArcLink.Units.WireSpeed);
 				else
 					newVal = myMachine.Workpoint.value[(int)GARSAREX.ArcLink.WeldSeqState.Weld] + (Convert.ToDouble(((Control)sender).Tag) * myParent.prefs.workpointIncrement);
