@@ -595,6 +595,8 @@ namespace CommandCenter
 					tbBalance.Value = balances[myMachine.arcNumber];
 					txtBalance.Text = this.tbBalance.Value.ToString();
 
+					tbDCOffset.Maximum = scaledDCLimitsHigh;
+					tbDCOffset.Minimum = scaledDCLimitsLow;
 					tbDCOffset.Value = scaledDCOffSets[myMachine.arcNumber];
 					txtDCOffset.Text = scaledDCOffSets[myMachine.arcNumber].ToString();
 
@@ -807,19 +809,19 @@ namespace CommandCenter
 
 				if (myMachine.oldSystem)
 				{
-					tbDCOffset.Value = scaledDCOffSets[myMachine.arcNumber];
-					txtDCOffset.Text = scaledDCOffSets[myMachine.arcNumber].ToString();
 					tbDCOffset.Maximum = scaledDCLimitsHigh;
 					tbDCOffset.Minimum = scaledDCLimitsLow;
+					tbDCOffset.Value = scaledDCOffSets[myMachine.arcNumber];
+					txtDCOffset.Text = scaledDCOffSets[myMachine.arcNumber].ToString();
 					textBoxDCOffsetHighLimit.Text = scaledDCLimitsHigh.ToString();
 					textBoxDCOffsetLowLim.Text = scaledDCLimitsLow.ToString();
 				}
 				else
 				{
-					tbDCOffset.Value = (int)dcoffsets[myMachine.arcNumber];
-					txtDCOffset.Text = tbDCOffset.Value.ToString();
 					setTbDCOffsetMaximum((short)getDCOffsetHighLimit());
 					setTbDCOffsetMinimum((short)getDCOffsetLowLimit());
+					tbDCOffset.Value = (int)dcoffsets[myMachine.arcNumber];
+					txtDCOffset.Text = tbDCOffset.Value.ToString();
 				}
 			}
 		}
@@ -1276,7 +1278,16 @@ namespace CommandCenter
 				return;
 			
 			bool frequencyInLimit = false;
-			int compareValue = Convert.ToUInt16(txtFrequency.Text);
+			int compareValue;
+			try
+			{
+				compareValue = Convert.ToUInt16(txtFrequency.Text);
+			}
+			catch (Exception error)
+			{
+				myParent.HandleError(error);
+				return;
+			}
 
 			// With valid limits, an out-of-range entry is clamped rather than rejected. For
 			// example, 150 with limits 10..100 writes 100. Without valid limits, frequencyInLimit
@@ -2784,7 +2795,7 @@ namespace CommandCenter
 				{
 					isDisabled = true;
 				}
-				int graphType = getGraphType(myParent.masters[i].currentWeldMode.processName);
+				int graphType = isDisabled ? -1 : getGraphType(myParent.masters[i].currentWeldMode.processName);
 				if (graphType < 0)
 				{
 					isDisabled = true;
@@ -2843,7 +2854,11 @@ namespace CommandCenter
 					Boolean has180Pulse;
 					// The pulse-enable flag is a different bit of modeDescriptor on old systems
 					// and on the others. The sine flag tested below is the same bit for both.
-					if (myParent.masters[i].oldSystem)
+					if (myParent.masters[i].currentWeldMode == null)
+					{
+						has180Pulse = false;
+					}
+					else if (myParent.masters[i].oldSystem)
 					{
 						has180Pulse = (((int)myParent.masters[i].currentWeldMode.modeDescriptor & 0x00010000) == 0x00010000);
 					}
