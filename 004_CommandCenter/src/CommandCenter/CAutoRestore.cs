@@ -122,10 +122,10 @@ namespace CommandCenter
         {
             FileInfo arcsFile = new FileInfo(fileName);
             String arcsFileNameTmp = arcsFile.Name;
-            arccfgFileName = getRegArcsFileName();
+            arcsFileName = getRegArcsFileName();
             // Only the file names are compared, so the same name in another folder counts as a
             // match and nothing is written.
-            if (arccfgFileName == arcsFileNameTmp)
+            if (arcsFileName == arcsFileNameTmp)
             {
                 arcsFileName = arcsFile.Name;
             }
