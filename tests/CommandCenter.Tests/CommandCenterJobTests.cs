@@ -332,6 +332,27 @@ namespace CommandCenter.Tests
                 Assert.True(headerType == fromText.getCPlusPlusHeaderType() ? fromText.ReadTheFreakinTxtFile(txt) : fromText.readChartsFormTxtFile(txt));
                 List<SubArcDataPoint> back = fromText.getXMLpoints();
                 Assert.Equal(602.0, back[back.Count - 1].arc[0].a, 3);
+
+                // The charts screen's own text trace, six arcs with the travel speed, reads back.
+                form.prefs.showTravelControls = true;
+                using (ChartsForm charts = new ChartsForm(form))
+                {
+                    for (int n = 0; n < 3; n++)
+                    {
+                        SubArcDataPoint six = new SubArcDataPoint(6);
+                        for (int i = 0; i < 6; i++)
+                            six.arc[i].a = 500 + 10 * n + i;
+                        six.arc[0].tr = 25;
+                        charts.points.Add(six);
+                    }
+                    charts.SaveToNewFormatFile(Path.Combine(dir, "charts.arcdata"));
+                }
+                string csv = Path.Combine(dir, "charts.arcdata.csv");
+                COldArcData fromCharts = new COldArcData();
+                Assert.True(fromCharts.testForHeaderType(csv, out headerType));
+                Assert.Equal(fromCharts.getChartsHeaderType(), headerType);
+                Assert.True(fromCharts.readChartsFormTxtFile(csv));
+                Assert.Equal(525.0, fromCharts.getXMLpoints()[fromCharts.getXMLpoints().Count - 1].arc[5].a, 3);
             }
             finally
             {

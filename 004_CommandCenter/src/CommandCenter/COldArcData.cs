@@ -172,9 +172,9 @@ namespace CommandCenter
         {
             bool fileSaved = false;
 
-            // Nothing is written when the list is empty. XMLpoints must not be null, which holds
-            // only after a load or setArcDataPoints.
-            if (XMLpoints.Count > 0)
+            // Nothing is written when the list is missing or empty, which holds until a load or
+            // setArcDataPoints.
+            if (XMLpoints != null && XMLpoints.Count > 0)
             {
                 XmlSerializer theSerializer = new XmlSerializer(typeof(List<SubArcDataPoint>));
 
@@ -471,13 +471,15 @@ namespace CommandCenter
             StreamReader theTxtStream =
                 new StreamReader(theTextFile);
 
-            // Both header readers share one reader with no rewind, so the charts-format test
-            // starts where the old-format test stopped; old-format takes priority when both pass.
+            // Both header readers share one reader, which is rewound before the charts-format
+            // test; old-format takes priority when both pass.
             if (ReadOldHeaderData(theTxtStream, ref oldHeaderData))
             {
                 headerType = (int)EnumHeaderTypes.OLD_FORMAT;
                 bHeaderTypeReturn = true;
             }
+            theTextFile.Seek(0, SeekOrigin.Begin);
+            theTxtStream.DiscardBufferedData();
             if (ReadChartsHeaderData(theTxtStream, ref oldHeaderData))
             {
                 if (bHeaderTypeReturn == false)
@@ -508,8 +510,7 @@ namespace CommandCenter
             StreamReader theTxtStream =
                 new StreamReader(theTextFile);
 
-            // bHeaderReturn is never set to true in this method, so it returns false even after
-            // rows are loaded; callers should use the points rather than the return value.
+            // bHeaderReturn is set to true once the rows are loaded after a valid header.
             if (ReadChartsHeaderData(theTxtStream, ref oldHeaderData) == true)
             {
                 numberOfArcs = checkNumberOfArcs(ref oldHeaderData);
@@ -529,6 +530,7 @@ namespace CommandCenter
                         ProcessData(strLine, ref XMLpoints, ref oldHeaderData);
                     }
                     while (!theTxtStream.EndOfStream);
+                    bHeaderReturn = true;
                 }
                 else
                 {
@@ -1126,8 +1128,7 @@ namespace CommandCenter
                     decodedDataList = ConvertOffsets(ref specificArcGroup);
                     break;
 
-                // There is no six-arc case here, so a 20-column row returns an empty list and
-                // indexing it in AddDatatoXMLPoints throws.
+                // Five and six arcs follow the same column grouping.
                 case FIVE_ARCS:
                     switch (theArc)
                     {
@@ -1170,6 +1171,14 @@ namespace CommandCenter
                     decodedDataList = ConvertOffsets(ref specificArcGroup);
                     break;
 
+                case SIX_ARCS:
+                    specificArcGroup.Add(myDataList[0]);  //time
+                    specificArcGroup.Add(myDataList[1 + theArc]);  //a
+                    specificArcGroup.Add(myDataList[7 + theArc]);  //v
+                    specificArcGroup.Add(myDataList[13 + theArc]);  //wfs
+                    specificArcGroup.Add(myDataList[19]);  //tr
+                    decodedDataList = ConvertOffsets(ref specificArcGroup);
+                    break;
             }
             return (decodedDataList);
         }
