@@ -136,7 +136,7 @@ namespace CommandCenter
         {     
             // cols = time, amps for each arc, volts for each arc, wfs for each arc
             const int locOffset = 10;
-            for (int j = 0; j < _dataPoints; j++)
+            for (int j = 0; j < RealTimeSet.Count; j++)
             {
                 // Row labels begin at 10, so the first sample of a batch is labelled 10 and the
                 // fifth 14; labels restart at 10 on every call.
