@@ -239,6 +239,7 @@ namespace CommandCenter
                                 && numWeldsCompleted >= myParent.prefs.logNumWelds)
                             {
                                 SaveToFile();
+                                numWeldsCompleted = 0;
                         
                                 points.Clear();
                                 UpdateCharts();
@@ -447,7 +448,7 @@ namespace CommandCenter
                     }
                     if(travelInfoDesired)
                     {
-                        temp += "\tTravelCarriageSpeed" + Cr;
+                        temp += "\tTravelCarriageSpeed";
                     }
                     stm.WriteLine(temp);
 
@@ -471,7 +472,7 @@ namespace CommandCenter
                         }
                         if (travelInfoDesired)
                         {
-                            temp += "\t" + points[i].arc[0].tr.ToString("0.#" + Cr);  // Cr is a char constant defined at top of this class                          
+                            temp += "\t" + points[i].arc[0].tr.ToString("0.#");
                         } 
                         stm.WriteLine(temp);
                     }
