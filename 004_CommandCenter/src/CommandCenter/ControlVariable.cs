@@ -127,7 +127,7 @@ namespace CommandCenter
 				{
 					// If unscaling fails and the error is handled, the raw scaled value is written
 					// instead.
-					trimValue = isEdsType ? parent.cnx.GetTrimUnscaled(myObject, parent.weldMode, setpoint, myAttribute, writeValue) : (ushort)writeValue;
+					trimValue = isEdsType ? parent.cnx.GetTrimUnscaled(parent.objAO, parent.weldMode, setpoint, myAttribute, writeValue) : (ushort)writeValue;
 				}
 				catch (ArcLinkError e)
 				{
