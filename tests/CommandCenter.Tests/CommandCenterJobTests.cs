@@ -106,7 +106,10 @@ namespace CommandCenter.Tests
             Assert.Equal(675.0, mach.amps, 3);
             Assert.Equal(33.2, mach.volts, 3);
 
+            // An arc not yet connected is passed over and the others still stop.
+            form.masters.Insert(0, new SubArcMachine(form));
             form.StopAllOutputs();
+            form.masters.RemoveAt(0);
             mach.UpdateData();
             Assert.Equal(0, mach.arcStatus);
             Assert.Equal(0.0, mach.amps, 3);
@@ -275,7 +278,7 @@ namespace CommandCenter.Tests
             form.travelCarriage.RealizeObjects();
             string file = Path.Combine(Path.GetTempPath(), "cc-test-" + Guid.NewGuid().ToString("N") + ".arc1");
             string pg = Path.ChangeExtension(file, ".pg");
-            File.WriteAllLines(file, new[] { "Weld Mode,51", "Strike Workpoint,300" });
+            File.WriteAllLines(file, new[] { "Weld Mode,51", "Workpoint,330", "Strike Workpoint,300" });
             File.WriteAllLines(pg, new[] { "PG=Bal A,55", "TC=Desired Travel Speed,44" });
             try
             {
@@ -284,6 +287,7 @@ namespace CommandCenter.Tests
                 SubArcSettings.SingleArcSettingsSeqAttr workpoint = settings.arcs[0].seqAttributes.Find(a => a.attrName == "Workpoint");
                 Assert.Equal("300", workpoint.values[3]);
                 Assert.Equal("300", workpoint.values[4]);
+                Assert.Equal("330", workpoint.values[5]);
 
                 // Restored as btnRestoreSettings_Click does, the .pg file's values reach the machines.
                 form.phaseGen.RestoreXmlSettings(settings);

@@ -687,6 +687,7 @@ namespace CommandCenter
                 // No retries and a short timeout, so one unreachable arc does not hold up stopping
                 // the others. Each command has its own try so a failure does not skip the rest. In
                 // the severe handlers below, DestroyEverything follows right after.
+                if (mach.cnx == null) continue;
                 mach.cnx.Retries = 0;
                 mach.cnx.Timeout = 20;
                 try { mach.SetOutput(false); }
@@ -1826,15 +1827,17 @@ namespace CommandCenter
 
         /// <summary>
         /// Stops only arcs in the start group, and marks arcs that are not oldSystem for an
-        /// artificial fault reset. An exception ends the loop, leaving later arcs as they were.
+        /// artificial fault reset. A failure on one arc does not skip the rest, and the first
+        /// failure is shown.
         /// </summary>
         private void btnStop_Click(object sender, EventArgs e)
         {
             StartButtonClicks = 0;
 
-            try
+            Exception stopError = null;
+            foreach (SubArcMachine mach in masters)
             {
-                foreach (SubArcMachine mach in masters)
+                try
                 {
                     if (mach.myControlForm.chkStartGroup.Checked)
                     {
@@ -1846,9 +1849,15 @@ namespace CommandCenter
                         }
                     }
                 }
+                catch (Exception exc)
+                {
+                    if (stopError == null) stopError = exc;
+                }
             }
-            catch
-            { }
+            if (stopError != null)
+            {
+                MessageBox.Show(stopError.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
 
             StartButtonClicks = 0;
         }
@@ -2644,8 +2653,8 @@ namespace CommandCenter
                         {
                             // Lines are "name,value", and a line with no comma throws on index 1,
                             // ending the conversion. Matching is by substring and every test runs,
-                            // so one line can hit several rules: "Strike Workpoint" also matches
-                            // "Workpoint".
+                            // so one line can hit several rules; the weld workpoint rule skips
+                            // strike and crater workpoint lines.
                             string line = sr.ReadLine();
                             SubArcSettings.SingleArcSettingsAttr attrib;
                             SubArcSettings.SingleArcSettingsSeqAttr seqAttrib;
@@ -2750,7 +2759,7 @@ namespace CommandCenter
                                     seqAttrib.values[5] = line.Split(',')[1];
                                 }
                             }
-                            if (line.Contains("Workpoint"))
+                            if (line.Contains("Workpoint") && !line.Contains("Strike Workpoint") && !line.Contains("Crater Workpoint"))
                             {
                                 seqAttrib = settings.arcs[i].seqAttributes.Find(a => a.attrName == "Workpoint");
                                 if (seqAttrib != null)
