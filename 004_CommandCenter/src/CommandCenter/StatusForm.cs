@@ -1236,8 +1236,8 @@ namespace CommandCenter
 
         /// <summary>
         /// Adds a latched-fault count and list for a weld controller with device ID 1; other
-        /// objects return without adding anything. When nothing is listed, including when
-        /// ShowErrors is false, only the optional "no errors" node can be added.
+        /// objects return without adding anything. When ShowErrors is true and nothing is listed,
+        /// only the optional "no errors" node can be added.
         /// </summary>
         private void AddWeldControllerLatchedErrors(TreeNode baseNode, int obj, bool alwaysDisplay, bool ShowErrors = true, bool showEvents = true)
         {
@@ -1262,7 +1262,7 @@ namespace CommandCenter
             else return;
 
 
-            if (allErrors.Count == 0)
+            if (ShowErrors && allErrors.Count == 0)
             {
                 if (alwaysDisplay)
                 {
@@ -1282,17 +1282,20 @@ namespace CommandCenter
             TreeNode txtNode2 = baseNode.Nodes.Add(String.Format(localString2, allErrors.Count));
             txtNode2.ImageKey = "imgCross";
             txtNode2.SelectedImageKey = "imgCross";
-            localString2 = Localizer.GetLocalizedUIString("diag_latchedErrors");
-            if (localString2 == "")
-                localString2 = "Latched errors";
-            TreeNode child = txtNode2.Nodes.Add(localString2);
-            child.ImageKey = "error";
-            child.SelectedImageKey = "error";
-            for (int control = 0; control < allErrors.Count; control++)
+            if (ShowErrors)
             {
-                TreeNode node = child.Nodes.Add(allErrors[control]);
-                node.ImageKey = "information";
-                node.SelectedImageKey = "information";
+                localString2 = Localizer.GetLocalizedUIString("diag_latchedErrors");
+                if (localString2 == "")
+                    localString2 = "Latched errors";
+                TreeNode child = txtNode2.Nodes.Add(localString2);
+                child.ImageKey = "error";
+                child.SelectedImageKey = "error";
+                for (int control = 0; control < allErrors.Count; control++)
+                {
+                    TreeNode node = child.Nodes.Add(allErrors[control]);
+                    node.ImageKey = "information";
+                    node.SelectedImageKey = "information";
+                }
             }
 
             if ((eventNodes.Count > 0) && (allErrors.Count == 0))
@@ -1463,8 +1466,8 @@ namespace CommandCenter
 
         /// <summary>
         /// Adds a latched-fault count and list for a wire drive with device ID 1; other objects
-        /// return without adding anything. With nothing listed, only the optional "no errors" node
-        /// can be added.
+        /// return without adding anything. With errors shown and nothing listed, only the optional
+        /// "no errors" node can be added.
         /// </summary>
         private void AddWireDriveLatchedErrors(TreeNode baseNode, int obj, bool alwaysDisplay, bool showErrors = true, bool showEvents = true)
         {
@@ -1489,7 +1492,7 @@ namespace CommandCenter
             else return;
 
 
-            if (allErrors.Count == 0)
+            if (showErrors && allErrors.Count == 0)
             {
                 if (alwaysDisplay)
                 {
@@ -1510,17 +1513,20 @@ namespace CommandCenter
             txtNode2.ImageKey = "imgCross";
             txtNode2.SelectedImageKey = "imgCross";
 
-            localString2 = Localizer.GetLocalizedUIString("diag_latchedErrors");
-            if (localString2 == "")
-                localString2 = "Latched errors";
-            TreeNode child = txtNode2.Nodes.Add(localString2);
-            child.ImageKey = "error";
-            child.SelectedImageKey = "error";
-            for (int i = 0; i < allErrors.Count; i++)
+            if (showErrors)
             {
-                TreeNode node = child.Nodes.Add(allErrors[i]);
-                node.ImageKey = "information";
-                node.SelectedImageKey = "information";
+                localString2 = Localizer.GetLocalizedUIString("diag_latchedErrors");
+                if (localString2 == "")
+                    localString2 = "Latched errors";
+                TreeNode child = txtNode2.Nodes.Add(localString2);
+                child.ImageKey = "error";
+                child.SelectedImageKey = "error";
+                for (int i = 0; i < allErrors.Count; i++)
+                {
+                    TreeNode node = child.Nodes.Add(allErrors[i]);
+                    node.ImageKey = "information";
+                    node.SelectedImageKey = "information";
+                }
             }
 
             if ((eventNodes.Count > 0) && (allErrors.Count == 0))
