@@ -51,7 +51,10 @@ namespace CommandCenter
             bool readValue=false;
             readValue = (bool) myMachine.cnx.ReadBooleanAttribute(myMachine.objAO, GARSAREX.ArcLink.Attributes.Diagnostic.eFaultStatus);
             string test= readValue.ToString();
-            OnRaiseCustomEvent(new CustomEventArgs("myFault"));
+            if (readValue)
+            {
+                OnRaiseCustomEvent(new CustomEventArgs("myFault"));
+            }
         }
 
         protected virtual void OnRaiseCustomEvent(CustomEventArgs e)
@@ -88,6 +91,8 @@ namespace CommandCenter
         {
             // Interval is in milliseconds, so 50000 is 50 seconds between ticks.
             aTimer.Interval = 50000;
+            aTimer.Elapsed -= OnTimedEvent;
+            aTimer.Elapsed += OnTimedEvent;
             aTimer.Enabled = true;
             aTimer.Start();
 
