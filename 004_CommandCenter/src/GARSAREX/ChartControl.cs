@@ -474,7 +474,8 @@ namespace GARSAREX
 					}
 
 					// Finally, the actual drawing of data...
-					g.DrawLines(cds.SeriesPen, points);
+					if (points.Length > 1)
+						g.DrawLines(cds.SeriesPen, points);
 				}
 			}
 			catch
