@@ -32,6 +32,22 @@ namespace PowerWaveManager.Screens9.Tests
         }
 
         [Fact]
+        public void KeepingTheHighFrequencyOnCancelsTheCloseAndTheScreenKeepsPolling()
+        {
+            Machine.Connect("127.0.9.3");
+            var form = new AdvancedModuleForm(0, false).Open();
+            ((List<AdvancedModule>)form.Field("advancedList"))[0].SetHFSwitchHiFreqCommandInMachine(true);
+            Machine.Answer(warning => warning.DialogResult = DialogResult.No);
+            var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+
+            form.Press("AdvancedModuleForm_FormClosing", form, closing);
+
+            Assert.True(closing.Cancel);
+            Assert.False(((System.Threading.CancellationTokenSource)form.Field("tokenSource")).IsCancellationRequested);
+            form.Parent.Dispose();
+        }
+
+        [Fact]
         public void WithoutADisplayTheModuleIsAnAccessoryOfItsGroupAndItsScreenFindsIt()
         {
             Machine.Connect("127.0.9.5");

@@ -276,7 +276,7 @@ namespace PowerWaveManager.Accessories
             {
                 // Cancelling the token ends the polling loop in UpdateDisplayAsync at its next
                 // check or delay.
-                this.tokenSource?.Cancel();
+                if (!e.Cancel) this.tokenSource?.Cancel();
             }
         }
 
