@@ -313,7 +313,7 @@ namespace PowerWaveManager.Anybus
 					module.WeldControllerObjectId = weldControllerObjectId;
 					module.WeldSequencerObjectId = weldSequencerObjectId;
 					module.WireDriveObjectId = wireControlObjectId;
-					module.PhaseGeneratorObjectId = weldToolsObjectId;
+					module.PhaseGeneratorObjectId = anyBusClass.phaseGeneratorArcLinkAddress;
 					var model = string.Empty;
 					// Once an AC/DC model is detected the check is skipped. For example, a model
 					// name containing both "AC" and "DC" sets the flag for every later module.
