@@ -721,14 +721,14 @@ namespace PowerWaveManager.Anybus
 
                             if (text != null)
                             {
-                                if (text.Length != 0)
+                                if (text.Length >= 10)
                                 {
                                     // The MAC is expected as 12 hex digits with no separators. The
                                     // colons are inserted from the highest position down, so
                                     // earlier inserts do not shift the later positions:
-                                    // "0030DE001122" becomes "00:30:DE:00:11:22". A non-empty
-                                    // string shorter than 10 characters makes Insert throw, and
-                                    // the catch below passes that to OnException.
+                                    // "0030DE001122" becomes "00:30:DE:00:11:22". A string
+                                    // shorter than 10 characters, such as a placeholder word,
+                                    // is shown as it is.
                                     text = text.Insert(10, ":");
                                     text = text.Insert(8, ":");
                                     text = text.Insert(6, ":");
@@ -748,7 +748,7 @@ namespace PowerWaveManager.Anybus
 
                             if (text != null)
                             {
-                                if (text.Length != 0)
+                                if (text.Length >= 10)
                                 {
                                     text = text.Insert(10, ":");
                                     text = text.Insert(8, ":");
