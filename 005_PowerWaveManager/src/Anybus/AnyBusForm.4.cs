@@ -357,11 +357,13 @@ namespace PowerWaveManager.Anybus
 							// The default items are replaced only when the welder returns a
 							// non-empty list of permitted values. A null or empty list keeps the
 							// existing items.
+							int baudRateIndex = this.cb_DN_BaudRate.SelectedIndex;
 							this.cb_DN_BaudRate.Items.Clear ();
 							foreach (GARSAREX.ArcLink.AttributeEnumeration aa in this.anyBusClass.deviceNetBaudRateList)
 							{
 								this.cb_DN_BaudRate.Items.Add (aa);
 							}
+							this.cb_DN_BaudRate.SelectedIndex = baudRateIndex;
 						}
 					}
 				}
@@ -820,7 +822,6 @@ namespace PowerWaveManager.Anybus
 							// IPEAK              9 bits;  bit pos 7 ;  DEF_VALUE 0   ;  offset  156  address:0x11D04
 							// PEAK_EXTEND        7 bits;  bit pos 0 ;  DEF_VALUE 0   ;  offset  158  address:0x11D06
 							// TOP_BALANCE       10 bits;  bit pos 7 ;  DEF_VALUE 0   ;  offset  159  address:0x11D07
-							rdr.ReadByte ();
 							rdr.ReadByte ();
 							rdr.ReadByte ();
 							rdr.ReadByte ();
