@@ -682,9 +682,11 @@ namespace PowerWaveManager.Anybus
 
                     this.txt_Group_FileName.Text = dlg.FileName;
                 }
-                catch(Exception)
+                catch(Exception ex)
                 {
-                    // Prevent cases of error from not saving file
+                    // The error is reported and no file is written without a chosen name.
+                    OnException(ex);
+                    return;
                 }
                 finally
                 {
@@ -700,17 +702,26 @@ namespace PowerWaveManager.Anybus
                 }
                 
                 this.Cursor = Cursors.WaitCursor;
-                using (BinaryWriter outStream = new BinaryWriter(File.Create(dlg.FileName)))
+                try
                 {
-                    // The stream writer returns the text shown in the file date box.
-                    txt_FileDate.Text = anyBusClass.GroupsToFileWriteToStream(outStream, txt_FileDescription.Text);
-                    outStream.Flush();
-                    outStream.Close();
+                    using (BinaryWriter outStream = new BinaryWriter(File.Create(dlg.FileName)))
+                    {
+                        // The stream writer returns the text shown in the file date box.
+                        txt_FileDate.Text = anyBusClass.GroupsToFileWriteToStream(outStream, txt_FileDescription.Text);
+                        outStream.Flush();
+                        outStream.Close();
+                    }
+                }
+                catch (Exception ex)
+                {
+                    this.Cursor = Cursors.Default;
+                    OnException(ex);
+                    return;
                 }
             }
 
-            // The cursor is reset only after the using block, so an exception from the write
-            // leaves the wait cursor showing.
+            // The cursor is reset here after a successful write; a failed write resets it in
+            // the catch above.
             this.Cursor = Cursors.Default;
             MessageBox.Show(this, "Upload Complete.", "File Upload from Welder",
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -859,9 +870,9 @@ namespace PowerWaveManager.Anybus
                     uint magicNumber = inStream.ReadUInt32();
                     magicNumber = Functions.conv_endian(magicNumber);
 
-                    // A file is turned away here only when both the version and the magic number
-                    // differ, so matching either one is enough to pass.
-                    if (fileTypeVersion != 1 && magicNumber != 0x1845)
+                    // A file is turned away here when either the version or the magic number
+                    // differs, so both must match to pass.
+                    if (fileTypeVersion != 1 || magicNumber != 0x1845)
                     {
                         MessageBox.Show(this, "Attempt to download an invalid Groups file format.",
                             "Wrong File Format", MessageBoxButtons.OK,
