@@ -407,10 +407,10 @@ namespace PowerWaveManager
             var assemblyCount = bindingAssemblies.Count;
             for (int count = assemblyCount - 1; count > 0; count--)
             {
-                // This is a substring match on the simple name, so any loaded assembly whose name
-                // contains the required name is accepted. The scan runs from the end of the loaded
-                // list, and the first hit stops it.
-                if (bindingAssemblies[count].GetName().Name.Contains(name))
+                // This is a whole-name match on the simple name, ignoring case, so only a loaded
+                // assembly with exactly the required name is accepted. The scan runs from the end
+                // of the loaded list, and the first hit stops it.
+                if (string.Equals(bindingAssemblies[count].GetName().Name, name, StringComparison.OrdinalIgnoreCase))
                 {
                     assembly = bindingAssemblies[count];
 
