@@ -22,8 +22,8 @@ namespace PowerWaveManager.BusinessLogic
                 return 0;
 
             var lvi2 = (ListViewItem)o2;
-            string str1 = lvi2.SubItems[ColumnToSort].Text;
-            string str2 = ((ListViewItem)o1).SubItems[ColumnToSort].Text;
+            string str1 = ((ListViewItem)o1).SubItems[ColumnToSort].Text;
+            string str2 = lvi2.SubItems[ColumnToSort].Text;
 
             int result;
             // A column whose Tag is 0 or null (null converts to 0) sorts as ordinal text. Any
