@@ -240,24 +240,34 @@ namespace PowerWaveManager.BusinessLogic
                         lvi.SubItems.Add(feeder1Limits);
                     }
 
-                    if ((wdObjIds.Count >= 2) && (feeder2WFSLimitsHeader != null) && (feeder2WFSLimitsHeader.Index > -1))
+                    if ((feeder2WFSLimitsHeader != null) && (feeder2WFSLimitsHeader.Index > -1))
                     {
+                        if (wdObjIds.Count >= 2)
                         {
                             GetAttributeNameAndLimits(obj, item, WeldController.WFS, out _, out string feeder2Limits, wdObjIds[1]);
                             lvi.SubItems.Add(feeder2Limits);
                         }
+                        else { lvi.SubItems.Add(string.Empty); }
                     }
 
-                    if ((wdObjIds.Count >= 3) && (feeder3WFSLimitsHeader != null) && (feeder3WFSLimitsHeader.Index > -1))
+                    if ((feeder3WFSLimitsHeader != null) && (feeder3WFSLimitsHeader.Index > -1))
                     {
-                        GetAttributeNameAndLimits(obj, item, WeldController.WFS, out _, out string feeder3Limits, wdObjIds[2]);
-                        lvi.SubItems.Add(feeder3Limits);
+                        if (wdObjIds.Count >= 3)
+                        {
+                            GetAttributeNameAndLimits(obj, item, WeldController.WFS, out _, out string feeder3Limits, wdObjIds[2]);
+                            lvi.SubItems.Add(feeder3Limits);
+                        }
+                        else { lvi.SubItems.Add(string.Empty); }
                     }
 
-                    if ((wdObjIds.Count >= 4) && (feeder4WFSLimitsHeader != null) && (feeder4WFSLimitsHeader.Index > -1))
+                    if ((feeder4WFSLimitsHeader != null) && (feeder4WFSLimitsHeader.Index > -1))
                     {
-                        GetAttributeNameAndLimits(obj, item, WeldController.WFS, out _, out string feeder4Limits, wdObjIds[3]);
-                        lvi.SubItems.Add(feeder4Limits);
+                        if (wdObjIds.Count >= 4)
+                        {
+                            GetAttributeNameAndLimits(obj, item, WeldController.WFS, out _, out string feeder4Limits, wdObjIds[3]);
+                            lvi.SubItems.Add(feeder4Limits);
+                        }
+                        else { lvi.SubItems.Add(string.Empty); }
                     }
 
 
@@ -909,7 +919,7 @@ namespace PowerWaveManager.BusinessLogic
                     if (!firstColumn)
                         sb.Append(",");
                     firstColumn = false;
-                    sb.AppendFormat($"\"{columnValue(i)}\"");
+                    sb.Append("\"" + columnValue(i).Replace("\"", "\"\"") + "\"");
                 }
             }
             sb.AppendLine();
