@@ -179,8 +179,8 @@ namespace PowerWaveManager.CableSettings
             lblModule.Enabled = txtModule.Enabled = lblModule.Visible = txtModule.Visible = false;
 
             // The controller gets the values these two fields hold now, -1 and false, since both
-            // are value types. Later changes to them in NotLookingAtBackup are not seen by this
-            // controller.
+            // are value types. NotLookingAtBackup replaces it with one built from the values it
+            // reads.
             formController = new CableSettingsClass(masterEnetObj, isCheckpointEnabled);
         }
         #endregion
@@ -319,7 +319,7 @@ namespace PowerWaveManager.CableSettings
             // changes.
             if (Convert.ToInt32(this.Tag) != 2) //2: app error
             {
-                if (GARSAREXHelper.BLConnection.Connected)
+                if (GARSAREXHelper.BLConnection != null && GARSAREXHelper.BLConnection.Connected)
                 {
                     if (modified)
                     {
@@ -781,6 +781,15 @@ namespace PowerWaveManager.CableSettings
                 return;
             }
 
+            // The checkpoint flag is read only when a master Ethernet object exists. Otherwise it
+            // stays false.
+            masterEnetObj = GARSAREXHelper.FindMasterEthernetObject();
+            if (masterEnetObj >= 0)
+            {
+                IsCheckpointEnabled();
+            }
+            formController = new CableSettingsClass(masterEnetObj, isCheckpointEnabled);
+
             formController.InitializeObjects();
 
             if (formController.WCModules.Count == 0)
@@ -790,13 +799,6 @@ namespace PowerWaveManager.CableSettings
             }
 
             SetModuleRoles();
-            // The checkpoint flag is read only when a master Ethernet object exists. Otherwise it
-            // stays false.
-            masterEnetObj = GARSAREXHelper.FindMasterEthernetObject();
-            if (masterEnetObj >= 0)
-            {
-                IsCheckpointEnabled();
-            }
 
             // SetModuleRoles has just filled the combo from WCModules, so here the combo count
             // matches the module count.
