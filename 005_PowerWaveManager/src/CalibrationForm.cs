@@ -391,9 +391,12 @@ namespace PowerWaveManager
             }
             finally
             {
-                // The finally block runs on every exit from this handler, including the return
-                // after e.Cancel.
-                tokenSource?.Cancel();
+                // Polling stops only when the close goes ahead. After e.Cancel the form stays
+                // open and keeps polling.
+                if (!e.Cancel)
+                {
+                    tokenSource?.Cancel();
+                }
             }
 
         }
@@ -638,7 +641,14 @@ namespace PowerWaveManager
 			catch (Exception ex)
 			{
                 buttonFeedforwardCal.Enabled = true;
-                controller.TurnOutputOff();
+                try
+                {
+                    controller.TurnOutputOff();
+                }
+                catch (Exception offEx)
+                {
+                    Program.Log(offEx, TraceEventType.Error);
+                }
                 OnException(ex);
 			}
 		}
