@@ -866,7 +866,7 @@ namespace PowerWaveManager.CustomControls
                 // Draw chart plots
                 foreach (ChartDataSeries series in Series)
                 {
-                    if ((series.Visible) && (series.points.Count > 0))
+                    if ((series.Visible) && (series.points.Count > 1))
                     {
                         // Points are joined in list order, with no sorting.
                         Point[] points = new Point[series.points.Count];
