@@ -277,7 +277,7 @@ namespace PowerWaveManager.DeviceNet
         private void DeviceNetSetupForm_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             if (((int) Tag != 2) &&
-                GARSAREXHelper.BLConnection.Connected && modified
+                GARSAREXHelper.BLConnection != null && GARSAREXHelper.BLConnection.Connected && modified
                 && MessageBox.Show(this, Localizer.GetLocalizedUIString("warning_NotApplied"),
                     Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) ==
                 DialogResult.Yes)
@@ -346,9 +346,9 @@ namespace PowerWaveManager.DeviceNet
             lbl1PMAlarmReset.ForeColor = (data.InStat2 & 0x20) != 0 ? SystemColors.Highlight : SystemColors.GrayText;
             lbl1AttrRq.ForeColor = (data.InStat2 & 0x10) != 0 ? SystemColors.Highlight : SystemColors.GrayText;
             lbl1ProcSelReady.ForeColor = (data.InStat2 & 0x08) != 0 ? SystemColors.Highlight : SystemColors.GrayText;
-            // The whole low byte of InStat2 is shown as a number, so it also takes in bits 0x08 to
-            // 0x20 that are shown on their own labels above.
-            lbl1SchedSelectVal.Text = (data.InStat2 & 0xff).ToString();
+            // The low byte of InStat2 is shown as a number, leaving out bits 0x08 to 0x20 that are
+            // shown on their own labels above.
+            lbl1SchedSelectVal.Text = (data.InStat2 & 0xff & ~(0x08 | 0x10 | 0x20)).ToString();
 
             lbl0DNFault.ForeColor = (data.OutStat1 & 0x80) != 0 ? Color.Red : SystemColors.GrayText;
             lbl0WireStick.ForeColor = (data.OutStat1 & 0x40) != 0 ? Color.Red : SystemColors.GrayText;
