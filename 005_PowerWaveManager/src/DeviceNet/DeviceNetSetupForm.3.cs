@@ -296,7 +296,7 @@ namespace PowerWaveManager.DeviceNet
                     udAn2Hyst.Value = config.Hysteresis2;
                     udAn3Hyst.Value = config.Hysteresis3;
 
-                    // Any of these config reads that throws ArcLinkError silently ends this block.
+                    // Any of these config reads that throws ArcLinkError ends this block and is reported.
                     // Controls after the failing read keep whatever they showed before, while trim
                     // units and the analog out 2 choice below are still loaded.
                     try
@@ -335,7 +335,10 @@ namespace PowerWaveManager.DeviceNet
                         chkLogSwErrors.Checked = (config.EventLoggingFlags & 0x08) != 0;
                         chkLogInitErrors.Checked = (config.EventLoggingFlags & 0x10) != 0;
                     }
-                    catch (ArcLinkError) { }
+                    catch (ArcLinkError ex)
+                    {
+                        OnArclinkError(ex, false, false, null);
+                    }
 
                     if (config.UseTrimEngUnits)
                     {
