@@ -204,6 +204,8 @@ namespace PowerWaveManager.DeviceNet
                     {
                         controller.SetAttributesToRead(weldSeqObject);
                         listView.BeginUpdate();
+                        try
+                        {
 
                         for (int i = 0; (i < listView.Items.Count); i++)
                         {
@@ -271,7 +273,11 @@ namespace PowerWaveManager.DeviceNet
                             }
                         }
 
-                        listView.EndUpdate();
+                        }
+                        finally
+                        {
+                            listView.EndUpdate();
+                        }
 
                         // Clear the list we're reading and repopulate it with the items we're displaying.
                         controller.AttributesToRead.Clear();
