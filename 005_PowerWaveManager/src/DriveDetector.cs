@@ -379,6 +379,10 @@ namespace PowerWaveManager
 										RegisterForDeviceChange(removableDriveInfo, false, null);
 									}
 								}
+								else
+								{
+									RegisterForDeviceChange(removableDriveInfo, false, null);
+								}
 							}
 						}
 					}
