@@ -166,6 +166,7 @@ namespace PowerWaveManager
                         tb_PC_MAC_LOW.Enabled = true;
                     }
                 }
+                cb_XT_Enable.Enabled = true;
                 grpbox_ArlinkXT.Enabled = true;
             }
             else
@@ -777,8 +778,9 @@ namespace PowerWaveManager
                     formController.SaveTraceRecords(fileDialog.FileName, traceRecords);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
