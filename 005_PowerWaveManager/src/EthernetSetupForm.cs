@@ -412,24 +412,38 @@ namespace PowerWaveManager
         /// </summary>
         private async void DisplayEthernetStats(PowerWaveManagerEthernetModule module)
         {
-            EthernetStats stats = await formController.GetEthernetStatsAsync(module.MasterObject);
-            txtEthernetStats.Text = stats.Stats;
-            txtTxStats.Text = stats.TxStats;
-            txtRxStats.Text = stats.RxStats;
-            txtUdpStats.Text = stats.UDPStats;
+            try
+            {
+                EthernetStats stats = await formController.GetEthernetStatsAsync(module.MasterObject);
+                txtEthernetStats.Text = stats.Stats;
+                txtTxStats.Text = stats.TxStats;
+                txtRxStats.Text = stats.RxStats;
+                txtUdpStats.Text = stats.UDPStats;
+            }
+            catch (Exception ex)
+            {
+                OnException(ex);
+            }
         }
 
         private async void DisplayLinkInfo(PowerWaveManagerEthernetModule module)
         {
-            LinkInfo linkInfo = await formController.GetLinkInfoAsync(module.MasterObject);
+            try
+            {
+                LinkInfo linkInfo = await formController.GetLinkInfoAsync(module.MasterObject);
 
-            lblLinkSpeedStatus.Text = linkInfo.LinkSpeed;
-            lblDuplexModeStatus.Text = linkInfo.DuplexMode;
-            lblLEDFunctionStatus.Text = linkInfo.LedFunction;
-            ledPhysicalLink.On = linkInfo.PhysLink;
-            // The CPU load is truncated to int and assigned directly. Assigning ProgressBar.Value
-            // outside Minimum..Maximum throws ArgumentOutOfRangeException.
-            pbCpuLoad.Value = (int)linkInfo.CpuLoad;
+                lblLinkSpeedStatus.Text = linkInfo.LinkSpeed;
+                lblDuplexModeStatus.Text = linkInfo.DuplexMode;
+                lblLEDFunctionStatus.Text = linkInfo.LedFunction;
+                ledPhysicalLink.On = linkInfo.PhysLink;
+                // The CPU load is truncated to int and assigned directly. Assigning ProgressBar.Value
+                // outside Minimum..Maximum throws ArgumentOutOfRangeException.
+                pbCpuLoad.Value = (int)linkInfo.CpuLoad;
+            }
+            catch (Exception ex)
+            {
+                OnException(ex);
+            }
         }
 
         /// <summary>
@@ -440,25 +454,32 @@ namespace PowerWaveManager
         /// </summary>
         private async void DisplayActiveConnectionList(PowerWaveManagerEthernetModule module)
         {
-            List<IPConnectionInfo> tcpList = await formController.GetTCPConnectionsAsync(module.MasterObject);
-            List<IPConnectionInfo> udpList = await formController.GetUDPConnectionsAsync(module.MasterObject);
-            this.lstConnections.BeginUpdate();
-            this.lstConnections.Items.Clear();
-            foreach (var it in tcpList)
+            try
             {
-                ListViewItem item = this.lstConnections.Items.Add(it.IpAddress.ToString());
-                item.SubItems.Add(it.MessageCount.ToString());
-                item.Group = this.lstConnections.Groups[0];
-            }
+                List<IPConnectionInfo> tcpList = await formController.GetTCPConnectionsAsync(module.MasterObject);
+                List<IPConnectionInfo> udpList = await formController.GetUDPConnectionsAsync(module.MasterObject);
+                this.lstConnections.BeginUpdate();
+                this.lstConnections.Items.Clear();
+                foreach (var it in tcpList)
+                {
+                    ListViewItem item = this.lstConnections.Items.Add(it.IpAddress.ToString());
+                    item.SubItems.Add(it.MessageCount.ToString());
+                    item.Group = this.lstConnections.Groups[0];
+                }
 
-            foreach (var it in udpList)
+                foreach (var it in udpList)
+                {
+                    ListViewItem item = this.lstConnections.Items.Add(it.IpAddress.ToString());
+                    item.SubItems.Add(it.MessageCount.ToString());
+                    item.Group = this.lstConnections.Groups[1];
+                }
+
+                this.lstConnections.EndUpdate();
+            }
+            catch (Exception ex)
             {
-                ListViewItem item = this.lstConnections.Items.Add(it.IpAddress.ToString());
-                item.SubItems.Add(it.MessageCount.ToString());
-                item.Group = this.lstConnections.Groups[1];
+                OnException(ex);
             }
-
-            this.lstConnections.EndUpdate();
         }
 
         #endregion Private Methods 
