@@ -365,6 +365,7 @@ namespace PowerWaveManager.Feedhead
 			ticksStartRestore = Environment.TickCount;
 
 			bool mustClose = false;
+			bool keepAlivePaused = false;
 			try
 			{
 				Cursor = Cursors.WaitCursor;
@@ -406,11 +407,10 @@ namespace PowerWaveManager.Feedhead
 
 
 				OnPauseKeepAlive();
+				keepAlivePaused = true;
 				var result = await formController.RestoreSelectedSettingsAsync(itemsToRestore, progressObj, machineOptions);
 				
 				
-				OnResumeKeepAlive();
-
 				success = result.Item1;
 				restartRequired = result.Item2;
 				mustClose = result.Item3;
@@ -445,6 +445,8 @@ namespace PowerWaveManager.Feedhead
 			}
 			finally
 			{
+				if (keepAlivePaused) OnResumeKeepAlive();
+
 				OnEnableControls();
 
 				Cursor = Cursors.Default;
