@@ -114,6 +114,7 @@ namespace PowerWaveManager.Feedhead
 		/// </summary>
 		private void ConfigureUserMemoryCheckboxControls()
 		{
+            chkRestoreMemories.Enabled = false;
             chkRestoreSetupSecurity.Enabled = false;
             chkRestoreSetup.Enabled = false;
             lblBackupSetup.Visible = lblBackupSetup.Enabled = false;
@@ -123,7 +124,7 @@ namespace PowerWaveManager.Feedhead
                 // cannot undo it.
                 if (!chkRestoreMemories.Enabled)
                     chkRestoreMemories.Enabled = ui.NumUserMemories != 0;
-                if (!chkRestoreSetupSecurity.Enabled && ui.SetupSecurityAttributes != null)
+                if (!chkRestoreSetupSecurity.Enabled && !chkRestoreSetup.Enabled && ui.SetupSecurityAttributes != null)
                     foreach (SetupAttribute att in ui.SetupSecurityAttributes)
                     {
                         if (att.valid)
