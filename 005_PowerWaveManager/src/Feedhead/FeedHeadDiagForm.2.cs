@@ -651,9 +651,9 @@ namespace PowerWaveManager.Feedhead
             }
             finally
             {
-				// Cancelling here is what stops the polling loop. It runs in finally, so the loop
-				// is cancelled even when closing is itself cancelled by the fast forward prompt.
-				tokenSource?.Cancel();
+				// Cancelling here is what stops the polling loop. It is skipped when closing is
+				// cancelled, so a form that stays open keeps polling.
+				if (!e.Cancel) tokenSource?.Cancel();
             }
         }
 
