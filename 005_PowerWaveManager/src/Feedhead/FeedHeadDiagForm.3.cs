@@ -306,6 +306,7 @@ namespace PowerWaveManager.Feedhead
 				}
 				catch
 				{
+					throw;
 				}
 
 				MessageBox.Show(this, Localizer.GetLocalizedUIString("msg_settingsSuccess"), Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -595,7 +596,7 @@ namespace PowerWaveManager.Feedhead
 			{
 				// The preference list decides feeder selection only when there is no user
 				// interface object; with one, feed and gear selection are turned off.
-				if (uiObj < 0)
+				if (uiObj <= 0)
 				{
 					// The Feeder Selection hide/show is controlled by the supported Pref Lists
 					try
@@ -1027,9 +1028,9 @@ namespace PowerWaveManager.Feedhead
 				try
 				{
 					//Write the new Value to the Feeder Head
-					controller.WritePushWFSScaleFactor(txtRatio.Text);
+					controller.WritePushWFSScaleFactor(feederCalData.TheWFSRatio.ToString(CultureInfo.InvariantCulture));
 
-					controller.WritePullWFSScaleFactor(txtRatio.Text);
+					controller.WritePullWFSScaleFactor(feederCalData.TheWFSRatio.ToString(CultureInfo.InvariantCulture));
 				}
 				catch (ArcLinkError)
 				{
