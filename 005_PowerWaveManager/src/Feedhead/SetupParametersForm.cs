@@ -147,6 +147,7 @@ namespace PowerWaveManager.Feedhead
 
         private int groupID;
         private List<UserInterfaceModule> uiModuleList;
+        private UserInterfaceModule displayedModule;
         private BusinessLogic.BackupClasses.IUserInterface userInterfaceSettings;
         private bool lookingAtBackup;
         private int[] setupParamsOrder = {
@@ -261,6 +262,7 @@ namespace PowerWaveManager.Feedhead
                     ui = moduleInList;
                 }
             }
+            displayedModule = ui;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
@@ -308,6 +310,8 @@ namespace PowerWaveManager.Feedhead
         {
             lstSetup.BeginUpdate();
             lstSetup.Items.Clear();
+            lstSetup.Enabled = true;
+            if (!lstSetup.Columns.Contains(columnHeaderParamValue)) { lstSetup.Columns.Add(columnHeaderParamValue); }
 
             foreach (SetupAttribute param in userInterfaceSettings.SetupSecurityAttributes)
             {
@@ -322,13 +326,13 @@ namespace PowerWaveManager.Feedhead
             }
 
             // Placeholder rows carry no Tag. Disabling the list keeps them from being edited, and
-            // disposing the value column leaves a single column for the message.
+            // removing the value column leaves a single column for the message.
             if (lstSetup.Items.Count == 0)
             {
                 lstSetup.Enabled = false;
                 lstSetup.Items.Add(Environment.NewLine);
                 lstSetup.Items.Add(Localizer.GetLocalizedUIString("ui_No_Parameters"));
-                columnHeaderParamValue.Dispose();
+                lstSetup.Columns.Remove(columnHeaderParamValue);
             }
 
             lstSetup.EndUpdate();
@@ -376,9 +380,8 @@ namespace PowerWaveManager.Feedhead
             if (lstSetup.SelectedItems.Count == 0)
             { return; }
 
-            // The module is looked up by the combo index, so the combo order must match the
-            // controller's module list.
-            UserInterfaceModule uiModule = setupParametersController.GetUIModule(comboModuleSelect.SelectedIndex);
+            // The module whose parameters are displayed is the one that receives the change.
+            UserInterfaceModule uiModule = displayedModule ?? setupParametersController.GetUIModule(comboModuleSelect.SelectedIndex);
             bool isSecurityParam = false;
             try
             {
