@@ -587,7 +587,7 @@ namespace PowerWaveManager
             // uiNodes is stored in a field because ConfigureFeederUINodes and
             // ConfigureHeadlessWirefeederNodes read it instead of taking it as a parameter.
             uiNodes = form1Controller.ReadListofUserInterfaces();
-            if (!form1Controller.HasUserInterface() && treeView1.Nodes.ContainsKey("nodeFeedHead"))
+            if (!form1Controller.HasUserInterface() && treeView1.Nodes.ContainsKey("nodeFeedHead") && treeView1.Nodes["nodeFeedHead"].Nodes.ContainsKey("nodeUserInterface"))
             {
                 // This graying happens before the nodes are cleared and rebuilt below, so it may
                 // be lost. It is repeated after the rebuild.
