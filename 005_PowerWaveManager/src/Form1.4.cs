@@ -242,11 +242,10 @@ namespace PowerWaveManager
         /// </summary>
         private void RemoveAutomationInterfaceNode()
         {
-            // This searches under the network node, while the add method places the node at the
-            // root.
-            if (this.treeView1.Nodes["nodeNetwork"].Nodes.ContainsKey("nodeAutomationInterface")) // If the node exists, remove it...
+            // This searches at the root of the tree, where the add method places the node.
+            if (this.treeView1.Nodes.ContainsKey("nodeAutomationInterface")) // If the node exists, remove it...
             {
-                this.treeView1.Nodes["nodeNetwork"].Nodes["nodeAutomationInterface"].Remove();
+                this.treeView1.Nodes["nodeAutomationInterface"].Remove();
                 // The feedhead index is recalculated after removal because the positions of the
                 // nodes have shifted.
                 nodeFeedheadIndex = GetCurrentFeedHeadIndex();
