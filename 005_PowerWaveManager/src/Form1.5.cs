@@ -741,8 +741,8 @@ namespace PowerWaveManager {
             if (!await this.UpdateAvailable()) {
                 return;
             }
-            // The updater is started from the current working directory, and the tool then closes.
-            Process.Start(Directory.GetCurrentDirectory() + "\\LEUpdate.exe");
+            // The updater is started from the application's install folder, and the tool then closes.
+            Process.Start(Path.Combine(Application.StartupPath, "LEUpdate.exe"));
             this.Close();
         }
 
