@@ -48,7 +48,7 @@ namespace PowerWaveManager
         private Task<int> RunUpdateCheck()
         {
             return Task.Run(() => {
-                string leupdate = Environment.CurrentDirectory + "\\LEUpdate.exe";
+                string leupdate = Application.StartupPath + "\\LEUpdate.exe";
                 // A missing updater gives 0, which shows the up-to-date icon.
                 if (!System.IO.File.Exists(leupdate))
                     return 0;
