@@ -2038,7 +2038,7 @@ namespace PowerWaveManager
                 e.Cancel = true;
                 return;
             }
-            if (GARSAREXHelper.BLConnection.Connected && settingsModified)
+            if (GARSAREXHelper.BLConnection != null && GARSAREXHelper.BLConnection.Connected && settingsModified)
             {
                 if (MessageBox.Show(this, Localizer.GetLocalizedUIString("warning_jobModeChangesNotApplied"), 
                     Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)

@@ -340,7 +340,7 @@ namespace PowerWaveManager
             // of 2 skips the offer to apply unsaved changes.
             if ((int)Tag == 2) return;
 
-            if (GARSAREXHelper.BLConnection.Connected && modified)
+            if (GARSAREXHelper.BLConnection != null && GARSAREXHelper.BLConnection.Connected && modified)
             {
                 if (MessageBox.Show(this, Localizer.GetLocalizedUIString("warning_NotApplied"), Application.ProductName,
                     MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
