@@ -261,7 +261,7 @@ namespace PowerWaveManager
 
             // Topic and TLS values are sent only when the device supports them; otherwise the
             // settings object keeps its defaults.
-            if (this.controller.TopicPathSupported())
+            if (this.controller.TopicPathSupported() && topic != null)
             {
                 mqtt.TopicNameSelection = topic.Value;
             }
