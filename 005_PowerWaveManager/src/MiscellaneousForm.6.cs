@@ -103,7 +103,7 @@ namespace PowerWaveManager
                     // Waits for the machine to finish storing settings before the flash write and
                     // bootstrap; statusText is then changed so later passes show the retrying
                     // message.
-                    Thread.Sleep(PWMConstants.EEPROMUpdateTimeInterval);
+                    await Task.Delay(PWMConstants.EEPROMUpdateTimeInterval);
                     int tick_count_2 = Environment.TickCount;
                     logger.Trace("Training Apply - Entering bootstrap - ticks since apply began " + (tick_count_2 - reference_tick));
                     statusText = Localizer.GetLocalizedUIString("misc_lblProgress_RetryingTransferPleaseWait");
@@ -381,8 +381,14 @@ namespace PowerWaveManager
                 if (suspendUI)
                 {
                     // While a download runs, the loop only polls every 200 ms; cancellation during
-                    // this delay throws out of the loop.
-                    await Task.Delay(200, token);
+                    // this delay is swallowed and the while condition ends the loop.
+                    try
+                    {
+                        await Task.Delay(200, token);
+                    }
+                    catch (TaskCanceledException)
+                    {
+                    }
                     continue;
                 }
 
