@@ -766,6 +766,8 @@ namespace PowerWaveManager.Observer
                 return;
             }
 
+            try
+            {
             PowerWaveManagerObserverModule activeModule = this.moduleList[0];
 
             int active = this.activeGroup > 0 ? this.activeGroup - 1 : this.selectedGroupIndex;
@@ -778,6 +780,19 @@ namespace PowerWaveManager.Observer
                     activeModule.WsObj,
                     active,
                     !scheduleBActive);
+            }
+            }
+            catch (ServerException exc)
+            {
+                OnServerException(exc);
+            }
+            catch (ArcLinkError exc)
+            {
+                OnArclinkError(exc);
+            }
+            catch (Exception exc)
+            {
+                OnException(exc);
             }
         }
 
