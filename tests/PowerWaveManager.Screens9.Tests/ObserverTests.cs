@@ -88,6 +88,18 @@ namespace PowerWaveManager.Screens9.Tests
         }
 
         [Fact]
+        public void TheMotorAmperageChartIsScaledByTheMotorAmperage()
+        {
+            var flags = System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic;
+            form.GetType().GetProperty("ObserverDataPointsCollected", flags).SetValue(null, new List<ObserverDataPoint> { new ObserverDataPoint { a = 250, motorAmperage = 2 } });
+            form.GetType().GetField("chartStartPoint", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, 0);
+
+            form.GetType().GetMethod("UpdateCharts", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, null);
+
+            Assert.Equal(3, ((PowerWaveManager.CustomControls.ChartControl)form.Field("chartMotorAmperage")).LeftMax);
+        }
+
+        [Fact]
         public void SavedDataHasAHeaderAndALineAPoint()
         {
             string file = Path.GetTempFileName();

@@ -54,6 +54,9 @@ namespace PowerWaveManager.Observer {
             var minT = 0.0; // default zero
             var maxT = 0.0;
 
+            var minM = 0.0; // default zero
+            var maxM = 0.0;
+
             // The window starts at chartStartPoint and stops at the end of the buffer. If
             // chartStartPoint is negative, the break fires on the first pass and nothing is drawn.
             for (var i = chartStartPoint; i < chartStartPoint + ObserverDataPointsCollected.Count; i++) {
@@ -101,6 +104,12 @@ namespace PowerWaveManager.Observer {
                 if (ObserverDataPointsCollected[i].te > maxT) {
                     maxT = ObserverDataPointsCollected[i].te;
                 }
+                if (ObserverDataPointsCollected[i].motorAmperage < minM) {
+                    minM = ObserverDataPointsCollected[i].motorAmperage;
+                }
+                if (ObserverDataPointsCollected[i].motorAmperage > maxM) {
+                    maxM = ObserverDataPointsCollected[i].motorAmperage;
+                }
             }
 
             // Set the minimum and maximum bottom axis settings according to what the first and last time values in the buffer are.
@@ -140,6 +149,7 @@ namespace PowerWaveManager.Observer {
             if (maxW == 0) { maxW = 1; }
             if (maxG == 0) { maxG = 1; }
             if (maxT == 0) { maxT = 1; }
+            if (maxM == 0) { maxM = 1; }
 
             chartA.LeftMin = minA;
             chartA.LeftMax = maxA + 1;
@@ -153,8 +163,8 @@ namespace PowerWaveManager.Observer {
             chartG.LeftMax = maxG + 1;
             chartTE.LeftMin = minT;
             chartTE.LeftMax = maxT + 1;
-            chartMotorAmperage.LeftMin = minA;
-            chartMotorAmperage.LeftMax = maxA + 1;
+            chartMotorAmperage.LeftMin = minM;
+            chartMotorAmperage.LeftMax = maxM + 1;
         }
 
         /// <summary>
