@@ -24,6 +24,7 @@ namespace PowerWaveManager.Observer
     private async void UpdateThread (CancellationToken token)
     {
       int multiTasker = 0, pauseTickCount = 0;
+      bool statusListUpdating = false;
       ushort oldWeldMode = 0;
       bool worstDNC_SM_Ready = false, worstFaultPowerSource = false, worstWaterFault = false, worstDNodeFault = false, worstDNodeBadValue = false;
       ushort worstWeldScoreForStorage = 0, worstWeldScore = 0, worstWeldScoreForOutput = 0;
@@ -147,6 +148,7 @@ namespace PowerWaveManager.Observer
             // BeginUpdate and EndUpdate bracket all of the status list edits so the list repaints
             // once per pass.
             listViewStatus.BeginUpdate();
+            statusListUpdating = true;
 
             // Arc status 3 shows green and 0 shows gray; any other value shows yellow.
             listItemArcDetect.ImageKey = (worstDeviceArcStatus == 3) ? "greendot" : (worstDeviceArcStatus == 0) ? "graydot" : "yellowdot";
@@ -173,7 +175,7 @@ namespace PowerWaveManager.Observer
 
             for(int i = 0; i < module.WeldGroupEnabled.Length; i++)
             {
-              if (module.WeldGroupEnabled[i] || this.lstItemActiveGroupSched[i] != null)
+              if (module.WeldGroupEnabled[i] && this.lstItemActiveGroupSched[i] != null)
               {
                 // Each group has two schedules. The index is the group times two, plus one when
                 // that group's alternate schedule is selected. For example, group index 1 with the
@@ -266,6 +268,7 @@ namespace PowerWaveManager.Observer
             }
 
             listViewStatus.EndUpdate();
+            statusListUpdating = false;
             this.UpdateGroupScheduleSelection(module);
 
             // oldWeldMode only changes on the mode pass, and the settings list is rebuilt only
@@ -515,6 +518,14 @@ namespace PowerWaveManager.Observer
           // Any other error is reported, but the loop keeps running unless the token was cancelled
           // above.
           OnThreadException(e);
+        }
+        finally
+        {
+          if (statusListUpdating)
+          {
+            statusListUpdating = false;
+            listViewStatus.EndUpdate();
+          }
         }
         try
         {
