@@ -561,7 +561,8 @@ namespace PowerWaveManager.Observer
             // Tag must hold a boxed int here or the cast throws. A Tag of 2 skips the
             // confirmation. The question is asked only when connected and there are unsaved
             // changes.
-            if ((int)(Tag) != 2 && BusinessLogic.GARSAREXHelpers.GARSAREXHelper.BLConnection.Connected && modified &&
+            if ((int)(Tag) != 2 && BusinessLogic.GARSAREXHelpers.GARSAREXHelper.BLConnection != null &&
+                BusinessLogic.GARSAREXHelpers.GARSAREXHelper.BLConnection.Connected && modified &&
                 MessageBox.Show(this, Localizer.GetLocalizedUIString("msg_exitObserver"), Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
                 // Tag 1 records that the close was refused by the user.
