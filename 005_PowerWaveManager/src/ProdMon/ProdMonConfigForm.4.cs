@@ -599,11 +599,12 @@ namespace PowerWaveManager.ProdMon
             string keypressValue = e.KeyChar.ToString();
             string whyMe = ((TextBox)sender).Text;
 
-            // A second decimal separator is blocked only when the text already contains ".". The
-            // codes allowed through the else branch are backspace (8), '.' (46) and Enter (13).
+            // A second decimal separator is blocked only when the text already contains the
+            // culture's decimal separator. The codes allowed through the else branch are
+            // backspace (8), '.' (46) and Enter (13).
             if (keypressValue.Equals(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))
             {
-                if (whyMe.Contains("."))
+                if (whyMe.Contains(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))
                 {
                     e.Handled = true;
                     return;
@@ -858,7 +859,14 @@ namespace PowerWaveManager.ProdMon
                 // saved, after a prompt, before myFeederModule is switched.
                 if (this.wdSettingsModified)
                 {
-                    this.SaveWirePackageSettings(-1, true);
+                    try
+                    {
+                        this.SaveWirePackageSettings(-1, true);
+                    }
+                    catch (FormatException fx)
+                    {
+                        OnException(fx);
+                    }
                     this.wdSettingsModified = false;
                 }
 
