@@ -49,7 +49,7 @@ namespace PowerWaveManager.ProdMon
             // Tag is unboxed as int here, so it must always hold an int before the form closes; a
             // null or non-int Tag throws InvalidCastException. Tag 2 skips the unsaved-changes
             // prompt entirely.
-            if ((int)Tag == 2 || !GARSAREXHelper.BLConnection.Connected)
+            if ((int)Tag == 2 || GARSAREXHelper.BLConnection == null || !GARSAREXHelper.BLConnection.Connected)
             {
                 return;
             }

@@ -356,9 +356,9 @@ namespace PowerWaveManager.ProdMon
             // This stops the polling loop before the form decides whether to apply pending
             // settings.
             tokenSource?.Cancel();
-            // A Tag of 2 skips the unapplied-changes prompt entirely. Tag must hold a boxed int
-            // here, because a null or non-int Tag throws on this cast.
-            if (((int)this.Tag == 2) || !GARSAREXHelper.BLConnection.Connected)
+            // A Tag of 2 skips the unapplied-changes prompt entirely. A null or non-int Tag
+            // does not skip it.
+            if (((this.Tag as int?) == 2) || (GARSAREXHelper.BLConnection == null) || !GARSAREXHelper.BLConnection.Connected)
             {
                 return;
             }
