@@ -1524,6 +1524,7 @@ namespace PowerWaveManager
 
         private void OnStatusToolStripCopy(object sender, EventArgs e)
         {
+            if (treeViewSystem.SelectedNode == null) return;
             Clipboard.SetText(treeViewSystem.SelectedNode.Text);
         }
 
@@ -1746,7 +1747,7 @@ namespace PowerWaveManager
             if (!string.IsNullOrEmpty(systemInfo.WeldSetFormat))
             {
                 var str = systemInfo.WeldSetFormat;
-                var tempDec = Convert.ToDecimal(str);
+                var tempDec = Convert.ToDecimal(str, CultureInfo.InvariantCulture);
                 // multiplier is the number of digits after the point, for example 2 for "2.15".
                 // The remainder (0.15) is scaled by the powersOfTen entry at that index.
                 var multiplier = str.Length - (str.IndexOf(".", StringComparison.Ordinal) + 1);
