@@ -752,7 +752,9 @@ namespace PowerWaveManager
                                 if (MessageBox.Show(this, Localizer.GetLocalizedUIString("msg_usbkey_copy_local_file_question"), Application.ProductName,
                                         MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                                 {
-                                    btnFileBackup(btnSaveToLEM, e, true);
+                                    // The selection already points at the new stick, so the
+                                    // unsaved edits are kept as a local backup only.
+                                    btnFileBackup(btnBackup, e, true);
                                 }
                             }
 
