@@ -288,6 +288,8 @@ namespace PowerWaveManager
             // -1 means no object. The list stays cleared and no data is fetched.
             if (myObject == -1)
             {
+                listViewModes.EndUpdate();
+                OnSetCursor(Cursors.Default);
                 return;
             }
 
@@ -768,13 +770,12 @@ namespace PowerWaveManager
                 this.SelectedMode = Convert.ToUInt16(listViewModes.SelectedItems[0].Text);
                 if(this.processMemories == true)
                 {
-                    // These are positional subitem indices. They shift when ProcType, Waveform or
-                    // ProcName columns have been removed, so they must stay in step with the
-                    // columns that exist for this form's settings.
-                    this.SelectedWireType = listViewModes.SelectedItems[0].SubItems[2].Text;
-                    this.SelectedWireSize = listViewModes.SelectedItems[0].SubItems[3].Text;
-                    this.SelectedMIGType = listViewModes.SelectedItems[0].SubItems[4].Text;
-                    this.SelectedGasType = listViewModes.SelectedItems[0].SubItems[6].Text;
+                    // Subitem indices are taken from each column's current index, so they stay in
+                    // step with the columns that exist for this form's settings.
+                    this.SelectedWireType = listViewModes.SelectedItems[0].SubItems[headerWireType.Index].Text;
+                    this.SelectedWireSize = listViewModes.SelectedItems[0].SubItems[headerWireSize.Index].Text;
+                    this.SelectedMIGType = headerProcWaveform.Index > -1 ? listViewModes.SelectedItems[0].SubItems[headerProcWaveform.Index].Text : string.Empty;
+                    this.SelectedGasType = listViewModes.SelectedItems[0].SubItems[headerGasType.Index].Text;
                 }
 
                 // The picked mode becomes the initial mode, so the next load marks and scrolls to
