@@ -40,6 +40,10 @@ namespace PowerWaveManager
 
         private bool IsSelfShieldedFCAW;
 
+        private Task gasMixesTask = Task.FromResult(0);
+
+        private int gasLookupVersion;
+
         #endregion
         #region Properties
 
@@ -293,9 +297,10 @@ namespace PowerWaveManager
                     "Weld Mode Search",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
-                // Close does not leave this method, so the steps below still run against the empty
-                // list.
+                // Close does not leave this method, so return here rather than run the steps below
+                // against the empty list.
                 Close();
+                return;
             }
 
             if (processTypes != null)
@@ -602,12 +607,17 @@ namespace PowerWaveManager
             // list is still being rebuilt.
             this.buttonOK.Enabled = false;
             this.comboGasType.Enabled = false;
+            int lookup = ++gasLookupVersion;
             // This must be awaited before UsesLegacyGasType is read below, because GetGasMixes is
             // what sets that flag and fills gasMixes.
             await GetGasMixes(
                 Convert.ToInt32(comboCategoryType.SelectedValue),
                 (WireType)comboWireType.SelectedValue,
                 (WireSize)comboWireDiameter.SelectedValue);
+            if (lookup != gasLookupVersion)
+            {
+                return;
+            }
             if (UsesLegacyGasType)
             {
                 var data = processWeldModes
@@ -635,7 +645,7 @@ namespace PowerWaveManager
 
         private Task GetGasMixes(int categoryID, WireType wireType, WireSize wireSize)
         {
-            return Task.Run(() =>
+            gasMixesTask = gasMixesTask.ContinueWith(_ =>
             {
                 gasMixes = new Dictionary<int, string>();
                 if (processTypes != null)
@@ -665,7 +675,8 @@ namespace PowerWaveManager
                     // only after the returned task has finished.
                     UsesLegacyGasType = gasMixes.Count == 1 && gasMixes.First().Value == "Legacy";
                 }
-            });
+            }, TaskScheduler.Default);
+            return gasMixesTask;
         }
 
         private void PopulateSMAWOrGougeTypes()
@@ -765,6 +776,10 @@ namespace PowerWaveManager
                                 (WireSize)comboWireDiameter.SelectedValue,
                                 (int)comboCategoryType.SelectedValue
                                 ).FirstOrDefault());
+                            if (MatchingWeldMode == 0)
+                            {
+                                MatchingWeldMode = null;
+                            }
                         }
                         SelectedProcessType = WeldProcessType.GMAW;
                     }
