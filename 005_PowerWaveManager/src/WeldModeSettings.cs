@@ -116,12 +116,13 @@ namespace PowerWaveManager
         private void WeldModeSettings_Shown(object sender, EventArgs e)
         {
             // The mode list is filled from the first controller read at construction.
-            weldModeForm.PopulateModes(wcModules[0].wcObj, true, null);
+            if (wcModules.Count > 0)
+                weldModeForm.PopulateModes(wcModules[0].wcObj, true, null);
         }
 
         private void WeldModeSettings_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (GARSAREXHelper.BLConnection.Connected)
+            if (GARSAREXHelper.BLConnection != null && GARSAREXHelper.BLConnection.Connected)
             {
                 if (weldModeForm.Modified)
                 {
