@@ -288,7 +288,7 @@ namespace PowerWaveManager
 				this.SelectedWireType = listViewModes.SelectedItems[0].SubItems[2].Text;
 				this.SelectedWireSize = listViewModes.SelectedItems[0].SubItems[3].Text;
 				this.SelectedMIGType = listViewModes.SelectedItems[0].SubItems[4].Text;
-				this.SelectedGasType = listViewModes.SelectedItems[0].SubItems[6].Text;
+				this.SelectedGasType = listViewModes.SelectedItems[0].SubItems[7].Text;
 				// Set the initial mode to be the selected mode
 				initialMode = this.SelectedMode;
 			}
