@@ -296,9 +296,9 @@ namespace PowerWaveManager.WeldScore
                 return;
             }
 
-            // Tag must hold an int here. Unless Tag is 2, and while connected, unsaved changes or
-            // checked profiles need confirmation before closing.
-            if (((int)this.Tag) != 2 && GARSAREXHelper.BLConnection.Connected)
+            // Unless Tag is 2, and while connected, unsaved changes or checked profiles need
+            // confirmation before closing.
+            if (!(this.Tag is int && (int)this.Tag == 2) && GARSAREXHelper.BLConnection != null && GARSAREXHelper.BLConnection.Connected)
             {
                 if (this.modified || AnyTreeNodeIsChecked)
                 {
@@ -331,7 +331,7 @@ namespace PowerWaveManager.WeldScore
 
             try
             {
-                this.controller.DisableStatsAcquire(prodMonObjControlBoard);
+                this.controller.DisableStatsAcquire(prodMonObject);
                 this.controller.DisableWeldScoreTraining(prodMonObjControlBoard);
             }
             catch (ArcLinkError) { }
@@ -606,8 +606,9 @@ namespace PowerWaveManager.WeldScore
 
         /// <summary>
         /// Writes the limits of the checked profiles, plus WeldScore data when supported, to each
-        /// module with a valid ID. An ArcLink error ends the loop and is swallowed.
-        /// profileWritesSucceeded reflects the last module that got as far as a write.
+        /// module with a valid ID. An ArcLink error ends the loop and is passed on to the caller.
+        /// profileWritesSucceeded reflects the last module that got as far as a write, and is
+        /// false after an ArcLink error.
         /// </summary>
         async private Task WriteTrainingDataAsync()
         {
@@ -696,6 +697,8 @@ namespace PowerWaveManager.WeldScore
             }
             catch (ArcLinkError)
             {
+                this.profileWritesSucceeded = false;
+                throw;
             }
 
         }
@@ -740,6 +743,11 @@ namespace PowerWaveManager.WeldScore
         /// <param name="sender"></param>
         /// <param name="e"></param>
         async public void btnApplyData_Click(object sender, EventArgs e)
+        {
+            await this.ApplyDataAsync();
+        }
+
+        private async Task ApplyDataAsync()
         {
             string profilesSelected = this.GetSelectedProfilesString();
 
@@ -2157,7 +2165,7 @@ namespace PowerWaveManager.WeldScore
             return (dlg.ShowDialog(this) != DialogResult.Cancel) ? dlg.FileNames : null;
         }
 
-        private void btnApplySettings_Click(object sender, EventArgs e)
+        private async void btnApplySettings_Click(object sender, EventArgs e)
         {
             logger.Debug("Apply Weld Training data");
 
@@ -2182,11 +2190,15 @@ namespace PowerWaveManager.WeldScore
                             return;
                         }
 
-                        this.btnApplyData_Click(sender, e);
-                        // Saved edits are dropped from tracking after the apply; unchecked
-                        // profiles keep theirs.
-                        this.trainingChanges.RemoveAll(c => c.WillBeSaved == true);
-                        this.ClearTreeViewCheckBoxes();
+                        this.profileWritesSucceeded = false;
+                        await this.ApplyDataAsync();
+                        // Saved edits are dropped from tracking after a successful apply;
+                        // unchecked profiles keep theirs.
+                        if (this.profileWritesSucceeded)
+                        {
+                            this.trainingChanges.RemoveAll(c => c.WillBeSaved == true);
+                            this.ClearTreeViewCheckBoxes();
+                        }
                     }
                 }
             }
@@ -2292,7 +2304,10 @@ namespace PowerWaveManager.WeldScore
             var selectedWeld = (ProductionMonitoringTrainingWeld)e.Node.Tag;
             var fileInfo = new FileInfo(selectedWeld.weldFileName);
             if(!fileInfo.Exists)
+            {
+                OnResumeKeepAlive();
                 return;
+            }
 
             // A cancelled edit leaves Label null, so the current text is used.
             var newWeldName = e.Label ?? e.Node.Text;
@@ -2301,8 +2316,6 @@ namespace PowerWaveManager.WeldScore
             if (fileInfo.Directory != null)
             {
                 var newWeldFileName = Path.Combine(fileInfo.Directory.FullName,newWeldName + ".weld");
-                selectedWeld.weldFileName = newWeldFileName;
-                selectedWeld.weldName = newWeldName;
 
                 // If a file with the new name already exists, the rename ends here. The warning
                 // appears only when the name was actually changed.
@@ -2316,8 +2329,12 @@ namespace PowerWaveManager.WeldScore
                         MessageBox.Show(Localizer.GetLocalizedUIString("train_fileAlreadyExists"),
                             Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
+                    OnResumeKeepAlive();
                     return;
                 }
+
+                selectedWeld.weldFileName = newWeldFileName;
+                selectedWeld.weldName = newWeldName;
 
                 try
                 {
@@ -2365,7 +2382,8 @@ namespace PowerWaveManager.WeldScore
 
             try
             {
-                var weld = (ProductionMonitoringTrainingWeld) this.treeWelds.SelectedNode.Tag;
+                var sourceWeld = (ProductionMonitoringTrainingWeld) this.treeWelds.SelectedNode.Tag;
+                var weld = new ProductionMonitoringTrainingWeld(sourceWeld.weldFileName, GARSAREXHelper.IsMachineOnUtcTime(this.prodMonModules[this.controller.GetControlModuleSelectedIndex()].enObj));
                 weld.weldProfileNumber = selectedIndex+1;
                 weld.weldFileName = this.controller.GetWeldFileName(selectedIndex + 1, weld.weldName);
                 weld.weldMachineName =
@@ -2373,7 +2391,7 @@ namespace PowerWaveManager.WeldScore
                         this.prodMonModules[this.controller.GetControlModuleSelectedIndex()].enObj);
                 var fileInfo = new FileInfo(weld.weldFileName);
 
-                if (this.controller.DoesWeldFileExist(this.treeWelds.SelectedNode.Index + 1, fileInfo, weld.weldMachineName))
+                if (this.controller.DoesWeldFileExist(selectedIndex + 1, fileInfo, weld.weldMachineName))
                 {
                     MessageBox.Show(Localizer.GetLocalizedUIString("train_fileAlreadyExists"),
                         Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -3001,10 +3019,10 @@ namespace PowerWaveManager.WeldScore
             if (endSelectionPoint.X < x)
                 endSelectionPoint.X = x;
 
-            xStart = 10.0 * chartA.MouseToXProportion(beginSelectionPoint.X);
+            xStart = chartA.BottomMin + (chartA.BottomMax - chartA.BottomMin) * chartA.MouseToXProportion(beginSelectionPoint.X);
             yStart = chartA.MouseToYProportion(beginSelectionPoint.Y);
 
-            xEnd = 10.0 * chartA.MouseToXProportion(endSelectionPoint.X);
+            xEnd = chartA.BottomMin + (chartA.BottomMax - chartA.BottomMin) * chartA.MouseToXProportion(endSelectionPoint.X);
             yEnd = chartA.MouseToYProportion(endSelectionPoint.Y);
 
             // A right-to-left drag is swapped so that xStart is less than xEnd.
