@@ -477,12 +477,10 @@ namespace PowerWaveManager.WeldView
                     {
                         // A zero return from GetTraceBufDataSize leaves the Get Trace button as it
                         // was; only a nonzero return updates it from the size.
-                        if (controller.GetTraceBufDataSize(WeldSequencerObject, EthernetObject, out var size) == 0)
+                        if (controller.GetTraceBufDataSize(WeldSequencerObject, EthernetObject, out var size) != 0)
                         {
-                            return;
+                            btnGetTrace.Enabled = size != 0 && !acquiring;
                         }
-
-                        btnGetTrace.Enabled = size != 0 && !acquiring;
                     }
                     catch (ArcLinkError)
                     {
@@ -1177,13 +1175,14 @@ namespace PowerWaveManager.WeldView
             catch (Exception ex)
             {
                 OnException(ex);
+                return;
             }
             finally
             {
                 Cursor = Cursors.Default;
             }
 
-            // Runs even after the dialog was cancelled or the save failed.
+            // Runs only after the save succeeded.
             dataSaved = true;
         }
 
@@ -1448,6 +1447,7 @@ namespace PowerWaveManager.WeldView
             catch (Exception ex)
             {
                 OnException(ex);
+                return;
             }
             finally
             {
