@@ -63,8 +63,8 @@ namespace PowerWaveManager.WeldView
             // throws.
             this.cbExtraChannel1.SelectedIndex = 0;
             this.cbExtraChannel2.SelectedIndex = 0;
-            // Errors caught here are raised during construction, before a caller can attach a
-            // handler, so they reach no subscriber.
+            // Errors caught here are raised when the dialog loads, after a caller can attach a
+            // handler, and OK is disabled so the defaults shown are not written back.
             try
             {
                 int ch1 = 0;
@@ -87,11 +87,13 @@ namespace PowerWaveManager.WeldView
             }
             catch (GARSAREX.ServerException ex)
             {
-                this.OnServerException(ex);
+                this.btnOK.Enabled = false;
+                this.Load += (sender, e) => this.OnServerException(ex);
             }
             catch (GARSAREX.ArcLinkError ex)
             {
-                this.OnArclinkError(ex);
+                this.btnOK.Enabled = false;
+                this.Load += (sender, e) => this.OnArclinkError(ex);
             }
         }
 
