@@ -197,7 +197,7 @@ namespace PowerWaveManager.WeldView
 
                         // The extra channel is added only once, so repeated passes through this
                         // step do not duplicate it.
-                        if (!channelsForTrace.Contains((WeldDaqChannel)cbExtraChannel.SelectedItem))
+                        if ((cbExtraChannel.SelectedItem != null) && !channelsForTrace.Contains((WeldDaqChannel)cbExtraChannel.SelectedItem))
                             channelsForTrace.Add((WeldDaqChannel)cbExtraChannel.SelectedItem);
 
                         if (controller.UseEthernetWeldDaq)
@@ -223,6 +223,8 @@ namespace PowerWaveManager.WeldView
 
                                     weldDaq.SetWeldDaqChannels(GARSAREXHelper.BLConnection, myParent.EthernetObject, channelsForTrace, Convert.ToUInt32(cbFrequency.Text), true, rbWrapAround.Checked);
                                 }
+                                else
+                                    throw;
                             }
                         }
 
