@@ -391,7 +391,7 @@ namespace PowerWaveManager.Wifi
         {
             // The caller gets Yes only if the device accepted the settings and the connection is
             // still up.
-            if (BusinessLogic.GARSAREXHelpers.GARSAREXHelper.BLConnection.Connected)
+            if (BusinessLogic.GARSAREXHelpers.GARSAREXHelper.BLConnection != null && BusinessLogic.GARSAREXHelpers.GARSAREXHelper.BLConnection.Connected)
                 DialogResult = addedConnectionFlag ? DialogResult.Yes : DialogResult.No;
             else
                 DialogResult = DialogResult.No;
