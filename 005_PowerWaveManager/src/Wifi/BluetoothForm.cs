@@ -247,10 +247,10 @@ namespace PowerWaveManager.Wifi
 
 		private ListViewItem[] GetPairedIds(int obj, ListViewItem[] listViewItems)
 		{
-			// Returns null, leaving the rows untouched, when there is no connection or the object
+			// Returns the rows untouched when there is no connection or the object
 			// id is below 1.
 			if (GARSAREXHelper.BLConnection == null || obj < 1)
-				return null;
+				return listViewItems;
 			// Clear the old ids first. If a read below throws, the remaining rows then stay empty
 			// instead of showing ids from an earlier read.
 			for (int i = 0; i < 5; i++)
@@ -724,10 +724,10 @@ namespace PowerWaveManager.Wifi
 			return Task.Run(() =>
 			{
 
-				// This runs on a worker thread and waits one second before reading the five
-				// paired-id slots.
+				// This waits one second on a worker thread, then reads the five
+				// paired-id slots on the UI thread.
 				Thread.Sleep(1000);
-				lvtitms = GetPairedIds(bt.WiFiObjectId, lvtitms);
+				Invoke((System.Action)(() => lvtitms = GetPairedIds(bt.WiFiObjectId, lvtitms)));
 
 			});
 		}
