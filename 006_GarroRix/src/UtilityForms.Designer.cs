@@ -31,11 +31,16 @@ public class SpinButton : UserControl
 
     protected override void OnPaint(PaintEventArgs e) {
         base.OnPaint(e);
-        if (this.rendererUp != null) this.rendererUp.DrawBackground(e.Graphics, e.ClipRectangle);
+        if (this.rendererUp != null) {
+            Rectangle r = this.ClientRectangle;
+            int half = r.Height / 2;
+            this.rendererUp.DrawBackground(e.Graphics, new Rectangle(r.X, r.Y, r.Width, half));
+            this.rendererDown.DrawBackground(e.Graphics, new Rectangle(r.X, r.Y + half, r.Width, r.Height - half));
+        }
     }
 
     private void SpinButton_MouseEnter(object sender, System.EventArgs e) {
-        if (!this.Enabled)
+        if (!this.Enabled || this.rendererUp == null)
             return;
 
         this.rendererUp = new System.Windows.Forms.VisualStyles.VisualStyleRenderer(System.Windows.Forms.VisualStyles.VisualStyleElement.Spin.Up.Hot);
@@ -45,7 +50,7 @@ public class SpinButton : UserControl
     }
 
     private void SpinButton_MouseLeave(object sender, System.EventArgs e) {
-        if (!this.Enabled)
+        if (!this.Enabled || this.rendererUp == null)
             return;
         this.isHot = false;
         this.rendererUp = new System.Windows.Forms.VisualStyles.VisualStyleRenderer(System.Windows.Forms.VisualStyles.VisualStyleElement.Spin.Up.Normal);
@@ -54,7 +59,7 @@ public class SpinButton : UserControl
     }
 
     private void SpinButton_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
-        if (!this.Enabled)
+        if (!this.Enabled || this.rendererUp == null)
             return;
         this.rendererUp = new System.Windows.Forms.VisualStyles.VisualStyleRenderer(System.Windows.Forms.VisualStyles.VisualStyleElement.Spin.Up.Pressed);
         this.rendererDown = new System.Windows.Forms.VisualStyles.VisualStyleRenderer(System.Windows.Forms.VisualStyles.VisualStyleElement.Spin.Down.Pressed);
@@ -62,7 +67,7 @@ public class SpinButton : UserControl
     }
 
     private void SpinButton_MouseUp(object sender, System.Windows.Forms.MouseEventArgs e) {
-        if (!this.Enabled)
+        if (!this.Enabled || this.rendererUp == null)
             return;
 
         if (this.isHot) {
@@ -76,6 +81,8 @@ public class SpinButton : UserControl
     }
 
     private void SpinButton_EnabledChanged(object sender, System.EventArgs e) {
+        if (this.rendererUp == null)
+            return;
         if (this.Enabled) {
             this.rendererUp = new System.Windows.Forms.VisualStyles.VisualStyleRenderer(System.Windows.Forms.VisualStyles.VisualStyleElement.Spin.Up.Normal);
             this.rendererDown = new System.Windows.Forms.VisualStyles.VisualStyleRenderer(System.Windows.Forms.VisualStyles.VisualStyleElement.Spin.Down.Normal);
