@@ -920,42 +920,42 @@ namespace PowerWaveManager.BusinessLogic
                     {
                         if ((allowedJobs & 0x01) != 00)
                         {
-                            Int32 tmpResult = (int)(i * 8 + 1);
+                            Int32 tmpResult = i * 8 + 1;
                             foundList.Append(tmpResult.ToString() + ", ");
                         }
                         if ((allowedJobs & 0x02) != 00)
                         {
-                            Int32 tmpResult = (int)(i * 8 + 2);
+                            Int32 tmpResult = i * 8 + 2;
                             foundList.Append(tmpResult.ToString() + ", ");
                         }
                         if ((allowedJobs & 0x04) != 00)
                         {
-                            Int32 tmpResult = (int)(i * 8 + 3);
+                            Int32 tmpResult = i * 8 + 3;
                             foundList.Append(tmpResult.ToString() + ", ");
                         }
                         if ((allowedJobs & 0x08) != 00)
                         {
-                            Int32 tmpResult = (int)(i * 8 + 4);
+                            Int32 tmpResult = i * 8 + 4;
                             foundList.Append(tmpResult.ToString() + ", ");
                         }
                         if ((allowedJobs & 0x10) != 00)
                         {
-                            Int32 tmpResult = (int)(i * 8 + 5);
+                            Int32 tmpResult = i * 8 + 5;
                             foundList.Append(tmpResult.ToString() + ", ");
                         }
                         if ((allowedJobs & 0x20) != 00)
                         {
-                            Int32 tmpResult = (int)(i * 8 + 6);
+                            Int32 tmpResult = i * 8 + 6;
                             foundList.Append(tmpResult.ToString() + ", ");
                         }
                         if ((allowedJobs & 0x40) != 00)
                         {
-                            Int32 tmpResult = (int)(i * 8 + 7);
+                            Int32 tmpResult = i * 8 + 7;
                             foundList.Append(tmpResult.ToString() + ", ");
                         }
                         if ((allowedJobs & 0x80) != 00)
                         {
-                            Int32 tmpResult = (int)(i * 8 + 8);
+                            Int32 tmpResult = i * 8 + 8;
                             foundList.Append(tmpResult.ToString() + ", ");
                         }
                     }

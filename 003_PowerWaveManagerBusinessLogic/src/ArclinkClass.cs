@@ -251,7 +251,7 @@ namespace PowerWaveManager.BusinessLogic
                                 byte dips = 0;
                                 try
                                 {
-                                    dips = (byte)ReadModule.GetDipsBank1(objNum);
+                                    dips = ReadModule.GetDipsBank1(objNum);
                                 }
                                 catch (Exception ex)
                                 {

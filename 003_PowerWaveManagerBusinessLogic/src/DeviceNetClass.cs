@@ -1106,7 +1106,7 @@ namespace PowerWaveManager.BusinessLogic
                 messageID = (rec.Arb & 0x1C0) >> 6;
                 // For messages 5-7, only the three most significant bits identify an unconnected
                 // explicit response.
-                switch ((uint)messageID)
+                switch (messageID)
                 {
                     // Unconnected explicit response - 3 most significant bits only
                     case 0x05:

@@ -640,7 +640,7 @@ namespace PowerWaveManager.BusinessLogic
                             // The index is the flag as 0 or 1, so false picks Auto and true picks
                             // Manual. This depends on the list being built in the order Auto,
                             // Manual, NA.
-                            autoSetting = autoSettingEnums[(Int16)Convert.ToInt16(flag)].EnumString;
+                            autoSetting = autoSettingEnums[Convert.ToInt16(flag)].EnumString;
                         }
                         else
                         {

@@ -137,7 +137,7 @@ namespace PowerWaveManager.BusinessLogic
                 this.weldSetUserHeaderLength = Convert.ToUInt32(this.ParseWeldSetFileHeader(hdr, numArray));
                 this.weldSetUserHeader = hdr.GetBytes();
                 this.Header.SetBytes(this.weldSetUserHeader);
-                BinaryReader binaryReader = new BinaryReader((Stream)stream);
+                BinaryReader binaryReader = new BinaryReader(stream);
                 // Everything after the header is treated as weld set data; the data length is what
                 // Read actually returned.
                 this.weldSetUserData = new byte[stream.Length - (long)this.weldSetUserHeaderLength];

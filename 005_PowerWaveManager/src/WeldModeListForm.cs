@@ -700,18 +700,18 @@ namespace PowerWaveManager
             this.listViewModes.ListViewItemSorter = this.listViewSorter;
             // Reads the sorter back from the list view, so the field and the control share one
             // instance.
-            this.listViewSorter = ((GarroRix.ListViewDblBuf)this.listViewModes).ListViewItemSorter as ListViewSorter;
+            this.listViewSorter = this.listViewModes.ListViewItemSorter as ListViewSorter;
             // Clicking the same column again toggles the order. A new column always starts
             // descending.
             if (this.listViewSorter.LastSort == e.Column)
             {
-                ((GarroRix.ListViewDblBuf)this.listViewModes).Sorting = (((GarroRix.ListViewDblBuf)this.listViewModes).Sorting == SortOrder.Ascending)
+                this.listViewModes.Sorting = (this.listViewModes.Sorting == SortOrder.Ascending)
                     ? SortOrder.Descending
                     : SortOrder.Ascending;
             }
             else
             {
-                ((GarroRix.ListViewDblBuf)this.listViewModes).Sorting = SortOrder.Descending;
+                this.listViewModes.Sorting = SortOrder.Descending;
             }
 
             this.listViewSorter.ColumnToSort = e.Column;

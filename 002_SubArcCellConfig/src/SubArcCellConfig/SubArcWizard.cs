@@ -1188,7 +1188,7 @@ namespace SubArcCellConfig
                 if (rbSysIntNo.Checked)
                 {
                     // Determine if old system is used in selected list
-                    SysIntItemSA = (SubArcItem)(ListTempSelectedWelders[0]);
+                    SysIntItemSA = ListTempSelectedWelders[0];
                 }
                 else
                 {

@@ -814,13 +814,13 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             // CurrentModule is set only by ReadFromMachine or ReadFromStream. Calling this first
             // throws NullReferenceException.
             CurrentModule.WriteToStream(binaryWriter);
-            binaryWriter.Write((byte)deviceNetMacId);
-            binaryWriter.Write((byte)deviceNetBaudRateSelect);
+            binaryWriter.Write(deviceNetMacId);
+            binaryWriter.Write(deviceNetBaudRateSelect);
             binaryWriter.Write(PassiveMode);
             binaryWriter.Write(RestoreMemory);
             binaryWriter.Write(RequirePollConnection);
             binaryWriter.Write(UseWaveOuterLimits);
-            binaryWriter.Write((byte)blockMeterFrequency);
+            binaryWriter.Write(blockMeterFrequency);
             // Each ushort goes through conv_endian before its two bytes are written.
             // ReadFromStream passes the value back through conv_endian, so both sides must keep
             // using the same conversion.
@@ -837,10 +837,10 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 AnalogIn2Hysteresis)));
             binaryWriter.Write(BitConverter.GetBytes(Functions.conv_endian(
                 AnalogIn3Hysteresis)));
-            binaryWriter.Write((byte)deviceNetAnalogInMask);
+            binaryWriter.Write(deviceNetAnalogInMask);
             binaryWriter.Write(UseWorkPointEngUnits);
             binaryWriter.Write(UseTrimEngUnits);
-            binaryWriter.Write((byte)deviceNetAnalogOut2Select);
+            binaryWriter.Write(deviceNetAnalogOut2Select);
         }
 
         /// <summary>

@@ -1354,7 +1354,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 // value and 1 marker byte. When the marker is 0x7B, 2 bytes of ID and 63 bytes of
                 // name follow, so a record is 68 or 133 bytes. All SetupSecurityAttributes.Length
                 // (50) records are read, so the stream must hold that many.
-                this.SetupSecurityAttributes[i].value = (int)Functions.conv_endian((UInt32)binaryReader.ReadUInt32());
+                this.SetupSecurityAttributes[i].value = (int)Functions.conv_endian(binaryReader.ReadUInt32());
                 this.SetupSecurityAttributes[i].currentValue = Encoding.ASCII.GetString(binaryReader.ReadBytes(63));
                 // The fixed 63-byte field is padded with NULs, so the text is cut at the first
                 // NUL. A field with no NUL keeps all 63 characters.
@@ -1493,7 +1493,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 binaryWriter.Write((byte)(it.valid == true ? 123 : 0));
                 if (it.valid == true)
                 {
-                    binaryWriter.Write(Functions.conv_endian((UInt16)Convert.ToUInt16(it.alid)));
+                    binaryWriter.Write(Functions.conv_endian(Convert.ToUInt16(it.alid)));
 
                     Array.Clear(barr, 0, 63);
                     // Same 63-character limit as the current value. The name is written only for

@@ -53,7 +53,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         public void WriteToStream(BinaryWriter binaryWriter)
         {
             binaryWriter.Write(Functions.conv_endian((ushort)this.objClass));
-            binaryWriter.Write(Functions.conv_endian((ushort)ssn));
+            binaryWriter.Write(Functions.conv_endian(ssn));
             byte[] model = new byte[256];
             Array.Clear(model, 0, 256);
             Array.Copy(System.Text.Encoding.ASCII.GetBytes(this.modelName), model, this.modelName.Length);

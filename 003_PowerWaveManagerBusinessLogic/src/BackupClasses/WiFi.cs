@@ -78,7 +78,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         /// </summary>
         public WiFi()
         {
-            objId = ReadHelpers.SearchForObject((ObjectClass)ObjectClass.TYPE_WNET_CTL);
+            objId = ReadHelpers.SearchForObject(ObjectClass.TYPE_WNET_CTL);
             // Writes stay disabled until ReadFromStream has finished, so a fresh or machine-read
             // instance never writes defaults to a machine.
             readfromStreamOK = false;
@@ -139,17 +139,17 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 {
 
                     //write WiFi Config Action50
-                    GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteBooleanAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.connect, this.C1_ConnectMethod);
+                    GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteBooleanAttribute(objId, Attributes.Wifi.connect, this.C1_ConnectMethod);
 
                     //write disable authentication
-                    GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteBooleanAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.DisSerA, this.C1_DisalberSerAuthen);
+                    GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteBooleanAttribute(objId, Attributes.Wifi.DisSerA, this.C1_DisalberSerAuthen);
 
                     //write Connection DHCP/Static
-                    GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteBooleanAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.DHCP, this.C1_wifiStatic_or_DHCP);
+                    GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteBooleanAttribute(objId, Attributes.Wifi.DHCP, this.C1_wifiStatic_or_DHCP);
 
                     //Write Connection Time Out
                     uint Value = this.C1_ConnectTO;
-                    GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteLongAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.TimeOut, Value);
+                    GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteLongAttribute(objId, Attributes.Wifi.TimeOut, Value);
 
                     // Hostname attributes have their own try, so a failure there only logs a
                     // warning and the other config writes still count.
@@ -280,7 +280,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             try
             {
                 //read Static IP
-                this.C1_staticIP = GARSAREXHelper.BLConnection.ReadLongAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.StaticIP);
+                this.C1_staticIP = GARSAREXHelper.BLConnection.ReadLongAttribute(objId, Attributes.Wifi.StaticIP);
 
             }
             catch (Exception err)
@@ -289,7 +289,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             try
             {
                 //read Static Gateway
-                this.C1_staticGW = GARSAREXHelper.BLConnection.ReadLongAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.StaticGW);
+                this.C1_staticGW = GARSAREXHelper.BLConnection.ReadLongAttribute(objId, Attributes.Wifi.StaticGW);
 
             }
             catch (Exception err)
@@ -299,7 +299,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             try
             {
                 //read Static Subnet
-                this.C1_staticSN = GARSAREXHelper.BLConnection.ReadLongAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.StaticSN);
+                this.C1_staticSN = GARSAREXHelper.BLConnection.ReadLongAttribute(objId, Attributes.Wifi.StaticSN);
             }
             catch (Exception err)
             { this.logger.Warn(new ApplicationException("Error reading Wifi 0x0205", err)); }
@@ -308,7 +308,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             {
 
                 //read Static DNS
-                this.C1_staticDNS = GARSAREXHelper.BLConnection.ReadLongAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.StaticDNS);
+                this.C1_staticDNS = GARSAREXHelper.BLConnection.ReadLongAttribute(objId, Attributes.Wifi.StaticDNS);
             }
             catch (Exception err)
             { this.logger.Warn(new ApplicationException("Error reading Wifi 0x0206", err)); }
@@ -316,7 +316,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             try
             {
                 //read Dhcp
-                this.C1_wifiStatic_or_DHCP = GARSAREXHelper.BLConnection.ReadBooleanAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.DHCP);
+                this.C1_wifiStatic_or_DHCP = GARSAREXHelper.BLConnection.ReadBooleanAttribute(objId, Attributes.Wifi.DHCP);
             }
             catch (Exception err)
             { this.logger.Warn(new ApplicationException("Error reading Wifi 0x0202", err)); }
@@ -324,7 +324,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             try
             {
                 //read connect method
-                this.C1_ConnectMethod = GARSAREXHelper.BLConnection.ReadBooleanAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.connect);
+                this.C1_ConnectMethod = GARSAREXHelper.BLConnection.ReadBooleanAttribute(objId, Attributes.Wifi.connect);
             }
             catch (Exception err)
             { this.logger.Warn(new ApplicationException("Error reading Wifi 0x0200", err)); }
@@ -332,7 +332,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             try
             {
                 //read disable Authentication
-                this.C1_DisalberSerAuthen = GARSAREXHelper.BLConnection.ReadBooleanAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.DisSerA);
+                this.C1_DisalberSerAuthen = GARSAREXHelper.BLConnection.ReadBooleanAttribute(objId, Attributes.Wifi.DisSerA);
             }
             catch (Exception err)
             { this.logger.Warn(new ApplicationException("Error reading Wifi 0x0201", err)); }
@@ -340,7 +340,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             try
             {
                 //read Connection Time Out
-                this.C1_ConnectTO = GARSAREXHelper.BLConnection.ReadLongAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.TimeOut);
+                this.C1_ConnectTO = GARSAREXHelper.BLConnection.ReadLongAttribute(objId, Attributes.Wifi.TimeOut);
             }
             catch (Exception err)
             { this.logger.Warn(new ApplicationException("Error reading Wifi 0x0207e", err)); }
@@ -360,7 +360,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             try
             {
                 //check attribute 0x7808 first and only wipe/read fields if we don't have any object in connection:
-                short attrResult = (short)GARSAREXHelper.BLConnection.ReadShortAttribute(objId, (GARSAREX.ArcLink.Attributes.Wifi)Attributes.Wifi.SecAccessInfoFlag);
+                short attrResult = (short)GARSAREXHelper.BLConnection.ReadShortAttribute(objId, Attributes.Wifi.SecAccessInfoFlag);
 
                 // Bit 0 of the flag clear means no stored connection. The return then keeps the
                 // current SSID, key and credential fields unchanged.
@@ -402,13 +402,13 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 if (!this.Use_EP)
                     return;
 
-                AU_Len = (byte)data[170];
+                AU_Len = data[170];
                 if (AU_Len > 0)
                 {
                     for (int i = 0, j = 128; i < AU_Len && data[j] != 0; j++, i++)
                         AnonUser[i] = data[j];
                 }
-                User_Len = (byte)data[169];
+                User_Len = data[169];
                 if (User_Len > 0)
                 {
                     for (int i = 0, j = 96; i < User_Len && data[j] != 0; j++, i++)

@@ -43,7 +43,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
                 return;
             try
             {
-                GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteByteAttribute(this.objectId, (GARSAREX.ArcLink.Attributes.WireDrive)Attributes.WireDrive.EnStallLoadLim, (byte)Convert.ToSByte(this.StallFactor));
+                GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteByteAttribute(this.objectId, Attributes.WireDrive.EnStallLoadLim, (byte)Convert.ToSByte(this.StallFactor));
             }
             catch (Exception err)
             {
@@ -53,7 +53,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 
             try
             {
-                GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteByteAttribute(this.objectId, (GARSAREX.ArcLink.Attributes.WireDrive)Attributes.WireDrive.DRValues, (byte)Convert.ToSByte(this.GunOffset));
+                GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteByteAttribute(this.objectId, Attributes.WireDrive.DRValues, (byte)Convert.ToSByte(this.GunOffset));
             }
             catch (Exception err)
             {
@@ -64,7 +64,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             {
                 if (this.GearSelection > -1)
                 {
-                    GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteByteAttribute(this.objectId, (GARSAREX.ArcLink.Attributes.WireDrive)Attributes.WireDrive.CurrDisp, (byte)Convert.ToUInt16(this.GearSelection));
+                    GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteByteAttribute(this.objectId, Attributes.WireDrive.CurrDisp, (byte)Convert.ToUInt16(this.GearSelection));
                 }
             }
             catch(Exception err)
@@ -80,7 +80,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 
             try
             {
-                this.StallFactor = (sbyte)(GARSAREXHelper.BLConnection.ReadByteAttribute(this.objectId, (GARSAREX.ArcLink.Attributes.WireDrive)Attributes.WireDrive.EnStallLoadLim));
+                this.StallFactor = (sbyte)(GARSAREXHelper.BLConnection.ReadByteAttribute(this.objectId, Attributes.WireDrive.EnStallLoadLim));
             }
             catch (Exception err) {
                 logger.Warn(new ApplicationException("Error reading Attributes.WireDrive.StallFactor", err));
@@ -89,7 +89,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             try
             {
                 // The raw byte is reinterpreted as signed, so 0xFE becomes -2.
-                this.GunOffset = (sbyte)Convert.ToUInt16(GARSAREXHelper.BLConnection.ReadByteAttribute(this.objectId, (GARSAREX.ArcLink.Attributes.WireDrive)Attributes.WireDrive.DRValues));
+                this.GunOffset = (sbyte)Convert.ToUInt16(GARSAREXHelper.BLConnection.ReadByteAttribute(this.objectId, Attributes.WireDrive.DRValues));
             }
             catch(Exception err)
             {
@@ -98,7 +98,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 
             try
             {
-                this.GearSelection = (short)Convert.ToUInt16(GARSAREXHelper.BLConnection.ReadByteAttribute(this.objectId, (GARSAREX.ArcLink.Attributes.WireDrive)Attributes.WireDrive.CurrDisp));
+                this.GearSelection = (short)Convert.ToUInt16(GARSAREXHelper.BLConnection.ReadByteAttribute(this.objectId, Attributes.WireDrive.CurrDisp));
             }
             catch (Exception err)
             {

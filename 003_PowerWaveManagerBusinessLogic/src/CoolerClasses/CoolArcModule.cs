@@ -129,7 +129,7 @@ namespace PowerWaveManager.BusinessLogic.CoolerClasses
             {
                 try
                 {
-                    int[] l = (int[])c.Lookup;
+                    int[] l = c.Lookup;
                     // A null or empty Lookup skips the flag instead of throwing.
                     if (l == null || l.Length < 1)
                         continue;

@@ -707,12 +707,12 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
                    
             byte[] modeProcType = new byte[6];
             byte[] modePrimaryGas = new byte[6];
-            Array.Copy(BitConverter.GetBytes(Functions.conv_endian((ushort)mode)), 0, modeProcType, 0, 2);
+            Array.Copy(BitConverter.GetBytes(Functions.conv_endian(mode)), 0, modeProcType, 0, 2);
             modeProcType[2] = 0;
             modeProcType[3] = 4;
             modeProcType[4] = 0;
             modeProcType[5] = 1;
-            Array.Copy(BitConverter.GetBytes(Functions.conv_endian((ushort)mode)), 0, modePrimaryGas, 0, 2);
+            Array.Copy(BitConverter.GetBytes(Functions.conv_endian(mode)), 0, modePrimaryGas, 0, 2);
             modePrimaryGas[2] = 0;
             modePrimaryGas[3] = 42;
             modePrimaryGas[4] = 0;

@@ -44,7 +44,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
         public static ushort GetActualWFS(int objectId)
         {
             return GARSAREXHelper.BLConnection.ReadShortAttribute(objectId,
-                (Attributes.WireDrive)Attributes.WireDrive.WFS_RO);
+                Attributes.WireDrive.WFS_RO);
         }
 
         /// <summary>

@@ -502,7 +502,7 @@ namespace PowerWaveManager.BusinessLogic.ObserverClasses
                 }
             }
 
-            return (ushort)averageWeldScore;
+            return averageWeldScore;
         }
 
         /// <summary>

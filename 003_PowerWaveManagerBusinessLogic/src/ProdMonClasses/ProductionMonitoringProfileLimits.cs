@@ -379,21 +379,21 @@ namespace PowerWaveManager.BusinessLogic.ProdMonClasses
             Array.Copy(BitConverter.GetBytes(Functions.conv_endian(uint.MaxValue)), 0, rd, i, 4);
             i += 4;   // duration high
 
-            Array.Copy(BitConverter.GetBytes(Functions.conv_endian((ushort)UInt16.MaxValue)), 0, rd, i, 2);
+            Array.Copy(BitConverter.GetBytes(Functions.conv_endian(UInt16.MaxValue)), 0, rd, i, 2);
             i += 2;     // amp high
-            Array.Copy(BitConverter.GetBytes(Functions.conv_endian((ushort)UInt16.MaxValue)), 0, rd, i, 2);
+            Array.Copy(BitConverter.GetBytes(Functions.conv_endian(UInt16.MaxValue)), 0, rd, i, 2);
             i += 2;     // amp low
-            Array.Copy(BitConverter.GetBytes(Functions.conv_endian((ushort)UInt16.MaxValue)), 0, rd, i, 2);
+            Array.Copy(BitConverter.GetBytes(Functions.conv_endian(UInt16.MaxValue)), 0, rd, i, 2);
             i += 2;     // volt high
-            Array.Copy(BitConverter.GetBytes(Functions.conv_endian((ushort)UInt16.MaxValue)), 0, rd, i, 2);
+            Array.Copy(BitConverter.GetBytes(Functions.conv_endian(UInt16.MaxValue)), 0, rd, i, 2);
             i += 2;     // volt low
-            Array.Copy(BitConverter.GetBytes(Functions.conv_endian((ushort)UInt16.MaxValue)), 0, rd, i, 2);
+            Array.Copy(BitConverter.GetBytes(Functions.conv_endian(UInt16.MaxValue)), 0, rd, i, 2);
             i += 2;     // wfs high
-            Array.Copy(BitConverter.GetBytes(Functions.conv_endian((ushort)UInt16.MaxValue)), 0, rd, i, 2);
+            Array.Copy(BitConverter.GetBytes(Functions.conv_endian(UInt16.MaxValue)), 0, rd, i, 2);
             i += 2;     // wfs low
-            Array.Copy(BitConverter.GetBytes(Functions.conv_endian((ushort)UInt16.MaxValue)), 0, rd, i, 2);
+            Array.Copy(BitConverter.GetBytes(Functions.conv_endian(UInt16.MaxValue)), 0, rd, i, 2);
             i += 2;     // weld score high
-            Array.Copy(BitConverter.GetBytes(Functions.conv_endian((ushort)UInt16.MaxValue)), 0, rd, i, 2);
+            Array.Copy(BitConverter.GetBytes(Functions.conv_endian(UInt16.MaxValue)), 0, rd, i, 2);
             i += 2;     // weld score low
             return rd;
         }

@@ -191,7 +191,7 @@ namespace PowerWaveManager.BusinessLogic.UserMemoryClasses
             bytes.Add((byte)('\0'));
 
             bytes.Add((byte)this.DataUnits);
-            bytes.Add((byte)this.DecimalPlaces);
+            bytes.Add(this.DecimalPlaces);
             bytes.Add(Convert.ToByte(this.IsAutoSettable));
             bytes.Add(Convert.ToByte(this.HasAutoValue));
 
@@ -272,7 +272,7 @@ namespace PowerWaveManager.BusinessLogic.UserMemoryClasses
             currentPos += this.Name.Length + 1;
             this.DataUnits = (Units)bytes[currentPos];
             currentPos++;
-            this.DecimalPlaces = (byte)bytes[currentPos];
+            this.DecimalPlaces = bytes[currentPos];
             currentPos++;
             if (DecimalPlaces >= Functions.powersOfTen.Length)
             {

@@ -151,12 +151,12 @@ namespace PowerWaveManager.BusinessLogic.WeldScoreClasses
 
 					// Short welds get a wider tolerance band: 50% below 2.0, 30% below 5.0, 10%
 					// otherwise. A 3.0 value gives limits 2.1 to 3.9.
-					if (weld_numPointsInMS < (double)2.0)
+					if (weld_numPointsInMS < 2.0)
 					{
 						high_duration_sum += weld_numPointsInMS + (weld_numPointsInMS * 0.5);
 						low_duration_sum += weld_numPointsInMS - (weld_numPointsInMS * 0.5);
 					}
-					else if (weld_numPointsInMS < (double)5.0)
+					else if (weld_numPointsInMS < 5.0)
 					{
 						high_duration_sum += weld_numPointsInMS + (weld_numPointsInMS * 0.3);
 						low_duration_sum += weld_numPointsInMS - (weld_numPointsInMS * 0.3);

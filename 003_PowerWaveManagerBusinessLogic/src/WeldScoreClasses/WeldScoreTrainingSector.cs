@@ -116,7 +116,7 @@ namespace PowerWaveManager.BusinessLogic.WeldScoreClasses
         /// </summary>
         static void WriteInvalidProfile(BinaryWriter writer)
         {
-            writer.Write(conv_endian((UInt32)0xffffffff)); //invalid
+            writer.Write(conv_endian(0xffffffff)); //invalid
 
             for (int i = 0; i < MaxNumStates; ++i)
             {
@@ -148,7 +148,7 @@ namespace PowerWaveManager.BusinessLogic.WeldScoreClasses
 
                 // Zero marks a valid profile and all-ones an invalid one, matching the check done
                 // when parsing.
-                writer.Write(conv_endian((UInt32)(profile.valid ? 0 : (UInt32.MaxValue)))); //validity of profile
+                writer.Write(conv_endian(profile.valid ? 0 : (UInt32.MaxValue))); //validity of profile
 
                 // Doubles are narrowed to float to fit the 4-byte fields; this field order must
                 // match the parser exactly.

@@ -268,7 +268,7 @@ namespace GARSAREX
 			// The left title is drawn vertically, so its measured height is the horizontal space
 			// it takes.
 			chartArea.X = leftPadding + (int)leftTextSize.Height +
-							 titleToLabelPadding + (int)leftLabelWidth +
+							 titleToLabelPadding + leftLabelWidth +
 							 labelToChartPadding;
 
 			chartArea.Y = topPadding;

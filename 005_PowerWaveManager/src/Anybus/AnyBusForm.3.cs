@@ -217,7 +217,7 @@ namespace PowerWaveManager.Anybus
                             // before BitConverter splits it. On a little-endian host this makes
                             // the first octet the most significant byte of the device value, so
                             // 0xC0A80001 is shown as 192.168.0.1.
-                            IPAddress ip = new IPAddress(BitConverter.GetBytes(Functions.conv_endian((uint)ReadAnyBus.GetIPAddress(anyBusClass.AnybusArcLinkAddress))));
+                            IPAddress ip = new IPAddress(BitConverter.GetBytes(Functions.conv_endian(ReadAnyBus.GetIPAddress(anyBusClass.AnybusArcLinkAddress))));
                             anybus.ProfiNetIP = ip.ToString();
                         }
                         catch (ArcLinkError)

@@ -209,7 +209,7 @@ namespace PowerWaveManager.Anybus
 
                 // An index past the record count ends the read without a message. The finally
                 // block still runs, but traceRecordCount is already 0, so no rows are repainted.
-                if ((uint)trace_index > (uint)trace_num_recs)
+                if (trace_index > trace_num_recs)
                     return;
 
                 // The trace memory is a ring of 20-byte records and trace_index is where the next
@@ -217,17 +217,17 @@ namespace PowerWaveManager.Anybus
                 // start up to the index, and the list comes out oldest first. Example: with 100
                 // records and index 30, it reads 1400 bytes at trace_address + 600, then 600 bytes
                 // at trace_address.
-                uint bytes_to_read = (uint)20 * ((uint)trace_num_recs - (uint)trace_index);
+                uint bytes_to_read = (uint)20 * (trace_num_recs - trace_index);
 
                 if (bytes_to_read > 0)
-                    anyBusClass.AddTraceRecords(ReadHelpers.ReadMemory(anyBusClass.AnybusArcLinkAddress, (uint)trace_address + (uint)20 * (uint)trace_index, (uint)bytes_to_read));
+                    anyBusClass.AddTraceRecords(ReadHelpers.ReadMemory(anyBusClass.AnybusArcLinkAddress, trace_address + (uint)20 * trace_index, bytes_to_read));
 
                 // This second read covers the records that wrapped to the start of the ring. It is
                 // skipped when the index is 0, because then the first read already took all
                 // trace_num_recs * 20 bytes.
-                bytes_to_read = (uint)20 * (uint)trace_index;
+                bytes_to_read = (uint)20 * trace_index;
                 if (bytes_to_read > 0)
-                    anyBusClass.AddTraceRecords(ReadHelpers.ReadMemory(anyBusClass.AnybusArcLinkAddress, (uint)trace_address, (uint)bytes_to_read));
+                    anyBusClass.AddTraceRecords(ReadHelpers.ReadMemory(anyBusClass.AnybusArcLinkAddress, trace_address, bytes_to_read));
             }
             catch (GARSAREX.ServerException ex)
             {

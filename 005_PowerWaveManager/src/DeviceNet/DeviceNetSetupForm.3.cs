@@ -88,7 +88,7 @@ namespace PowerWaveManager.DeviceNet
                     };
                     // Index 1 in the combo means supported.
                     controller.ApplySetting(module.DeviceNetObject, Attributes.DeviceNet.AOSelect,
-                        (bool)(cbInterfaceSupport.SelectedIndex == 1), dataToWarn);
+                        cbInterfaceSupport.SelectedIndex == 1, dataToWarn);
                 }
 
                 if (module.IsAcDc)
@@ -141,23 +141,23 @@ namespace PowerWaveManager.DeviceNet
 
                     // the passive mode
                     controller.ApplySetting(module.DeviceNetObject, Attributes.DeviceNet.PassiveMode,
-                        (bool)chkPassiveMode.Checked);
+                        chkPassiveMode.Checked);
 
                     // restore settings
                     controller.ApplySetting(module.DeviceNetObject, Attributes.DeviceNet.RestoreSettings,
-                        (bool)chkRestoreSettings.Checked);
+                        chkRestoreSettings.Checked);
 
                     // fault no polled
                     controller.ApplySetting(module.DeviceNetObject, Attributes.DeviceNet.RequiredPollConn,
-                        (bool)chkFaultNoPolled.Checked);
+                        chkFaultNoPolled.Checked);
 
                     // use wp engineering units
                     controller.ApplySetting(module.DeviceNetObject, Attributes.DeviceNet.WPEngUnits,
-                        (bool)(rbWPEng.Checked));
+                        rbWPEng.Checked);
 
                     //  report outer limits
                     controller.ApplySetting(module.DeviceNetObject, Attributes.DeviceNet.ReportOuterWaveLim,
-                        (bool)chkReportOuterLim.Checked);
+                        chkReportOuterLim.Checked);
 
                     // cold inch wfs
                     dataToWarn = new DevNetSettingExceptionData
@@ -733,7 +733,7 @@ namespace PowerWaveManager.DeviceNet
             item.SubItems.Add(translation);
 
             // Odd rows are shaded light grey, even rows use the window colour.
-            item.BackColor = e.ItemIndex % 2 != 0 ? Color.FromArgb((int)0xea, 0xea, 0xea) : SystemColors.Window;
+            item.BackColor = e.ItemIndex % 2 != 0 ? Color.FromArgb(0xea, 0xea, 0xea) : SystemColors.Window;
         }
         private void btnSave_Click(object sender, EventArgs e)
         {

@@ -160,8 +160,8 @@ namespace PowerWaveManager.Feedhead
 			{
 				// Minimum and Maximum are set before Value so the clamped value is always
 				// accepted.
-				udWFSCommand.Minimum = (decimal) feederCalData.LimWFSCommandLow;
-				udWFSCommand.Maximum = (decimal) feederCalData.LimWFSCommandHigh;
+				udWFSCommand.Minimum = feederCalData.LimWFSCommandLow;
+				udWFSCommand.Maximum = feederCalData.LimWFSCommandHigh;
 				udWFSCommand.Increment = 1;
 				// The command is clamped into the limits before it is assigned, because
 				// NumericUpDown throws when Value falls outside Minimum to Maximum. For example,

@@ -42,18 +42,18 @@ namespace PowerWaveManager.MQTT
         {
             currentSettings = new MQTTSettings
             {
-                EnableMQTT = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadBooleanAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)(ProductionMonitoring.MQTTEnable)),
-                Hostname = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadStringAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTTHostname),
-                Port = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadShortAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTTPort).ToString(),
-                TelemetryPeriod = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadShortAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTTPeriod).ToString(),
-                Username = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadStringAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTTUsername),
-                Password = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadStringAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTTPassword),
+                EnableMQTT = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadBooleanAttribute(ProdMonObject, ProductionMonitoring.MQTTEnable),
+                Hostname = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadStringAttribute(ProdMonObject, ProductionMonitoring.MQTTHostname),
+                Port = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadShortAttribute(ProdMonObject, ProductionMonitoring.MQTTPort).ToString(),
+                TelemetryPeriod = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadShortAttribute(ProdMonObject, ProductionMonitoring.MQTTPeriod).ToString(),
+                Username = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadStringAttribute(ProdMonObject, ProductionMonitoring.MQTTUsername),
+                Password = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadStringAttribute(ProdMonObject, ProductionMonitoring.MQTTPassword),
             };
 
             if (TopicPathSupported())
             {
-                currentSettings.TopicNameSelection = Convert.ToByte(GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadByteAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTT_TopicNameSelection));
-                currentSettings.TopicPath = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadStringAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTT_TopicPath);
+                currentSettings.TopicNameSelection = Convert.ToByte(GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadByteAttribute(ProdMonObject, ProductionMonitoring.MQTT_TopicNameSelection));
+                currentSettings.TopicPath = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadStringAttribute(ProdMonObject, ProductionMonitoring.MQTT_TopicPath);
                 // Refills Topics from the enumeration values of the topic name selection
                 // attribute, so the list only changes when topic paths are supported.
                 LoadTopics();
@@ -61,7 +61,7 @@ namespace PowerWaveManager.MQTT
 
             if (TLSSupported())
             {
-                currentSettings.EnableTLS = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadBooleanAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)(ProductionMonitoring.MQTT_TLSEnable));
+                currentSettings.EnableTLS = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadBooleanAttribute(ProdMonObject, ProductionMonitoring.MQTT_TLSEnable);
             }
 
             return currentSettings;
@@ -73,17 +73,17 @@ namespace PowerWaveManager.MQTT
         /// </summary>
         public bool TopicPathSupported()
         {
-            return GARSAREXHelpers.GARSAREXHelper.BLConnection.AttributeExists(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTT_TopicNameSelection);
+            return GARSAREXHelpers.GARSAREXHelper.BLConnection.AttributeExists(ProdMonObject, ProductionMonitoring.MQTT_TopicNameSelection);
         }
 
         public bool TLSSupported()
         {
-            return GARSAREXHelpers.GARSAREXHelper.BLConnection.AttributeExists(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTT_TLSEnable);
+            return GARSAREXHelpers.GARSAREXHelper.BLConnection.AttributeExists(ProdMonObject, ProductionMonitoring.MQTT_TLSEnable);
         }
 
         public bool ResetSupported()
         {
-            return GARSAREXHelpers.GARSAREXHelper.BLConnection.AttributeExists(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTTReset);
+            return GARSAREXHelpers.GARSAREXHelper.BLConnection.AttributeExists(ProdMonObject, ProductionMonitoring.MQTTReset);
         }
 
         /// <summary>
@@ -99,15 +99,15 @@ namespace PowerWaveManager.MQTT
                 if (ProdMonObject <= 0)
                     return sts;
 
-                sts.LastError = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadStringAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTTLastErrorString);
-                sts.Status = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadAttributeEnumeration(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTT_TelemetryStatus);
+                sts.LastError = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadStringAttribute(ProdMonObject, ProductionMonitoring.MQTTLastErrorString);
+                sts.Status = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadAttributeEnumeration(ProdMonObject, ProductionMonitoring.MQTT_TelemetryStatus);
                 if (TopicPathSupported())
                 {
-                    sts.BaseTopicPath = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadStringAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTT_TopicPath);
+                    sts.BaseTopicPath = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadStringAttribute(ProdMonObject, ProductionMonitoring.MQTT_TopicPath);
                 }
                 if (TLSSupported())
                 {
-                    sts.CertFilesUsing = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadByteAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTT_NumCertFiles);
+                    sts.CertFilesUsing = GARSAREXHelpers.GARSAREXHelper.BLConnection.ReadByteAttribute(ProdMonObject, ProductionMonitoring.MQTT_NumCertFiles);
                 }
                 return sts;
             });
@@ -160,7 +160,7 @@ namespace PowerWaveManager.MQTT
 
             // TelemetryPeriod must also parse as a ushort; a failure here comes after the
             // credentials have already been sent.
-            GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteShortAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTTPeriod, ushort.Parse(mqtt.TelemetryPeriod));
+            GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteShortAttribute(ProdMonObject, ProductionMonitoring.MQTTPeriod, ushort.Parse(mqtt.TelemetryPeriod));
 
             if (TopicPathSupported())
             {
@@ -169,11 +169,11 @@ namespace PowerWaveManager.MQTT
                 if (currentSettings != null && currentSettings.TopicNameSelection != mqtt.TopicNameSelection)
                     resetRequired = true;
 
-                GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteByteAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTT_TopicNameSelection, mqtt.TopicNameSelection);
+                GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteByteAttribute(ProdMonObject, ProductionMonitoring.MQTT_TopicNameSelection, mqtt.TopicNameSelection);
             }
             if (TLSSupported())
             {
-                GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteBooleanAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTT_TLSEnable, mqtt.EnableTLS);
+                GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteBooleanAttribute(ProdMonObject, ProductionMonitoring.MQTT_TLSEnable, mqtt.EnableTLS);
             }
         }
 
@@ -185,7 +185,7 @@ namespace PowerWaveManager.MQTT
         [Obsolete("Method is not used")]
         internal void SetTelemetryPeriod(ushort ms)
         {
-            GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteShortAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTTPeriod, ms);
+            GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteShortAttribute(ProdMonObject, ProductionMonitoring.MQTTPeriod, ms);
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace PowerWaveManager.MQTT
         /// </summary>
         private void LoadTopics()
         {
-            var list = GARSAREXHelpers.ReadHelpers.GetAttributeEnumerationValues(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTT_TopicNameSelection);
+            var list = GARSAREXHelpers.ReadHelpers.GetAttributeEnumerationValues(ProdMonObject, ProductionMonitoring.MQTT_TopicNameSelection);
 
             Topics.Clear();
             foreach (var str in list)
@@ -210,7 +210,7 @@ namespace PowerWaveManager.MQTT
         {
             // Only writes true; whatever clears the flag afterwards is not done here. Check
             // ResetSupported first.
-            GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteBooleanAttribute(ProdMonObject, (GARSAREX.ArcLink.Attributes.ProductionMonitoring)ProductionMonitoring.MQTTReset, true);
+            GARSAREXHelpers.GARSAREXHelper.BLConnection.WriteBooleanAttribute(ProdMonObject, ProductionMonitoring.MQTTReset, true);
         }
     }
 
