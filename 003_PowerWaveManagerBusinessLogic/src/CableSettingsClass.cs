@@ -454,8 +454,7 @@ namespace PowerWaveManager.BusinessLogic
 
         public bool WelderOutputIsOn()
         {
-            bool outputOn = ReadWeldController.GetOutputCommand(SelectedWCModule.wcObj);
-            return outputOn;
+            return ReadWeldController.GetOutputCommand(SelectedWCModule.wcObj);
         }
 
         private void SetWeldSequencerAttributesForSTT(int weldSeqObject, string mode, WeldSeqState state)
@@ -697,14 +696,12 @@ namespace PowerWaveManager.BusinessLogic
         {
             // Object ids start as -1 and are set only when a matching module is found, so the sign
             // tells whether it is present.
-            bool isPresent = (acSwitchObj > 0 && sttSwitchObj > 0);
-            return isPresent;
+            return acSwitchObj > 0 && sttSwitchObj > 0;
         }
 
         public bool IsSTTSwitchPresent()
         {
-            bool isPresent = (acSwitchObj < 0 && sttSwitchObj > 0);
-            return isPresent;
+            return acSwitchObj < 0 && sttSwitchObj > 0;
         }
         public string GetAccessoryModuleName()
         {

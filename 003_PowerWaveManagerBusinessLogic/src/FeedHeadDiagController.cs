@@ -576,16 +576,14 @@ namespace PowerWaveManager.BusinessLogic
 
 		public bool GetMotorCommand()
 		{
-			bool motorCommand = GARSAREXHelper.BLConnection.ReadBooleanAttribute(ActiveWireDrive.WireDriveObject,
+			return GARSAREXHelper.BLConnection.ReadBooleanAttribute(ActiveWireDrive.WireDriveObject,
 												GARSAREX.ArcLink.Attributes.WireDrive.MotorCurrentCommand);
-			return motorCommand;
 		}
 
 		public bool GetMotorStatus()
 		{
-			bool motorStatus = GARSAREXHelper.BLConnection.ReadBooleanAttribute(ActiveWireDrive.WireDriveObject,
+			return GARSAREXHelper.BLConnection.ReadBooleanAttribute(ActiveWireDrive.WireDriveObject,
 												GARSAREX.ArcLink.Attributes.WireDrive.MotorCurrentActiveStatus);
-			return motorStatus;
 		}
 
 		public void SetPushActualWFSSupported()
@@ -1533,9 +1531,8 @@ namespace PowerWaveManager.BusinessLogic
 
 		public byte ReadStallFactor()
 		{
-			byte stallFactor = GARSAREXHelper.BLConnection.ReadByteAttribute(ActiveWireDrive.WireDriveObject,
+			return GARSAREXHelper.BLConnection.ReadByteAttribute(ActiveWireDrive.WireDriveObject,
 			   GARSAREX.ArcLink.Attributes.WireDrive.StallFactorSetting);
-			return stallFactor;
 		}
 
 		public void WriteStallFactor(byte val)
@@ -1554,10 +1551,8 @@ namespace PowerWaveManager.BusinessLogic
 
 		public byte ReadGunOffset()
 		{
-			byte gunOffset = GARSAREXHelper.BLConnection.ReadByteAttribute(ActiveWireDrive.WireDriveObject,
+			return GARSAREXHelper.BLConnection.ReadByteAttribute(ActiveWireDrive.WireDriveObject,
 				GARSAREX.ArcLink.Attributes.WireDrive.GunOffsetSetting);
-
-			return gunOffset;
 		}
 
 		public void WriteGunOffset(byte val)
@@ -1849,14 +1844,12 @@ namespace PowerWaveManager.BusinessLogic
 
         public byte[] ActionUIGetPreferenceList(int uiObj)
         {
-            byte[] preferenceList = GARSAREXHelper.BLConnection.Action(uiObj, GARSAREX.ArcLink.Actions.UserInterface.GetPreferenceList);
-            return preferenceList;
+            return GARSAREXHelper.BLConnection.Action(uiObj, GARSAREX.ArcLink.Actions.UserInterface.GetPreferenceList);
         }
 
         public byte[] ActionWDGetPreferenceList(int wdObj)
         {
-            byte[] preferenceList = GARSAREXHelper.BLConnection.Action(wdObj, GARSAREX.ArcLink.Actions.WireDrive.GetPreferenceList);
-            return preferenceList;
+            return GARSAREXHelper.BLConnection.Action(wdObj, GARSAREX.ArcLink.Actions.WireDrive.GetPreferenceList);
         }
 
 		public void ProcessWFSCommandChanged(decimal wfsCommand)

@@ -182,8 +182,7 @@ namespace PowerWaveManager.BusinessLogic
 
         private ParameterInfo CreateStandardMemoryParameterInfo(int paramIndex, MemoryParameter parameter)
         {
-            ParameterInfo paramInfo = GetParameterDisplayInfo(paramIndex, parameter);
-            return paramInfo;
+            return GetParameterDisplayInfo(paramIndex, parameter);
         }
 
         public void CreateParameterInfoListForProcessMemory()

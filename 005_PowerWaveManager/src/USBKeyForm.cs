@@ -914,8 +914,7 @@ namespace PowerWaveManager
             }
 
             selectedModule = this.pmMachine.GetSelectedProdMonModule();
-            var ps = this.formController.GetConnectedMachine(selectedModule);
-            return ps;
+            return this.formController.GetConnectedMachine(selectedModule);
         }
 
         private static async Task<List<MachineFinderRecord>> GetWebBoardScannerMachines(MachineFinder machineFinder)

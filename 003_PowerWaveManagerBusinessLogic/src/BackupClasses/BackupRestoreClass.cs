@@ -1604,8 +1604,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 
                 try
                 {
-                    bool success = buffer.SaveAttributesAndSendFiles(true);
-                    return success;
+                    return buffer.SaveAttributesAndSendFiles(true);
                 }
                 catch (Exception e)
                 {

@@ -53,8 +53,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
             // With a decimal count of 0 the scale factor is 1 and the raw value is returned
             // unchanged.
             int scaleFactor = Convert.ToInt16(Math.Pow(10.0, decimalPos));
-            ushort wp = (ushort)(scaledWP / scaleFactor);
-            return wp;
+            return (ushort)(scaledWP / scaleFactor);
         }
 
         public static bool GetWorkpointInAmps(int objectId)
@@ -634,8 +633,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
         {
             ushort scaledTimout = GARSAREXHelper.BLConnection.ReadShortAttribute(objectId, Att.WeldController.GetBurnbackTimeout);
             int decimalPos = GARSAREXHelper.BLConnection.ReadAttributeDecimal(objectId, Att.WeldController.GetBurnbackTimeout, false);
-            double timeout = scaledTimout / (double)Functions.powersOfTen[decimalPos];
-            return timeout;
+            return scaledTimout / (double)Functions.powersOfTen[decimalPos];
         }
 
         public static bool GetBurnbackTimerDisabled(int objectId)
@@ -647,8 +645,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
         {
             ushort scaledTimout = GARSAREXHelper.BLConnection.ReadShortAttribute(objectId, Att.WeldController.GetTouchSenseTimeout);
             int decimalPos = GARSAREXHelper.BLConnection.ReadAttributeDecimal(objectId, Att.WeldController.GetTouchSenseTimeout, false);
-            double timeout = scaledTimout / (double)Functions.powersOfTen[decimalPos];
-            return timeout;
+            return scaledTimout / (double)Functions.powersOfTen[decimalPos];
         }
 
         public static bool GetTouchSenseTimerDisabled(int objectId)
@@ -660,8 +657,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
         {
             ushort scaledTimout = GARSAREXHelper.BLConnection.ReadShortAttribute(objectId, Att.WeldController.GetArcStartTimeout);
             int decimalPos = GARSAREXHelper.BLConnection.ReadAttributeDecimal(objectId, Att.WeldController.GetArcStartTimeout, false);
-            double timeout = scaledTimout / (double)Functions.powersOfTen[decimalPos];
-            return timeout;
+            return scaledTimout / (double)Functions.powersOfTen[decimalPos];
         }
         public static bool GetArcStartTimerDisabled(int objectId)
         {

@@ -38,8 +38,7 @@ namespace PowerWaveManager.BusinessLogic.JobMode
         /// </summary>
         public byte[] Encode()
         {
-            Byte[] buf = new Byte[1];
-            return buf;
+            return new Byte[1];
         }
     }
 }

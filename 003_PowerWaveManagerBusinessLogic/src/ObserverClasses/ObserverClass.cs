@@ -452,8 +452,7 @@ namespace PowerWaveManager.BusinessLogic.ObserverClasses
         {
             try 
             {
-                double motorAmps = Convert.ToDouble(GARSAREXHelper.BLConnection.ReadAttribute(ObserverModule.WdObj[0], Attributes.WireDrive.MotorAmperage));
-                return motorAmps;
+                return Convert.ToDouble(GARSAREXHelper.BLConnection.ReadAttribute(ObserverModule.WdObj[0], Attributes.WireDrive.MotorAmperage));
             }
             catch
             {

@@ -152,14 +152,12 @@ namespace CommandCenter
 
         private int getPhaseHighLimit()
         {
-            int compareValue = tbPhase.Maximum;
-            return compareValue;
+            return tbPhase.Maximum;
         }
 
         private int getPhaseLowLimit()
         {
-            int compareValue = tbPhase.Minimum;
-            return compareValue;
+            return tbPhase.Minimum;
         }
 
 

@@ -71,20 +71,17 @@ namespace CommandCenter
         public bool readRedMachineFaults()
         {
 
-            bool state = Convert.ToBoolean(myMachine.cnx.ReadAttribute(myMachine.objAO, GARSAREX.ArcLink.Attributes.Diagnostic.eFaultStatus));
-            return state;
+            return Convert.ToBoolean(myMachine.cnx.ReadAttribute(myMachine.objAO, GARSAREX.ArcLink.Attributes.Diagnostic.eFaultStatus));
         }
 
         public uint readFaults()
         {
-            uint state = Convert.ToUInt32(myMachine.cnx.ReadAttribute(myMachine.objAO, (ushort)GARSAREX.ArcLink.Attributes.Diagnostic.eFaults));
-            return state;
+            return Convert.ToUInt32(myMachine.cnx.ReadAttribute(myMachine.objAO, (ushort)GARSAREX.ArcLink.Attributes.Diagnostic.eFaults));
         }
 
         public uint readFaultsLatched()
         {
-            uint state = Convert.ToUInt32(myMachine.cnx.ReadAttribute(myMachine.objAO, (ushort)GARSAREX.ArcLink.Attributes.Diagnostic.eFaultsLatched));
-            return state;
+            return Convert.ToUInt32(myMachine.cnx.ReadAttribute(myMachine.objAO, (ushort)GARSAREX.ArcLink.Attributes.Diagnostic.eFaultsLatched));
         }
 
         //this reads the standard ready status
@@ -105,8 +102,7 @@ namespace CommandCenter
 
         public byte readFaultStatus()
         {
-            byte state = Convert.ToByte(myMachine.cnx.ReadAttribute(myMachine.objAO, (ushort)GARSAREX.ArcLink.Attributes.Ethernet.eFaultStatus));
-            return state;
+            return Convert.ToByte(myMachine.cnx.ReadAttribute(myMachine.objAO, (ushort)GARSAREX.ArcLink.Attributes.Ethernet.eFaultStatus));
         }
 
 

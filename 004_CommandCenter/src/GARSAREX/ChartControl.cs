@@ -292,9 +292,7 @@ namespace GARSAREX
 
 			// Maps an axis value linearly to pixels. Example: with a range of 0 to 100, Left 59
 			// and Width 200, x = 50 gives 159. Values outside the range land outside the area.
-			int newx = (int)(perc * (chartArea.Right - chartArea.Left) + chartArea.Left);
-
-			return newx;
+			return (int)(perc * (chartArea.Right - chartArea.Left) + chartArea.Left);
 		}
 
 		// INPUT:  Chart values for Y-Axis

@@ -593,9 +593,8 @@ namespace PowerWaveManager.CustomControls
         /// </summary>
         public double MouseToXProportion(int mouseX)
         {
-            double mousePropX = (((double)(mouseX - chartArea.Left) /
-                               (double)(chartArea.Right - chartArea.Left)));
-            return mousePropX;
+            return ((double)(mouseX - chartArea.Left) /
+                               (double)(chartArea.Right - chartArea.Left));
         }
         /// <summary>
         /// Measured from the top, so 0 is leftMax and 1 is leftMin. This is the reverse of the
@@ -604,9 +603,8 @@ namespace PowerWaveManager.CustomControls
         public double MouseToYProportion(int mouseY)
         {
 
-            double mousePropY = (((double)(mouseY - chartArea.Top) /
-                                    (double)(chartArea.Bottom - chartArea.Top)));
-            return mousePropY;
+            return ((double)(mouseY - chartArea.Top) /
+                                    (double)(chartArea.Bottom - chartArea.Top));
         }
 
         /// <summary>
@@ -623,8 +621,7 @@ namespace PowerWaveManager.CustomControls
             if (beginPoint.Y > endPoint.Y) { low = beginPoint.Y; } else { low = endPoint.Y; }
             if (beginPoint.X < endPoint.X) { left = beginPoint.X; } else { left = endPoint.X; }
             if (beginPoint.X > endPoint.X) { right = beginPoint.X; } else { right = endPoint.X; }
-            Rectangle zoomRect = new Rectangle(left, high, right - left, low - high);
-            return zoomRect;
+            return new Rectangle(left, high, right - left, low - high);
         }
         void UpdateChartArea(Graphics g)
         {
@@ -651,9 +648,8 @@ namespace PowerWaveManager.CustomControls
         /// </summary>
         int GetTransformedXCoord(double x)
         {
-            int xOut = (int)(((x - bottomMin) / (bottomMax - bottomMin)) *
+            return (int)(((x - bottomMin) / (bottomMax - bottomMin)) *
                              (chartArea.Right - chartArea.Left) + chartArea.Left);
-            return xOut;
         }
 
         /// <summary>

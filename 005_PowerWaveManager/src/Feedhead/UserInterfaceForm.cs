@@ -2574,9 +2574,7 @@ namespace PowerWaveManager.Feedhead
             var weldMode = uiController.SelectedMemory.parameters.First(p => p.name == "Weld Mode").value;
             // The directory is joined without adding a separator, so it must already end with a
             // backslash, as the "C:\" fallback does.
-            string filename = $@"{baseDir}{machineName}_WD{uiController.FeederID}_WeldMode{weldMode}_Parameters.csv";
-
-            return filename;
+            return $@"{baseDir}{machineName}_WD{uiController.FeederID}_WeldMode{weldMode}_Parameters.csv";
         }
 
         private void CreateExportToCSVButton()
