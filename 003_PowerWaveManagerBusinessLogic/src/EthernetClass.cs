@@ -1185,7 +1185,7 @@ namespace PowerWaveManager.BusinessLogic
 			var ipAddress = new IPAddress(BitConverter.GetBytes(ipData));
 
 			//Don't care: 8 bits
-			var damn = bytes[bytePtr];
+			var dontCare = bytes[bytePtr];
 			bytePtr++;
 
 			//Destination Network Address
@@ -1193,11 +1193,11 @@ namespace PowerWaveManager.BusinessLogic
 			bytePtr++;
 
 			//Don't care: 8 bits
-			damn = bytes[bytePtr];
+			dontCare = bytes[bytePtr];
 			bytePtr++;
 
 			//Size of Request: 8 bits
-			damn = bytes[bytePtr];
+			dontCare = bytes[bytePtr];
 			bytePtr++;
 
 			//Attribute ID: 16 bits
@@ -1206,7 +1206,7 @@ namespace PowerWaveManager.BusinessLogic
 			dumb16 = Functions.conv_endian(dumb16);
 
 			//Don't care: 8 bits
-			damn = bytes[bytePtr];
+			dontCare = bytes[bytePtr];
 			bytePtr++;
 
 			// Destination 1 is decoded as weld-controller feedback; every other destination is

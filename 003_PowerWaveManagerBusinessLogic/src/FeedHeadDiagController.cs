@@ -592,7 +592,7 @@ namespace PowerWaveManager.BusinessLogic
             // see if it also exists here.
             try
             {
-                var foo = GARSAREXHelper.BLConnection.ReadBooleanAttribute(ActiveWireDrive.WireDriveObject, GARSAREX.ArcLink.Attributes.WireDrive.PushActualWFS);
+                var probe = GARSAREXHelper.BLConnection.ReadBooleanAttribute(ActiveWireDrive.WireDriveObject, GARSAREX.ArcLink.Attributes.WireDrive.PushActualWFS);
                 HasPushPullActualWFS = true;
             }
             catch (GARSAREX.ArcLinkError ale)
@@ -607,7 +607,7 @@ namespace PowerWaveManager.BusinessLogic
             // see if it also exists here.
             try
             {
-                var foo = GARSAREXHelper.BLConnection.ReadBooleanAttribute(ActiveWireDrive.WireDriveObject, GARSAREX.ArcLink.Attributes.WireDrive.MotorCurrentActual_Pusher);
+                var probe = GARSAREXHelper.BLConnection.ReadBooleanAttribute(ActiveWireDrive.WireDriveObject, GARSAREX.ArcLink.Attributes.WireDrive.MotorCurrentActual_Pusher);
                 HasPushPullActualMotorCurrent = true;
             }
             catch (GARSAREX.ArcLinkError ale)

@@ -620,7 +620,7 @@ namespace PowerWaveManager
         private void BuildStandardMemoryBackupRestoreTree(int numMemories)
         {
             // make a parent to hold lots of children
-            var mommy = new TreeNode("Feed head 1")
+            var feedHead1Node = new TreeNode("Feed head 1")
             {
                 ImageKey = "feeder1.bmp",
                 Name = "nodeFeedHead1",
@@ -628,11 +628,11 @@ namespace PowerWaveManager
                 Text = String.Format(Localizer.GetLocalizedUIString("form1_nodeFeedHeadX"), 1),
                 NodeFont = new Font(treeViewJobs.Font.FontFamily.Name, treeViewJobs.Font.Size, FontStyle.Regular)
             };
-            treeViewJobs.Nodes.Add(mommy);
+            treeViewJobs.Nodes.Add(feedHead1Node);
 
             if (formController.SelectedJobModeController.NumFeedHeads == 2)
             {
-                var daddy = new TreeNode("Feed head 2")
+                var feedHead2Node = new TreeNode("Feed head 2")
                 {
                     ImageKey = "feeder1.bmp",
                     Name = "nodeFeedHead2",
@@ -640,7 +640,7 @@ namespace PowerWaveManager
                     Text = String.Format(Localizer.GetLocalizedUIString("form1_nodeFeedHeadX"), 2),
                     NodeFont = new Font(treeViewJobs.Font.FontFamily.Name, treeViewJobs.Font.Size, FontStyle.Regular),
                 };
-                treeViewJobs.Nodes.Add(daddy);
+                treeViewJobs.Nodes.Add(feedHead2Node);
                 treeViewJobs.ExpandAll();
                 treeViewJobs.SelectedNode = treeViewJobs.Nodes["nodeFeedHead1"].Nodes["nodeFH1Memory1"];
             }

@@ -309,9 +309,9 @@ namespace PowerWaveManager
                     }
                 }
             }
-            catch (GARSAREX.ArcLinkError argh)
+            catch (GARSAREX.ArcLinkError ale)
             {
-                OnArclinkError(argh);
+                OnArclinkError(ale);
             }
             catch (GARSAREX.ServerException sex)
             {

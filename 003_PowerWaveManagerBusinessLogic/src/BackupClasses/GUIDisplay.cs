@@ -245,8 +245,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 
             if (!string.IsNullOrEmpty(memfile))
             {
-                byte[] hndata = File.ReadAllBytes(memfile);
-                userMemorySector.AddFile(hndata);
+                byte[] memoryFileData = File.ReadAllBytes(memfile);
+                userMemorySector.AddFile(memoryFileData);
             }
             else
             {
@@ -262,8 +262,8 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             logger.Debug("Read Single Memory");
             if (!string.IsNullOrEmpty(memfile))
             {
-                byte[] hndata = File.ReadAllBytes(memfile);
-                userMemorySector.ReplaceSingleMemory(hndata, memNumber);
+                byte[] memoryFileData = File.ReadAllBytes(memfile);
+                userMemorySector.ReplaceSingleMemory(memoryFileData, memNumber);
             }
         }
 
@@ -582,19 +582,19 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         private void ConvertUserMemorySectorToMemoryStates()
         {
             // initialize our memories array to the current memory bank configuration.
-            UserMemoryFile hndl = this.userMemorySector.MemoryFiles[0];
+            UserMemoryFile memoryFile = this.userMemorySector.MemoryFiles[0];
 
             // if we don't have any memories there is nothing to do.
-            if (hndl.MemoryBanks.Count == 0)
+            if (memoryFile.MemoryBanks.Count == 0)
                 return;
 
             // Rows come from the file header's bank count and columns from MaxNumUIMemoryPresets,
             // so the grid is rebuilt on each conversion. Cells with no memory stay null.
-            this.MemoryStates = new MemoryState[hndl.FileHeader.NumberOfMemoryBanks, MaxNumUIMemoryPresets];
+            this.MemoryStates = new MemoryState[memoryFile.FileHeader.NumberOfMemoryBanks, MaxNumUIMemoryPresets];
             UserMemoryIDMap = new int?[MemoryStates.GetLength(0), MemoryStates.GetLength(1)];
             this.LoadMemoryBankMap();
 
-            foreach (var bank in hndl.MemoryBanks)
+            foreach (var bank in memoryFile.MemoryBanks)
             {
                 this.ConvertMemoryBankMemoriesToMemoryStates(bank);
             }

@@ -68,9 +68,9 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             settings.Port = r.ReadString();
             settings.TelemetryPeriod = r.ReadString();
 
-            int blah = 516 + 2;
+            int baseSegmentLength = 516 + 2;
 
-            if (segmentLength <= blah)
+            if (segmentLength <= baseSegmentLength)
                 return;
 
             settings.TopicNameSelection = r.ReadByte();

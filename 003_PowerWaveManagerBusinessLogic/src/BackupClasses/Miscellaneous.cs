@@ -107,9 +107,9 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
 
             this.TrimInVolts = r.ReadBoolean();
 
-            int blah = 516 + 2;
+            int baseSegmentLength = 516 + 2;
 
-            if (segmentLength <= blah)
+            if (segmentLength <= baseSegmentLength)
                 return;
 
             hasSmartFault = r.ReadBoolean();

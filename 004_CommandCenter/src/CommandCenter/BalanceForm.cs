@@ -1835,7 +1835,7 @@ namespace CommandCenter
 			areLimitsValid.BalanceLimitValid = true;
 			areLimitsValid.DCOffsetValid = true;
 
-			CRedMachineLimits myrml = new CRedMachineLimits();
+			CRedMachineLimits redLimits = new CRedMachineLimits();
 
 			int redObjWC = myMachine.cnx.SearchForObject(ArcLink.ObjectClass.WeldController);
 			redl_objWC = myMachine.cnx.ReadShortAttribute(redObjWC, workPointAlId);
@@ -1883,7 +1883,7 @@ namespace CommandCenter
 			validFreqLimit = true;
 
 			functionDataOK = true;
-			processRedLimits(weldModeNumber, myrml, ref areLimitsValid);
+			processRedLimits(weldModeNumber, redLimits, ref areLimitsValid);
 		}
 
 		private void processRedLimits(UInt16 weldModeNumber, CRedMachineLimits redLimits, ref CValidLimits UsedForRedLimits)
@@ -1926,7 +1926,7 @@ namespace CommandCenter
 			CValidLimits UsedForRedLimits = new CValidLimits();
 			CValidLimits limitsretrieved = new CValidLimits();
 
-			CRedMachineLimits myrml = new CRedMachineLimits();
+			CRedMachineLimits redLimits = new CRedMachineLimits();
 			//clear out the old values in function data. 
 			validFreqLimit = false;
 			// While welding, the machine is not queried. functionData is rebuilt from the
@@ -2014,7 +2014,7 @@ namespace CommandCenter
 				functionDataOK = true;
 			}
 
-			processRedLimits(weldModeNumber, myrml, ref UsedForRedLimits);
+			processRedLimits(weldModeNumber, redLimits, ref UsedForRedLimits);
 
 			// When defaults were built, restoreDataInitialized is cleared so that
 			// translateRedMachineLimits_functionData_to_CompositeLimits takes a fresh snapshot and

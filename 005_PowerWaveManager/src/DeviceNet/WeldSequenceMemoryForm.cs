@@ -398,20 +398,20 @@ namespace PowerWaveManager.DeviceNet
                 else
                 {
                     // Show a dialog for entering a new value for this attribute.
-                    SelectDropdownForm edthf = new SelectDropdownForm(SelectDropdownForm.SelectEntryType.TextNoLimits, att.Values[selectedState], null, null, false)
+                    SelectDropdownForm editForm = new SelectDropdownForm(SelectDropdownForm.SelectEntryType.TextNoLimits, att.Values[selectedState], null, null, false)
                     {
                         Text = selectedItem.Text + " - " + Localizer.GetLocalizedEnumString((WeldSeqState)selectedState)
                     };
 
-                    using (edthf)
+                    using (editForm)
                     {
-                        if (edthf.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
+                        if (editForm.ShowDialog(this) != System.Windows.Forms.DialogResult.OK)
                         {
                             return;
                         }
 
                         // Save the modified value.
-                        controller.SetAttribute(weldSeqObject, att.ArclinkID, edthf.txtValue.Text, (WeldSeqState)selectedState);
+                        controller.SetAttribute(weldSeqObject, att.ArclinkID, editForm.txtValue.Text, (WeldSeqState)selectedState);
                     }
                 }
 

@@ -1149,12 +1149,12 @@ namespace PowerWaveManager.Feedhead
         }
         private void LogParameterData(MemoryParameter parameter)
         {
-            string foo = string.Format("{0}: head{1:d} mem{2} param={4}", "selected memory changed", this.uiController.FeederID,
+            string parameterText = string.Format("{0}: head{1:d} mem{2} param={4}", "selected memory changed", this.uiController.FeederID,
                 this.uiController.SelectedMemory.name, ((int)this.treeViewMemories.SelectedNode.Tag), parameter.name);
-            string foo1 = string.Format("{0} v={1} ulo={2} uhi={3} alo={4} ahi={5}", "display",
+            string valuesText = string.Format("{0} v={1} ulo={2} uhi={3} alo={4} ahi={5}", "display",
                 parameter.value.ToString(CultureInfo.InvariantCulture), parameter.lowLimit.ToString(CultureInfo.InvariantCulture), parameter.highLimit.ToString(CultureInfo.InvariantCulture),
                 parameter.absoluteLowLimit.ToString(CultureInfo.InvariantCulture), parameter.absoluteHighLimit.ToString(CultureInfo.InvariantCulture));
-            logger.Trace(foo.PadRight(68, '.') + foo1 + ".");
+            logger.Trace(parameterText.PadRight(68, '.') + valuesText + ".");
         }
 
         /// <summary>
@@ -1926,12 +1926,12 @@ namespace PowerWaveManager.Feedhead
 
                     int feedheadDesignation = this.uiController.SetActiveFeedhead(this.btnFeedhead2.Checked ? 1 : 0);
 
-                    string foo = string.Format("{0}: head{1:d} mem{2:d} param{3:d2}={4}", "listParameters_DoubleClick",
+                    string parameterText = string.Format("{0}: head{1:d} mem{2:d} param{3:d2}={4}", "listParameters_DoubleClick",
                         feedheadDesignation, ((int)this.treeViewMemories.SelectedNode.Tag), selectedParameter.paramID, selectedParameter.name);
-                    string foo1 = string.Format("{0} v={1} ulo={2} uhi={3} alo={4} ahi={5}", "display",
+                    string valuesText = string.Format("{0} v={1} ulo={2} uhi={3} alo={4} ahi={5}", "display",
                         selectedParameter.value.ToString(CultureInfo.InvariantCulture), selectedParameter.lowLimit.ToString(CultureInfo.InvariantCulture), selectedParameter.highLimit.ToString(CultureInfo.InvariantCulture),
                         selectedParameter.absoluteLowLimit.ToString(CultureInfo.InvariantCulture), selectedParameter.absoluteHighLimit.ToString(CultureInfo.InvariantCulture));
-                    this.logger.Trace(foo.PadRight(68, '.') + foo1 + ".");
+                    this.logger.Trace(parameterText.PadRight(68, '.') + valuesText + ".");
                 }
                 this.Cursor = Cursors.WaitCursor;
                 this.Refresh();
@@ -2430,14 +2430,14 @@ namespace PowerWaveManager.Feedhead
         {
             int feedheadDesignation = this.uiController.SetActiveFeedhead(this.btnFeedhead2.Checked ? 1 : 0);
 
-            string foo = string.Format("{0}: head{1:d} mem{2:d} param{3:d2}={4}", "listParameters_DoubleClick",
+            string parameterText = string.Format("{0}: head{1:d} mem{2:d} param{3:d2}={4}", "listParameters_DoubleClick",
                 feedheadDesignation, ((int)this.treeViewMemories.SelectedNode.Tag), selectedParameter.paramID, selectedParameter.name);
             // Unlike the other trace lines, these values use the installed UI culture, so the
             // decimal separator may differ.
-            string foo1 = string.Format("{0} v={1} ulo={2} uhi={3} alo={4} ahi={5}", "display",
+            string valuesText = string.Format("{0} v={1} ulo={2} uhi={3} alo={4} ahi={5}", "display",
                 selectedParameter.value.ToString(CultureInfo.InstalledUICulture), selectedParameter.lowLimit.ToString(CultureInfo.InstalledUICulture), selectedParameter.highLimit.ToString(CultureInfo.InstalledUICulture),
                 selectedParameter.absoluteLowLimit.ToString(CultureInfo.InstalledUICulture), selectedParameter.absoluteHighLimit.ToString(CultureInfo.InstalledUICulture));
-            this.logger.Trace(foo.PadRight(68, '.') + foo1 + ".");
+            this.logger.Trace(parameterText.PadRight(68, '.') + valuesText + ".");
         }
 
         /// <summary>
