@@ -55,7 +55,7 @@ namespace PowerWaveManager.BusinessLogic
                                   BinaryReader reader = new BinaryReader(fs);
                                   // Only the first 128 bytes are used; a shorter file yields a
                                   // shorter array, which is passed on as is.
-                                  byte[] favs = reader.ReadBytes(128);
+                                  byte[] favs = reader.ReadBytes(NumWeldBytes);
                                   GARSAREXHelpers.Action.SetFavoritesID(objectId, favs);
                               }
                               // The one-second pause keeps the returned task running after the

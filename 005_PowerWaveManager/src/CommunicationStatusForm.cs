@@ -627,7 +627,7 @@ namespace PowerWaveManager
                         // Increment startPoint if its > 60 sec. 60 sec in the x axis just measures samples taken since
                         // starting to test comms - There might be idle time in between samples - opposed to x = 1 being
                         // 1 second.
-                        if (curStatistics.Time > 60)
+                        if (curStatistics.Time > StartScroll)
                         {
                             scrollingGraphFirstNode++;
                         }

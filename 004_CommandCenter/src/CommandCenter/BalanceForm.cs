@@ -111,12 +111,12 @@ namespace CommandCenter
 			this.validFreqLimit = false;
 
 			myRefBalanceForm = this;                    // static reference that is assigned during Constructor run...
-			theChart.BottomMin = -5;
-			theChart.BottomMax = 725;
-			theChart.BottomTicksDesired = 18;
-			theChart.LeftMin = -125;
-			theChart.LeftMax = 125;
-			theChart.LeftTicksDesired = 10;
+			theChart.BottomMin = GRAPH_BOTTOM_MIN;
+			theChart.BottomMax = GRAPH_BOTTOM_MAX;
+			theChart.BottomTicksDesired = GRAPH_BOTTOM_TICK;
+			theChart.LeftMin = GRAPH_LEFT_MIN;
+			theChart.LeftMax = GRAPH_LEFT_MAX;
+			theChart.LeftTicksDesired = GRAPH_LEFT_TICK;
 		}
 		#endregion
 
