@@ -259,8 +259,8 @@ namespace PowerWaveManager.BusinessLogic.WeldScoreClasses
 				string tempFile = Path.Combine(new FileInfo(fileName).DirectoryName, Guid.NewGuid().ToString() + ".weld");
 				using (BinaryWriter w = new BinaryWriter(File.Create(tempFile)))
 				{
-					bool cscored = this.weldScorePoints.Count > 0;
-					this.WriteToStream(w, cscored, isCurrentMachineUtc);
+					bool hasWeldScorePoints = this.weldScorePoints.Count > 0;
+					this.WriteToStream(w, hasWeldScorePoints, isCurrentMachineUtc);
 					w.Close();
 				}
 				File.Delete(fileName);

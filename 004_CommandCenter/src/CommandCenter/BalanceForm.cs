@@ -1899,21 +1899,21 @@ namespace CommandCenter
 			
 			if (!myParent.prefs.passiveMode && !myParent.prefs.operationsOnly)
 			{
-				balanceCtrl a = new balanceCtrl(myRefBalanceForm.enableBalanceCtrl);
-				a(redLimits.getBalanceCtrlonOff(), redLimits.getBalanceHighLimit(), redLimits.getBalanceLowLimit(), ref UsedForRedLimits);
+				balanceCtrl enableBalance = new balanceCtrl(myRefBalanceForm.enableBalanceCtrl);
+				enableBalance(redLimits.getBalanceCtrlonOff(), redLimits.getBalanceHighLimit(), redLimits.getBalanceLowLimit(), ref UsedForRedLimits);
 
-				dcOffsetCtrl b = new dcOffsetCtrl(myRefBalanceForm.enableDcOffsetCtrl);
-				b(redLimits.getDCOffsetCtrlonOff(), redLimits.getDCOffsetHighlimit(), redLimits.getDCOffsetLowLimit(), ref UsedForRedLimits);
+				dcOffsetCtrl enableDcOffset = new dcOffsetCtrl(myRefBalanceForm.enableDcOffsetCtrl);
+				enableDcOffset(redLimits.getDCOffsetCtrlonOff(), redLimits.getDCOffsetHighlimit(), redLimits.getDCOffsetLowLimit(), ref UsedForRedLimits);
 
 				enableFrequencyCtrl(redLimits.getFreqnecyControlonOff());
 			}
 			else
 			{
-				balanceCtrl a = new balanceCtrl(myRefBalanceForm.enableBalanceCtrl);
-				a(false, redLimits.getBalanceHighLimit(), redLimits.getBalanceLowLimit(), ref UsedForRedLimits);
+				balanceCtrl enableBalance = new balanceCtrl(myRefBalanceForm.enableBalanceCtrl);
+				enableBalance(false, redLimits.getBalanceHighLimit(), redLimits.getBalanceLowLimit(), ref UsedForRedLimits);
 
-				dcOffsetCtrl b = new dcOffsetCtrl(myRefBalanceForm.enableDcOffsetCtrl);
-				b(false, redLimits.getDCOffsetHighlimit(), redLimits.getDCOffsetLowLimit(), ref UsedForRedLimits);
+				dcOffsetCtrl enableDcOffset = new dcOffsetCtrl(myRefBalanceForm.enableDcOffsetCtrl);
+				enableDcOffset(false, redLimits.getDCOffsetHighlimit(), redLimits.getDCOffsetLowLimit(), ref UsedForRedLimits);
 
 				enableFrequencyCtrl(false);
 			}
