@@ -208,10 +208,10 @@ namespace GARSAREX
         /// <summary>Where a part gives an action the effect its name says (see the parts' folders).</summary>
         partial void OnAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
 
-        /// <summary>Where the production monitoring actions get their effect (see Screens11).</summary>
+        /// <summary>Where the production monitoring actions get their effect (see PowerWaveManager/ProdMonProfileLimits.cs).</summary>
         partial void OnProdMonAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
 
-        /// <summary>Where the network screens' actions get their effect (see Screens10).</summary>
+        /// <summary>Where the network screens' actions get their effect (see PowerWaveManager/MqttCertificateFiles.cs).</summary>
         partial void OnNetworkAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
     }
 

@@ -132,7 +132,7 @@ namespace GARSAREX
             }
         }
 
-        /// <summary>Where a numbered action gets the effect the code's use of it says (see Screens10).</summary>
+        /// <summary>Where a numbered action gets the effect the code's use of it says (see PowerWaveManager/NumberedActions.cs).</summary>
         partial void OnNumberedAction(SimulatedObject obj, int action, byte[] data, ref byte[] reply);
 
         public void WriteByteAttribute(int objectId, object alid, byte value) { Store(objectId, alid, value); }
