@@ -22,7 +22,7 @@ namespace PowerWaveManager.Anybus
 	/// </summary>
 	public partial class AnyBusForm : PowerWaveManagerForm
 	{
-#if false // AnybusForm.9.cs holds it, with its starting value
+#if false // AnyBusForm.InputFormData.cs holds it, with its starting value
 		private static Input_Form_Data inputFormData;
 #endif
 
