@@ -586,7 +586,7 @@ namespace PowerWaveManager.Anybus
 
 			ResizeJobsGrid();
 
-			CreteJobsInGroupsList();
+			CreateJobsInGroupsList();
 
 			ch_GroupNumber.AutoResize( ColumnHeaderAutoResizeStyle.ColumnContent );
 			ch_GroupName.AutoResize( ColumnHeaderAutoResizeStyle.HeaderSize );

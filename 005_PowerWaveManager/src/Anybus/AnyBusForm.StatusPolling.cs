@@ -20,7 +20,7 @@ namespace PowerWaveManager.Anybus
         /// each hold at least 100 entries after CreateJobsInGroupList, or the indexer throws. Rows
         /// are appended, so calling this twice doubles the list.
         /// </summary>
-        private void CreteJobsInGroupsList()
+        private void CreateJobsInGroupsList()
         {
             this.anyBusClass.CreateJobsInGroupList();
 
