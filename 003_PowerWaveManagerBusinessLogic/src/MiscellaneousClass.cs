@@ -1130,8 +1130,8 @@ public class MiscellaneousClass
             TurnWeldControllerOutputOff();
             Thread.Sleep(500);
 
-            // Set the MIG process
-            WriteUserInterface.SetSelectedProcess(UIObj, 6);
+            // Set the saved process back
+            WriteUserInterface.SetSelectedProcess(UIObj, savedWeldProcess);
             // ui was created in StartECOModeTest. Calling this without that method having run
             // first leaves ui null.
             ui.SendProcedureMemories();

@@ -164,20 +164,22 @@ namespace PowerWaveManager.WeldSetupScreens.Tests
             }
         }
 
-        /// <summary>The gun functions the ECO test turns off (jog lock, test button, preflow/postflow) are on again after it.</summary>
+        /// <summary>The gun functions the ECO test turns off (jog lock, test button, preflow/postflow) and the process the user had selected are back after it.</summary>
         [Fact]
-        public void TheEcoTestGivesTheGunItsFunctionsBack()
+        public void TheEcoTestGivesTheGunItsFunctionsAndProcessBack()
         {
             Machine.Connect(Machine.GraphicalInterface);
             var misc = new MiscellaneousClass { WeldContObj = new MiscellaneousClass().GetModuleList()[0].wcObj };
             int ui = ReadUserInterface.CheckForGUIDisplay().Value;
             WriteUserInterface.WriteGunStatus(ui, 0x80008);
+            WriteUserInterface.SetSelectedProcess(ui, 7); // FCAW
             misc.SetECOTestMode();
             misc.StartECOModeTest().Wait();
             Assert.Equal(0u, ReadUserInterface.ReadGunStatus(ui));
 
             misc.RestoreAfterECOTest();
             Assert.Equal(0x80008u, ReadUserInterface.ReadGunStatus(ui));
+            Assert.Equal(7, ReadUserInterface.GetSelectedProcess(ui));
         }
 
         /// <summary>Archive, Remove and Restore of the custom weld set tab, each sent by the screen's download and read back from the machine.</summary>
