@@ -388,7 +388,7 @@ namespace PowerWaveManager.BusinessLogic
 
                 if (displayMetric)
                 {
-                    units = Units.IPM;
+                    units = Units.M_PM;
                     // Two extra decimal places are carried into the metric conversion and into the
                     // format string below.
                     decimalPlaces = decimalPlaces + 2;

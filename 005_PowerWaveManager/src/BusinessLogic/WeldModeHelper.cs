@@ -856,7 +856,7 @@ namespace PowerWaveManager.BusinessLogic
                 newHigh = Math.Min(newHigh, (double)maxWFSLimits);
                 if (displayMetric == true)
                 {
-                    units = GARSAREX.ArcLink.Units.InchPerMinute;
+                    units = GARSAREX.ArcLink.Units.MetersPerMin;
                     // Two more decimal places are used for the converted values, and the same
                     // precision drives the format string below.
                     precision += 2;
