@@ -586,7 +586,7 @@ namespace PowerWaveManager.BusinessLogic
             try
             {
                 // Any ArcLinkError is reported as 0 records.
-                return Convert.ToUInt32(GARSAREXHelper.BLConnection.ReadAttribute(Modules[devIndex].DeviceNetObject, Attributes.DeviceNet.TraceBufSize));
+                return Convert.ToUInt32(GARSAREXHelper.BLConnection.ReadAttribute(Modules[devIndex].DeviceNetObject, Modules[devIndex].IsSystemInterface ? Attributes.TravelCarriage.TraceBufSize : Attributes.DeviceNet.TraceBufSize));
             }
             catch (ArcLinkError dnError)
             {

@@ -130,6 +130,21 @@ namespace PowerWaveManager.NetworkScreens.Tests
         }
 
         [Fact]
+        public void ASystemInterfaceCountsTheTraceRecordsOfItsOwnBuffer()
+        {
+            // The module as a system interface (product code 25): its trace buffer is the travel carriage's.
+            SimulatedObject module = First(ObjectClass.DeviceNet);
+            module.Values[SimulatedObject.Key(GARSAREX.ArcLink.Attributes.TravelCarriage.ProductCode)] = "25";
+            module.Values[SimulatedObject.Key(GARSAREX.ArcLink.Attributes.TravelCarriage.TraceBufSize)] = "2";
+            module.Values.Remove(SimulatedObject.Key(GARSAREX.ArcLink.Attributes.DeviceNet.TraceBufSize));
+            var controller = new DeviceNetClass();
+            controller.Initialize();
+
+            Assert.True(controller.Modules[0].IsSystemInterface);
+            Assert.Equal(2u, controller.ReadNumberOfTraceRecords(0));
+        }
+
+        [Fact]
         public void MqttSettingsAndTopicsAreReadAndTheCredentialsWrittenInTheirSlots()
         {
             var form1Controller = new Form1Class();
