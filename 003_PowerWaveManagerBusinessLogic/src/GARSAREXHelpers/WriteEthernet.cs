@@ -26,7 +26,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
         public static void SetUsingUTTime(int objectId, bool isUtc)
         {
             GARSAREXHelper.BLConnection.WriteBooleanAttribute(objectId, 
-                Attributes.Ethernet.USING_UTC_TIME_RO, isUtc);
+                Attributes.Ethernet.UTCEnable, isUtc);
         }
 
         public static void SetCloudEnabled(int objectId, bool isEnabled)

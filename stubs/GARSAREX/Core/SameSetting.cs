@@ -115,7 +115,7 @@ namespace GARSAREX
             One(Att.Ethernet.ETHERNET_INTERFACE_ETH_TRACE_FILTER_RW, Att.Ethernet.TraceFilter);
             One(Att.Ethernet.ETHERNET_INTERFACE_ETH_TRACE_LOGGING_RW, Att.Ethernet.TraceLogging);
             One(Att.Ethernet.PHY_POLARITY_SELECTION_RW, Att.Ethernet.PHYPolarity);
-            One(Att.Ethernet.USING_UTC_TIME_RO, Att.Ethernet.UTCEnable, Att.Ethernet.MachineIsOnUTCTime);
+            One(Att.Ethernet.UTCEnable, Att.Ethernet.MachineIsOnUTCTime);
             One(Att.Ethernet.MachineName, Att.Ethernet.SMTPMessageCachedName);
             One(Att.Ethernet.Ntp_Hostname, Att.Ethernet.NTPServerName);
             SetBy(Act.Ethernet.ETHERNET_INTERFACE_DHCP_HOSTNAME_RW, Att.Ethernet.EnetDHCPHostName);
