@@ -860,8 +860,9 @@ namespace PowerWaveManager.BusinessLogic
                     // Each record gets fresh empty strings, so no text carries over between rows.
                     GetTraceItemTranslation(record, ref macStr, ref transStr);
 
-                    // Each row is tab-separated: timestamp, type, translation, arbitration ID as 3
-                    // hex digits, data bytes as space-separated hex pairs, then the MAC ID.
+                    // Each row is tab-separated in the trace list's column order: timestamp, type,
+                    // MAC ID (transStr), arbitration ID as 3 hex digits, data bytes as space-separated
+                    // hex pairs, then the translation (macStr), as the call above fills the two.
                     outputstring = record.Timestamp.ToString() + "\t";
                     outputstring += record.Type.ToString() + "\t";
 

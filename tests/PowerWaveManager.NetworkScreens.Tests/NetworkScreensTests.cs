@@ -127,6 +127,7 @@ namespace PowerWaveManager.NetworkScreens.Tests
             System.IO.File.Delete(file);
             Assert.Equal(new[] { "Time\tType" }, lines.Take(1));
             Assert.Equal(3, lines.Length);
+            Assert.StartsWith("1000\t0\t12\t465\t2C 01\tMaster's I/O Poll Command", lines[1]);
         }
 
         [Fact]
