@@ -147,12 +147,12 @@ namespace PowerWaveManager
 
             // The pump is switched off only when the last poll saw it running and the connection
             // is still up.
-            if (GARSAREXHelper.BLConnection.Connected == true && pumpOn == true)
+            if (GARSAREXHelper.BLConnection?.Connected == true && pumpOn == true)
                 {
                 WriteWeldController.SetWaterCoolerControl(wcObject, false);
                 }
 
-            if (GARSAREXHelper.BLConnection.Connected == true)
+            if (GARSAREXHelper.BLConnection?.Connected == true)
                 {
                 if (modified == true)
                     {

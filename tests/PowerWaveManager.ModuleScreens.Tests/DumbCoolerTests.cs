@@ -1,5 +1,6 @@
 using System.Windows.Forms;
 using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using Xunit;
 
 namespace PowerWaveManager.ModuleScreens.Tests
@@ -26,6 +27,18 @@ namespace PowerWaveManager.ModuleScreens.Tests
             var reopened = new DumbCooler().Open();
             Assert.Equal(60m, ((NumericUpDown)reopened.Field("numCoolerOnTime")).Value);
             reopened.Parent.Dispose();
+        }
+
+        [Fact]
+        public void TheScreenOpensAndClosesWithoutAConnection()
+        {
+            GARSAREXHelper.SetConnection(null);
+
+            var form = new DumbCooler().Open();
+            form.Close();
+
+            Assert.True(form.IsDisposed);
+            form.Parent?.Dispose();
         }
     }
 }
