@@ -563,7 +563,7 @@ namespace PowerWaveManager.BusinessLogic
                     // The ArcLink read result is stored as the fault word. The enabled flag
                     // records whether the read worked, and a failure reports 0 with the faults
                     // disabled.
-                    Data.Faults = GARSAREXHelper.BLConnection.ReadLongAttribute(ActiveWireDrive.WireDriveObject, GARSAREX.ArcLink.Attributes.WireDrive.ConfigureWF_WFSCalMode);
+                    Data.Faults = GARSAREXHelper.BLConnection.ReadLongAttribute(ActiveWireDrive.WireDriveObject, GARSAREX.ArcLink.Attributes.WireDrive.FaultsLatch);
 						Data.FaultsEnabled = true;
 					}
 					catch (ArcLinkError ale)

@@ -37,6 +37,17 @@ namespace PowerWaveManager.ModuleScreens.Tests
         }
 
         [Fact]
+        public void TheDiagnosticPollReadsTheWireDrivesFaults()
+        {
+            machine.Set(ObjectClass.WireDrive, WireDrive.FaultsLatch, 256u);
+
+            controller.GetDiagnosticData().Wait();
+
+            Assert.True(controller.Data.FaultsEnabled);
+            Assert.Equal(256u, controller.Data.Faults);
+        }
+
+        [Fact]
         public void ApplyingASettingWritesItToTheWireDrive()
         {
             controller.WriteStallFactor(unchecked((byte)Convert.ToSByte(-2m)));
