@@ -12,8 +12,7 @@ namespace PowerWaveManager.BusinessLogic.GARSAREXHelpers
 
         public static bool GetVoltageSenseLocation(int objectId)
         {
-            // Reads the same VoltageSenseConnection attribute as GetVoltageSenseConnection above.
-            return GARSAREXHelper.BLConnection.ReadBooleanAttribute(objectId, Attributes.SenseLead.VoltageSenseConnection);
+            return GARSAREXHelper.BLConnection.ReadBooleanAttribute(objectId, Attributes.SenseLead.VOLTAGE_SENSE_LOCATION_RW);
         }
     }
 }
