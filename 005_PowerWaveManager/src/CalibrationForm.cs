@@ -247,9 +247,10 @@ namespace PowerWaveManager
             }
             catch (Exception)
             {
-                // If either read fails, both boxes show "0" rather than keeping a stale value.
-                txtCurrentFFRatioValue.Text = "0";
-                txtSavedFFValue.Text = "0";
+                // If either read fails, both boxes are emptied rather than keeping a stale value,
+                // so a calibration finish cannot parse and save a ratio that was never read.
+                txtCurrentFFRatioValue.Text = string.Empty;
+                txtSavedFFValue.Text = string.Empty;
 
             }
         }

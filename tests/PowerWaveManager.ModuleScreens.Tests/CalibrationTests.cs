@@ -1,8 +1,10 @@
 using System;
+using System.Reflection;
 using System.Windows.Forms;
 using GARSAREX;
 using GARSAREX.ArcLink;
 using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using Xunit;
 using WeldController = GARSAREX.ArcLink.Attributes.WeldController;
 
@@ -104,6 +106,22 @@ namespace PowerWaveManager.ModuleScreens.Tests
             controller.RestoreDefaultFeedforwardSetting(null);
 
             Assert.Equal(0u, machine.Value(ObjectClass.WeldController, WeldController.WC_SAVED_FEEDFORWARD_RATIO_RW));
+        }
+
+        [Fact]
+        public void ARatioThatCouldNotBeReadIsNotSavedWhenCalibrationFinishes()
+        {
+            machine.Set(ObjectClass.WeldController, WeldController.WC_SAVED_FEEDFORWARD_RATIO_RW, 110u);
+            controller.TurnOutputOn();
+            // The link drops while the screen refreshes the ratios, and comes back.
+            GARSAREXHelper.BLConnection.Disconnect(false);
+            form.GetType().GetMethod("UpdateFFValues", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            GARSAREXHelper.BLConnection.Connect();
+
+            form.Press("buttonFeedforwardCal_Click");
+
+            Assert.False(controller.WelderOutputIsOn());
+            Assert.Equal(110u, machine.Value(ObjectClass.WeldController, WeldController.WC_SAVED_FEEDFORWARD_RATIO_RW));
         }
 
         [Fact]
