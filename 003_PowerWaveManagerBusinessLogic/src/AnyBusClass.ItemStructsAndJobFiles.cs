@@ -210,14 +210,6 @@ namespace PowerWaveManager.BusinessLogic
                     else
                         numberOfRecords /= 174;
 
-                    // With no records the method returns before anything is copied back, so an
-                    // empty job file is never given the new job.
-                    if (0 == numberOfRecords)
-                    {
-                        binaryWriter.Close();
-                        return;
-                    }
-
                     if (fileFormat == 1)
                     {
                         for (Int32 i = 0; i < numberOfRecords; ++i)

@@ -1,3 +1,4 @@
+using System.Linq;
 using PowerWaveManager.BusinessLogic;
 using Xunit;
 
@@ -22,6 +23,29 @@ namespace PWMLib.Tests
             Assert.Equal("Strike - Time", anyBus.jobSettingsItems[3].SubItems[0]);
             Assert.StartsWith("Strike - WP", anyBus.jobSettingsItems[4].SubItems[0]);
             Assert.Equal(3, anyBus.jobSetupInfoIndex[4]);
+        }
+
+        /// <summary>Save Job to File into a job file that holds only its header: the job becomes its first record.</summary>
+        [Fact]
+        public void AJobSavedIntoAJobFileWithNoJobsIsAddedToIt()
+        {
+            var anyBus = new AnyBusClass();
+            anyBus.CreateJobSettingsItemsList();
+            anyBus.CreateJobSetupInfoList();
+            anyBus.jobSetupInfoList[0].value = "5";
+            byte[] header = new byte[192];
+            header[0] = (byte)'L';
+            header[1] = (byte)'E';
+            header[3] = 1;          // format 1: 2 + 166 bytes a record
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllBytes(file, header);
+
+            anyBus.SaveJobToFile(file, "Root pass", 6, null);
+
+            byte[] bytes = System.IO.File.ReadAllBytes(file);
+            System.IO.File.Delete(file);
+            Assert.Equal(192 + 168, bytes.Length);
+            Assert.Equal(new[] { 6, 5 }, new[] { System.BitConverter.ToUInt16(bytes, 192), bytes[195] }.Select(n => (int)n));
         }
     }
 }
