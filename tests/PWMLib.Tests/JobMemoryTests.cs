@@ -6,6 +6,7 @@ using GARSAREX.ArcLink;
 using GARSAREX.UserInterface;
 using PowerWaveManager;
 using PowerWaveManager.BusinessLogic.BackupClasses;
+using PowerWaveManager.BusinessLogic.UserMemoryClasses;
 using Xunit;
 
 namespace PWMLib.Tests
@@ -86,6 +87,32 @@ namespace PWMLib.Tests
 
             Assert.Equal(300, Parameter(jobs.MemoryStates[2], WireFeedSpeed).value);
             Assert.Equal(400, Parameter(jobs.MemoryStates[0], WireFeedSpeed).value);
+        }
+
+        /// <summary>Jobs of two banks, as a backup writes them and a restore reads them back.</summary>
+        [Fact]
+        public void JobsOfTwoBanksReadBackFromABackup()
+        {
+            var sector = new UserMemorySector(FirmwareFileType.JobMemory);
+            sector.AddFile(File.ReadAllBytes(DefaultJobFile()));
+            UserMemoryFile file = sector.MemoryFiles[0];
+            file.MemoryBanks.Add(file.MemoryBanks[0]);
+            file.FileHeader.NumberOfMemoryBanks = 2;
+            string twoBanks = TempFile();
+            sector.WriteToFile(twoBanks, false, true);
+            var jobs = new JobModeController();
+            jobs.ReadJobMemoryFile(twoBanks);
+            jobs.ModuleInfo.modelName = jobs.ModuleInfo.sNumber = "Automation Interface";
+
+            var backup = new MemoryStream();
+            jobs.WriteToStream(new BinaryWriter(backup));
+            backup.Position = 0;
+            var restored = new JobModeController();
+            restored.ReadFromStream(new BinaryReader(backup), (uint)backup.Length);
+
+            Assert.Equal(2u, restored.NumMemoryBanks);
+            Assert.Equal("Job 1", restored.MemoryStates[0].name);
+            Assert.Equal(300, Parameter(restored.MemoryStates[0], WireFeedSpeed).value);
         }
     }
 }

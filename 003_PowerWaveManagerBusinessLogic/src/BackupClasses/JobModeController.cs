@@ -520,7 +520,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             NumFeedHeads = Functions.conv_endian(binaryReader.ReadUInt32());
             NumJobMemories = Functions.conv_endian(binaryReader.ReadUInt32());
             NumMemoryBanks = Functions.conv_endian(binaryReader.ReadUInt32());
-            binaryReader.ReadBytes(64); //skip 64 places for valid memory banks info
+            binaryReader.ReadBytes(64 * (int)NumMemoryBanks); //skip 64 places per memory bank for valid memory info
 
             jobMemorySector = new UserMemorySector(FirmwareFileType.JobMemory);
             jobMemorySector.AddFile(binaryReader);
@@ -567,7 +567,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
         }
 
         /// <summary>
-        /// Writes 64 validity bytes per bank, matching the 64 bytes ReadFromStream skips. Every
+        /// Writes 64 validity bytes per bank, matching the 64 per bank ReadFromStream skips. Every
         /// bank gets the same flags taken from MemoryStates 0 to 63; slots with no state, or beyond
         /// the array length, are written as 0. For example, 2 banks produce 128 bytes.
         /// </summary>
