@@ -731,14 +731,13 @@ namespace PowerWaveManager.BusinessLogic
                 processTypeParam.value = Convert.ToDouble(processType);
             }
 
-            // In legacy mode the gas parameter is set to 0 whatever legacyGasType holds, and
-            // gasMix is ignored.
+            // In legacy mode the gas parameter takes the legacy gas type, and gasMix is ignored.
             if(UsesLegacyGasTypes && legacyGasType != null)
             {
                 MemoryParameter gasTypeParam = SelectedMemory.parameters.FirstOrDefault(x => x.paramID == (byte)HMIMemoryParameters.GasType);
                 if(gasTypeParam != null)
                 {
-                    gasTypeParam.value = (double)0; 
+                    gasTypeParam.value = Convert.ToDouble(legacyGasType); 
                 }
             }
             else if (gasMix != null)

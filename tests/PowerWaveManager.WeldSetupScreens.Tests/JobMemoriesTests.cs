@@ -149,6 +149,10 @@ namespace PowerWaveManager.WeldSetupScreens.Tests
             Assert.Equal(7, jobs.SelectedMemory.parameters.Single(p => p.paramID == (byte)HMIMemoryParameters.WeldMode).value);
             Assert.Contains(jobs.SelectedMemory.parameters, p => p.paramID == (byte)HMIMemoryParameters.GasType);
             Assert.Equal("Pulse", jobs.GetCategoryType(0));
+
+            // A weld table of legacy gases hands the job a gas type instead of a gas mix.
+            jobs.UpdateMemoryStateProcessParams(7, 0, null, null, null, WeldProcessType.GMAW, null, true, GasType.MIX_35);
+            Assert.Equal((double)GasType.MIX_35, jobs.SelectedMemory.parameters.Single(p => p.paramID == (byte)HMIMemoryParameters.GasType).value);
         }
     }
 }
