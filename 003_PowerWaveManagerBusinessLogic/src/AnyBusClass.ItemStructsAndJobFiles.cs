@@ -585,12 +585,6 @@ namespace PowerWaveManager.BusinessLogic
                 else
                     numberOfRecords /= 174;
 
-                if (0 == numberOfRecords)
-                {
-                    binaryReader.Close();
-                    return null;
-                }
-
                 String csvFilename = fileName;
                 // Assumes a three-letter extension: "jobs.bin" becomes "jobs.csv", while a name
                 // without such an extension loses other characters.

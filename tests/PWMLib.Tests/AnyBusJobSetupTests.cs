@@ -25,9 +25,12 @@ namespace PWMLib.Tests
             Assert.Equal(3, anyBus.jobSetupInfoIndex[4]);
         }
 
-        /// <summary>Save Job to File into a job file that holds only its header: the job becomes its first record.</summary>
+        /// <summary>
+        /// A job file that holds only its header: Job File to CSV writes its CSV, and Save Job to
+        /// File makes the job its first record.
+        /// </summary>
         [Fact]
-        public void AJobSavedIntoAJobFileWithNoJobsIsAddedToIt()
+        public void AJobFileWithNoJobsIsPrintedAndTakesASavedJob()
         {
             var anyBus = new AnyBusClass();
             anyBus.CreateJobSettingsItemsList();
@@ -39,6 +42,13 @@ namespace PWMLib.Tests
             header[3] = 1;          // format 1: 2 + 166 bytes a record
             string file = System.IO.Path.GetTempFileName();
             System.IO.File.WriteAllBytes(file, header);
+            using (var stream = System.IO.File.OpenRead(file))
+            {
+                var reader = new System.IO.BinaryReader(stream);
+                reader.ReadBytes(8);
+                Assert.Null(anyBus.PrintJobFile(file, reader, 0, stream, 1));
+            }
+            Assert.True(System.IO.File.Exists(System.IO.Path.ChangeExtension(file, "csv")));
 
             anyBus.SaveJobToFile(file, "Root pass", 6, null);
 
