@@ -141,6 +141,33 @@ namespace PowerWaveManager.BackupAndMonitoringScreens.Tests
         }
 
         [Fact]
+        public void AnOlderBackupsMqttSegmentWithoutTheTopicSelectionIsImported()
+        {
+            Machine.Connect();
+            string file = Path.GetTempFileName();
+            new BackupRestoreClass().BackupToFileAsync(file, new MachineOptions()).Wait();
+            // The MQTT segment as older versions wrote it: the module, on/off and the five texts up to the telemetry period.
+            var segment = new MemoryStream();
+            using (var writer = new BinaryWriter(segment))
+            {
+                writer.Write(new byte[ModuleInfo.BytesInStream]);
+                writer.Write(true);
+                foreach (string text in new[] { "broker", "welder", "secret", "1883", "10" })
+                    writer.Write(text);
+            }
+            using (var writer = new BinaryWriter(File.Open(file, FileMode.Append)))
+            {
+                writer.Write(GARSAREX.Functions.conv_endian((uint)BackupSegment.MQTT));
+                writer.Write(GARSAREX.Functions.conv_endian((uint)segment.ToArray().Length));
+                writer.Write(0u);
+                writer.Write(segment.ToArray());
+            }
+
+            new BackupRestoreClass().ImportBackupData(file, new MachineOptions { SupportsMQTT = true }, out RestoreOptions options, out BackupFileSections sections);
+            Assert.True(sections.Ethernet);
+        }
+
+        [Fact]
         public void AFileThatIsNoBackupIsRefused()
         {
             Machine.Connect();

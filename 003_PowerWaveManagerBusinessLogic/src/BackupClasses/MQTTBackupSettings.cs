@@ -68,7 +68,7 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
             settings.Port = r.ReadString();
             settings.TelemetryPeriod = r.ReadString();
 
-            int baseSegmentLength = 516 + 2;
+            long baseSegmentLength = r.BaseStream.Position - initStreamPos;
 
             if (segmentLength <= baseSegmentLength)
                 return;
