@@ -168,6 +168,30 @@ namespace PowerWaveManager.BackupAndMonitoringScreens.Tests
         }
 
         [Fact]
+        public void TheWeldModeFavoritesOfABackupAreRestored()
+        {
+            Machine.Connect();
+            // The weld modes screen's favourites (modes 5 and 10) of the weld controller (object 1).
+            var favorites = new byte[128];
+            favorites[0] = 0x20;
+            favorites[1] = 0x04;
+            BusinessLogic.GARSAREXHelpers.Action.SetFavoritesID(1, favorites);
+            // Their backup segment, as the backup writes it and a restore reads it and writes it back.
+            var backup = new WeldModeFavorites();
+            backup.ReadFromMachine();
+            var segment = new MemoryStream();
+            backup.WriteToStream(new BinaryWriter(segment));
+            BusinessLogic.GARSAREXHelpers.Action.SetFavoritesID(1, new byte[128]);
+            segment.Position = 0;
+            var restore = new WeldModeFavorites();
+            restore.ReadFromStream(new BinaryReader(segment));
+            restore.WriteToMachine();
+
+            Assert.Equal(segment.Length, segment.Position);
+            Assert.Equal(favorites, BusinessLogic.GARSAREXHelpers.Action.GetFavoritesID(1));
+        }
+
+        [Fact]
         public void AFileThatIsNoBackupIsRefused()
         {
             Machine.Connect();

@@ -27,15 +27,15 @@ namespace PowerWaveManager.BusinessLogic.BackupClasses
     {
       this.CurrentModule = new ModuleInfo((ModuleInfo) null);
       this.CurrentModule.ReadFromMachine(this.ObjId);
-      // The favourites block is fetched with the Read_Weld_Speed_Trim_Range action and restored
-      // with the matching write action.
-      this.favoriteModes = GARSAREXHelper.BLConnection.Action(this.ObjId, (object) Actions.WeldController.Read_Weld_Speed_Trim_Range);
+      // The favourites block is fetched with the GetFavoritesID action and restored with the
+      // matching set action.
+      this.favoriteModes = GARSAREXHelper.BLConnection.Action(this.ObjId, (object) Actions.WeldController.GetFavoritesID);
       this.enable = GARSAREXHelper.BLConnection.ReadBooleanAttribute(this.ObjId, (object) Attributes.WeldController.Weld_Mode_Favorites_Enabled);
     }
 
     public void WriteToMachine()
     {
-      GARSAREXHelper.BLConnection.Action(this.ObjId, (object) Actions.WeldController.Write_Weld_Speed_Trim_Range, this.favoriteModes);
+      GARSAREXHelper.BLConnection.Action(this.ObjId, (object) Actions.WeldController.SetFavoritesID, this.favoriteModes);
       // Pauses one second after writing the favourites block before the enable flag is written.
       Thread.Sleep(1000);
       GARSAREXHelper.BLConnection.WriteBooleanAttribute(this.ObjId, (object) Attributes.WeldController.Weld_Mode_Favorites_Enabled, this.enable);
