@@ -258,9 +258,9 @@ namespace PowerWaveManager.BusinessLogic
                 this.Header.SetBytes(this.weldSetUserHeader);
                 this.weldSetUserHeaderLength = Convert.ToUInt32(num);
             }
-            this.weldSetUserData = new byte[(int)weldSetHeader.size];
             try
             {
+                this.weldSetUserData = new byte[(int)weldSetHeader.size];
                 // The data starts right after the parsed header length.
                 this.weldSetUserData = GARSAREXHelper.BLConnection.ReadMemory(obj, dataAddress + this.weldSetUserHeaderLength, weldSetHeader.size);
             }

@@ -1,4 +1,9 @@
 using System.IO;
+using System.Linq;
+using GARSAREX;
+using GARSAREX.ArcLink;
+using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using PowerWaveManager.BusinessLogic.WeldScoreClasses;
 using Xunit;
 
@@ -39,6 +44,25 @@ namespace PWMLib.Tests
             read.Read(new MemoryStream(erased));
             Assert.True(read.profiles[0].valid);
             Assert.Equal(28.5, read.profiles[0].states[0].vAvg);
+        }
+
+        private static SimulatedMachine Connect(string address)
+        {
+            SimulatedMachine.Reset();
+            var connection = new GARSAREX_TcpConnection(address);
+            connection.Connect();
+            GARSAREXHelper.SetConnection(connection);
+            return connection.Machine;
+        }
+
+        [Fact]
+        public void AnErasedUserWeldSetReadsAsErased()
+        {
+            // 127.0.8.1's user weld set file (on its main board, object 0), erased: all ones.
+            Connect("127.0.8.1").Object(0).Values["Flash.WUSR"] = Enumerable.Repeat((byte)0xFF, 256).ToArray();
+            var sector = new UserWeldSetSector();
+            sector.Read(0);
+            Assert.True(sector.IsSectionDataErased());
         }
     }
 }
