@@ -4,6 +4,7 @@ using GARSAREX;
 using GARSAREX.ArcLink;
 using PowerWaveManager.BusinessLogic;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
+using PowerWaveManager.BusinessLogic.UserMemoryClasses;
 using PowerWaveManager.BusinessLogic.WeldScoreClasses;
 using Xunit;
 
@@ -63,6 +64,23 @@ namespace PWMLib.Tests
             var sector = new UserWeldSetSector();
             sector.Read(0);
             Assert.True(sector.IsSectionDataErased());
+        }
+
+        [Fact]
+        public void AUserMemoryFileReadsBackAsTheMemoriesItWasSavedFrom()
+        {
+            // The graphical user interface of 127.0.8.2 (object 2): its user memories, saved to a file and loaded again.
+            Connect("127.0.8.2");
+            var machine = new UserMemorySector(FirmwareFileType.EncoreDisplayFile);
+            machine.ReadFromMachine(2);
+            string file = Path.GetTempFileName();
+            machine.WriteToFile(file);
+            var loaded = new UserMemorySector(FirmwareFileType.EncoreDisplayFile);
+            loaded.ReadFromFile(file);
+
+            System.Func<UserMemorySector, string[]> memories = sector => sector.MemoryFiles[0].MemoryBanks
+                .Select(bank => bank.ProcessType + ": " + string.Join(", ", bank.UserMemories.Select(m => m?.Name))).ToArray();
+            Assert.Equal(memories(machine), memories(loaded));
         }
     }
 }

@@ -50,7 +50,7 @@ namespace PowerWaveManager.BusinessLogic.UserMemoryClasses
         public void AddFile(byte[] fileBytes, int? memNumber = null)
         {
             bool isProcessPropertiesFile = this.FirmwareFileType == FirmwareFileType.ProcessProperties;
-            UserMemoryFile memoryFile = new UserMemoryFile(isProcessPropertiesFile, isJobsMemory: true);
+            UserMemoryFile memoryFile = new UserMemoryFile(isProcessPropertiesFile, FirmwareFileType == FirmwareFileType.DatabaseMemory || FirmwareFileType == FirmwareFileType.DatabaseMemory1);
             memoryFile.Load(fileBytes);
             MemoryFiles.Add(memoryFile);
         }
@@ -97,7 +97,7 @@ namespace PowerWaveManager.BusinessLogic.UserMemoryClasses
                 if (machineMemoryInstances.Count == 0)
                     machineMemoryInstances = GARSAREXHelper.BLConnection.GetFirmwareFileInstances(obj, ArcLink.FirmwareFileType.ProcessProperties);
                 FirmwareFlashFileRecord mem1 = machineMemoryInstances.FirstOrDefault(f => f.Name == "e-mem");
-                machineMemoryInstances = new List<FirmwareFlashFileRecord> { mem1 };
+                machineMemoryInstances = mem1 == null ? new List<FirmwareFlashFileRecord>() : new List<FirmwareFlashFileRecord> { mem1 };
             }
             else
                 machineMemoryInstances = GARSAREXHelper.BLConnection.GetFirmwareFileInstances(obj, FirmwareFileType);
