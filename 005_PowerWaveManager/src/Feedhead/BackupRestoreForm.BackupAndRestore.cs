@@ -54,6 +54,7 @@ namespace PowerWaveManager.Feedhead
 						using (var dialog = new SelectDropdownForm(Localizer.GetLocalizedUIString("msg_backup_select_a_drive"), usbDrivers, usbDrive) { Text = "USB Drive Selection" })
 						{
 							if (dialog.ShowDialog(this) != DialogResult.OK) return;
+							usbDrive = (DriveInfo)dialog.cbItems.SelectedItem;
 						}
 					}
 				}
@@ -289,6 +290,7 @@ namespace PowerWaveManager.Feedhead
 							using (var dialog = new SelectDropdownForm(Localizer.GetLocalizedUIString("msg_backup_select_a_drive"), usbDrivers, usbDrive) { Text = Localizer.GetLocalizedUIString("msg_usbkey_drive_selection_caption") })
 							{
 								if (dialog.ShowDialog(this) != DialogResult.OK) return;
+								usbDrive = (DriveInfo)dialog.cbItems.SelectedItem;
 							}
 						}
 					}
