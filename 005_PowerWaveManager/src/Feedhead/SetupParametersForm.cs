@@ -822,6 +822,7 @@ namespace PowerWaveManager.Feedhead
                             usbDrive = null;
                             break;
                         }
+                        usbDrive = (System.IO.DriveInfo)selectDriveDlg.cbItems.SelectedItem;
                         selectDriveDlg.Dispose();
                     }
                 }
