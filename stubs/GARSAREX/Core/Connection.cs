@@ -201,6 +201,7 @@ namespace GARSAREX
                 if (setting != null)
                     Put(obj, setting, SameSetting.Text(data ?? new byte[0]));
                 OnNetworkAction(obj, action, data ?? new byte[0], ref answer);
+                OnWeldControllerAction(obj, action, data ?? new byte[0]);
                 return answer;
             }
         }
@@ -213,6 +214,9 @@ namespace GARSAREX
 
         /// <summary>Where the network screens' actions get their effect (see PowerWaveManager/MqttCertificateFiles.cs).</summary>
         partial void OnNetworkAction(SimulatedObject obj, Enum action, byte[] data, ref byte[] reply);
+
+        /// <summary>Where the weld controller's actions get their effect (see PowerWaveManager/WeldControllerActions.cs).</summary>
+        partial void OnWeldControllerAction(SimulatedObject obj, Enum action, byte[] data);
     }
 
     public class GARSAREX_TcpConnection : GARSAREX_Connection

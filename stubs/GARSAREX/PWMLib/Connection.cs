@@ -116,8 +116,6 @@ namespace GARSAREX
         public byte[] Action(int objectId, object action, params byte[] data)
         {
             Enum e = action as Enum;
-            if (action is ArcLink.Actions.WeldController weldControllerAction)
-                return Action(objectId, weldControllerAction, data);
             if (e != null)
                 return Action(objectId, e, data);
             SimulatedObject obj = Obj(objectId);

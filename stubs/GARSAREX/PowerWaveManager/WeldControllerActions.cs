@@ -1,16 +1,16 @@
 // Stand-in for the GARSAREX library's weld controller actions as the weld mode favourites use them:
-// the favourites set with SetFavoritesID are those GetFavoritesID answers afterwards.
+// the favourites set with SetFavoritesID are those GetFavoritesID answers afterwards, whichever
+// type the caller gives the action as.
 using System;
 
 namespace GARSAREX
 {
     public partial class GARSAREX_Connection
     {
-        public byte[] Action(int objectId, ArcLink.Actions.WeldController action, params byte[] data)
+        partial void OnWeldControllerAction(SimulatedObject obj, Enum action, byte[] data)
         {
-            if (action == ArcLink.Actions.WeldController.SetFavoritesID)
-                Set(objectId, "Reply." + SimulatedObject.Key(ArcLink.Actions.WeldController.GetFavoritesID), (byte[])(data ?? new byte[0]).Clone());
-            return Action(objectId, (Enum)action, data);
+            if (action.Equals(ArcLink.Actions.WeldController.SetFavoritesID))
+                Put(obj, "Reply." + SimulatedObject.Key(ArcLink.Actions.WeldController.GetFavoritesID), data.Clone());
         }
     }
 }
