@@ -82,5 +82,23 @@ namespace PWMLib.Tests
                 .Select(bank => bank.ProcessType + ": " + string.Join(", ", bank.UserMemories.Select(m => m?.Name))).ToArray();
             Assert.Equal(memories(machine), memories(loaded));
         }
+
+        [Fact]
+        public void ASectorOfSeveralMemoryFilesReadsBackEveryFileItWasSavedFrom()
+        {
+            // The graphical user interface of 127.0.8.2 (object 2) holds four procedure memory files:
+            // saved to a file, without and with the GARSAREX header, and loaded again.
+            Connect("127.0.8.2");
+            var machine = new UserMemorySector(FirmwareFileType.EncoreProcedureFile);
+            machine.ReadFromMachine(2);
+            foreach (bool addGARSAREXHeader in new[] { false, true })
+            {
+                string file = Path.GetTempFileName();
+                machine.WriteToFile(file, false, addGARSAREXHeader);
+                var loaded = new UserMemorySector(FirmwareFileType.EncoreProcedureFile);
+                loaded.ReadFromFile(file);
+                Assert.Equal(new[] { "P1AGMAW", "P1AFCAW", "P1ASMAW", "P1AGTAW" }, loaded.MemoryFiles.Select(f => f.FileHeader.Name.TrimEnd(' ', '\0')));
+            }
+        }
     }
 }

@@ -280,21 +280,43 @@ namespace PowerWaveManager.BusinessLogic.UserMemoryClasses
             else
             {
                 sectorBytes = System.IO.File.ReadAllBytes(filePath);
+                // WriteToFile writes the memory files of a sector one after another: each but the last is added here.
+                int fileLength;
+                while ((fileLength = GetFirstFileLength(sectorBytes)) < sectorBytes.Length)
+                {
+                    AddFile(sectorBytes.Take(fileLength).ToArray());
+                    sectorBytes = sectorBytes.Skip(fileLength).ToArray();
+                }
             }
             AddFile(sectorBytes);
         }
 
         /// <summary>
-        /// Write a .umb file of the memory sector.
+        /// Gets the length of the first memory file in the bytes, with its GARSAREX header if it has one.
+        /// </summary>
+        /// <param name="fileBytes">The bytes of one or more memory files.</param>
+        /// <returns>The length of the first memory file, or of all the bytes when they hold no other file after it.</returns>
+        private int GetFirstFileLength(byte[] fileBytes)
+        {
+            int garsarexHeaderSize = fileBytes.Length > 1 && fileBytes[0] == 'L' && fileBytes[1] == 'E' ? GARSAREXHelper.FileHeaderSize : 0;
+            if (fileBytes.Length < garsarexHeaderSize + 37)
+                return fileBytes.Length;
+            long fileLength = garsarexHeaderSize + (long)new UserMemoryFileHeader(fileBytes.Skip(garsarexHeaderSize).Take(37).ToArray()).FileSize;
+            return fileLength > 0 && fileLength < fileBytes.Length ? (int)fileLength : fileBytes.Length;
+        }
+
+        /// <summary>
+        /// Write a .umb file of the memory sector, its memory files one after another.
         /// </summary>
         /// <param name="filePath">The file path to write the user memories to.</param>
         /// <param name="compressed">Defaults to false.</param>
         /// <param name="addGARSAREXHeader"></param>
         public void WriteToFile(string filePath, bool compressed = false, bool addGARSAREXHeader = false)
         {
-            FileOps.FileHeader garsarexHeader = new FileOps.FileHeader { type = GARSAREX.FileOps.FileType.WMMBANK };
+            List<byte> sectorBytes = new List<byte>();
             foreach (var memFile in MemoryFiles)
             {
+                FileOps.FileHeader garsarexHeader = new FileOps.FileHeader { type = GARSAREX.FileOps.FileType.WMMBANK };
                 var fileBytes = memFile.ConvertToBytes();
                 if (compressed)
                 {
@@ -314,7 +336,7 @@ namespace PowerWaveManager.BusinessLogic.UserMemoryClasses
                         filewriteData = garsarexHeader.GetBytes().Concat(filewriteData).ToArray();
                     }
 
-                    System.IO.File.WriteAllBytes(filePath, filewriteData);
+                    sectorBytes.AddRange(filewriteData);
                 }
                 else
                 {
@@ -324,9 +346,10 @@ namespace PowerWaveManager.BusinessLogic.UserMemoryClasses
                         Functions.ComputeChecksum(ref garsarexHeader.checksum, fileBytes);
                         fileBytes = garsarexHeader.GetBytes().Concat(fileBytes).ToArray();
                     }
-                    System.IO.File.WriteAllBytes(filePath, fileBytes);
+                    sectorBytes.AddRange(fileBytes);
                 }
             }
+            System.IO.File.WriteAllBytes(filePath, sectorBytes.ToArray());
         }
 
         /// <summary>
