@@ -643,8 +643,8 @@ namespace PowerWaveManager.BusinessLogic
 
         /// <summary>
         /// Writes a group file header and then each group's data as the welder returns it. It
-        /// returns the date and time string written into the header. Groups that fail to read are
-        /// skipped silently, so the file can hold fewer than 100 records.
+        /// returns the date and time string written into the header. A group that fails to read
+        /// throws, leaving the file written so far.
         /// </summary>
         public String GroupsToFileWriteToStream(BinaryWriter binaryWriter, String fileDescription)
         {
@@ -721,8 +721,8 @@ namespace PowerWaveManager.BusinessLogic
                     binaryWriter.Write(rs);
                 }
                 catch (Exception)
-                {				// Catch Connection timeout, and error when getting an individual group number
-
+                {				// A connection timeout or a failed group goes to the caller, as a failed job read does in UploadFromWelder: a file short of 100 groups can't go back to the welder
+                    throw;
                 }
             }
             return returnValue;

@@ -1,5 +1,8 @@
 using System.Linq;
+using GARSAREX;
+using GARSAREX.ArcLink;
 using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using Xunit;
 
 namespace PWMLib.Tests
@@ -56,6 +59,25 @@ namespace PWMLib.Tests
             System.IO.File.Delete(file);
             Assert.Equal(192 + 168, bytes.Length);
             Assert.Equal(new[] { 6, 5 }, new[] { System.BitConverter.ToUInt16(bytes, 192), bytes[195] }.Select(n => (int)n));
+        }
+
+        private static AnyBusClass Connected(out GARSAREX_TcpConnection connection)
+        {
+            SimulatedMachine.Reset();
+            connection = new GARSAREX_TcpConnection("127.0.10.1");
+            connection.Connect();
+            GARSAREXHelper.SetConnection(connection);
+            return new AnyBusClass { AnybusArcLinkAddress = GARSAREXHelper.BLConnection.SearchForObject(ObjectClass.ANYBUS) };
+        }
+
+        /// <summary>A welder that stops answering while its groups are uploaded: the upload fails instead of writing a short file.</summary>
+        [Fact]
+        public void AGroupThatCannotBeReadFailsTheGroupsUpload()
+        {
+            AnyBusClass anyBus = Connected(out GARSAREX_TcpConnection connection);
+            connection.Disconnect();
+            using (var writer = new System.IO.BinaryWriter(new System.IO.MemoryStream()))
+                Assert.Throws<ServerException>(() => anyBus.GroupsToFileWriteToStream(writer, "Robot cell groups"));
         }
     }
 }
