@@ -411,8 +411,7 @@ namespace PowerWaveManager.BusinessLogic
                 // The 16-byte date field follows 16 zero bytes, so this file's header has a date
                 // where a read header has its time field, and a time where it has its file ID.
                 // ShortDateString follows the current culture. Output over 16 bytes would overflow
-                // the field and shift every later offset, and the same holds for time and
-                // description.
+                // the field and shift every later offset, and the same holds for time.
                 dateTime = dateTime.Date;
                 string date = dateTime.ToShortDateString();
                 Byte[] dateBytes = Encoding.UTF8.GetBytes(date);
@@ -440,8 +439,9 @@ namespace PowerWaveManager.BusinessLogic
                 binaryWriter.Write(uiData);
                 binaryWriter.Write(uiData);
 
-                // Description
+                // Description, cut to its 128-byte field so the records start at byte 192
                 Byte[] descBytes = Encoding.UTF8.GetBytes(fileDescription);
+                Array.Resize(ref descBytes, Math.Min(descBytes.Length, 128));
                 for (Int32 i = 0; i < descBytes.Length; ++i)
                     binaryWriter.Write(descBytes[i]);
                 if (descBytes.Length < 128)
@@ -698,8 +698,9 @@ namespace PowerWaveManager.BusinessLogic
             binaryWriter.Write(uiData);
             binaryWriter.Write(uiData);
 
-            // Description
+            // Description, cut to its 128-byte field so the groups start at byte 192
             Byte[] descBytes = Encoding.UTF8.GetBytes(fileDescription);
+            Array.Resize(ref descBytes, Math.Min(descBytes.Length, 128));
             foreach (Byte descbyte in descBytes)
                 binaryWriter.Write(descbyte);
             if (descBytes.Length < 128)

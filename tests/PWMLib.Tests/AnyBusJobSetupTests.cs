@@ -79,5 +79,20 @@ namespace PWMLib.Tests
             using (var writer = new System.IO.BinaryWriter(new System.IO.MemoryStream()))
                 Assert.Throws<ServerException>(() => anyBus.GroupsToFileWriteToStream(writer, "Robot cell groups"));
         }
+
+        /// <summary>A description longer than its 128-byte field: the job and group files still hold their records from byte 192.</summary>
+        [Fact]
+        public void ALongDescriptionLeavesTheRecordsAtTheirPlace()
+        {
+            AnyBusClass anyBus = Connected(out GARSAREX_TcpConnection connection);
+            string description = new string('A', 200);
+            string file = System.IO.Path.GetTempFileName();
+            Assert.Null(anyBus.UploadFromWelder(file, false, description));
+            Assert.Equal(192 + 168, new System.IO.FileInfo(file).Length);
+            using (var writer = new System.IO.BinaryWriter(System.IO.File.Create(file)))
+                anyBus.GroupsToFileWriteToStream(writer, description);
+            Assert.Equal(192 + 100 * 157, new System.IO.FileInfo(file).Length);
+            System.IO.File.Delete(file);
+        }
     }
 }
