@@ -550,9 +550,9 @@ namespace PowerWaveManager.BusinessLogic
                 string fileTime = String.Empty;
                 for (Int32 i = 0; i < 16; ++i)					// File Time
                 {
-                    // Only the Convert.ToChar read here maps one byte per character. ReadChar,
-                    // used for the ID and description, decodes by the reader's encoding and can
-                    // consume more than one byte per character for non-ASCII data.
+                    // Each header field is read one byte per character, so a field holding
+                    // non-ASCII text (a description, a time with a non-ASCII AM/PM mark) still
+                    // takes exactly its size and the records after it stay in place.
                     Char fileTimeCharacter = Convert.ToChar(binaryReader.ReadByte());
                     if (fileTimeCharacter != 0)
                         fileTime += fileTimeCharacter.ToString();
@@ -561,7 +561,7 @@ namespace PowerWaveManager.BusinessLogic
                 string fileId = String.Empty;
                 for (Int32 i = 0; i < 16; ++i)					// File ID
                 {
-                    Char fileIdCharacter = binaryReader.ReadChar();
+                    Char fileIdCharacter = Convert.ToChar(binaryReader.ReadByte());
                     if (fileIdCharacter != 0)
                         fileId += fileIdCharacter.ToString();
                 }
@@ -573,7 +573,7 @@ namespace PowerWaveManager.BusinessLogic
                 string description = String.Empty;
                 for (Int32 i = 0; i < 128; ++i)					// Description
                 {
-                    Char descriptionCharacter = binaryReader.ReadChar();
+                    Char descriptionCharacter = Convert.ToChar(binaryReader.ReadByte());
                     if (descriptionCharacter != 0)
                         description += descriptionCharacter.ToString();
                 }
@@ -751,7 +751,7 @@ namespace PowerWaveManager.BusinessLogic
             string fileTime = String.Empty;
             for (Int32 i = 0; i < 16; ++i)					// File Time
             {
-                Char fileTimeCharacter = binaryReader.ReadChar();
+                Char fileTimeCharacter = Convert.ToChar(binaryReader.ReadByte());
                 if (fileTimeCharacter != 0)
                     fileTime += fileTimeCharacter.ToString();
             }
@@ -763,7 +763,7 @@ namespace PowerWaveManager.BusinessLogic
             fileDate = String.Empty;
             for (Int32 i = 0; i < 128; ++i)					// Comment
             {
-                Char fileDateCharacter = binaryReader.ReadChar();
+                Char fileDateCharacter = Convert.ToChar(binaryReader.ReadByte());
                 if (fileDateCharacter != 0)
                     fileDate += fileDateCharacter.ToString();
             }
@@ -831,7 +831,7 @@ namespace PowerWaveManager.BusinessLogic
             string fileTime = String.Empty;
             for (Int32 i = 0; i < 16; ++i)					// File Time
             {
-                Char fileTimeCharacter = binaryReader.ReadChar();
+                Char fileTimeCharacter = Convert.ToChar(binaryReader.ReadByte());
                 if (fileTimeCharacter != 0)
                     fileTime += fileTimeCharacter.ToString();
             }
@@ -843,7 +843,7 @@ namespace PowerWaveManager.BusinessLogic
             fileDate = String.Empty;
             for (Int32 i = 0; i < 128; ++i)					// Description
             {
-                Char fileDateCharacter = binaryReader.ReadChar();
+                Char fileDateCharacter = Convert.ToChar(binaryReader.ReadByte());
                 if (fileDateCharacter != 0)
                     fileDate += fileDateCharacter.ToString();
             }

@@ -94,5 +94,48 @@ namespace PWMLib.Tests
             Assert.Equal(192 + 100 * 157, new System.IO.FileInfo(file).Length);
             System.IO.File.Delete(file);
         }
+
+        /// <summary>A description with non-ASCII letters: the job file is listed and printed, and the group file sent back, from their records.</summary>
+        [Fact]
+        public void ADescriptionWithAccentsLeavesTheFilesReadable()
+        {
+            AnyBusClass anyBus = Connected(out GARSAREX_TcpConnection connection);
+            anyBus.CreateJobsList();
+            anyBus.CreateJobsInGroupList();
+            anyBus.CreateJobSettingsItemsList();
+            anyBus.CreateJobSetupInfoList();
+            string file = System.IO.Path.GetTempFileName();
+            Assert.Null(anyBus.UploadFromWelder(file, false, "Schweißzelle Süd"));
+            using (var stream = System.IO.File.OpenRead(file))
+            {
+                var reader = new System.IO.BinaryReader(stream);
+                reader.ReadBytes(8);
+                anyBus.LoadJobsFromFile(reader, stream, 1);
+            }
+            Assert.StartsWith("Sim job 1", anyBus.JobItems[0].SubItems[2]);
+            using (var stream = System.IO.File.OpenRead(file))
+            {
+                var reader = new System.IO.BinaryReader(stream);
+                reader.ReadBytes(8);
+                Assert.Null(anyBus.PrintJobFile(file, reader, 0, stream, 1));
+            }
+            Assert.Contains("Job Number, , 1", System.IO.File.ReadAllLines(System.IO.Path.ChangeExtension(file, "csv")));
+
+            using (var writer = new System.IO.BinaryWriter(System.IO.File.Create(file)))
+                anyBus.GroupsToFileWriteToStream(writer, "Schweißzelle Süd");
+            var emptied = new byte[159];
+            emptied[0] = 1;
+            emptied[1] = 0xEA;
+            Action.AnybusAction522(anyBus.AnybusArcLinkAddress, emptied);
+            using (var reader = new System.IO.BinaryReader(System.IO.File.OpenRead(file)))
+            {
+                reader.ReadBytes(8);
+                anyBus.GroupsToWelder(reader);
+            }
+            System.IO.File.Delete(file);
+            System.IO.File.Delete(System.IO.Path.ChangeExtension(file, "csv"));
+            anyBus.GetAllGroupInformation();
+            Assert.Equal(new[] { "Robot cell", "1" }, new[] { anyBus.groupItems[0].SubItems[1].TrimEnd('\0'), anyBus.groupItems[0].SubItems[2] });
+        }
     }
 }
