@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using GARSAREX;
 using System.Windows.Forms;
@@ -147,6 +148,44 @@ namespace PowerWaveManager.WeldSetupScreens.Tests
                 var memory = screen.Field<UserInterfaceController>("uiController").SelectedMemory;
                 Assert.Equal(6, memory.parameters.Single(p => p.paramID == (byte)HMIMemoryParameters.WeldMode).value);
             }
+        }
+
+        /// <summary>
+        /// User limits typed past the machine's limits (0,5 to 12,5) on a system whose decimal
+        /// separator is a comma: they become the machine's limits, not 5 and 125.
+        /// </summary>
+        [Fact]
+        public void UserLimitsPastTheMachinesLimitsBecomeThemWithACommaDecimalSeparator()
+        {
+            Machine.Connect();
+            var parameter = new MemoryParameter { name = "Trim", hasLimits = true, decimalPlaces = 1, value = 1, lowLimit = 1, highLimit = 10, absoluteLowLimit = 0.5, absoluteHighLimit = 12.5 };
+            var limits = new Timer { Interval = 50 };
+            limits.Tick += (s, e) =>
+            {
+                foreach (SelectDropdownForm dialog in Application.OpenForms.OfType<SelectDropdownForm>().Where(f => f.Visible).ToList())
+                {
+                    dialog.txtUserLowLimit.Text = "0,2";
+                    dialog.txtUserHighLimit.Text = "20";
+                    dialog.Field<Button>("button1").PerformClick();
+                }
+            };
+            CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (var screen = new UserInterfaceForm(null, 0, 0).Open())
+                {
+                    Machine.Pump(null, () => screen.Field<ListView>("listViewParameters").Items.Count > 0, 10);
+                    limits.Start();
+                    screen.Call("EditParameterWithLimits", parameter, screen.Field<UserInterfaceController>("uiController").SelectedMemory, false);
+                    limits.Stop();
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(new[] { 0.5, 12.5 }, new[] { parameter.lowLimit, parameter.highLimit });
         }
     }
 }

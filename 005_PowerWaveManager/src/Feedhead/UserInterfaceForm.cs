@@ -2327,8 +2327,8 @@ namespace PowerWaveManager.Feedhead
                     if (selectedParameter.userLimitsEnabled)
                     {
                         // MLA requires limits like synergic values.
-                        if (Convert.ToDouble(form.txtUserHighLimit.Text) > maxSyn) { form.txtUserHighLimit.Text = maxSyn.ToString(CultureInfo.InvariantCulture); }
-                        if (Convert.ToDouble(form.txtUserLowLimit.Text) < minSyn) { form.txtUserLowLimit.Text = minSyn.ToString(CultureInfo.InvariantCulture); }
+                        if (Convert.ToDouble(form.txtUserHighLimit.Text) > maxSyn) { form.txtUserHighLimit.Text = maxSyn.ToString(CultureInfo.CurrentCulture); }
+                        if (Convert.ToDouble(form.txtUserLowLimit.Text) < minSyn) { form.txtUserLowLimit.Text = minSyn.ToString(CultureInfo.CurrentCulture); }
 
                         // must ensure low doesn't match or exceed this high, no action for (likely) invalid entry.
                         // however, setting low to high, use the smaller value if entered.
@@ -2366,16 +2366,16 @@ namespace PowerWaveManager.Feedhead
                     }
 
                     // must ensure high doesn't exceed this absolute high, no action for (likely) invalid entry.
-                    if (Convert.ToDouble(form.txtUserHighLimit.Text) > selectedParameter.absoluteHighLimit) { form.txtUserHighLimit.Text = selectedParameter.absoluteHighLimit.ToString(CultureInfo.InvariantCulture); }
+                    if (Convert.ToDouble(form.txtUserHighLimit.Text) > selectedParameter.absoluteHighLimit) { form.txtUserHighLimit.Text = selectedParameter.absoluteHighLimit.ToString(CultureInfo.CurrentCulture); }
 
                     // must ensure low doesn't exceed this absolute low, no action for (likely) invalid entry.
-                    if (Convert.ToDouble(form.txtUserLowLimit.Text) < selectedParameter.absoluteLowLimit) { form.txtUserLowLimit.Text = selectedParameter.absoluteLowLimit.ToString(CultureInfo.InvariantCulture); }
+                    if (Convert.ToDouble(form.txtUserLowLimit.Text) < selectedParameter.absoluteLowLimit) { form.txtUserLowLimit.Text = selectedParameter.absoluteLowLimit.ToString(CultureInfo.CurrentCulture); }
 
                     // must ensure high doesn't preceed its absolute low.
-                    if (Convert.ToDouble(form.txtUserHighLimit.Text) < selectedParameter.absoluteLowLimit) { form.txtUserHighLimit.Text = selectedParameter.absoluteHighLimit.ToString(CultureInfo.InvariantCulture); }
+                    if (Convert.ToDouble(form.txtUserHighLimit.Text) < selectedParameter.absoluteLowLimit) { form.txtUserHighLimit.Text = selectedParameter.absoluteHighLimit.ToString(CultureInfo.CurrentCulture); }
 
                     // must ensure low doesn't fall after its absolute high.
-                    if (Convert.ToDouble(form.txtUserLowLimit.Text) > selectedParameter.absoluteHighLimit) { form.txtUserLowLimit.Text = selectedParameter.absoluteLowLimit.ToString(CultureInfo.InvariantCulture); }
+                    if (Convert.ToDouble(form.txtUserLowLimit.Text) > selectedParameter.absoluteHighLimit) { form.txtUserLowLimit.Text = selectedParameter.absoluteLowLimit.ToString(CultureInfo.CurrentCulture); }
 
                     // must ensure low doesn't match or exceed this high, no action for (likely) invalid entry.
                     // however, setting low to high, use the smaller value if entered.
