@@ -7,6 +7,7 @@ using GARSAREX.ArcLink;
 using PowerWaveManager.Feedhead;
 using GARSAREX.UserInterface;
 using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using Xunit;
 
 namespace PowerWaveManager.WeldSetupScreens.Tests
@@ -186,6 +187,30 @@ namespace PowerWaveManager.WeldSetupScreens.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
             Assert.Equal(new[] { 0.5, 12.5 }, new[] { parameter.lowLimit, parameter.highLimit });
+        }
+
+        /// <summary>
+        /// A memory of a backup, selected once the machine's connection has gone: the memory is
+        /// read from the backup, so it shows as it does with a connection.
+        /// </summary>
+        [Fact]
+        public void ABackupsMemoryShowsWithNoConnection()
+        {
+            Machine.Connect();
+            var backup = new PowerWaveManager.BusinessLogic.BackupClasses.UserInterface { NumUserMemories = 2, MemoryStates = new MemoryState[1, 2] };
+            backup.MemoryStates[0, 1] = new MemoryState
+            {
+                name = "Tack",
+                valid = true,
+                parameters = new List<MemoryParameter> { new MemoryParameter { paramID = (byte)HMIMemoryParameters.WeldWFS, name = "Wire Feed Speed", value = 250, isRelevant = true } },
+            };
+            using (var screen = new UserInterfaceForm(backup, 0, 0).Open())
+            {
+                GARSAREXHelper.SetConnection(null);
+                var memories = screen.Field<TreeView>("treeViewMemories");
+                memories.SelectedNode = memories.Nodes["nodeFeedHead1"].Nodes["nodeMemory1"];
+                Assert.Equal("Tack", screen.Field<TextBox>("txtMemoryName").Text);
+            }
         }
     }
 }

@@ -919,8 +919,9 @@ namespace PowerWaveManager.Feedhead
                 InitProgress(Localizer.GetLocalizedUIString("msg_readPercentComplete"));
 
                 // The progress handler is attached only for this read and detached in finally, so
-                // repeated selections do not stack handlers.
-                GARSAREXHelper.BLConnection.OnReadMemoryProgress += this.ProgressCallback;
+                // repeated selections do not stack handlers. A backup viewed with no connection
+                // reads from the file and has no handler to attach.
+                if (GARSAREXHelper.BLConnection != null) { GARSAREXHelper.BLConnection.OnReadMemoryProgress += this.ProgressCallback; }
                 this.uiController.SetSelectedUserMemory((int)this.treeViewMemories.SelectedNode.Tag);
 
                 this.txtMemoryName.Text = this.uiController.SelectedMemory.name;
@@ -955,7 +956,7 @@ namespace PowerWaveManager.Feedhead
             finally
             {
                 this.Cursor = Cursors.Default;
-                GARSAREXHelper.BLConnection.OnReadMemoryProgress -= this.ProgressCallback;
+                if (GARSAREXHelper.BLConnection != null) { GARSAREXHelper.BLConnection.OnReadMemoryProgress -= this.ProgressCallback; }
                 ClearProgress();
             }
         }
