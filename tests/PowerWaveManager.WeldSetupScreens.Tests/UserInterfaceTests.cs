@@ -7,6 +7,7 @@ using GARSAREX.ArcLink;
 using PowerWaveManager.Feedhead;
 using GARSAREX.UserInterface;
 using PowerWaveManager.BusinessLogic;
+using PowerWaveManager.BusinessLogic.BackupClasses;
 using PowerWaveManager.BusinessLogic.GARSAREXHelpers;
 using Xunit;
 
@@ -211,6 +212,31 @@ namespace PowerWaveManager.WeldSetupScreens.Tests
                 memories.SelectedNode = memories.Nodes["nodeFeedHead1"].Nodes["nodeMemory1"];
                 Assert.Equal("Tack", screen.Field<TextBox>("txtMemoryName").Text);
             }
+        }
+
+        /// <summary>
+        /// The Mig group of the second feed head in a backup of a graphical interface with two feed
+        /// heads, selected: a group holds no memory of its own, and selecting it raises no error.
+        /// </summary>
+        [Fact]
+        public void TheSecondFeedHeadsMigGroupOfABackupSelectsWithoutAnError()
+        {
+            Machine.Connect(Machine.GraphicalInterface);
+            var backup = new GUIDisplay { MaxNumUIMemoryPresets = 2, MemoryStates = new MemoryState[6, 2] };
+            foreach (MemoryBankID bank in new[] { MemoryBankID.GmawMemoryBank, MemoryBankID.FcawMemoryBank, MemoryBankID.Gmaw2Memory_Bank, MemoryBankID.Fcaw2MemoryBank, MemoryBankID.SmawMemoryBank, MemoryBankID.GtawMemoryBank })
+            {
+                backup.MemoryBankMap.Add(bank, backup.MemoryBankMap.Count);
+            }
+            backup.MemoryStates[0, 0] = new MemoryState { name = "Root pass", valid = true };
+            backup.MemoryStates[2, 0] = new MemoryState { name = "Cap pass", valid = true };
+            var errors = new List<System.Exception>();
+            using (var screen = new UserInterfaceForm(backup, WeldProcessType.Dual, 0, 1).Open())
+            {
+                screen.Exception += (s, e) => errors.Add(e);
+                var memories = screen.Field<TreeView>("treeViewMemories");
+                memories.SelectedNode = memories.Nodes["nodeFeedHead2"].Nodes["nodeMig"];
+            }
+            Assert.Empty(errors);
         }
     }
 }

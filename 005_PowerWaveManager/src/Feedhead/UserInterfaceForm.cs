@@ -853,7 +853,7 @@ namespace PowerWaveManager.Feedhead
             {
                 // Memory Index was parameterized on the node.
                 int feedheadDesignation = 0; // direct from root
-                if (eventArgs.Node.Parent == null) { return; }
+                if (eventArgs.Node.Parent == null || eventArgs.Node.Tag == null) { return; }
 
                 // The bank is derived from the parent node's Name. This depends on the exact names
                 // given to the group nodes when the backup tree is built.
