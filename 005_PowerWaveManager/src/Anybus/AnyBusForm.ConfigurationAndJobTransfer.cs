@@ -723,10 +723,9 @@ namespace PowerWaveManager.Anybus
 				string tmStr = string.Empty;
 				for (int i = 0; i < 16; i++)
 				{
-					// The time and description are read with ReadChar, which follows the reader's
-					// encoding. This stays one byte per character only while the text is
-					// single-byte.
-					ch = rdr.ReadChar ();
+					// The time and description are read one byte per character too, so non-ASCII
+					// text still takes exactly its field.
+					ch = Convert.ToChar (rdr.ReadByte ());
 					if (ch != 0)
 					{
 						tmStr = tmStr + ch.ToString ();
@@ -741,7 +740,7 @@ namespace PowerWaveManager.Anybus
 				dtStr = string.Empty;
 				for (int i = 0; i < 128; i++)
 				{
-					ch = rdr.ReadChar ();
+					ch = Convert.ToChar (rdr.ReadByte ());
 					if (ch != 0)
 					{
 						dtStr = dtStr + ch.ToString ();
