@@ -722,7 +722,9 @@ namespace PowerWaveManager.BusinessLogic
                     binaryWriter.Write(rs);
                 }
                 catch (Exception)
-                {				// A connection timeout or a failed group goes to the caller, as a failed job read does in UploadFromWelder: a file short of 100 groups can't go back to the welder
+                {
+                    // A connection timeout or a failed group goes to the caller, as a failed job read does
+                    // in UploadFromWelder: a file short of 100 groups can't go back to the welder.
                     throw;
                 }
             }
