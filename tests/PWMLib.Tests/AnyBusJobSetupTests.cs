@@ -61,12 +61,9 @@ namespace PWMLib.Tests
             Assert.Equal(new[] { 6, 5 }, new[] { System.BitConverter.ToUInt16(bytes, 192), bytes[195] }.Select(n => (int)n));
         }
 
-        private static AnyBusClass Connected(out GARSAREX_TcpConnection connection)
+        private static AnyBusClass Connected()
         {
-            SimulatedMachine.Reset();
-            connection = new GARSAREX_TcpConnection("127.0.10.1");
-            connection.Connect();
-            GARSAREXHelper.SetConnection(connection);
+            FlashSectorTests.Connect("127.0.10.1");
             return new AnyBusClass { AnybusArcLinkAddress = GARSAREXHelper.BLConnection.SearchForObject(ObjectClass.ANYBUS) };
         }
 
@@ -74,8 +71,8 @@ namespace PWMLib.Tests
         [Fact]
         public void AGroupThatCannotBeReadFailsTheGroupsUpload()
         {
-            AnyBusClass anyBus = Connected(out GARSAREX_TcpConnection connection);
-            connection.Disconnect();
+            AnyBusClass anyBus = Connected();
+            GARSAREXHelper.BLConnection.Disconnect();
             using (var writer = new System.IO.BinaryWriter(new System.IO.MemoryStream()))
                 Assert.Throws<ServerException>(() => anyBus.GroupsToFileWriteToStream(writer, "Robot cell groups"));
         }
@@ -84,7 +81,7 @@ namespace PWMLib.Tests
         [Fact]
         public void ALongDescriptionLeavesTheRecordsAtTheirPlace()
         {
-            AnyBusClass anyBus = Connected(out GARSAREX_TcpConnection connection);
+            AnyBusClass anyBus = Connected();
             string description = new string('A', 200);
             string file = System.IO.Path.GetTempFileName();
             Assert.Null(anyBus.UploadFromWelder(file, false, description));
@@ -99,7 +96,7 @@ namespace PWMLib.Tests
         [Fact]
         public void ADescriptionWithAccentsLeavesTheFilesReadable()
         {
-            AnyBusClass anyBus = Connected(out GARSAREX_TcpConnection connection);
+            AnyBusClass anyBus = Connected();
             anyBus.CreateJobsList();
             anyBus.CreateJobsInGroupList();
             anyBus.CreateJobSettingsItemsList();

@@ -47,7 +47,7 @@ namespace PWMLib.Tests
             Assert.Equal(28.5, read.profiles[0].states[0].vAvg);
         }
 
-        private static SimulatedMachine Connect(string address)
+        internal static SimulatedMachine Connect(string address)
         {
             SimulatedMachine.Reset();
             var connection = new GARSAREX_TcpConnection(address);
